@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+namespace Quest.Tuning.Oracle.Queue
+{
+    /// <summary>
+    /// The main window: one page for the optimization queue, one for the tuning lab.
+    /// </summary>
+    public class frmQueueMain : Form
+    {
+        private TabControl tabMain;
+        private TabPage tabPageQueue;
+        private TabPage tabPageLab;
+
+        public frmQueueMain()
+        {
+            InitializeComponent();
+        }
+
+        public TabPage QueuePage
+        {
+            get { return tabPageQueue; }
+        }
+
+        public TabPage LabPage
+        {
+            get { return tabPageLab; }
+        }
+
+        private void InitializeComponent()
+        {
+            tabMain = new TabControl();
+            tabPageQueue = new TabPage();
+            tabPageLab = new TabPage();
+            tabMain.SuspendLayout();
+            SuspendLayout();
+            tabPageQueue.Name = "tabPageQueue";
+            tabPageQueue.Text = "Optimization Queue";
+            tabPageLab.Name = "tabPageLab";
+            tabPageLab.Text = "Tuning Lab";
+            tabMain.Name = "tabMain";
+            tabMain.Dock = DockStyle.Fill;
+            tabMain.TabPages.Add(tabPageQueue);
+            tabMain.TabPages.Add(tabPageLab);
+            Name = "frmQueueMain";
+            Text = "SQL Optimizer - Optimization Queue and Tuning Lab";
+            ClientSize = new System.Drawing.Size(1024, 720);
+            StartPosition = FormStartPosition.CenterScreen;
+            Controls.Add(tabMain);
+            tabMain.ResumeLayout(false);
+            ResumeLayout(false);
+        }
+    }
+}

@@ -309,6 +309,24 @@ namespace Quest.Tuning.Oracle.Queue
         AutoOptExecStopped,
         AutoOptExecutingStoppingBeforeStarted,
         AutoOptExecutingStoppedBeforeStarted,
+        // Further processing steps of an execution: the "Done" steps show no status text.
+        ExecPreProcess_FlushBufferDone,
+        ExecPreProcess_CheckStatDone,
+        ExecPreProcess_SetPreventChgPlan,
+        ExecPreProcess_Sleep,
+        ExecPostProcess_GetStatDone,
+        ExecPostProcess_Sleep,
+        AutoOptExecPreProcess_FlushBufferDone,
+        AutoOptExecPreProcess_CheckStatDone,
+        AutoOptExecPreProcess_SetPreventChgPlan,
+        AutoOptExecPreProcess_Sleep,
+        AutoOptExecPostProcess_GetStatDone,
+        AutoOptExecPostProcess_Sleep,
+        // Custom test run bind sets: made and not yet run, aborted before they started, and
+        // in process when the run was aborted.
+        ScenarioCreated,
+        AbortedBeforeStarted,
+        InProcessWhenAborted,
     }
 
     public enum TLabProgressStage

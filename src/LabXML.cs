@@ -904,7 +904,7 @@ namespace Quest.Tuning.Oracle.Queue
         public static void WriteGroupedBindVars(XmlWriter _Writer, IEnumerable<Scenario> aScenarioList)
         {
             Dictionary<string, List<int>> dict = new Dictionary<string, List<int>>();
-            Dictionary<string, List<Common.TBindVar>> distinct = new Dictionary<string, List<Common.TBindVar>>();
+            Dictionary<string, List<TBindVar>> distinct = new Dictionary<string, List<TBindVar>>();
 
             foreach (Scenario aScenario in aScenarioList)
             {
@@ -931,7 +931,7 @@ namespace Quest.Tuning.Oracle.Queue
             if (distinct.Count > 0)
             {
                 _Writer.WriteStartElement(C_XMLTAG_DistinctBindVars); //keep only one outter node
-                foreach (KeyValuePair<string, List<Common.TBindVar>> aPair in distinct)
+                foreach (KeyValuePair<string, List<TBindVar>> aPair in distinct)
                 {
                     _Writer.WriteStartElement(C_XMLTAG_DistinctBindVar);
 

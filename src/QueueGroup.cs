@@ -145,12 +145,12 @@ namespace Quest.Tuning.Oracle.Queue
             }
         }
 
-        public Common.IGroup GetNewGroup()
+        public Quest.Tuning.Oracle.Common.IGroup GetNewGroup()
         {
             return new QueueGroup();
         }
 
-        public Common.IGroup GetGroup(int Index)
+        public Quest.Tuning.Oracle.Common.IGroup GetGroup(int Index)
         {
             Quest.Tuning.Oracle.Common.IGroup ret = null;
            
@@ -199,7 +199,7 @@ namespace Quest.Tuning.Oracle.Queue
 
 
 
-        public Common.IGroup GetaCloneGroupWithoutJobs(int Index)
+        public Quest.Tuning.Oracle.Common.IGroup GetaCloneGroupWithoutJobs(int Index)
         {
             QueueGroup ret = null;
 
@@ -760,7 +760,7 @@ namespace Quest.Tuning.Oracle.Queue
         /// Copies the group's summary fields into a new group. The clone starts with the
         /// constructor's empty JobInfos, so it shares no job objects with this group.
         /// </summary>
-        public Common.IGroup CloneWithoutJobs()
+        public Quest.Tuning.Oracle.Common.IGroup CloneWithoutJobs()
         {
             QueueGroup ret = new QueueGroup();
 

@@ -11,6 +11,6 @@ namespace Quest.Tuning.Oracle.Queue
     {
         public TListOfJobProcessing() : base() { }
 
-        public TListOfJobProcessing(TJobProcessing[] aElement) : base(aElement) { }
+        public TListOfJobProcessing(params TJobProcessing[] aElement) : base(aElement) { }
     }
 }

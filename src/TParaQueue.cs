@@ -20,7 +20,7 @@ namespace Quest.Tuning.Oracle.Queue
    /// as soon as their setter changes them. The rest only reach the store when one of the
    /// Save*ToReg methods is called.
    /// </summary>
-   public sealed class TParaQueue
+   public sealed partial class TParaQueue
    {
       // Job Optimization
 

@@ -763,7 +763,7 @@ namespace Quest.Tuning.Oracle.Queue
                                 _JinfoToChg.Status = TOptQStatus.WaitForScan;
                                 _JobStatusToScan.GroupJobs.AllJobInfos.Add(_JinfoToChg);
                             }
-                            aPreCommand = new TCommandWithCallerID(TQueueUIActions.Job_UpdateStatus, (String)((TCommandWithCallerID)aCommand).UserControlID);
+                            aPreCommand = new TCommandWithCallerID(TQueueUIActions.Job_UpdateStatus, ((TCommandWithCallerID)aCommand).UserControlID);
                             aPreMessage = _JobStatusToScan;
                         }
                         else
@@ -777,7 +777,7 @@ namespace Quest.Tuning.Oracle.Queue
                     case TQueueUIActions.ScanToOptResume:
                         // The pre-command is set before the job check and cleared again when there
                         // are no jobs, so an empty group yields no pre-step.
-                        aPreCommand = new TCommandWithCallerID(TQueueUIActions.ScanSQL_UpdateStatus, (String)((TCommandWithCallerID)aCommand).UserControlID);
+                        aPreCommand = new TCommandWithCallerID(TQueueUIActions.ScanSQL_UpdateStatus, ((TCommandWithCallerID)aCommand).UserControlID);
                         _SendQGroup = (QueueGroup)aMessage;
                         
                         if (_SendQGroup.GroupJobs.AllJobInfos.Count > 0)
@@ -798,7 +798,7 @@ namespace Quest.Tuning.Oracle.Queue
                     case TQueueUIActions.OptSQL_Execute:
                     case TQueueUIActions.ExecuteResume:
                     case TQueueUIActions.OptToExecResume:
-                        aPreCommand = new TCommandWithCallerID(TQueueUIActions.ScanSQL_UpdateStatus, (String)((TCommandWithCallerID)aCommand).UserControlID);
+                        aPreCommand = new TCommandWithCallerID(TQueueUIActions.ScanSQL_UpdateStatus, ((TCommandWithCallerID)aCommand).UserControlID);
                         _SendQGroup = (QueueGroup)aMessage;
                         
                         if (_SendQGroup.GroupJobs.AllJobInfos.Count > 0)
@@ -824,7 +824,7 @@ namespace Quest.Tuning.Oracle.Queue
                             // no pre-step is sent.
                             if (_SendQGroup.GroupJobs.AllJobInfos[0].GetFirst.ParsingSchema != null)
                             {
-                                aPreCommand = new TCommandWithCallerID(TQueueUIActions.ScanSQL_UpdateStatus, (String)((TCommandWithCallerID)aCommand).UserControlID);
+                                aPreCommand = new TCommandWithCallerID(TQueueUIActions.ScanSQL_UpdateStatus, ((TCommandWithCallerID)aCommand).UserControlID);
                                 _JobStatusToScan = ((QueueGroup)_SendQGroup.CloneWithoutJobs());
                                 _JobStatusToScan.GroupJobs.AllJobInfos.Add(_SendQGroup.GroupJobs.AllJobInfos[0].DeplicateJobInfoWithKeyOnly());
                                 _JobStatusToScan.GroupJobs.AllJobInfos[0].updateScanSQLStatus(TOptQStatus.SettingSQLSchema);

@@ -81,7 +81,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                 // Blank settings leave the result Unknown.
                 if (!string.IsNullOrWhiteSpace(bs.TestRunSettings))
                 {
-                    TSharedSetting setting = TestRunSettingsDisplay.LookupSharedSetting(bs.TestRunSettings);
+                    TestRunSettings setting = TestRunSettingsDisplay.LookupSharedSetting(bs.TestRunSettings);
                     // Termination criteria other than these three leave the result Unknown.
                     switch (setting.TestRunCriteriaObject.CriteriaDetailsObject.OrderAndTerminationObject.TerminationCriteria)
                     {

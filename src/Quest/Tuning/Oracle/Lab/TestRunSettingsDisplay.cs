@@ -14,6 +14,8 @@ using Quest.Tuning.Preferences;             // ValidateResult
 
 namespace Quest.Tuning.Oracle.Lab
 {
+    using Scenario = Quest.Tuning.Oracle.Queue.Scenario;  // the namespace Quest.Tuning.Oracle.Scenario would hide the class
+    using SQLWorkload = Quest.Tuning.SQLWorkload;          // the namespace Quest.Tuning.Oracle.SQLWorkload would hide this one
     /// <summary>
     /// Turns stored test-run settings for a scenario into text for the grid cell and the tooltip
     /// popup. Every RunOn helper below maps an unknown platform to an empty string instead of

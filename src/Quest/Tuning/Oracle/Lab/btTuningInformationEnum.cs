@@ -21,7 +21,7 @@ namespace Quest.Tuning.Oracle.Lab
     /// The percentage, count and N-times methods each need a number alongside the choice.
     /// AllSelectedAlt uses the user's own selection and no cost rule.
     /// </summary>
-    public enum SQLToTestRunMethods { None, PercentageOfAltWithLowestCost, NumberOfAltWithLowestCost, AllAltWithLessOrEqualOrgCost, AllAltWithCostLessThanAllAltAvgCost, AllAltWithCostLessThanOrgCostByPercentage, AllAltWithCostLessThanOrgCostByNTimes, AllSelectedAlt }
+    public enum SQLToTestRunMethods { None, PercentageOfAltWithLowestCost, NumberOfAltWithLowestCost, AllAltWithLessOrEqualOrgCost, AllAltWithCostLessThanAllAltAvgCost, AllAltWithCostLessThanOrgCostByPercentage, AllAltWithCostLessThanOrgCostByNTimes, AllSelectedAlt, Unknown = None }
     public enum ExecutionOrders { None, IntelligenceOrder, PlanCost }
     public enum TestRunMethods { None, Run2If, Run1AndFlush, RunMIf, RunAll2UseSecondRunTime, RunOrg2AndOther1, Run1, RunM, Unknown }
 }

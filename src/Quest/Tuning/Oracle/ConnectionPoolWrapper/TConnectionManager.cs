@@ -1,0 +1,51 @@
+using System;
+using Quest.Tuning.Preferences;
+
+namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
+{
+    /// <summary>
+    /// The program's connections and the user's stored settings. This part is the settings
+    /// store: each setting is a string under its TParaBase stored name in the user's registry
+    /// key (TParaBase.regHKCUParameter).
+    /// </summary>
+    public partial class TConnectionManager
+    {
+        private static readonly object FParameterLock = new object();
+
+        /// <summary>Stores a setting; a null value removes it, so that its default applies again.</summary>
+        public static void SetParameterValue(TParaBase.ParameterKey aKey, string aValue)
+        {
+            lock (FParameterLock)
+            {
+                TParaBase.SetKeyStringValue(TParaBase.regHKCUParameter, TParaBase.StoredName(aKey), aValue);
+            }
+        }
+
+        /// <summary>A stored setting, or aDefault when it was never stored.</summary>
+        public static string GetParameterValue(TParaBase.ParameterKey aKey, string aDefault)
+        {
+            lock (FParameterLock)
+            {
+                return TParaBase.GetKeyStringValue(TParaBase.regHKCUParameter, TParaBase.StoredName(aKey), aDefault);
+            }
+        }
+
+        /// <summary>
+        /// A yes/no setting: stored as "T" or "F" ("True"/"False" are read as well); false when
+        /// never stored.
+        /// </summary>
+        public static bool GetBolParameterValue(TParaBase.ParameterKey aKey)
+        {
+            return GetBolParameterValue(aKey, false);
+        }
+
+        public static bool GetBolParameterValue(TParaBase.ParameterKey aKey, bool aDefault)
+        {
+            string value = GetParameterValue(aKey, null);
+            if (string.IsNullOrEmpty(value)) return aDefault;
+            if (value == "T" || string.Equals(value, "True", StringComparison.OrdinalIgnoreCase)) return true;
+            if (value == "F" || string.Equals(value, "False", StringComparison.OrdinalIgnoreCase)) return false;
+            return aDefault;
+        }
+    }
+}

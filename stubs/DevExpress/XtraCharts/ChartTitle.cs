@@ -1,0 +1,38 @@
+// Stands in for DevExpress.XtraCharts.ChartTitle: a title over (or beside) the chart.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+	public partial class ChartTitle : ChartElement
+	{
+		public ChartTitle()
+		{
+			Visible = true;
+			Visibility = DefaultBoolean.Default;
+			Dock = ChartTitleDockStyle.Top;
+			Alignment = StringAlignment.Center;
+			Font = new Font("Tahoma", 12F);
+			Text = string.Empty;
+			Indent = 5;
+		}
+
+		public string Text { get; set; }
+		public Font Font { get; set; }
+		public Color TextColor { get; set; }
+		public bool Visible { get; set; }
+		public DefaultBoolean Visibility { get; set; }
+		public ChartTitleDockStyle Dock { get; set; }
+		public StringAlignment Alignment { get; set; }
+		public bool WordWrap { get; set; }
+		public int Indent { get; set; }
+		public bool Antialiasing { get; set; }
+		public DefaultBoolean EnableAntialiasing { get; set; }
+
+		internal bool Shown { get { return Visibility == DefaultBoolean.Default ? Visible : Visibility == DefaultBoolean.True; } }
+	}
+}

@@ -1,0 +1,418 @@
+// Stand-in for the tuning-lab part of the native engine (the lab engine behind TOptimizerEng): it
+// keeps the lab sessions (Group elements holding their Scenarios) as the program sends them, gives
+// new sessions and scenarios their ids, applies changes to them and answers with the sessions.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Quest.Tuning.Engine
+{
+    /// <summary>The lab's sessions and commands.</summary>
+    internal sealed partial class LabStore
+    {
+        private readonly object FLock = new object();
+        private readonly List<XElement> FSessions = new List<XElement>();
+        private readonly QueueStore FQueue;
+        /// <summary>The queue SQL (batch, job, SQL id) each imported session was made from.</summary>
+        private readonly Dictionary<string, Tuple<string, string, int>> FImportedFrom = new Dictionary<string, Tuple<string, string, int>>();
+
+        public LabStore(QueueStore aQueue)
+        {
+            FQueue = aQueue;
+        }
+        private int FNextSessionID = 1;
+
+        public void Execute(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
+        {
+            switch (aCommand.Name)
+            {
+                case "LabExecuteSQL":
+                case "LabExecuteSpecialSQL":
+                case "LabBatchExecuteSQL":
+                case "LabBatchRunAuto":
+                case "LabCTRBatchRunAuto":
+                case "LabMultiBindSetExecuteScenarios":
+                case "LabMultiBindSetExecuteSpecialScenarios":
+                    RunScenarios(aCommand, aAnswer, aIsStopped);
+                    return;
+            }
+            XElement answer;
+            lock (FLock)
+            {
+                switch (aCommand.Name)
+                {
+                    case "LabOptimize":
+                    case "LabAutoOptimize":
+                    case "LabOptimizeAndIndexOptimizeStage":
+                        answer = Sessions(SentSessions(aCommand).Select(s => Rewrite(Find(s))).ToList());
+                        break;
+                    case "LabCreateNewLab":
+                        answer = Sessions(new[] { Create(aCommand) });
+                        break;
+                    case "LabImportLabFromOptQ":
+                        answer = Sessions(new[] { Import(aCommand) });
+                        break;
+                    case "LabGetListOfLab":
+                        answer = Sessions(FSessions.Select(WithoutScenarios));
+                        break;
+                    case "LabDeleteLab":
+                        {
+                            // The answer names the deleted sessions, so that their queues can be let go.
+                            List<XElement> deleted = SentSessions(aCommand).Select(Find).ToList();
+                            foreach (XElement session in deleted)
+                                FSessions.Remove(session);
+                            answer = Sessions(deleted.Select(WithoutScenarios));
+                        }
+                        break;
+                    case "LabSetBestAltForOptQ":
+                        answer = Sessions(SentSessions(aCommand).Select(s => SetBestForQueue(Merge(Find(s), s), s)).ToList());
+                        break;
+                    case "LabDeleteScenario":
+                        answer = Sessions(SentSessions(aCommand).Select(s => DeleteScenarios(Find(s), s)).ToList());
+                        break;
+                    case "LabRestartLabKeepOriginal":
+                    case "LabRestartLabClearOriginal":
+                        answer = Sessions(SentSessions(aCommand).Select(s => Restart(Find(s), aCommand.Name == "LabRestartLabClearOriginal")).ToList());
+                        break;
+                    case "LabFormat":
+                        answer = Sessions(SentSessions(aCommand).Select(s => Format(Merge(Find(s), s))).ToList());
+                        break;
+                    case "LabLoadLab":
+                    case "LabGetListOfScenarios":
+                    case "LabGetAllScenariosInfo":
+                    case "LabLoadScenarioDetail":
+                        answer = Sessions(SentSessions(aCommand).Select(Find).ToList());
+                        break;
+                    default:
+                        // Every other lab command changes what it sends and answers with the session.
+                        answer = Sessions(SentSessions(aCommand).Select(s => Merge(Find(s), s)).ToList());
+                        break;
+                }
+            }
+            // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+            aAnswer(answer);
+        }
+
+        private static XElement Sessions(IEnumerable<XElement> aSessions)
+        {
+            return new XElement("Groups", aSessions.Select(s => new XElement(s)));
+        }
+
+        private static List<XElement> SentSessions(EngineCommand aCommand)
+        {
+            List<XElement> sessions = aCommand.All("Group").ToList();
+            if (sessions.Count == 0)
+                throw new EngineException("NoSession", aCommand.Name + " names no lab session.");
+            return sessions;
+        }
+
+        /// <summary>A session's id: its id attribute (or an ID / SessionID attribute or element).</summary>
+        private static string IdOf(XElement aElement)
+        {
+            foreach (string name in new[] { "id", "ID", "SessionID" })
+            {
+                string value = (string)aElement.Attribute(name) ?? EngineCommand.Value(aElement.Element(name));
+                if (!string.IsNullOrEmpty(value))
+                    return value;
+            }
+            return null;
+        }
+
+        private XElement Find(XElement aSent)
+        {
+            string id = IdOf(aSent);
+            XElement found = FSessions.FirstOrDefault(s => IdOf(s) == id);
+            if (found == null)
+                throw new EngineException("NoSuchSession", "There is no lab session " + (id ?? "(none)") + ".");
+            return found;
+        }
+
+        private XElement Create(EngineCommand aCommand)
+        {
+            XElement session = new XElement(SentSessions(aCommand)[0]);
+            string id = IdOf(session);
+            if (string.IsNullOrEmpty(id) || id == "-1" || FSessions.Any(s => IdOf(s) == id))
+                session.SetAttributeValue("id", (FNextSessionID++).ToString(CultureInfo.InvariantCulture));
+            // A new session starts with its original scenario (0), which the SQL is then given to.
+            XElement scenarios = session.Element("Scenarios");
+            if (scenarios == null)
+                session.Add(scenarios = new XElement("Scenarios"));
+            if (!scenarios.Elements("Scenario").Any())
+                scenarios.Add(new XElement("Scenario", new XAttribute("id", "0"), new XAttribute("type", "Original")));
+            NumberScenarios(session);
+            FSessions.Add(session);
+            return session;
+        }
+
+        /// <summary>
+        /// A new session made from a queue job's SQL (the Section/Task/Job the command names): the
+        /// SQL becomes the original scenario and the queue's alternatives its rewrite scenarios.
+        /// </summary>
+        private XElement Import(EngineCommand aCommand)
+        {
+            XElement section = aCommand.All("Section").FirstOrDefault();
+            XElement task = section == null ? null : section.Element("Task");
+            string sectionId = section == null ? null : EngineCommand.Value(section.Element("ID"));
+            string taskId = task == null ? null : EngineCommand.Value(task.Element("ID"));
+            int sqlId = task == null || task.Element("Job") == null ? -1 : ParseId((string)task.Element("Job").Attribute("id"));
+            Tuple<string, List<string>, string> sql = FQueue.FindSql(sectionId, taskId, sqlId);
+            if (sql == null)
+                throw new EngineException("NoSuchSQL", "The queue has no SQL " + sqlId + " in job " + (taskId ?? "(none)") + " of batch " + (sectionId ?? "(none)") + ".");
+            XElement session = Create(aCommand);
+            FImportedFrom[IdOf(session)] = Tuple.Create(sectionId, taskId, sqlId);
+            XElement original = session.Descendants("Scenario").First(x => (string)x.Attribute("id") == "0");
+            original.Elements("NonFormatted_SQL_Disp").Remove();
+            original.Add(EngineXml.Node("NonFormatted_SQL_Disp", sql.Item1));
+            if (sql.Item3 != null && session.Element("ConnectionProfile") == null)
+                session.Add(EngineXml.Node("ConnectionProfile", sql.Item3));
+            int number = 0;
+            foreach (string alternative in sql.Item2)
+                session.Element("Scenarios").Add(new XElement("Scenario", new XAttribute("type", "SQLRewrite"),
+                    EngineXml.Node("Name", "Alt " + (++number).ToString(CultureInfo.InvariantCulture)),
+                    EngineXml.Node("NonFormatted_SQL_Disp", alternative)));
+            NumberScenarios(session);
+            return session;
+        }
+
+        /// <summary>
+        /// Makes the scenario the command chooses (the session's user-defined best alternative, else
+        /// the first scenario sent other than the original) the best alternative of the queue SQL
+        /// the session was imported from.
+        /// </summary>
+        private XElement SetBestForQueue(XElement aStored, XElement aSent)
+        {
+            Tuple<string, string, int> from;
+            if (!FImportedFrom.TryGetValue(IdOf(aStored), out from))
+                throw new EngineException("NotFromQueue", "Lab session " + IdOf(aStored) + " was not made from a queue job.");
+            string chosen = EngineCommand.Value(aStored.Element("UserDefinedBestAlt"));
+            if (string.IsNullOrEmpty(chosen) || chosen == "-1")
+                chosen = aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).FirstOrDefault(i => i != null && i != "0");
+            XElement scenario = aStored.Descendants("Scenario").FirstOrDefault(x => (string)x.Attribute("id") == chosen);
+            string sql = scenario == null ? null : SqlOf(scenario);
+            if (sql == null)
+                throw new EngineException("NoScenario", "Lab session " + IdOf(aStored) + " names no alternative to use.");
+            FQueue.SetBestFromLab(from.Item1, from.Item2, from.Item3, sql);
+            return aStored;
+        }
+
+        /// <summary>Gives each scenario without an id the next free one (the first, the original, gets 0).</summary>
+        private static void NumberScenarios(XElement aSession)
+        {
+            List<XElement> scenarios = aSession.Descendants("Scenario").ToList();
+            int next = scenarios.Select(s => ParseId((string)s.Attribute("id"))).DefaultIfEmpty(-1).Max() + 1;
+            foreach (XElement scenario in scenarios)
+            {
+                if (ParseId((string)scenario.Attribute("id")) < 0)
+                    scenario.SetAttributeValue("id", (next++).ToString(CultureInfo.InvariantCulture));
+                if (scenario.Attribute("type") == null)
+                    scenario.SetAttributeValue("type", ParseId((string)scenario.Attribute("id")) == 0 ? "Original" : "UserDefined");
+                Analyse(scenario);
+            }
+        }
+
+        /// <summary>The scenario's SQL as sent (NonFormatted_SQL_Disp, else SQL_Disp or SQL_Run).</summary>
+        private static string SqlOf(XElement aScenario)
+        {
+            return EngineCommand.Value(aScenario.Element("NonFormatted_SQL_Disp"))
+                ?? EngineCommand.Value(aScenario.Element("SQL_Disp"))
+                ?? EngineCommand.Value(aScenario.Element("SQL_Run"));
+        }
+
+        /// <summary>Gives a scenario the parts the engine works out from its SQL: display, run text and cost.</summary>
+        private static void Analyse(XElement aScenario)
+        {
+            string sql = SqlOf(aScenario);
+            if (sql == null)
+                return;
+            aScenario.Elements("SQL_Disp").Remove();
+            aScenario.Elements("SQL_Run").Remove();
+            aScenario.Elements("PlanCost").Remove();
+            aScenario.Add(EngineXml.Node("SQL_Disp", sql));
+            XElement run = EngineXml.Node("SQL_Run", sql);
+            run.SetAttributeValue("StatementType", SqlText.StatementType(sql));
+            aScenario.Add(run);
+            aScenario.Add(EngineXml.Node("PlanCost", Math.Round(SqlText.Cost(sql)).ToString(CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>Adds a rewrite scenario for each alternative of the original SQL not yet in the session.</summary>
+        private static XElement Rewrite(XElement aSession)
+        {
+            XElement scenarios = aSession.Element("Scenarios");
+            XElement original = scenarios == null ? null
+                : scenarios.Elements("Scenario").FirstOrDefault(s => (string)s.Attribute("type") == "Original") ?? scenarios.Elements("Scenario").FirstOrDefault();
+            string sql = original == null ? null : SqlOf(original);
+            if (sql == null)
+                throw new EngineException("NoSQL", "The session has no original SQL to optimize.");
+            HashSet<string> known = new HashSet<string>(scenarios.Elements("Scenario").Select(SqlOf).Where(t => t != null));
+            int number = scenarios.Elements("Scenario").Count(s => (string)s.Attribute("type") == "SQLRewrite");
+            foreach (string alternative in SqlText.Alternatives(sql).Where(a => !known.Contains(a)))
+            {
+                XElement scenario = new XElement("Scenario", new XAttribute("type", "SQLRewrite"),
+                    EngineXml.Node("Name", "Alt " + (++number).ToString(CultureInfo.InvariantCulture)),
+                    EngineXml.Node("NonFormatted_SQL_Disp", alternative));
+                scenarios.Add(scenario);
+            }
+            NumberScenarios(aSession);
+            return aSession;
+        }
+
+        /// <summary>
+        /// Runs the scenarios the command names (all of the session's when it names none): each takes
+        /// a time growing with its cost, measured into its RunTime; a stop request ends the run.
+        /// </summary>
+        private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
+        {
+            foreach (XElement sent in SentSessions(aCommand))
+            {
+                List<Tuple<XElement, string>> work;
+                XElement session;
+                lock (FLock)
+                {
+                    session = Find(sent);
+                    List<string> ids = sent.Descendants("Scenario").Select(s => (string)s.Attribute("id")).Where(i => i != null).ToList();
+                    work = session.Descendants("Scenario").Where(s => ids.Count == 0 || ids.Contains((string)s.Attribute("id")))
+                        .Select(s => Tuple.Create(s, SqlOf(s))).Where(t => t.Item2 != null).ToList();
+                }
+                foreach (var item in work)
+                {
+                    double cost = SqlText.Cost(item.Item2);
+                    System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+                    int total = (int)Math.Min(2000, cost * QueueStore.MillisecondsPerCost);
+                    while (watch.ElapsedMilliseconds < total && !aIsStopped())
+                        System.Threading.Thread.Sleep(5);
+                    bool stopped = aIsStopped();
+                    XElement answer;
+                    lock (FLock)
+                    {
+                        item.Item1.SetAttributeValue("status", stopped ? "ExecAborted" : "ExecEnd");
+                        item.Item1.Elements("RunTime").Remove();
+                        if (!stopped)
+                        {
+                            double seconds = watch.Elapsed.TotalSeconds;
+                            item.Item1.Add(new XElement("RunTime", new XElement("SessionStat", new XAttribute("status", "OK"),
+                                EngineXml.Node("ElapsedTime", EngineXml.Number(seconds)),
+                                EngineXml.Node("ResponseTime", EngineXml.Number(seconds)),
+                                EngineXml.Node("CPUTotal", EngineXml.Number(seconds * 0.8)),
+                                EngineXml.Node("LogicalReads", Math.Round(cost * 10).ToString(CultureInfo.InvariantCulture)),
+                                EngineXml.Node("PhysicalReads", Math.Round(cost).ToString(CultureInfo.InvariantCulture)))));
+                        }
+                        answer = new XElement(session);
+                        answer.Element("Scenarios")?.Elements("Scenario").Where(s => s.Attribute("id")?.Value != item.Item1.Attribute("id")?.Value).Remove();
+                    }
+                    aAnswer(Sessions(new[] { answer }));
+                    if (stopped)
+                        return;
+                }
+            }
+        }
+
+        private static int ParseId(string aText)
+        {
+            int id;
+            return aText != null && int.TryParse(aText, NumberStyles.Integer, CultureInfo.InvariantCulture, out id) ? id : -1;
+        }
+
+        /// <summary>
+        /// Takes the session-level attributes and elements the command sends, and each scenario it
+        /// sends in place of the stored one with that id (new ones are added and numbered).
+        /// </summary>
+        private static XElement Merge(XElement aStored, XElement aSent)
+        {
+            foreach (XAttribute attribute in aSent.Attributes())
+                aStored.SetAttributeValue(attribute.Name, attribute.Value);
+            foreach (XElement element in aSent.Elements())
+            {
+                if (element.Name.LocalName == "Scenarios")
+                {
+                    XElement stored = aStored.Element("Scenarios");
+                    if (stored == null)
+                        aStored.Add(stored = new XElement("Scenarios"));
+                    foreach (XElement scenario in element.Elements("Scenario"))
+                    {
+                        string id = (string)scenario.Attribute("id");
+                        XElement old = stored.Elements("Scenario").FirstOrDefault(s => id != null && (string)s.Attribute("id") == id);
+                        if (old != null)
+                            MergeScenario(old, scenario);
+                        else
+                            stored.Add(new XElement(scenario));
+                    }
+                    NumberScenarios(aStored);
+                }
+                else
+                {
+                    aStored.Elements(element.Name).Remove();
+                    aStored.Add(new XElement(element));
+                }
+            }
+            return aStored;
+        }
+
+        private static void MergeScenario(XElement aStored, XElement aSent)
+        {
+            foreach (XAttribute attribute in aSent.Attributes())
+                aStored.SetAttributeValue(attribute.Name, attribute.Value);
+            if (aSent.Element("NonFormatted_SQL_Disp") != null)
+                aStored.Elements("SQL_Disp").Remove();
+            foreach (XElement element in aSent.Elements())
+            {
+                aStored.Elements(element.Name).Remove();
+                aStored.Add(new XElement(element));
+            }
+            Analyse(aStored);
+        }
+
+        /// <summary>Removes the scenarios the command names (never the original, scenario 0).</summary>
+        private static XElement DeleteScenarios(XElement aStored, XElement aSent)
+        {
+            HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).Where(i => i != null && i != "0"));
+            aStored.Descendants("Scenario").Where(x => ids.Contains((string)x.Attribute("id"))).Remove();
+            return aStored;
+        }
+
+        /// <summary>Starts the session again from its original SQL: every other scenario goes; clearing also drops the original's run.</summary>
+        private static XElement Restart(XElement aStored, bool aClearOriginal)
+        {
+            aStored.Descendants("Scenario").Where(x => (string)x.Attribute("id") != "0").Remove();
+            if (aClearOriginal)
+            {
+                foreach (XElement original in aStored.Descendants("Scenario"))
+                {
+                    original.Elements("RunTime").Remove();
+                    original.Attributes("status").Remove();
+                }
+            }
+            return aStored;
+        }
+
+        private static readonly string[] FClauses = { "SELECT", "FROM", "WHERE", "GROUP BY", "HAVING", "ORDER BY", "UNION ALL", "UNION", "INSERT INTO", "VALUES", "UPDATE", "SET", "DELETE FROM", "MERGE INTO", "USING", "WHEN" };
+
+        /// <summary>Lays each scenario's SQL out for reading: each main clause on its own line, its keyword in capitals.</summary>
+        private static XElement Format(XElement aSession)
+        {
+            foreach (XElement scenario in aSession.Descendants("Scenario"))
+            {
+                string sql = SqlOf(scenario);
+                if (sql == null)
+                    continue;
+                string text = System.Text.RegularExpressions.Regex.Replace(sql.Trim(), @"\s+", " ");
+                foreach (string clause in FClauses)
+                {
+                    string pattern = @"\s*\b" + clause.Replace(" ", @"\s+") + @"\b";
+                    text = System.Text.RegularExpressions.Regex.Replace(text, pattern, "\n" + clause, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                }
+                scenario.Elements("SQL_Disp").Remove();
+                scenario.Add(EngineXml.Node("SQL_Disp", text.TrimStart('\n')));
+            }
+            return aSession;
+        }
+
+        private static XElement WithoutScenarios(XElement aSession)
+        {
+            XElement copy = new XElement(aSession);
+            copy.Elements("Scenarios").Remove();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,893 @@
+// Stand-in for the optimization-queue part of the native engine (OptQEngLib.dll): it keeps the
+// batches (sections), their jobs (tasks), the SQL scanned from each job, the alternatives of each
+// SQL and its bind variables, and answers the queue's commands with the Groups/Group/Task/ScanSQL/
+// OptSQL XML that QueueGroup, JobInfo, ScanedSQL and OptSQL read.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace Quest.Tuning.Engine
+{
+    internal sealed class AltRec
+    {
+        public int ID;
+        public string Text;
+        public double Cost;
+        public double? ElapsedSeconds;
+    }
+
+    internal sealed class SqlRec
+    {
+        public int ID;
+        public string Text;
+        public string Status = "WaitForOpt";
+        public string Comment;
+        public string ParsingSchema;
+        public bool ExecAfterOpt = true;
+        public double Cost;
+        public double? ElapsedSeconds;
+        public int? BestAltID;
+        public List<AltRec> Alts = new List<AltRec>();
+        public List<XElement> BindVars = new List<XElement>();
+    }
+
+    internal sealed class JobRec
+    {
+        public string ID;
+        public List<XElement> Fields = new List<XElement>();
+        public string Buffer = string.Empty;
+        public string Status = "WaitForScan";
+        public List<SqlRec> SQL = new List<SqlRec>();
+        public int NextSqlID = 1;
+    }
+
+    internal sealed class GroupRec
+    {
+        public string ID;
+        public string Name;
+        public string Desc;
+        public DateTime Created = DateTime.Now;
+        public DateTime Modified = DateTime.Now;
+        public List<JobRec> Jobs = new List<JobRec>();
+    }
+
+    /// <summary>The queue's data and commands.</summary>
+    internal sealed partial class QueueStore
+    {
+        private readonly object FLock = new object();
+        private readonly List<GroupRec> FGroups = new List<GroupRec>();
+        private int FNextGroupID = 1;
+        private int FNextJobID = 1;
+
+        /// <summary>How long running one alternative takes per unit of its estimated cost.</summary>
+        internal static int MillisecondsPerCost = 4;
+
+        /// <summary>Group-level job fields the engine keeps as sent (besides ID, buffer and status).</summary>
+        private static readonly HashSet<string> FJobOwnFields = new HashSet<string> { "ID", "ScanText", "BufferText", "TaskStatus", "ScanSQL" };
+
+        public void Execute(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
+        {
+            switch (aCommand.Name)
+            {
+                case "CreateSection": Answer(aReply, CreateSection(aCommand)); break;
+                case "GetSections":
+                case "GetSectionDetail":
+                    // A queued request gets the list in one message; a waiting one a message a batch
+                    // (the waiting caller reads one batch from each message).
+                    XElement sections = GetSections(aCommand.Name == "GetSectionDetail");
+                    if (aCommand.IsDispatched)
+                        Answer(aReply, sections);
+                    else
+                        foreach (XElement group in sections.Elements("Group").ToList())
+                            Answer(aReply, GroupsXml(new[] { group }));
+                    break;
+                case "ModifySection": Answer(aReply, ModifySection(aCommand)); break;
+                case "DeleteSection": Answer(aReply, DeleteSection(aCommand)); break;
+                case "CreateTask": Answer(aReply, CreateTask(aCommand)); break;
+                case "ModifyTask": Answer(aReply, ModifyTask(aCommand)); break;
+                case "DeleteTask": Answer(aReply, DeleteTasks(aCommand, false)); break;
+                case "DeleteAllTask": Answer(aReply, DeleteTasks(aCommand, true)); break;
+                case "GetTasks":
+                case "GetTasksHeader": Answer(aReply, GetTasks(aCommand, false)); break;
+                case "OptQGetBufferText": Answer(aReply, GetTasks(aCommand, true)); break;
+                case "GetSQLList":
+                case "RefreshSQLList":
+                case "GetScanSQL":
+                case "GetBestOptimizationSQL":
+                case "GetBindVars":
+                case "CheckScannedSQLExist":
+                case "CheckOptSQLExist":
+                case "IsTestRunDone": Answer(aReply, GetSQL(aCommand)); break;
+                case "SetTaskStatus": Answer(aReply, SetTaskStatus(aCommand)); break;
+                case "SetScanStatus": Answer(aReply, SetScanStatus(aCommand)); break;
+                case "ModifyScanDesc":
+                case "OptQUpdateSQLLevelSchema": Answer(aReply, ModifyScanSQL(aCommand)); break;
+                case "UpdateBindVars":
+                case "UpdateBindVarsExe":
+                case "UpdateBindVarsPreExe":
+                case "CaptureBindVars": Answer(aReply, UpdateBindVars(aCommand)); break;
+                case "SetBestOptSQL":
+                case "SetUDBestOptSQL":
+                case "ChangeBestOptSQL": Answer(aReply, SetBest(aCommand)); break;
+                case "ReturnScriptRequest":
+                case "GenerateQueueJobReport":
+                case "GenerateQueueSummaryReport":
+                case "SendJobToBMF":
+                case "RequestBMFVersion": Answer(aReply, GetSQL(aCommand)); break;
+                case "DoSendReturnScript": Answer(aReply, MarkReturned(aCommand)); break;
+                case "OptQWFSendToGI": Answer(aReply, StatementsOf(aCommand)); break;
+                case "GetAllPausedConnection":
+                case "GetResumeInfo":
+                case "IsPauseAlready": Answer(aReply, Paused(aCommand)); break;
+                case "OptQUpdatePreConfirmFlag": Answer(aReply, SetTaskFields(aCommand)); break;
+                case "EditBufferScan":
+                case "ScanningResume": Scan(aCommand, aReply, aIsAborted); break;
+                case "OptimizeSQL":
+                case "OptimizeFromScan":
+                case "OptimizeResume":
+                case "ScanToOptResume": Optimize(aCommand, aReply, aIsAborted); break;
+                case "ExecuteSQL":
+                case "ExecuteSQLFromOpt":
+                case "ExecuteResume":
+                case "OptToExecResume": ExecuteSQL(aCommand, aReply, aIsAborted); break;
+                default:
+                    throw new EngineException("UnknownCommand", "The queue engine has no command " + aCommand.Name + ".");
+            }
+        }
+
+        private static void Answer(Action<XElement> aReply, XElement aGroups)
+        {
+            aReply(aGroups);
+        }
+
+        #region reading a command
+
+        private static XElement FirstGroup(EngineCommand aCommand)
+        {
+            return aCommand.All("Group").FirstOrDefault();
+        }
+
+        private static string GroupIdOf(EngineCommand aCommand)
+        {
+            XElement group = FirstGroup(aCommand);
+            return group == null ? null : EngineCommand.Value(group.Element("ID"));
+        }
+
+        private GroupRec FindGroup(string aID)
+        {
+            GroupRec group = FGroups.FirstOrDefault(g => g.ID == aID);
+            if (group == null)
+                throw new EngineException("NoSuchSection", "There is no batch " + (aID ?? "(none)") + ".");
+            return group;
+        }
+
+        private static IEnumerable<XElement> Tasks(EngineCommand aCommand)
+        {
+            return aCommand.All("Task");
+        }
+
+        private static List<int> SqlIdsOf(XElement aTask)
+        {
+            List<int> ids = new List<int>();
+            foreach (XElement scan in aTask.Elements("ScanSQL"))
+            {
+                string id = (string)scan.Attribute("ID") ?? EngineCommand.Value(scan.Element("ID"));
+                int value;
+                if (id != null && int.TryParse(id, NumberStyles.Integer, CultureInfo.InvariantCulture, out value))
+                    ids.Add(value);
+            }
+            return ids;
+        }
+
+        #endregion
+
+        #region writing the answer
+
+        private XElement GroupsXml(IEnumerable<XElement> aGroups)
+        {
+            return new XElement("Groups", new XAttribute("FirstLoaded", "True"), aGroups);
+        }
+
+        private XElement GroupXml(GroupRec aGroup, IEnumerable<XElement> aTasks)
+        {
+            XElement group = new XElement("Group",
+                EngineXml.Node("ID", aGroup.ID),
+                EngineXml.Node("Name", aGroup.Name ?? string.Empty),
+                EngineXml.Node("Desc", aGroup.Desc ?? string.Empty),
+                EngineXml.Node("Status", GroupStatus(aGroup)),
+                EngineXml.Node("CreateDateTime", aGroup.Created.ToString(CultureInfo.CurrentCulture)),
+                EngineXml.Node("LastModifiedDateTime", aGroup.Modified.ToString(CultureInfo.CurrentCulture)),
+                EngineXml.Node("TotalJobs", aGroup.Jobs.Count),
+                EngineXml.Node("JobsWithImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => Improvement(s) > 1))),
+                EngineXml.Node("JobsWithNoImprovement", aGroup.Jobs.Count(j => j.SQL.Count > 0 && j.SQL.All(s => s.ElapsedSeconds.HasValue && Improvement(s) <= 1))),
+                EngineXml.Node("JobsNotOptimized", aGroup.Jobs.Count(j => j.SQL.All(s => s.Alts.Count == 0))));
+            List<XElement> tasks = aTasks == null ? new List<XElement>() : aTasks.ToList();
+            if (tasks.Count > 0)
+                group.Add(new XElement("Tasks", tasks));
+            return group;
+        }
+
+        private static string GroupStatus(GroupRec aGroup)
+        {
+            if (aGroup.Jobs.Any(j => j.Status == "Scanning" || j.SQL.Any(s => s.Status == "Optimizing" || s.Status == "Executing")))
+                return "GroupWorking";
+            if (aGroup.Jobs.Count > 0 && aGroup.Jobs.All(j => j.Status == "Completed"))
+                return "GroupCompletedAll";
+            return "Default";
+        }
+
+        private static XElement TaskXml(JobRec aJob, IEnumerable<SqlRec> aSQL, bool aWithBuffer)
+        {
+            XElement task = new XElement("Task", EngineXml.Node("ID", aJob.ID));
+            foreach (XElement field in aJob.Fields)
+                task.Add(new XElement(field));
+            if (aWithBuffer)
+                task.Add(EngineXml.Node("BufferText", aJob.Buffer));
+            task.Add(EngineXml.Node("TaskStatus", aJob.Status));
+            if (aSQL != null)
+                foreach (SqlRec sql in aSQL)
+                    task.Add(ScanSqlXml(sql));
+            return task;
+        }
+
+        private static XElement ScanSqlXml(SqlRec aSQL)
+        {
+            XElement scan = new XElement("ScanSQL", new XAttribute("ID", aSQL.ID));
+            scan.Add(new XAttribute("PlanCost", EngineXml.Number(aSQL.Cost)));
+            if (aSQL.ElapsedSeconds.HasValue)
+            {
+                scan.Add(new XAttribute("ElaspedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
+                scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
+            }
+            scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
+            if (aSQL.Comment != null)
+                scan.Add(EngineXml.Node("Desc", aSQL.Comment));
+            if (aSQL.ParsingSchema != null)
+                scan.Add(EngineXml.Node("ParsingSchema", aSQL.ParsingSchema));
+            AltRec best = aSQL.Alts.FirstOrDefault(a => a.ID == aSQL.BestAltID);
+            if (best != null)
+            {
+                XElement bestNode = EngineXml.Node("BestOptSQLIDElap", best.ID);
+                bestNode.Add(new XAttribute("PlanCost", EngineXml.Number(best.Cost)));
+                if (best.ElapsedSeconds.HasValue)
+                    bestNode.Add(new XAttribute("ElaspedTime", EngineXml.Number(best.ElapsedSeconds.Value / 86400.0)));
+                scan.Add(bestNode);
+                scan.Add(EngineXml.Node("ImprovementElap", EngineXml.Number(Improvement(aSQL))));
+                scan.Add(EngineXml.Node("ImprovementPlan", EngineXml.Number(Math.Round(aSQL.Cost / Math.Max(0.01, best.Cost), 2))));
+            }
+            scan.Add(EngineXml.Node("ExecuteAfterOptimizing", aSQL.ExecAfterOpt ? "true" : "false"));
+            scan.Add(EngineXml.Node("SQLText", aSQL.Text));
+            foreach (XElement bind in aSQL.BindVars)
+                scan.Add(new XElement(bind));
+            foreach (AltRec alt in aSQL.Alts)
+            {
+                string info = "Cost " + EngineXml.Number(alt.Cost)
+                    + (alt.ElapsedSeconds.HasValue ? "; elapsed " + EngineXml.Number(alt.ElapsedSeconds.Value) + " s" : "");
+                scan.Add(new XElement("OptSQL", new XAttribute("ID", alt.ID),
+                    EngineXml.Node("SQLText", alt.Text),
+                    EngineXml.Node("SQLInformation", info)));
+            }
+            return scan;
+        }
+
+        /// <summary>Original elapsed time over the best alternative's (1 when not both known).</summary>
+        private static double Improvement(SqlRec aSQL)
+        {
+            AltRec best = aSQL.Alts.FirstOrDefault(a => a.ID == aSQL.BestAltID);
+            if (best == null || !best.ElapsedSeconds.HasValue || !aSQL.ElapsedSeconds.HasValue || best.ElapsedSeconds.Value <= 0)
+                return 1;
+            return Math.Round(aSQL.ElapsedSeconds.Value / best.ElapsedSeconds.Value, 2);
+        }
+
+        /// <summary>The answer about one job: its group with that job and the SQL given (all when null).</summary>
+        private XElement JobAnswer(GroupRec aGroup, JobRec aJob, IEnumerable<SqlRec> aSQL)
+        {
+            return GroupsXml(new[] { GroupXml(aGroup, new[] { TaskXml(aJob, aSQL ?? aJob.SQL, false) }) });
+        }
+
+        #endregion
+
+        #region batches and jobs
+
+        private XElement CreateSection(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                XElement sent = FirstGroup(aCommand);
+                GroupRec group = new GroupRec
+                {
+                    ID = (FNextGroupID++).ToString(CultureInfo.InvariantCulture),
+                    Name = sent == null ? null : EngineCommand.Value(sent.Element("Name")),
+                    Desc = sent == null ? null : EngineCommand.Value(sent.Element("Desc")),
+                };
+                if (string.IsNullOrEmpty(group.Name))
+                    group.Name = "Batch " + group.ID;
+                if (FGroups.Any(g => string.Equals(g.Name, group.Name, StringComparison.OrdinalIgnoreCase)))
+                    throw new EngineException("DuplicateSection", "A batch named " + group.Name + " already exists.");
+                FGroups.Add(group);
+                return GroupsXml(new[] { GroupXml(group, null) });
+            }
+        }
+
+        private XElement GetSections(bool aWithJobs)
+        {
+            lock (FLock)
+            {
+                return GroupsXml(FGroups.Select(g => GroupXml(g, aWithJobs ? g.Jobs.Select(j => TaskXml(j, null, false)) : null)).ToList());
+            }
+        }
+
+        private XElement ModifySection(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                XElement sent = FirstGroup(aCommand);
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                string name = EngineCommand.Value(sent.Element("Name"));
+                string desc = EngineCommand.Value(sent.Element("Desc"));
+                if (name != null)
+                    group.Name = name;
+                if (desc != null)
+                    group.Desc = desc;
+                group.Modified = DateTime.Now;
+                return GroupsXml(new[] { GroupXml(group, null) });
+            }
+        }
+
+        private XElement DeleteSection(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                List<XElement> deleted = new List<XElement>();
+                foreach (XElement sent in aCommand.All("Group").ToList())
+                {
+                    string id = EngineCommand.Value(sent.Element("ID"));
+                    GroupRec group = FGroups.FirstOrDefault(g => g.ID == id);
+                    if (group != null)
+                    {
+                        FGroups.Remove(group);
+                        deleted.Add(GroupXml(group, null));
+                    }
+                }
+                return GroupsXml(deleted);
+            }
+        }
+
+        private XElement CreateTask(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sent in Tasks(aCommand).ToList())
+                {
+                    JobRec job = new JobRec { ID = (FNextJobID++).ToString(CultureInfo.InvariantCulture) };
+                    CopyFields(sent, job);
+                    job.Buffer = EngineCommand.Value(sent.Element("ScanText")) ?? EngineCommand.Value(sent.Element("BufferText")) ?? string.Empty;
+                    group.Jobs.Add(job);
+                    tasks.Add(TaskXml(job, job.SQL, false));
+                }
+                group.Modified = DateTime.Now;
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        private static void CopyFields(XElement aSent, JobRec aJob)
+        {
+            foreach (XElement field in aSent.Elements())
+            {
+                if (FJobOwnFields.Contains(field.Name.LocalName) || field.HasElements)
+                    continue;
+                aJob.Fields.RemoveAll(f => f.Name == field.Name);
+                aJob.Fields.Add(new XElement(field));
+            }
+        }
+
+        private XElement ModifyTask(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    CopyFields(sent, job);
+                    string buffer = EngineCommand.Value(sent.Element("ScanText"));
+                    if (buffer != null && buffer != job.Buffer)
+                    {
+                        // A new text makes the scanned SQL out of date.
+                        job.Buffer = buffer;
+                        job.SQL.Clear();
+                        job.Status = "WaitForScan";
+                    }
+                    tasks.Add(TaskXml(job, job.SQL, false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        private static JobRec FindJob(GroupRec aGroup, string aID)
+        {
+            JobRec job = aGroup.Jobs.FirstOrDefault(j => j.ID == aID);
+            if (job == null)
+                throw new EngineException("NoSuchTask", "There is no job " + (aID ?? "(none)") + " in batch " + aGroup.ID + ".");
+            return job;
+        }
+
+        private XElement DeleteTasks(EngineCommand aCommand, bool aAll)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> deleted = new List<XElement>();
+                List<JobRec> jobs = aAll ? group.Jobs.ToList()
+                    : Tasks(aCommand).Select(t => FindJob(group, EngineCommand.Value(t.Element("ID")))).ToList();
+                foreach (JobRec job in jobs)
+                {
+                    group.Jobs.Remove(job);
+                    deleted.Add(new XElement("Task", EngineXml.Node("ID", job.ID)));
+                }
+                group.Modified = DateTime.Now;
+                return GroupsXml(new[] { GroupXml(group, deleted) });
+            }
+        }
+
+        private XElement GetTasks(EngineCommand aCommand, bool aWithBuffer)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<string> asked = Tasks(aCommand).Select(t => EngineCommand.Value(t.Element("ID"))).Where(id => id != null).ToList();
+                IEnumerable<JobRec> jobs = asked.Count > 0 ? asked.Select(id => FindJob(group, id)) : group.Jobs;
+                return GroupsXml(new[] { GroupXml(group, jobs.Select(j => TaskXml(j, aWithBuffer ? new SqlRec[0] : null, aWithBuffer)).ToList()) });
+            }
+        }
+
+        #endregion
+
+        #region scanned SQL
+
+        /// <summary>The asked jobs with their SQL (only the asked SQL where a job names some).</summary>
+        private XElement GetSQL(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    List<int> ids = SqlIdsOf(sent);
+                    tasks.Add(TaskXml(job, ids.Count == 0 ? job.SQL : job.SQL.Where(s => ids.Contains(s.ID)), false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        /// <summary>
+        /// A scanned SQL of the queue (batch aSectionID, job aTaskID, SQL aSqlID; the job's first
+        /// SQL when aSqlID is -1): its text, its alternatives' texts and the job's connection
+        /// profile; null when there is no such SQL.
+        /// </summary>
+        public Tuple<string, List<string>, string> FindSql(string aSectionID, string aTaskID, int aSqlID)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FGroups.FirstOrDefault(g => g.ID == aSectionID);
+                JobRec job = group == null ? null : group.Jobs.FirstOrDefault(j => j.ID == aTaskID);
+                SqlRec sql = job == null ? null : aSqlID < 0 ? job.SQL.FirstOrDefault() : job.SQL.FirstOrDefault(q => q.ID == aSqlID);
+                if (sql == null)
+                    return null;
+                XElement profile = job.Fields.FirstOrDefault(f => f.Name.LocalName == "ExeConnectionProfile" && f.Value.Length > 0)
+                    ?? job.Fields.FirstOrDefault(f => f.Name.LocalName == "ConnectionProfile");
+                return Tuple.Create(sql.Text, sql.Alts.Select(a => a.Text).ToList(), profile == null ? null : EngineCommand.Value(profile));
+            }
+        }
+
+        /// <summary>
+        /// Makes aText the best alternative of a queue SQL (a lab session's choice): an alternative
+        /// with that text is added when the SQL has none.
+        /// </summary>
+        public void SetBestFromLab(string aSectionID, string aTaskID, int aSqlID, string aText)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(aSectionID);
+                JobRec job = FindJob(group, aTaskID);
+                SqlRec sql = aSqlID < 0 ? job.SQL.FirstOrDefault() : job.SQL.FirstOrDefault(q => q.ID == aSqlID);
+                if (sql == null)
+                    throw new EngineException("NoSuchSQL", "Job " + aTaskID + " has no SQL " + aSqlID + ".");
+                AltRec alt = sql.Alts.FirstOrDefault(a => a.Text == aText);
+                if (alt == null)
+                {
+                    alt = new AltRec { ID = sql.Alts.Select(a => a.ID).DefaultIfEmpty(0).Max() + 1, Text = aText, Cost = SqlText.Cost(aText) };
+                    sql.Alts.Add(alt);
+                }
+                sql.BestAltID = alt.ID;
+            }
+        }
+
+        /// <summary>Records that the jobs' optimized script went back to their caller.</summary>
+        private XElement MarkReturned(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    job.Status = "RtnCompletedJob";
+                    tasks.Add(TaskXml(job, new SqlRec[0], false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        /// <summary>The asked jobs' statements (their best alternative where one was found) for index analysis.</summary>
+        private XElement StatementsOf(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                XElement statements = new XElement("STATEMENTS");
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    foreach (SqlRec sql in job.SQL.Where(q => SqlText.IsOptimizable(q.Text)))
+                    {
+                        AltRec best = sql.Alts.FirstOrDefault(a => a.ID == sql.BestAltID);
+                        statements.Add(new XElement("STATEMENT", new XAttribute("ID", job.ID + "." + sql.ID),
+                            EngineXml.Node("SQLText", best != null ? best.Text : sql.Text),
+                            EngineXml.Node("ParsingSchema", sql.ParsingSchema ?? string.Empty)));
+                    }
+                }
+                return new XElement("Groups", statements);
+            }
+        }
+
+        /// <summary>The asked group's jobs that hold paused work, with their connections and paused SQL.</summary>
+        private XElement Paused(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (JobRec job in group.Jobs)
+                {
+                    List<SqlRec> paused = job.SQL.Where(q => q.Status.Contains("Pause")).ToList();
+                    if (job.Status.Contains("Pause") || paused.Count > 0)
+                        tasks.Add(TaskXml(job, paused, false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        /// <summary>Keeps the job-level values the command sends (flags, comments) and answers with the jobs.</summary>
+        private XElement SetTaskFields(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    CopyFields(sent, job);
+                    tasks.Add(TaskXml(job, new SqlRec[0], false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        private XElement SetTaskStatus(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    string status = EngineCommand.Value(sent.Element("TaskStatus"));
+                    if (!string.IsNullOrEmpty(status))
+                        job.Status = status;
+                    tasks.Add(TaskXml(job, new SqlRec[0], false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        private XElement SetScanStatus(EngineCommand aCommand)
+        {
+            return ForEachSentSql(aCommand, (sql, sent) =>
+            {
+                string status = EngineCommand.Value(sent.Element("ScannedSQLStatus"));
+                if (!string.IsNullOrEmpty(status))
+                    sql.Status = status;
+            });
+        }
+
+        private XElement ModifyScanSQL(EngineCommand aCommand)
+        {
+            return ForEachSentSql(aCommand, (sql, sent) =>
+            {
+                string comment = EngineCommand.Value(sent.Element("Desc"));
+                string schema = EngineCommand.Value(sent.Element("ParsingSchema"));
+                if (comment != null)
+                    sql.Comment = comment;
+                if (schema != null)
+                    sql.ParsingSchema = schema;
+            });
+        }
+
+        private XElement UpdateBindVars(EngineCommand aCommand)
+        {
+            return ForEachSentSql(aCommand, (sql, sent) =>
+            {
+                List<XElement> binds = sent.Elements().Where(e => e.Name.LocalName.IndexOf("Bind", StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+                if (binds.Count > 0)
+                    sql.BindVars = binds.Select(b => new XElement(b)).ToList();
+            });
+        }
+
+        private XElement SetBest(EngineCommand aCommand)
+        {
+            return ForEachSentSql(aCommand, (sql, sent) =>
+            {
+                string best = EngineCommand.Value(sent.Element("UDBestOptSQLID")) ?? EngineCommand.Value(sent.Element("BestOptSQLIDElap"));
+                int id;
+                if (best != null && int.TryParse(best, NumberStyles.Integer, CultureInfo.InvariantCulture, out id) && sql.Alts.Any(a => a.ID == id))
+                    sql.BestAltID = id;
+            });
+        }
+
+        /// <summary>Applies aChange to each SQL the command names and answers with those SQL.</summary>
+        private XElement ForEachSentSql(EngineCommand aCommand, Action<SqlRec, XElement> aChange)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<XElement> tasks = new List<XElement>();
+                foreach (XElement sentTask in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sentTask.Element("ID")));
+                    List<SqlRec> changed = new List<SqlRec>();
+                    foreach (XElement sentSql in sentTask.Elements("ScanSQL"))
+                    {
+                        int id = SqlIdsOf(new XElement("T", sentSql)).DefaultIfEmpty(-1).First();
+                        SqlRec sql = job.SQL.FirstOrDefault(s => s.ID == id);
+                        if (sql == null)
+                            continue;
+                        aChange(sql, sentSql);
+                        changed.Add(sql);
+                    }
+                    tasks.Add(TaskXml(job, changed, false));
+                }
+                return GroupsXml(new[] { GroupXml(group, tasks) });
+            }
+        }
+
+        #endregion
+
+        #region scan, optimize, execute
+
+        private void Scan(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
+        {
+            List<Tuple<GroupRec, JobRec>> jobs;
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                jobs = Tasks(aCommand).Select(t => Tuple.Create(group, FindJob(group, EngineCommand.Value(t.Element("ID"))))).ToList();
+            }
+            foreach (var pair in jobs)
+            {
+                GroupRec group = pair.Item1;
+                JobRec job = pair.Item2;
+                XElement answer;
+                lock (FLock)
+                {
+                    job.Status = "Scanning";
+                    answer = JobAnswer(group, job, new SqlRec[0]);
+                }
+                // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                aReply(answer);
+                List<string> statements = SqlText.SplitStatements(job.Buffer);
+                List<SqlRec> found = new List<SqlRec>();
+                bool aborted = false;
+                foreach (string statement in statements)
+                {
+                    if (aIsAborted())
+                    {
+                        aborted = true;
+                        break;
+                    }
+                    found.Add(new SqlRec
+                    {
+                        Text = statement,
+                        Cost = SqlText.Cost(statement),
+                        Status = SqlText.IsOptimizable(statement) ? "WaitForOpt" : "InvalidSQLNoOpt",
+                    });
+                }
+                lock (FLock)
+                {
+                    if (aborted)
+                    {
+                        job.Status = "ScanAbort";
+                    }
+                    else
+                    {
+                        job.SQL.Clear();
+                        job.NextSqlID = 1;
+                        foreach (SqlRec sql in found)
+                        {
+                            sql.ID = job.NextSqlID++;
+                            job.SQL.Add(sql);
+                        }
+                        job.Status = found.Count == 0 ? "NoOptNeededNoScanedSQL" : "Working";
+                    }
+                    answer = JobAnswer(group, job, job.SQL);
+                }
+                // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                aReply(answer);
+            }
+        }
+
+        /// <summary>The SQL a command is about: those its jobs name, or all SQL of the jobs.</summary>
+        private List<Tuple<GroupRec, JobRec, SqlRec>> SentSql(EngineCommand aCommand)
+        {
+            lock (FLock)
+            {
+                GroupRec group = FindGroup(GroupIdOf(aCommand));
+                List<Tuple<GroupRec, JobRec, SqlRec>> result = new List<Tuple<GroupRec, JobRec, SqlRec>>();
+                foreach (XElement sent in Tasks(aCommand))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
+                    List<int> ids = SqlIdsOf(sent);
+                    foreach (SqlRec sql in job.SQL.Where(s => ids.Count == 0 || ids.Contains(s.ID)))
+                        result.Add(Tuple.Create(group, job, sql));
+                }
+                return result;
+            }
+        }
+
+        private void Optimize(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
+        {
+            foreach (var item in SentSql(aCommand))
+            {
+                SqlRec sql = item.Item3;
+                XElement answer;
+                lock (FLock)
+                {
+                    sql.Status = "Optimizing";
+                    sql.Alts.Clear();
+                    sql.BestAltID = null;
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
+                }
+                // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                aReply(answer);
+                bool aborted = false;
+                int id = 1;
+                foreach (string text in SqlText.Alternatives(sql.Text))
+                {
+                    if (aIsAborted())
+                    {
+                        aborted = true;
+                        break;
+                    }
+                    AltRec alt = new AltRec { ID = id++, Text = text, Cost = SqlText.Cost(text) };
+                    lock (FLock)
+                    {
+                        sql.Alts.Add(alt);
+                    }
+                }
+                lock (FLock)
+                {
+                    if (aborted)
+                        sql.Status = "OptAbort";
+                    else if (sql.Alts.Count == 0)
+                        sql.Status = "NoAlernative";
+                    else
+                    {
+                        sql.BestAltID = sql.Alts.OrderBy(a => a.Cost).First().ID;
+                        sql.Status = sql.ExecAfterOpt ? "WaitForExe" : "WaitForExeOptionFalse";
+                    }
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
+                    UpdateJobStatus(item.Item2);
+                }
+                // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                aReply(answer);
+            }
+        }
+
+        private void ExecuteSQL(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
+        {
+            foreach (var item in SentSql(aCommand))
+            {
+                SqlRec sql = item.Item3;
+                List<AltRec> alts;
+                XElement answer;
+                lock (FLock)
+                {
+                    sql.Status = "Executing";
+                    alts = sql.Alts.ToList();
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
+                }
+                // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                aReply(answer);
+                bool aborted = false;
+                double? original = Run(sql.Text, sql.Cost, aIsAborted);
+                if (original == null)
+                    aborted = true;
+                else
+                {
+                    lock (FLock)
+                    {
+                        sql.ElapsedSeconds = original;
+                    }
+                    foreach (AltRec alt in alts)
+                    {
+                        double? elapsed = Run(alt.Text, alt.Cost, aIsAborted);
+                        if (elapsed == null)
+                        {
+                            aborted = true;
+                            break;
+                        }
+                        lock (FLock)
+                        {
+                            alt.ElapsedSeconds = elapsed;
+                        }
+                    }
+                }
+                lock (FLock)
+                {
+                    AltRec best = sql.Alts.Where(a => a.ElapsedSeconds.HasValue).OrderBy(a => a.ElapsedSeconds.Value).FirstOrDefault();
+                    if (best != null)
+                        sql.BestAltID = best.ID;
+                    if (aborted)
+                        sql.Status = "ExeAbort";
+                    else
+                        sql.Status = Improvement(sql) > 1 ? "Completed" : "CompletedWithNoImprovement";
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
+                    UpdateJobStatus(item.Item2);
+                }
+                // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                aReply(answer);
+            }
+        }
+
+        /// <summary>
+        /// Runs a statement: takes a time that grows with its estimated cost and measures it; null
+        /// when the request was aborted meanwhile.
+        /// </summary>
+        private static double? Run(string aText, double aCost, Func<bool> aIsAborted)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            int total = (int)Math.Min(2000, aCost * MillisecondsPerCost);
+            while (watch.ElapsedMilliseconds < total)
+            {
+                if (aIsAborted())
+                    return null;
+                Thread.Sleep(Math.Min(10, Math.Max(1, total - (int)watch.ElapsedMilliseconds)));
+            }
+            return aIsAborted() ? (double?)null : Math.Round(watch.Elapsed.TotalSeconds, 4);
+        }
+
+        private static void UpdateJobStatus(JobRec aJob)
+        {
+            if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
+                aJob.Status = "WaitForUserErrorAborted";
+            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"))
+                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed") ? "CompletedAll" : "NoImprovement";
+            else
+                aJob.Status = "Working";
+        }
+
+        #endregion
+    }
+}

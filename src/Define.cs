@@ -922,8 +922,28 @@ namespace Quest.Tuning.Oracle.Queue
         CollectStatistics_SetLabOpenOptimizeILOption,
 
         LabSaveRewriteSettings,
-        LabPerformValidation
+        LabPerformValidation,
 
+        // Actions the lab screens send that the list above lacked.
+        LabGenerateBaseline,
+        LabCTRGetSQLText,
+        LabCTRGetPlan,
+        LabCTRFill,
+        LabCTRAddPlan,
+        LabCTRRemovePlan,
+        LabCTRDeployPlan,
+        LabCTRManagePlan,
+        LabCTRRefreshAll,
+        LabCTRRefreshAllPlan,
+        LabCTRRequestTablespaceTestRun,
+        LabCTRApply,
+        LabCTRApplyFixNew,
+        LabCTRAutomaticFormat,
+        LabCTRDrillDown,
+        LabCTRDrillDownMainGrid,
+        LabCTRExportToExcel,
+        LabCTRLearnMore,
+        LabCTRDone,
     }
 
     public enum TLabUItoUIActions
@@ -1091,7 +1111,14 @@ namespace Quest.Tuning.Oracle.Queue
         New,
         Saved,
         Modified,
-        FileCorrupted
+        FileCorrupted,
+        // The controller's names for a status not set (the engine did not create the session or
+        // sent none), and the states a session passes while the engine works on it.
+        None = Default,
+        NoStatus = Default,
+        NotCreated = Default,
+        Processing,
+        SESSION_ABORTED,
     }
 
     public enum TLabSaveLoadLayoutScope

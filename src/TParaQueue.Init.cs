@@ -64,7 +64,7 @@ namespace Quest.Tuning.Oracle.Queue
          FNumberOfResponseTime = Spe(TParaBase.ParameterKey.SendToBF_Number_of_Best_Response_Time_SQL_In_Lab, 3, 1, 100, 1);
 
          // Execution Methods
-         FRowRetrieval = Rad(TParaBase.ParameterKey.Row_Retrieval, "AllRows");
+         FRowRetrieval = Rad(TParaBase.ParameterKey.Row_Retrieval, "ServerStatic");
          FLimitRowsRetrieved = Chk(TParaBase.ParameterKey.Limit_Rows_Retrieved, false);
          FLimitRowsValue = Spe(TParaBase.ParameterKey.Limit_Rows_Retrieved_Value, 1000, 1, 100000000, 1);
          FNumberOfRowsReturned = Spe(TParaBase.ParameterKey.Number_of_Rows_Returned_in_a_Net_Transfer, 100, 1, 100000, 1);

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
+using Quest.Tuning.Preferences;
 using Quest.Tuning.Oracle.Queue;
 using Xunit;
 
@@ -146,5 +148,25 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             Assert.Throws<ArgumentException>(() => mview.FillDataByDataRow(row));
             Assert.False(mview.HasContent);
         }
-    }
+    
+
+        [Fact]
+        public void QueueSettings_RadioChoiceSavedUnderItsOwnKey_IsReadBackAsOneSetting()
+        {
+            TParaQueue settings = TParaQueue.Instance;
+            string before = settings.ExecuteAlternative.Value;
+            try
+            {
+                settings.ExecuteAlternative.Value = TParaQueue.ExecuteSQLCrit.LessAverage.ToString();
+                settings.SaveValuesToReg();
+                // Saved under the key of the chosen choice, read under the key of another one.
+                Assert.Equal("LessAverage", TConnectionManager.GetParameterValue(TParaBase.ParameterKey.Execute_SQL_Criteria_By_Percentage, null));
+            }
+            finally
+            {
+                settings.ExecuteAlternative.Value = before;
+                settings.SaveValuesToReg();
+            }
+        }
+}
 }

@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-	public partial class AxisLabel : ChartElement
+	public partial class AxisLabel : TitleBase
 	{
 		public AxisLabel()
 		{
@@ -20,18 +20,13 @@ namespace DevExpress.XtraCharts
 			TextPattern = string.Empty;
 		}
 
-		public bool Visible { get; set; }
 		public DefaultBoolean Visibility { get; set; }
 		public string TextPattern { get; set; }
 		public NumericOptions NumericOptions { get; private set; }
-		public Font Font { get; set; }
-		public Color TextColor { get; set; }
 		public int Angle { get; set; }
-		public bool Antialiasing { get; set; }
 		public int MaxWidth { get; set; }
 		public int MaxLineCount { get; set; }
 		public StringAlignment TextAlignment { get; set; }
-		public DefaultBoolean EnableAntialiasing { get; set; }
 
 		/// <summary>Text put after each label's value.</summary>
 		public string EndText { get; set; }

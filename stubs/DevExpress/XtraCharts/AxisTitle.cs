@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-	public partial class AxisTitle : ChartElement
+	public partial class AxisTitle : Title
 	{
 		public AxisTitle()
 		{
@@ -18,14 +18,8 @@ namespace DevExpress.XtraCharts
 			Alignment = StringAlignment.Center;
 		}
 
-		public string Text { get; set; }
-		public Font Font { get; set; }
-		public Color TextColor { get; set; }
-		public bool Visible { get; set; }
 		public DefaultBoolean Visibility { get; set; }
 		public StringAlignment Alignment { get; set; }
-		public bool Antialiasing { get; set; }
-		public DefaultBoolean EnableAntialiasing { get; set; }
 
 		internal bool Shown
 		{

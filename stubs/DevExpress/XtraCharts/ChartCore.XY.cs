@@ -390,14 +390,16 @@ namespace DevExpress.XtraCharts
 					if (sideBySide.TryGetValue(AxisXOf(si, d), out group) && group.Contains(si)) { count = group.Count; index = group.IndexOf(si); }
 					float slot = sx.UnitPixels * MinArgumentDistance(sx, si);
 					float width = (float)(slot * (bar.BarWidth > 0 ? bar.BarWidth : 0.6));
-					float each = width / count;
+					// Side-by-side bars keep SideBySideBarDistanceFixed pixels between them.
+					float gap = count > 1 ? Math.Min(SideBySideBarDistanceFixed, width / (count * 4F)) : 0F;
+					float each = (width - gap * (count - 1)) / count;
 					foreach (PointInfo p in si.Points)
 					{
 						if (p.Point.IsEmpty || p.Point.Values.Length == 0) continue;
 						double c = sx.Coord(p.Point.ArgumentObject);
 						if (double.IsNaN(c) || c < 0 && sx.Qualitative) continue;
 						float cx = sx.ToPixel(c);
-						float x = cx - width / 2 + index * each;
+						float x = cx - width / 2 + index * (each + gap);
 						double v0, v1;
 						if (view is RangeBarSeriesView) { v0 = p.Point.GetValue(0); v1 = p.Point.Values.Length > 1 ? p.Point.GetValue(1) : v0; }
 						else { v0 = Math.Max(sy.Min, Math.Min(0D, sy.Max)); v1 = p.Point.GetValue(0); }

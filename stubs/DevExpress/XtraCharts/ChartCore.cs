@@ -331,7 +331,7 @@ namespace DevExpress.XtraCharts
 				else { w = Math.Max(w, s.Width); h += s.Height; }
 			}
 			if (horizontal) { w = Math.Max(w, rowW); h += rowH; }
-			w += 8; h += 8;
+			w += Legend.Padding.Left + Legend.Padding.Right + 4; h += Legend.Padding.Top + Legend.Padding.Bottom + 4;
 			w = Math.Min(w, rect.Width); h = Math.Min(h, rect.Height);
 			float x, y;
 			switch (Legend.AlignmentHorizontal)
@@ -366,13 +366,14 @@ namespace DevExpress.XtraCharts
 			if (Legend.Border.Shown)
 				using (Pen p = new Pen(Legend.Border.Color.IsEmpty ? Color.Gray : Legend.Border.Color)) g.DrawRectangle(p, lr.X, lr.Y, lr.Width, lr.Height);
 			Regions.Add(new HitRegion { Rect = lr, Element = Legend });
-			float x = lr.X + 4, y = lr.Y + 4, rowH = 0;
+			float x0 = lr.X + 2 + Legend.Padding.Left;
+			float x = x0, y = lr.Y + 2 + Legend.Padding.Top, rowH = 0;
 			bool horizontal = LegendHorizontal;
 			using (Brush tb = new SolidBrush(Legend.TextColor.IsEmpty ? Color.Black : Legend.TextColor))
 				foreach (KeyValuePair<string, Color> it in items)
 				{
 					SizeF s = LegendItemSize(g, it.Key);
-					if (horizontal && x + s.Width > lr.Right && x > lr.X + 4) { x = lr.X + 4; y += rowH; rowH = 0; }
+					if (horizontal && x + s.Width > lr.Right && x > x0) { x = x0; y += rowH; rowH = 0; }
 					if (y + s.Height > lr.Bottom + 1) break;
 					if (!it.Value.IsEmpty && Legend.MarkerVisible)
 						using (Brush mb = new SolidBrush(it.Value))
@@ -411,7 +412,10 @@ namespace DevExpress.XtraCharts
 			bool labels = s.LabelsShown;
 			bool outside = labels && label != null && label.Position != PieSeriesLabelPosition.Inside;
 			float margin = outside ? Math.Min(cell.Width, cell.Height) * 0.22F : 6F;
-			float d = Math.Max(4F, Math.Min(cell.Width, cell.Height) - 2 * margin);
+			float room = Math.Min(cell.Width, cell.Height);
+			float d = Math.Max(4F, room - 2 * margin);
+			PieSeriesView pv = s.View as PieSeriesView;
+			if (pv != null && pv.MinAllowedSizePercentage > 0) d = Math.Max(d, (float)(room * Math.Min(100D, pv.MinAllowedSizePercentage) / 100D));
 			RectangleF pr = new RectangleF(cell.X + (cell.Width - d) / 2, cell.Y + (cell.Height - d) / 2, d, d);
 			double total = 0;
 			foreach (PointInfo p in si.Points) if (p.Point.Values.Length > 0 && p.Point.Values[0] > 0) total += p.Point.Values[0];

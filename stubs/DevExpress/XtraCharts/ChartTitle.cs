@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-	public partial class ChartTitle : ChartElement
+	public partial class ChartTitle : Title
 	{
 		public ChartTitle()
 		{
@@ -21,17 +21,11 @@ namespace DevExpress.XtraCharts
 			Indent = 5;
 		}
 
-		public string Text { get; set; }
-		public Font Font { get; set; }
-		public Color TextColor { get; set; }
-		public bool Visible { get; set; }
 		public DefaultBoolean Visibility { get; set; }
 		public ChartTitleDockStyle Dock { get; set; }
 		public StringAlignment Alignment { get; set; }
 		public bool WordWrap { get; set; }
 		public int Indent { get; set; }
-		public bool Antialiasing { get; set; }
-		public DefaultBoolean EnableAntialiasing { get; set; }
 
 		internal bool Shown { get { return Visibility == DefaultBoolean.Default ? Visible : Visibility == DefaultBoolean.True; } }
 	}

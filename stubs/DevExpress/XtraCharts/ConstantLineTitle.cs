@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-	public partial class ConstantLineTitle : ChartElement
+	public partial class ConstantLineTitle : Title
 	{
 		public ConstantLineTitle()
 		{
@@ -17,12 +17,7 @@ namespace DevExpress.XtraCharts
 			Text = string.Empty;
 		}
 
-		public string Text { get; set; }
-		public Font Font { get; set; }
-		public Color TextColor { get; set; }
-		public bool Visible { get; set; }
 		public bool ShowBelowLine { get; set; }
 		public ConstantLineTitleAlignment Alignment { get; set; }
-		public bool Antialiasing { get; set; }
 	}
 }

@@ -40,6 +40,12 @@ namespace DevExpress.XtraEditors
 			get { return FAutoSizeMode; }
 			set
 			{
+				if (value == LabelAutoSizeMode.Vertical && Width <= 1 && !string.IsNullOrEmpty(Text))
+				{
+					// a label with no width yet keeps the width of its text on one line
+					FAutoSizeMode = LabelAutoSizeMode.Horizontal;
+					Width = GetPreferredSize(Size.Empty).Width;
+				}
 				FAutoSizeMode = value;
 				base.AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
 				AdjustSize();

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-	public partial class PictureEdit : BaseEdit
+	public partial class PictureEdit : BaseEdit, IPictureMenu
 	{
 		private ContextMenuStrip FMenu;
 

@@ -68,11 +68,15 @@ namespace DevExpress.XtraEditors
 			set { FAllowFocus = value; SetStyle(ControlStyles.Selectable, value); TabStop = value && TabStop; }
 		}
 
-		public bool ShowFocusRectangle { get; set; } = true;
+		/// <summary>Whether the focused button draws a focus rectangle (Default: as Windows does).</summary>
+		public DefaultBoolean ShowFocusRectangle { get; set; } = DefaultBoolean.Default;
 		public bool AllowHtmlDraw { get; set; }
 		public bool AutoWidthInLayoutControl { get; set; }
 
-		protected override bool ShowFocusCues { get { return ShowFocusRectangle && base.ShowFocusCues; } }
+		protected override bool ShowFocusCues
+		{
+			get { return ShowFocusRectangle == DefaultBoolean.True || (ShowFocusRectangle == DefaultBoolean.Default && base.ShowFocusCues); }
+		}
 
 		public SuperToolTip SuperTip { get { return FTips.SuperTip; } set { FTips.SuperTip = value; } }
 		public string ToolTip { get { return FTips.ToolTip; } set { FTips.ToolTip = value; } }

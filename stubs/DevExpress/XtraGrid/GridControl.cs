@@ -50,7 +50,34 @@ namespace DevExpress.XtraGrid
 		}
 
 		public UserLookAndFeel LookAndFeel { get { return FLookAndFeel; } }
-		public ToolTipController ToolTipController { get; set; }
+		private ToolTipController FToolTipController;
+
+		/// <summary>The controller that shows the grid's tool tips; it follows the mouse over the grid.</summary>
+		public ToolTipController ToolTipController
+		{
+			get { return FToolTipController; }
+			set
+			{
+				if (FToolTipController == value) return;
+				if (FToolTipController != null) FToolTipController.RemoveClientControl(this);
+				FToolTipController = value;
+				if (value != null) value.AddClientControl(this);
+			}
+		}
+
+		/// <summary>Raises the grid's own mouse and key events for what happens on a view's area.</summary>
+		internal void ForwardMouseDown(MouseEventArgs e) { OnMouseDown(e); }
+		internal void ForwardMouseUp(MouseEventArgs e) { OnMouseUp(e); }
+		internal void ForwardMouseMove(MouseEventArgs e) { OnMouseMove(e); }
+		internal void ForwardMouseClick(MouseEventArgs e) { OnMouseClick(e); }
+		internal void ForwardMouseDoubleClick(MouseEventArgs e) { OnMouseDoubleClick(e); }
+		internal void ForwardMouseLeave(EventArgs e) { OnMouseLeave(e); }
+		internal void ForwardMouseEnter(EventArgs e) { OnMouseEnter(e); }
+		internal void ForwardClick(EventArgs e) { OnClick(e); }
+		internal void ForwardDoubleClick(EventArgs e) { OnDoubleClick(e); }
+		internal void ForwardKeyDown(KeyEventArgs e) { OnKeyDown(e); }
+		internal void ForwardKeyUp(KeyEventArgs e) { OnKeyUp(e); }
+		internal void ForwardKeyPress(KeyPressEventArgs e) { OnKeyPress(e); }
 		public bool UseEmbeddedNavigator { get; set; }
 		public bool ShowOnlyPredefinedDetails { get; set; }
 

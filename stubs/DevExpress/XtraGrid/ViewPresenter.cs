@@ -79,21 +79,24 @@ namespace DevExpress.XtraGrid
 			FGrid.ColumnDisplayIndexChanged += OnColumnDisplayIndexChanged;
 			FGrid.Scroll += OnScroll;
 			FGrid.DataError += (s, e) => e.ThrowException = false;
-			FGrid.MouseDown += (s, e) => FView.RaiseMouseDown(ToOwner(e));
+			FGrid.MouseDown += (s, e) => { var me = ToOwner(e); FView.RaiseMouseDown(me); FOwner.ForwardMouseDown(me); };
 			FGrid.MouseUp += OnMouseUp;
-			FGrid.MouseMove += (s, e) => FView.RaiseMouseMove(ToOwner(e));
+			FGrid.MouseMove += (s, e) => { var me = ToOwner(e); FView.RaiseMouseMove(me); FOwner.ForwardMouseMove(me); };
 			FGrid.MouseWheel += (s, e) => FView.RaiseMouseWheel(ToOwner(e));
-			FGrid.MouseEnter += (s, e) => FView.RaiseMouseEnter(e);
-			FGrid.MouseLeave += (s, e) => FView.RaiseMouseLeave(e);
-			FGrid.Click += (s, e) => FView.RaiseClick(e);
-			FGrid.DoubleClick += (s, e) => FView.RaiseDoubleClick(e);
+			FGrid.MouseEnter += (s, e) => { FView.RaiseMouseEnter(e); FOwner.ForwardMouseEnter(e); };
+			FGrid.MouseLeave += (s, e) => { FView.RaiseMouseLeave(e); FOwner.ForwardMouseLeave(e); };
+			FGrid.MouseClick += (s, e) => FOwner.ForwardMouseClick(ToOwner(e));
+			FGrid.MouseDoubleClick += (s, e) => FOwner.ForwardMouseDoubleClick(ToOwner(e));
+			FGrid.Click += (s, e) => { FView.RaiseClick(e); FOwner.ForwardClick(e); };
+			FGrid.DoubleClick += (s, e) => { FView.RaiseDoubleClick(e); FOwner.ForwardDoubleClick(e); };
 			FGrid.KeyDown += (s, e) =>
 			{
 				FView.RaiseKeyDown(e);
+				if (!e.Handled) FOwner.ForwardKeyDown(e);
 				if (!e.Handled && e.KeyCode == Keys.F && e.Control) { FView.ShowFindPanel(); e.Handled = true; }
 			};
-			FGrid.KeyUp += (s, e) => FView.RaiseKeyUp(e);
-			FGrid.KeyPress += (s, e) => FView.RaiseKeyPress(e);
+			FGrid.KeyUp += (s, e) => { FView.RaiseKeyUp(e); if (!e.Handled) FOwner.ForwardKeyUp(e); };
+			FGrid.KeyPress += (s, e) => { FView.RaiseKeyPress(e); if (!e.Handled) FOwner.ForwardKeyPress(e); };
 			FGrid.Enter += (s, e) => { FOwner.FocusedView = FView; FView.RaiseGotFocus(e); FGrid.Invalidate(); };
 			FGrid.Leave += (s, e) => { FView.RaiseLostFocus(e); FGrid.Invalidate(); };
 		}
@@ -658,6 +661,7 @@ namespace DevExpress.XtraGrid
 		{
 			var me = ToOwner(e);
 			FView.RaiseMouseUp(me);
+			FOwner.ForwardMouseUp(me);
 			if (e.Button != MouseButtons.Right || FGridView == null) return;
 			var hit = CalcHitInfo(me.Location);
 			GridMenuType type = hit.InColumnPanel ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;

@@ -103,7 +103,20 @@ namespace DevExpress.XtraTreeList
 		public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
 		public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
 		public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
-		public ToolTipController ToolTipController { get; set; }
+		private ToolTipController FToolTipController;
+
+		/// <summary>The controller that shows the tree list's tool tips; it follows the mouse over the tree list.</summary>
+		public ToolTipController ToolTipController
+		{
+			get { return FToolTipController; }
+			set
+			{
+				if (FToolTipController == value) return;
+				if (FToolTipController != null) FToolTipController.RemoveClientControl(this);
+				FToolTipController = value;
+				if (value != null) value.AddClientControl(this);
+			}
+		}
 		/// <summary>The bar manager that supplies the tree list's context menus.</summary>
 		public object MenuManager { get; set; }
 		public TreeListColumn FocusedColumn { get; set; }

@@ -51,6 +51,7 @@ namespace Quest.Tuning.Common
             OptimizationGoal = TOptimizationGoal.TotalElapsedTime;
             UserDefinedBestAltID = -1;
             ScenarioList = new List<Scenario>();
+            AvailableIndex = new List<TIndexObject>();
             Tags = new List<object>();
             OptQInfoToLab = new WFSImportOptQAltToLab();
             IsOptQInfoImported = true;
@@ -103,6 +104,8 @@ namespace Quest.Tuning.Common
         /// <summary>When true, toXML leaves the scenarios out (a command about the session only).</summary>
         public bool OmitScenarioInXML { get; set; }
         public List<Scenario> ScenarioList { get; set; }
+        /// <summary>The indexes of the session (AvaiableIdxList_Disp); scenarios refer to them by ID.</summary>
+        public List<TIndexObject> AvailableIndex { get; set; }
         #endregion
 
         #region Scenarios
@@ -174,6 +177,19 @@ namespace Quest.Tuning.Common
             return CustomTestRun != null && CustomTestRun.HasTestRunArguments();
         }
 
+        /// <summary>The session's indexes the scenario refers to, in the order of its references.</summary>
+        public List<TIndexObject> GetIndexes(Scenario aScenario)
+        {
+            List<TIndexObject> result = new List<TIndexObject>();
+            if (aScenario == null || aScenario.IndexReferences == null) return result;
+            foreach (TIndexReference r in aScenario.IndexReferences)
+            {
+                TIndexObject io = AvailableIndex.Find(x => x.ID == r.ID);
+                if (io != null) result.Add(io);
+            }
+            return result;
+        }
+
         /// <summary>The names of the scenarios with the IDs, comma separated, in the order given; unknown IDs are left out.</summary>
         public string ScenarioIDsToNameList(IEnumerable<int> aIDs)
         {
@@ -201,6 +217,7 @@ namespace Quest.Tuning.Common
             TuningSession t = (TuningSession)MemberwiseClone();
             t.ScenarioList = new List<Scenario>();
             t.Tags = new List<object>(Tags);
+            t.AvailableIndex = new List<TIndexObject>(AvailableIndex);
             return t;
         }
 
@@ -286,6 +303,9 @@ namespace Quest.Tuning.Common
                     case LabXML.C_XMLTAG_Scenarios:
                         ReadScenarios(reader);
                         break;
+                    case LabXML.C_XMLTAG_AvaiableIdxList_Disp:
+                        ReadIndexes(reader);
+                        break;
                     case "CustomTestRun":
                         {
                             string ctrXML = LabXML.ReadOuterNodeAsXML(reader);
@@ -316,6 +336,18 @@ namespace Quest.Tuning.Common
                 }
             }
             return string.Join(",", types);
+        }
+
+        private void ReadIndexes(XmlReader reader)
+        {
+            AvailableIndex = new List<TIndexObject>();
+            if (reader.IsEmptyElement) return;
+            int depth = reader.Depth;
+            while (reader.Read() && reader.Depth > depth)
+            {
+                if (reader.NodeType == XmlNodeType.Element && reader.Name == LabXML.C_XMLTAG_IndexObj)
+                    AvailableIndex.Add(TIndexObject.FromXML(reader));
+            }
         }
 
         private void ReadScenarios(XmlReader reader)
@@ -383,6 +415,13 @@ namespace Quest.Tuning.Common
             }
             if (UserData != null && aCommand == TLabUIActions.LabCTRSaveUserData)
                 LabXML.WriteAsCDataWithHTMLEncodeInElement(w, LabXML.C_XMLTAG_UserData, UserData);
+            if (AvailableIndex.Count > 0 && (aCommand == TLabUIActions.LabNewIndex || aCommand == TLabUIActions.LabModifyIndex
+                || aCommand == TLabUIActions.LabModifyIndexStatus || aCommand == TLabUIActions.LabSaveIndexToAIM || aCommand == TLabUIActions.Default))
+            {
+                w.WriteStartElement(LabXML.C_XMLTAG_AvaiableIdxList_Disp);
+                foreach (TIndexObject io in AvailableIndex) io.ToXML(w);
+                w.WriteEndElement();
+            }
             if (!OmitScenarioInXML && ScenarioList.Count > 0)
             {
                 w.WriteStartElement(LabXML.C_XMLTAG_Scenarios);

@@ -54,12 +54,15 @@ namespace DevExpress.XtraEditors.Controls
 			if (a == null || a is DBNull) return b == null || b is DBNull;
 			if (b == null || b is DBNull) return false;
 			if (a.Equals(b)) return true;
-			if (a is Enum || b is Enum || a is IConvertible && b is IConvertible)
-			{
-				try { return Convert.ToInt64(a).Equals(Convert.ToInt64(b)); }
-				catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException) { }
-			}
+			// an enum value and its number, or one number held in two numeric types, are the same value
+			if (IsNumber(a) && IsNumber(b)) return Convert.ToDouble(a).Equals(Convert.ToDouble(b));
 			return false;
+		}
+
+		private static bool IsNumber(object o)
+		{
+			return o is int || o is long || o is short || o is byte || o is decimal || o is double || o is float
+				|| o is uint || o is ulong || o is ushort || o is sbyte || o is Enum;
 		}
 
 		/// <summary>The item whose value is the given value, or null.</summary>

@@ -42,6 +42,7 @@ namespace DevExpress.XtraEditors.Mask
 			BeepOnError = source.BeepOnError;
 			AutoComplete = source.AutoComplete;
 			Culture = source.Culture;
+			AllowFraction = source.AllowFraction;
 			OnChanged();
 		}
 
@@ -98,7 +99,7 @@ namespace DevExpress.XtraEditors.Mask
 			if (FEditMask.Length > 0 && f != null && (FMaskType == MaskType.Numeric || FMaskType == MaskType.DateTime || FMaskType == MaskType.DateTimeAdvancingCaret))
 			{
 				try { return f.ToString(FEditMask, ActiveCulture); }
-				catch (FormatException) { }
+				catch (FormatException) { /* a mask that is no .NET format: plain text below */ }
 			}
 			return Convert.ToString(value, ActiveCulture);
 		}

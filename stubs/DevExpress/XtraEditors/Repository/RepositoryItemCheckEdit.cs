@@ -86,8 +86,18 @@ namespace DevExpress.XtraEditors.Repository
 			if (a == null || a is DBNull) return b == null || b is DBNull;
 			if (b == null || b is DBNull) return false;
 			if (a.Equals(b)) return true;
-			try { return a.Equals(Convert.ChangeType(b, a.GetType())); }
-			catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException) { return false; }
+			// the same value in another type: a bool held as text, a number held in another numeric type
+			string text = b as string;
+			if (a is bool && text != null) { bool v; return bool.TryParse(text, out v) && v == (bool)a; }
+			if (IsNumber(a) && IsNumber(b)) return Convert.ToDouble(a).Equals(Convert.ToDouble(b));
+			if (a is bool && IsNumber(b)) return ((bool)a) == (Convert.ToDouble(b) != 0d);
+			return false;
+		}
+
+		private static bool IsNumber(object o)
+		{
+			return o is int || o is long || o is short || o is byte || o is decimal || o is double || o is float
+				|| o is uint || o is ulong || o is ushort || o is sbyte || o is Enum;
 		}
 
 		/// <summary>The check state a value stands for.</summary>

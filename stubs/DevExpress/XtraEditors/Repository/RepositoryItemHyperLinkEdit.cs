@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors.Repository
 			TextEditStyle = TextEditStyles.HideTextEditor;
 		}
 
+		/// <summary>A hyperlink editor starts with no buttons.</summary>
 		protected override void AddDefaultButtons() { }
 
 		public override string EditorTypeName { get { return "HyperLinkEdit"; } }

@@ -125,6 +125,9 @@ namespace DevExpress.XtraGrid.Columns
 
 		internal int PendingVisibleIndex { get { return FPendingVisibleIndex; } }
 
+		/// <summary>Keeps the place the column has among visible columns, for when it joins another view.</summary>
+		internal void SetPendingVisibleIndex(int index) { FPendingVisibleIndex = index; }
+
 		/// <summary>The index in the view's Columns.</summary>
 		public int AbsoluteIndex
 		{

@@ -137,6 +137,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			FVisibleColumns.Remove(column);
 			if (index >= 0) FVisibleColumns.Insert(Math.Min(index, FVisibleColumns.Count), column);
+			else column.SetPendingVisibleIndex(-1);
+			for (int i = 0; i < FVisibleColumns.Count; i++) FVisibleColumns[i].SetPendingVisibleIndex(i);
 			LayoutChanged();
 		}
 

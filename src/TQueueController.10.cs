@@ -267,7 +267,7 @@ namespace Quest.Tuning.Oracle.Queue
                     // scenario's status, using the same aborted or paused value.
                     if (sessionClone.HasCTRTestRunArguments())
                     {
-                        TCTRCommandArguments args = sessionClone.CustomTestRun.CommandArguments;
+                        TuningLab.CustomTestRun.CTRCommandArguments args = sessionClone.CustomTestRun.CommandArguments;
                         args.BindSetStatus = StatusUtil.AbortOrPause(TLabScenarioStatus.ExecutingAbortedBeforeStarted, this.QueueDispatcher.IsLabPause);
                         sessionClone = this.ProcessUIRequest(TLabUIActions.LabCTRChangeBindSetStatus, sessionClone) as TuningSession;
                     }

@@ -294,7 +294,7 @@ namespace Quest.Tuning.Oracle.Queue
                     ExecuteInUI(new TCommandWithCallerID(TQueueControllerActions.CloseSQLabPage, TQueueUserControl.ucJobMid), aMessage);
                     break;
                 case WorkflowControllerCommandType.ProductSwitch_Terminate:
-                    PassToUI(Quest.Tuning.Common.Business.TLabUIActions.Default, null, TLabControllerActions.LabModuleClose, TQueueUserControl.ucTuneMainMidUI, null);
+                    PassToUI(TLabUIActions.Default, null, TLabControllerActions.LabModuleClose, TQueueUserControl.ucTuneMainMidUI, null);
                     base.ExecuteInUI(new TCommandWithCallerID(TQueueControllerActions.OptQueue_Close, userQueueMid), null);
                     ExecuteInUI(new TCommandWithCallerID(TQueueControllerActions.OptQueue_Close, TQueueUserControl.ucJobMid), null);
                     break;

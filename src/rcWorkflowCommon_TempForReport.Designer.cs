@@ -1,4 +1,4 @@
-namespace Quest.Tuning.Oracle.Queue {
+namespace Quest.Tuning.Oracle.Common {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -14,7 +14,8 @@ namespace Quest.Tuning.Oracle.Queue {
         }
         
         /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
+        ///   Returns the cached ResourceManager instance used by this class. The strings are
+        ///   src/rcWorkflowCommon_TempForReport.resx, embedded under the program's root namespace.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public static global::System.Resources.ResourceManager ResourceManager {

@@ -50,7 +50,7 @@ namespace Quest.Tuning.Oracle.Queue
         }
     }
 
-    internal static class FormattedUnformattedSQLUtil
+    internal static partial class FormattedUnformattedSQLUtil
     {
         /// <summary>
         /// Holds both versions of the query text for one editor.
@@ -119,31 +119,9 @@ namespace Quest.Tuning.Oracle.Queue
                 editor.SQLText = EitherSQLText(data.Formatted, data.Unformatted);
         }
 
-        /// <summary>
-        /// Order of preference: non-blank formatted, non-blank unformatted, whitespace-only
-        /// formatted, whitespace-only unformatted, then formatted ?? nonformatted. For example, ("
-        /// ", "select 1") gives "select 1", ("  ", "") gives "  ", and (null, "") gives "".
-        /// </summary>
-        private static string EitherSQLText(string formatted, string nonformatted)
-        {
-            return !string.IsNullOrWhiteSpace(formatted)
-                ? formatted
-                : !string.IsNullOrWhiteSpace(nonformatted)
-                    ? nonformatted
-                    : !string.IsNullOrEmpty(formatted)
-                        ? formatted
-                        : !string.IsNullOrEmpty(nonformatted)
-                            ? nonformatted
-                            : formatted ?? nonformatted;
-        }
         #endregion
 
         #region internal methods
-
-        internal static string EitherSQLText(this Scenario scen)
-        {
-            return EitherSQLText(scen.FormattedSQLText, scen.UnformattedSQLText);
-        }
 
         internal static string EitherSQLText(this SQLTextEditorCtrl editor)
         {

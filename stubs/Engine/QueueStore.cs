@@ -214,9 +214,9 @@ namespace Quest.Tuning.Engine
         private static string GroupStatus(GroupRec aGroup)
         {
             if (aGroup.Jobs.Any(j => j.Status == "Scanning" || j.SQL.Any(s => s.Status == "Optimizing" || s.Status == "Executing")))
-                return "GroupWorking";
+                return "SectionWorking";
             if (aGroup.Jobs.Count > 0 && aGroup.Jobs.All(j => j.Status == "Completed"))
-                return "GroupCompletedAll";
+                return "SectionCompletedAll";
             return "Default";
         }
 
@@ -630,9 +630,13 @@ namespace Quest.Tuning.Engine
         {
             return ForEachSentSql(aCommand, (sql, sent) =>
             {
-                List<XElement> binds = sent.Elements().Where(e => e.Name.LocalName.IndexOf("Bind", StringComparison.OrdinalIgnoreCase) >= 0).ToList();
-                if (binds.Count > 0)
-                    sql.BindVars = binds.Select(b => new XElement(b)).ToList();
+                XElement binds = sent.Element("Binds");
+                if (binds == null)
+                    return;
+                // The values sent replace the kept ones; the SQL is ready once every variable has one.
+                bool filled = EngineCommand.Value(sent.Element("BindVarStatus")) == "ValuesFillAlready"
+                    || binds.Elements("Bind").All(b => !string.IsNullOrEmpty((string)b.Attribute("value")));
+                sql.BindVars = new List<XElement> { EngineXml.Node("BindVarStatus", filled ? "ValuesFillAlready" : "ValuesRequest"), new XElement(binds) };
             });
         }
 
@@ -707,12 +711,20 @@ namespace Quest.Tuning.Engine
                         aborted = true;
                         break;
                     }
-                    found.Add(new SqlRec
+                    SqlRec sql = new SqlRec
                     {
                         Text = statement,
                         Cost = SqlText.Cost(statement),
                         Status = SqlText.IsOptimizable(statement) ? "WaitForOpt" : "InvalidSQLNoOpt",
-                    });
+                    };
+                    // The statement's bind variables are listed without values, for the user to fill in.
+                    List<string> binds = SqlText.BindVariables(statement);
+                    sql.BindVars.Add(EngineXml.Node("BindVarStatus", binds.Count == 0 ? "NoBindVar" : "ValuesRequest"));
+                    if (binds.Count > 0)
+                        sql.BindVars.Add(new XElement("Binds", binds.Select((b, i) => new XElement("Bind",
+                            new XAttribute("id", (i + 1).ToString(CultureInfo.InvariantCulture)), new XAttribute("clientid", (i + 1).ToString(CultureInfo.InvariantCulture)),
+                            new XAttribute("name", b), new XAttribute("null", "true"), new XAttribute("datatype", "VARCHAR2"), new XAttribute("value", "")))));
+                    found.Add(sql);
                 }
                 lock (FLock)
                 {

@@ -87,6 +87,19 @@ namespace Quest.Tuning.Engine
             return m.Success ? m.Value.ToUpperInvariant() : string.Empty;
         }
 
+        /// <summary>The bind variables (":name" or ":1") a statement uses, in order, without repeats; quoted text is skipped.</summary>
+        public static List<string> BindVariables(string aSQL)
+        {
+            string text = Regex.Replace(aSQL ?? string.Empty, @"'([^']|'')*'|--[^\n]*|/\*.*?\*/", " ", RegexOptions.Singleline);
+            List<string> names = new List<string>();
+            foreach (Match m in Regex.Matches(text, @"(?<![:\w]):([A-Za-z_][\w$#]*|\d+)"))
+            {
+                if (!names.Contains(m.Value, StringComparer.OrdinalIgnoreCase))
+                    names.Add(m.Value);
+            }
+            return names;
+        }
+
         /// <summary>Statements the optimizer rewrites: queries and DML.</summary>
         public static bool IsOptimizable(string aSQL)
         {

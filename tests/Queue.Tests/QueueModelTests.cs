@@ -148,7 +148,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             Assert.Throws<ArgumentException>(() => mview.FillDataByDataRow(row));
             Assert.False(mview.HasContent);
         }
-    
 
         [Fact]
         public void QueueSettings_RadioChoiceSavedUnderItsOwnKey_IsReadBackAsOneSetting()
@@ -168,5 +167,5 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 settings.SaveValuesToReg();
             }
         }
-}
+    }
 }

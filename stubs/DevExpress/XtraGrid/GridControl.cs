@@ -275,7 +275,7 @@ namespace DevExpress.XtraGrid
 		internal void OnViewSelectionChanged(ColumnView view) { GetPresenter(view)?.SyncSelection(); }
 		internal void InvalidateViewRow(ColumnView view, int rowHandle) { GetPresenter(view)?.InvalidateRow(rowHandle); }
 		internal void InvalidateViewCell(ColumnView view, int rowHandle, GridColumn column) { GetPresenter(view)?.InvalidateCell(rowHandle, column); }
-		internal void InvalidateViewColumnHeader(ColumnView view, GridColumn column) { GetPresenter(view)?.InvalidateCell(-1, column); }
+		internal void InvalidateViewColumnHeader(ColumnView view, GridColumn column) { GetPresenter(view)?.InvalidateHeader(column); }
 		internal DevExpress.XtraEditors.BaseEdit GetViewActiveEditor(ColumnView view) { var p = GetPresenter(view); return p == null ? null : p.ActiveEditor; }
 		internal bool BeginViewEdit(ColumnView view) { var p = GetPresenter(view); return p != null && p.BeginEdit(); }
 		internal bool PostViewEdit(ColumnView view) { var p = GetPresenter(view); return p == null || p.PostEdit(); }
@@ -303,13 +303,13 @@ namespace DevExpress.XtraGrid
 		internal Rectangle GetViewColumnHeaderBounds(ColumnView view, GridColumn column)
 		{
 			var p = GetPresenter(view);
-			return p == null ? Rectangle.Empty : p.GetCellBounds(-1, column);
+			return p == null ? Rectangle.Empty : p.GetHeaderBounds(column);
 		}
 
 		internal Rectangle GetViewCellBounds(ColumnView view, int rowHandle, GridColumn column)
 		{
 			var p = GetPresenter(view);
-			return p == null || rowHandle < 0 ? Rectangle.Empty : p.GetCellBounds(rowHandle, column);
+			return p == null ? Rectangle.Empty : p.GetCellBounds(rowHandle, column);
 		}
 
 		internal Rectangle GetViewRowBounds(ColumnView view, int rowHandle)

@@ -66,6 +66,7 @@ namespace DevExpress.XtraGrid
 			FGrid.CellValueNeeded += OnCellValueNeeded;
 			FGrid.CellValuePushed += OnCellValuePushed;
 			FGrid.CellPainting += OnCellPainting;
+			FGrid.RowPostPaint += OnRowPostPaint;
 			FGrid.CurrentCellChanged += OnCurrentCellChanged;
 			FGrid.SelectionChanged += OnSelectionChanged;
 			FGrid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -92,16 +93,29 @@ namespace DevExpress.XtraGrid
 			FGrid.KeyDown += (s, e) =>
 			{
 				FView.RaiseKeyDown(e);
+				int focused = FView.FocusedRowHandle;
+				if (!e.Handled && FView.IsGroupRow(focused))
+				{
+					if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Add) { FView.SetRowExpanded(focused, true); e.Handled = true; }
+					else if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Subtract) { FView.SetRowExpanded(focused, false); e.Handled = true; }
+				}
 				if (!e.Handled) FOwner.ForwardKeyDown(e);
 				if (!e.Handled && e.KeyCode == Keys.F && e.Control) { FView.ShowFindPanel(); e.Handled = true; }
 			};
 			FGrid.KeyUp += (s, e) => { FView.RaiseKeyUp(e); if (!e.Handled) FOwner.ForwardKeyUp(e); };
 			FGrid.KeyPress += (s, e) => { FView.RaiseKeyPress(e); if (!e.Handled) FOwner.ForwardKeyPress(e); };
+			FGrid.HandleCreated += (s, e) => FGrid.BeginInvoke(new Action(SyncFocus));
 			FGrid.Enter += (s, e) => { FOwner.FocusedView = FView; FView.RaiseGotFocus(e); FGrid.Invalidate(); };
 			FGrid.Leave += (s, e) => { FView.RaiseLostFocus(e); FGrid.Invalidate(); };
 		}
 
 		public DataGridView Grid { get { return FGrid; } }
+
+		/// <summary>The view's row handle of a grid row (the grid shows the view's visible rows in order).</summary>
+		private int HandleAt(int gridRow) { return FView.GetVisibleRowHandle(gridRow); }
+
+		/// <summary>The grid row showing a view row; -1 when the row is not shown.</summary>
+		private int GridRowOf(int rowHandle) { return rowHandle == GridControl.InvalidRowHandle ? -1 : FView.GetVisibleIndex(rowHandle); }
 
 		private GridColumn ColumnAt(int index)
 		{
@@ -129,7 +143,8 @@ namespace DevExpress.XtraGrid
 			try
 			{
 				ApplyOptions();
-				var columns = FView.VisibleColumns.OrderBy(c => c.Fixed == FixedStyle.Left ? 0 : 1).ToList();
+				var columns = FView.VisibleColumns.Where(c => FGridView == null || FGridView.OptionsView.ShowGroupedColumns || !FGridView.IsGroupedColumn(c))
+					.OrderBy(c => c.Fixed == FixedStyle.Left ? 0 : 1).ToList();
 				string signature = Signature(columns);
 				if (signature != FSignature)
 				{
@@ -161,6 +176,7 @@ namespace DevExpress.XtraGrid
 			FGrid.ColumnHeadersVisible = o.ShowColumns;
 			FGrid.AutoSizeColumnsMode = o.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 			FGrid.AutoSizeRowsMode = o.RowAutoHeight ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None;
+			FGrid.DefaultCellStyle.WrapMode = o.RowAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
 			FGrid.CellBorderStyle = o.ShowHorzLines && o.ShowVertLines ? DataGridViewCellBorderStyle.Single
 				: o.ShowHorzLines ? DataGridViewCellBorderStyle.SingleHorizontal
 				: o.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None;
@@ -181,7 +197,7 @@ namespace DevExpress.XtraGrid
 			foreach (var c in columns)
 				sb.Append(c.GetHashCode()).Append('|').Append(c.GetCaption()).Append('|').Append(c.OptionsColumn.ShowCaption)
 					.Append('|').Append(c.Width).Append('|').Append(c.ReadOnlyInGrid).Append('|').Append(IsCheckColumn(c))
-					.Append('|').Append(c.Fixed).Append('|').Append(c.ToolTip).Append(';');
+					.Append('|').Append(c.Fixed).Append('|').Append(c.ToolTip).Append('|').Append(c.OptionsFilter.AllowFilter).Append(';');
 			return sb.ToString();
 		}
 
@@ -213,6 +229,7 @@ namespace DevExpress.XtraGrid
 				if (h.Options.UseFont) col.HeaderCell.Style.Font = h.GetFont();
 				if (h.Options.UseForeColor && h.ForeColor != Color.Empty) col.HeaderCell.Style.ForeColor = h.ForeColor;
 				if (h.Options.UseTextOptions) col.HeaderCell.Style.Alignment = ToCellAlignment(h.TextOptions.HAlignment);
+				if (CanFilter(c)) col.HeaderCell.Style.Padding = new Padding(0, 0, 16, 0);
 				FGrid.Columns.Add(col);
 				col.Frozen = c.Fixed == FixedStyle.Left;
 			}
@@ -250,40 +267,43 @@ namespace DevExpress.XtraGrid
 		private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
 		{
 			var c = ColumnAt(e.ColumnIndex);
-			if (c == null || !FView.IsValidRowHandle(e.RowIndex)) return;
+			int handle = HandleAt(e.RowIndex);
+			if (c == null || !FView.IsValidRowHandle(handle)) return;
 			if (FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
 			{
-				object v = FView.GetRowCellValue(e.RowIndex, c);
+				object v = FView.GetRowCellValue(handle, c);
 				e.Value = v is bool ? v : (object)(v != null && !(v is DBNull) && Convert.ToString(v) != "0" && !"false".Equals(Convert.ToString(v), StringComparison.OrdinalIgnoreCase));
 			}
-			else e.Value = FView.GetRowCellDisplayText(e.RowIndex, c);
+			else e.Value = FView.GetRowCellDisplayText(handle, c);
 		}
 
 		private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
 		{
 			var c = ColumnAt(e.ColumnIndex);
-			if (c == null || !FView.IsValidRowHandle(e.RowIndex)) return;
+			int handle = HandleAt(e.RowIndex);
+			if (c == null || !FView.IsDataRow(handle)) return;
 			object value = e.Value;
 			if (value is string && c.ColumnType != typeof(string) && c.ColumnType != typeof(object))
 			{
 				string text = (string)value;
 				if (text.Length == 0) value = null;
 			}
-			FView.SetRowCellValue(e.RowIndex, c, value);
+			FView.SetRowCellValue(handle, c, value);
 		}
 
 		private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
 			var c = ColumnAt(e.ColumnIndex);
-			if (c == null || c.ReadOnlyInGrid) { e.Cancel = true; return; }
+			int handle = HandleAt(e.RowIndex);
+			if (c == null || c.ReadOnlyInGrid || !FView.IsDataRow(handle)) { e.Cancel = true; return; }
 			if (FSyncing) return;
 			if (!FView.RaiseShowingEditor()) { e.Cancel = true; return; }
-			var item = FGridView != null ? FGridView.GetRowCellEditorForEditing(e.RowIndex, c) : c.ColumnEdit;
+			var item = FGridView != null ? FGridView.GetRowCellEditorForEditing(handle, c) : c.ColumnEdit;
 			if (item != null && !(FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
 			{
 				// the column's own editor is opened over the cell instead of the grid's text box
 				e.Cancel = true;
-				OpenEditor(item, e.RowIndex, e.ColumnIndex, c);
+				OpenEditor(item, handle, e.RowIndex, e.ColumnIndex, c);
 			}
 		}
 
@@ -304,7 +324,7 @@ namespace DevExpress.XtraGrid
 			var c = ColumnAt(cell.ColumnIndex);
 			object value = FGrid.EditingControl != null ? ((IDataGridViewEditingControl)FGrid.EditingControl).GetEditingControlFormattedValue(DataGridViewDataErrorContexts.Formatting)
 				: cell.EditedFormattedValue;
-			FView.RaiseCellValueChanging(cell.RowIndex, c, value);
+			FView.RaiseCellValueChanging(HandleAt(cell.RowIndex), c, value);
 			if (cell is DataGridViewCheckBoxCell) FGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
 		}
 
@@ -315,12 +335,12 @@ namespace DevExpress.XtraGrid
 		/// <summary>The repository editor open over a cell; null when none (or the grid's own text box) is open.</summary>
 		public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return FEditor; } }
 
-		private void OpenEditor(RepositoryItem item, int row, int columnIndex, GridColumn column)
+		private void OpenEditor(RepositoryItem item, int row, int gridRow, int columnIndex, GridColumn column)
 		{
 			CloseEditor(true);
 			var editor = item.CreateEditor();
 			editor.EditValue = FView.GetRowCellValue(row, column);
-			editor.Bounds = FGrid.GetCellDisplayRectangle(columnIndex, row, false);
+			editor.Bounds = FGrid.GetCellDisplayRectangle(columnIndex, gridRow, false);
 			FEditor = editor;
 			FEditRow = row;
 			FEditColumn = column;
@@ -395,7 +415,35 @@ namespace DevExpress.XtraGrid
 		private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			if (e.RowIndex >= 0 && e.ColumnIndex >= 0) { PaintCell(e); return; }
-			if (e.RowIndex == -1 && e.ColumnIndex >= 0 && FGridView != null && FGridView.HasCustomDrawColumnHeader) { PaintHeader(e); return; }
+			if (e.RowIndex == -1 && e.ColumnIndex >= 0 && FGridView != null)
+			{
+				if (FGridView.HasCustomDrawColumnHeader) PaintHeader(e);
+				var column = ColumnAt(e.ColumnIndex);
+				if (!e.Handled && column != null && CanFilter(column))
+				{
+					e.Paint(e.ClipBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border);
+					var style = e.CellStyle;
+					var textBounds = new Rectangle(e.CellBounds.X + 3, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - 32), e.CellBounds.Height);
+					var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine
+						| (style.Alignment == DataGridViewContentAlignment.MiddleCenter ? TextFormatFlags.HorizontalCenter
+						: style.Alignment == DataGridViewContentAlignment.MiddleRight ? TextFormatFlags.Right : TextFormatFlags.Left);
+					TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), style.Font ?? FGrid.Font, textBounds, style.ForeColor, flags);
+					var order = column.SortOrder;
+					if (order != ColumnSortOrder.None)
+					{
+						int x = e.CellBounds.Right - 27, y = e.CellBounds.Top + (e.CellBounds.Height - 5) / 2;
+						var arrow = order == ColumnSortOrder.Ascending
+							? new[] { new Point(x, y + 5), new Point(x + 8, y + 5), new Point(x + 4, y) }
+							: new[] { new Point(x, y), new Point(x + 8, y), new Point(x + 4, y + 5) };
+						e.Graphics.FillPolygon(SystemBrushes.ControlText, arrow);
+					}
+					var r = FilterButtonBounds(e.CellBounds);
+					var pts = new[] { new Point(r.Left, r.Top + 2), new Point(r.Right, r.Top + 2), new Point(r.Left + r.Width / 2, r.Bottom - 1) };
+					e.Graphics.FillPolygon(column.FilterInfo.IsEmpty ? SystemBrushes.ControlDark : Brushes.RoyalBlue, pts);
+					e.Handled = true;
+				}
+				return;
+			}
 			if (e.RowIndex >= 0 && e.ColumnIndex == -1 && FGridView != null && FGridView.CanShowDetails && FGridView.OptionsView.ShowDetailButtons)
 			{
 				e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
@@ -403,19 +451,25 @@ namespace DevExpress.XtraGrid
 				e.Graphics.FillRectangle(Brushes.White, box);
 				e.Graphics.DrawRectangle(Pens.Gray, box);
 				e.Graphics.DrawLine(Pens.Black, box.Left + 2, box.Top + 4, box.Right - 2, box.Top + 4);
-				if (!FGridView.GetMasterRowExpanded(e.RowIndex)) e.Graphics.DrawLine(Pens.Black, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
+				if (!FGridView.GetMasterRowExpanded(HandleAt(e.RowIndex))) e.Graphics.DrawLine(Pens.Black, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
 				e.Handled = true;
 			}
 		}
 
 		private void PaintCell(DataGridViewCellPaintingEventArgs e)
 		{
-			int handle = e.RowIndex;
+			int handle = HandleAt(e.RowIndex);
 			var c = ColumnAt(e.ColumnIndex);
 			if (c == null || !FView.IsValidRowHandle(handle)) return;
+			if (FView.IsGroupRow(handle))
+			{
+				// a group row is painted across the whole row after its cells (OnRowPostPaint)
+				e.Handled = true;
+				return;
+			}
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
 			var bounds = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
-			var app = CellAppearance(handle, c);
+			var app = CellAppearance(handle, e.RowIndex, c);
 			object value = FView.GetRowCellValue(handle, c);
 			string text = FView.GetRowCellDisplayText(handle, c);
 			var editor = FGridView != null ? FGridView.GetRowCellRepositoryItem(handle, c) : c.ColumnEdit;
@@ -436,11 +490,56 @@ namespace DevExpress.XtraGrid
 						editor.DrawEditValue(e.Graphics, inner, value, app);
 					else if (value is Image && editor == null)
 						e.Graphics.DrawImage((Image)value, new Rectangle(inner.Location, new Size(Math.Min(inner.Width, ((Image)value).Width), Math.Min(inner.Height, ((Image)value).Height))));
-					else
+					else if (!IsMergedWithAbove(e.RowIndex, c, text))
 						app.DrawString(cache, args.DisplayText ?? string.Empty, inner);
 				}
 			}
 			e.Handled = true;
+		}
+
+		private Font FGroupFont;
+
+		/// <summary>The expand button of a group row, in the grid's coordinates.</summary>
+		private Rectangle GroupButtonBounds(Rectangle row, int handle)
+		{
+			int left = row.X + (FGrid.RowHeadersVisible ? FGrid.RowHeadersWidth : 0) + FView.GetRowLevel(handle) * 16 + 4;
+			return new Rectangle(left, row.Y + (row.Height - 9) / 2, 9, 9);
+		}
+
+		/// <summary>Paints a group row across the whole row: its expand button and "Column: value" text.</summary>
+		private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+		{
+			int handle = HandleAt(e.RowIndex);
+			if (!FView.IsGroupRow(handle)) return;
+			var row = e.RowBounds;
+			int left = row.X + (FGrid.RowHeadersVisible ? FGrid.RowHeadersWidth : 0);
+			var band = new Rectangle(left, row.Y, Math.Max(0, row.Right - left), row.Height - 1);
+			if (FGroupFont == null || !FGroupFont.FontFamily.Equals(FGrid.Font.FontFamily) || FGroupFont.Size != FGrid.Font.Size) FGroupFont = new Font(FGrid.Font, FontStyle.Bold);
+			var app = new AppearanceObject { BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText, Font = FGroupFont };
+			if (FGridView != null) Merge(app, FGridView.Appearance.GroupRow);
+			bool focused = handle == FView.FocusedRowHandle;
+			if (focused && FGrid.ContainsFocus) { app.BackColor = SystemColors.Highlight; app.ForeColor = SystemColors.HighlightText; }
+			using (var cache = new GraphicsCache(e.Graphics))
+			{
+				app.FillRectangle(cache, band);
+				e.Graphics.DrawLine(SystemPens.ControlDark, band.Left, band.Bottom, band.Right, band.Bottom);
+				var box = GroupButtonBounds(row, handle);
+				e.Graphics.FillRectangle(Brushes.White, box);
+				e.Graphics.DrawRectangle(Pens.Gray, box);
+				e.Graphics.DrawLine(Pens.Black, box.Left + 2, box.Top + 4, box.Right - 2, box.Top + 4);
+				if (!FView.GetRowExpanded(handle)) e.Graphics.DrawLine(Pens.Black, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
+				string text = FView.GetGroupRowDisplayText(handle) + " (" + FView.GetGroupDataRowCount(handle) + ")";
+				app.DrawString(cache, text, new Rectangle(box.Right + 6, band.Y, Math.Max(0, band.Right - box.Right - 6), band.Height));
+			}
+		}
+
+		/// <summary>With cell merging on, a cell that shows the same text as the cell above it is drawn blank (the two read as one).</summary>
+		private bool IsMergedWithAbove(int gridRow, GridColumn c, string text)
+		{
+			if (FGridView == null || gridRow <= 0 || string.IsNullOrEmpty(text)) return false;
+			if (FGridView.OptionsView.AllowCellMerge != DefaultBoolean.True || c.OptionsColumn.AllowMerge == DefaultBoolean.False) return false;
+			int above = HandleAt(gridRow - 1);
+			return FView.IsDataRow(above) && FView.GetRowCellDisplayText(above, c) == text;
 		}
 
 		/// <summary>True when an editor paints its value its own way (an image, a progress bar) rather than as text.</summary>
@@ -460,7 +559,7 @@ namespace DevExpress.XtraGrid
 			return result;
 		}
 
-		private AppearanceObject CellAppearance(int handle, GridColumn c)
+		private AppearanceObject CellAppearance(int handle, int gridRow, GridColumn c)
 		{
 			var app = new AppearanceObject();
 			app.BackColor = SystemColors.Window;
@@ -473,7 +572,7 @@ namespace DevExpress.XtraGrid
 			if (focused) state |= GridRowCellState.Focused;
 			if (selected) state |= GridRowCellState.Selected;
 			if (gridFocused) state |= GridRowCellState.GridFocused;
-			state |= handle % 2 == 0 ? GridRowCellState.Even : GridRowCellState.Odd;
+			state |= gridRow % 2 == 0 ? GridRowCellState.Even : GridRowCellState.Odd;
 			if (FGridView == null)
 			{
 				Merge(app, c.AppearanceCell);
@@ -482,8 +581,8 @@ namespace DevExpress.XtraGrid
 			}
 			var a = FGridView.Appearance;
 			Merge(app, a.Row);
-			if (FGridView.OptionsView.EnableAppearanceEvenRow && handle % 2 == 1) Merge(app, a.EvenRow);
-			if (FGridView.OptionsView.EnableAppearanceOddRow && handle % 2 == 0) Merge(app, a.OddRow);
+			if (FGridView.OptionsView.EnableAppearanceEvenRow && gridRow % 2 == 1) Merge(app, a.EvenRow);
+			if (FGridView.OptionsView.EnableAppearanceOddRow && gridRow % 2 == 0) Merge(app, a.OddRow);
 			Merge(app, c.AppearanceCell);
 			bool highPriority = false;
 			if (FGridView.HasRowStyle)
@@ -551,13 +650,21 @@ namespace DevExpress.XtraGrid
 
 		public void InvalidateRow(int rowHandle)
 		{
-			if (rowHandle >= 0 && rowHandle < FGrid.RowCount) FGrid.InvalidateRow(rowHandle);
+			int gridRow = GridRowOf(rowHandle);
+			if (gridRow >= 0 && gridRow < FGrid.RowCount) FGrid.InvalidateRow(gridRow);
 		}
 
 		public void InvalidateCell(int rowHandle, GridColumn column)
 		{
 			int index = IndexOf(column);
-			if (index >= 0 && rowHandle >= -1 && rowHandle < FGrid.RowCount) FGrid.InvalidateCell(index, rowHandle);
+			int gridRow = GridRowOf(rowHandle);
+			if (index >= 0 && gridRow >= 0 && gridRow < FGrid.RowCount) FGrid.InvalidateCell(index, gridRow);
+		}
+
+		public void InvalidateHeader(GridColumn column)
+		{
+			int index = IndexOf(column);
+			if (index >= 0) FGrid.InvalidateCell(index, -1);
 		}
 
 		#endregion
@@ -574,7 +681,7 @@ namespace DevExpress.XtraGrid
 
 		private void SyncFocusCore()
 		{
-			int handle = FView.FocusedRowHandle;
+			int handle = GridRowOf(FView.FocusedRowHandle);
 			if (handle < 0 || handle >= FGrid.RowCount || FGrid.Columns.Count == 0) return;
 			int col = Math.Max(0, IndexOf(FView.FocusedColumn));
 			var current = FGrid.CurrentCell;
@@ -594,7 +701,7 @@ namespace DevExpress.XtraGrid
 		private void SyncSelectionCore()
 		{
 			if (!FView.IsMultiSelect) return;
-			var selected = new HashSet<int>(FView.GetSelectedRows());
+			var selected = new HashSet<int>(FView.GetSelectedRows().Select(GridRowOf));
 			for (int i = 0; i < FGrid.RowCount; i++)
 			{
 				bool want = selected.Contains(i);
@@ -604,13 +711,19 @@ namespace DevExpress.XtraGrid
 
 		private void OnCurrentCellChanged(object sender, EventArgs e)
 		{
-			if (FEditor != null && FGrid.CurrentCell != null && (FGrid.CurrentCell.RowIndex != FEditRow || ColumnAt(FGrid.CurrentCell.ColumnIndex) != FEditColumn)) CloseEditor(true);
+			if (FEditor != null && FGrid.CurrentCell != null && (HandleAt(FGrid.CurrentCell.RowIndex) != FEditRow || ColumnAt(FGrid.CurrentCell.ColumnIndex) != FEditColumn)) CloseEditor(true);
 			if (FSyncing || FGrid.CurrentCell == null) return;
+			if (!FGrid.ContainsFocus && Control.MouseButtons == MouseButtons.None)
+			{
+				// the grid moved its current cell by itself (being created or laid out): the view's focus stands
+				if (FGrid.IsHandleCreated) FGrid.BeginInvoke(new Action(SyncFocus));
+				return;
+			}
 			FSyncing = true;
 			try
 			{
 				FView.FocusedColumn = ColumnAt(FGrid.CurrentCell.ColumnIndex);
-				FView.FocusedRowHandle = FGrid.CurrentCell.RowIndex;
+				FView.FocusedRowHandle = HandleAt(FGrid.CurrentCell.RowIndex);
 			}
 			finally { FSyncing = false; }
 			FGrid.Invalidate();
@@ -620,14 +733,33 @@ namespace DevExpress.XtraGrid
 		{
 			if (FSyncing || !FView.IsMultiSelect) return;
 			FSyncing = true;
-			try { FView.SetSelectionFromGrid(FGrid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)); }
+			try { FView.SetSelectionFromGrid(FGrid.SelectedRows.Cast<DataGridViewRow>().Select(r => HandleAt(r.Index))); }
 			finally { FSyncing = false; }
 			FGrid.Invalidate();
+		}
+
+		/// <summary>True when the header shows a filter button: the view and the column allow filtering.</summary>
+		private bool CanFilter(GridColumn column)
+		{
+			return FGridView != null && FGridView.OptionsCustomization.AllowFilter && column.OptionsFilter.AllowFilter;
+		}
+
+		/// <summary>The filter button at the right end of a header.</summary>
+		private static Rectangle FilterButtonBounds(Rectangle header)
+		{
+			return new Rectangle(header.Right - 14, header.Top + (header.Height - 8) / 2, 9, 8);
 		}
 
 		private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			var c = ColumnAt(e.ColumnIndex);
+			if (c != null && e.Button == MouseButtons.Left && CanFilter(c))
+			{
+				var header = FGrid.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+				var button = FilterButtonBounds(new Rectangle(0, 0, header.Width, header.Height));
+				button.Inflate(3, 4);
+				if (button.Contains(e.Location)) { FGridView.ShowFilterPopup(c); return; }
+			}
 			if (c == null || e.Button != MouseButtons.Left || !c.CanSort) return;
 			bool ctrl = (Control.ModifierKeys & Keys.Control) != 0, shift = (Control.ModifierKeys & Keys.Shift) != 0;
 			ColumnSortOrder next = ctrl ? ColumnSortOrder.None : c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
@@ -643,18 +775,30 @@ namespace DevExpress.XtraGrid
 
 		private void OnRowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			if (FGridView == null || !FGridView.CanShowDetails || e.Button != MouseButtons.Left || !FView.IsValidRowHandle(e.RowIndex)) return;
-			FGridView.SetMasterRowExpanded(e.RowIndex, !FGridView.GetMasterRowExpanded(e.RowIndex));
+			int handle = HandleAt(e.RowIndex);
+			if (e.Button != MouseButtons.Left || !FView.IsValidRowHandle(handle)) return;
+			if (FView.IsGroupRow(handle)) { FView.SetRowExpanded(handle, !FView.GetRowExpanded(handle)); return; }
+			if (FGridView == null || !FGridView.CanShowDetails) return;
+			FGridView.SetMasterRowExpanded(handle, !FGridView.GetMasterRowExpanded(handle));
 		}
 
 		private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			if (FGridView == null || e.RowIndex < 0) return;
+			int handle = HandleAt(e.RowIndex);
+			if (FView.IsGroupRow(handle))
+			{
+				var row = FGrid.GetRowDisplayRectangle(e.RowIndex, false);
+				var cell = FGrid.GetCellDisplayRectangle(Math.Max(e.ColumnIndex, 0), e.RowIndex, false);
+				if (e.Button == MouseButtons.Left && (e.Clicks > 1 || GroupButtonBounds(row, handle).Contains(new Point(cell.X + e.X, cell.Y + e.Y))))
+					FView.SetRowExpanded(handle, !FView.GetRowExpanded(handle));
+				return;
+			}
 			var cellBounds = FGrid.GetCellDisplayRectangle(Math.Max(e.ColumnIndex, 0), e.RowIndex, false);
 			var me = ToOwner(new MouseEventArgs(e.Button, e.Clicks, cellBounds.X + e.X, cellBounds.Y + e.Y, e.Delta));
 			var c = ColumnAt(e.ColumnIndex);
-			if (c != null) FGridView.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, c, FView.GetRowCellValue(e.RowIndex, c)));
-			FGridView.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex));
+			if (c != null) FGridView.RaiseRowCellClick(new RowCellClickEventArgs(me, handle, c, FView.GetRowCellValue(handle, c)));
+			FGridView.RaiseRowClick(new RowClickEventArgs(me, handle));
 		}
 
 		private void OnMouseUp(object sender, MouseEventArgs e)
@@ -749,16 +893,18 @@ namespace DevExpress.XtraGrid
 
 		public void MakeRowVisible(int rowHandle)
 		{
-			if (rowHandle < 0 || rowHandle >= FGrid.RowCount) return;
-			if (GetRowVisibleState(rowHandle) != RowVisibleState.Visible) TopRow = rowHandle;
+			int gridRow = GridRowOf(rowHandle);
+			if (gridRow < 0 || gridRow >= FGrid.RowCount) return;
+			if (GetRowVisibleState(rowHandle) != RowVisibleState.Visible) TopRow = gridRow;
 		}
 
 		public RowVisibleState GetRowVisibleState(int rowHandle)
 		{
-			if (rowHandle < 0 || rowHandle >= FGrid.RowCount) return RowVisibleState.Hidden;
-			var full = FGrid.GetRowDisplayRectangle(rowHandle, false);
+			int gridRow = GridRowOf(rowHandle);
+			if (gridRow < 0 || gridRow >= FGrid.RowCount) return RowVisibleState.Hidden;
+			var full = FGrid.GetRowDisplayRectangle(gridRow, false);
 			if (full.IsEmpty) return RowVisibleState.Hidden;
-			var part = FGrid.GetRowDisplayRectangle(rowHandle, true);
+			var part = FGrid.GetRowDisplayRectangle(gridRow, true);
 			return part.Height >= full.Height ? RowVisibleState.Visible : RowVisibleState.Partially;
 		}
 
@@ -775,14 +921,22 @@ namespace DevExpress.XtraGrid
 		public Rectangle GetCellBounds(int rowHandle, GridColumn column)
 		{
 			int index = IndexOf(column);
-			if (index < 0 || rowHandle < -1 || rowHandle >= FGrid.RowCount) return Rectangle.Empty;
-			return ToOwner(FGrid.GetCellDisplayRectangle(index, rowHandle, false));
+			int gridRow = GridRowOf(rowHandle);
+			if (index < 0 || gridRow < 0 || gridRow >= FGrid.RowCount) return Rectangle.Empty;
+			return ToOwner(FGrid.GetCellDisplayRectangle(index, gridRow, false));
+		}
+
+		public Rectangle GetHeaderBounds(GridColumn column)
+		{
+			int index = IndexOf(column);
+			return index < 0 ? Rectangle.Empty : ToOwner(FGrid.GetCellDisplayRectangle(index, -1, false));
 		}
 
 		public Rectangle GetRowBounds(int rowHandle)
 		{
-			if (rowHandle < 0 || rowHandle >= FGrid.RowCount) return Rectangle.Empty;
-			return ToOwner(FGrid.GetRowDisplayRectangle(rowHandle, false));
+			int gridRow = GridRowOf(rowHandle);
+			if (gridRow < 0 || gridRow >= FGrid.RowCount) return Rectangle.Empty;
+			return ToOwner(FGrid.GetRowDisplayRectangle(gridRow, false));
 		}
 
 		public GridViewRects GetViewRects()
@@ -810,13 +964,13 @@ namespace DevExpress.XtraGrid
 			switch (hit.Type)
 			{
 				case DataGridViewHitTestType.Cell:
-					info.HitTest = GridHitTest.RowCell;
-					info.RowHandle = hit.RowIndex;
-					info.Column = ColumnAt(hit.ColumnIndex);
+					info.RowHandle = HandleAt(hit.RowIndex);
+					info.HitTest = FView.IsGroupRow(info.RowHandle) ? GridHitTest.Row : GridHitTest.RowCell;
+					info.Column = FView.IsGroupRow(info.RowHandle) ? null : ColumnAt(hit.ColumnIndex);
 					break;
 				case DataGridViewHitTestType.RowHeader:
 					info.HitTest = GridHitTest.RowIndicator;
-					info.RowHandle = hit.RowIndex;
+					info.RowHandle = HandleAt(hit.RowIndex);
 					break;
 				case DataGridViewHitTestType.ColumnHeader:
 					info.HitTest = GridHitTest.Column;

@@ -78,7 +78,11 @@ namespace DevExpress.XtraTreeList
 			FTreeView.AfterCheck += (s, e) => { var n = e.Node.Tag as TreeListNode; if (n != null) AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); };
 			FTreeView.AfterLabelEdit += OnAfterLabelEdit;
 			FTreeView.SizeChanged += (s, e) => { FHeader.Invalidate(); FTreeView.Invalidate(); };
-			FTreeView.KeyDown += (s, e) => OnKeyDown(e);
+			FTreeView.KeyDown += (s, e) =>
+			{
+				OnKeyDown(e);
+				if (!e.Handled && e.KeyCode == Keys.F2 && !IsEditing) { ShowEditor(); e.Handled = true; }
+			};
 			FTreeView.KeyUp += (s, e) => OnKeyUp(e);
 			FTreeView.KeyPress += (s, e) => OnKeyPress(e);
 			FTreeView.MouseDown += (s, e) => OnMouseDown(ToTreeList(e));
@@ -278,8 +282,11 @@ namespace DevExpress.XtraTreeList
 			bool hadFocus = FFocusedNode == node || (FFocusedNode != null && FFocusedNode.HasAsParent(node));
 			TreeListNode next = hadFocus ? (node.NextNode ?? node.PrevNode ?? node.ParentNode) : null;
 			foreach (var n in new[] { node }.Concat(node.Nodes.SelectMany(Descendants))) FNodesById.Remove(n.Id);
-			node.Owner.RemoveNode(node);
+			FSettingSelection = true;
+			try { node.Owner.RemoveNode(node); }
+			finally { FSettingSelection = false; }
 			if (hadFocus) SetFocusedNode(next, false);
+			else SelectTreeNode(FFocusedNode);
 		}
 
 		private static IEnumerable<TreeListNode> Descendants(TreeListNode node)
@@ -292,7 +299,9 @@ namespace DevExpress.XtraTreeList
 			BeginUpdate();
 			try
 			{
-				foreach (var n in FNodes.ToList()) FNodes.RemoveNode(n);
+				FSettingSelection = true;
+				try { foreach (var n in FNodes.ToList()) FNodes.RemoveNode(n); }
+				finally { FSettingSelection = false; }
 				FNodesById.Clear();
 				FNextId = 0;
 				SetFocusedNode(null, false);
@@ -452,8 +461,14 @@ namespace DevExpress.XtraTreeList
 		{
 			var sorted = FColumns.Where(c => c.SortOrder != SortOrder.None).ToList();
 			BeginUpdate();
+			FSettingSelection = true;
 			try { SortLevel(FNodes, sorted); }
-			finally { EndUpdate(); }
+			finally
+			{
+				FSettingSelection = false;
+				EndUpdate();
+			}
+			SelectTreeNode(FFocusedNode);
 		}
 
 		private void SortLevel(TreeListNodes nodes, List<TreeListColumn> sorted)
@@ -468,10 +483,14 @@ namespace DevExpress.XtraTreeList
 				}
 				return a.Id.CompareTo(b.Id);
 			});
-			var focused = FFocusedNode;
-			foreach (var n in ordered) { nodes.RemoveNode(n); }
-			foreach (var n in ordered) { nodes.AddNode(n); SortLevel(n.Nodes, sorted); }
-			if (focused != null) SelectTreeNode(focused);
+			var expanded = ordered.Where(n => n.Expanded).ToList();
+			foreach (var n in ordered) nodes.RemoveNode(n);
+			foreach (var n in ordered)
+			{
+				nodes.AddNode(n);
+				SortLevel(n.Nodes, sorted);
+				if (expanded.Contains(n)) n.Expanded = true;
+			}
 		}
 
 		#endregion
@@ -641,7 +660,7 @@ namespace DevExpress.XtraTreeList
 			if (node == null || e.Bounds.IsEmpty) return;
 			bool focused = node == FFocusedNode;
 			bool hasFocus = FTreeView.Focused;
-			int index = GetVisibleIndexByNode(node);
+			int index = OptionsView.EnableAppearanceEvenRow || OptionsView.EnableAppearanceOddRow ? GetVisibleIndexByNode(node) : 0;
 			using (var cache = new GraphicsCache(e.Graphics))
 			{
 				var row = new AppearanceObject { BackColor = FTreeView.BackColor, ForeColor = SystemColors.WindowText, Font = FTreeView.Font };

@@ -1,24 +1,27 @@
 using System.Xml;
-using Quest.Tuning.Oracle.Queue;
 
 namespace Quest.Tuning.Common
 {
     /// <summary>
-    /// The lab's "write only when there is a value" rules (LabXML) as methods of the XmlWriter,
-    /// the form some writers call them in.
+    /// "Write only when there is a value" as methods of the XmlWriter, for text values: an empty
+    /// or missing text writes nothing (the same rule LabXML applies to text).
     /// </summary>
     public static partial class TXMLWriterIfExist
     {
-        /// <summary>Writes the value in an element as HTML-encoded CDATA, unless it is absent (LabXML.Exist).</summary>
-        public static void WriteAsCDataWithHTMLEncodeInElementIfExist(this XmlWriter writer, string tag, object aObject)
+        /// <summary>Writes aValue in an element aTag as HTML-encoded CDATA, unless it is empty.</summary>
+        public static void WriteAsCDataWithHTMLEncodeInElementIfExist(this XmlWriter writer, string tag, string aValue)
         {
-            LabXML.WriteAsCDataWithHTMLEncodeInElementIfExist(writer, tag, aObject);
+            if (string.IsNullOrEmpty(aValue)) return;
+            writer.WriteStartElement(tag);
+            writer.WriteCData(TXMLOperator.HtmlEncode(aValue));
+            writer.WriteEndElement();
         }
 
-        /// <summary>Writes the value as an attribute, unless it is absent (LabXML.Exist).</summary>
-        public static void WriteAttributeStringIfExist(this XmlWriter writer, string tag, object aObject)
+        /// <summary>Writes aValue as attribute aTag, unless it is empty.</summary>
+        public static void WriteAttributeStringIfExist(this XmlWriter writer, string tag, string aValue)
         {
-            LabXML.WriteAttributeStringIfExist(writer, tag, aObject);
+            if (string.IsNullOrEmpty(aValue)) return;
+            writer.WriteAttributeString(tag, aValue);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace Quest.Tuning.Common
             ClearScenarioType = string.Empty;
             OptimizationGoal = TOptimizationGoal.TotalElapsedTime;
             UserDefinedBestAltID = -1;
-            ScenarioList = new List<Scenario>();
+            ScenarioList = new BindingListWithOnRemove<Scenario>();
             AvailableIndex = new List<TIndexObject>();
             Tags = new List<object>();
             OptQInfoToLab = new WFSImportOptQAltToLab();
@@ -67,6 +67,12 @@ namespace Quest.Tuning.Common
 
         #region Data
         public string SessionID { get; set; }
+        /// <summary>The session's ID under the name of its XML element (a session is a Group): the same value as SessionID.</summary>
+        public string GroupID
+        {
+            get { return SessionID; }
+            set { SessionID = value; }
+        }
         public string Name { get; set; }
         public LabMode Mode { get; set; }
         public string ConnectionProfile { get; set; }
@@ -103,7 +109,7 @@ namespace Quest.Tuning.Common
         public List<object> Tags { get; set; }
         /// <summary>When true, toXML leaves the scenarios out (a command about the session only).</summary>
         public bool OmitScenarioInXML { get; set; }
-        public List<Scenario> ScenarioList { get; set; }
+        public BindingListWithOnRemove<Scenario> ScenarioList { get; set; }
         /// <summary>The indexes of the session (AvaiableIdxList_Disp); scenarios refer to them by ID.</summary>
         public List<TIndexObject> AvailableIndex { get; set; }
         #endregion
@@ -165,6 +171,45 @@ namespace Quest.Tuning.Common
             ScenarioList.Add(aScenario);
         }
 
+        /// <summary>Merges the scenario into the one with its ID (Scenario.Assign), or adds it when there is none.</summary>
+        public void UpdateScenario(Scenario aScenario)
+        {
+            if (aScenario == null) return;
+            Scenario s = GetScenarioById(aScenario.ScenarioID);
+            if (s == null) ScenarioList.Add(aScenario);
+            else s.Assign(aScenario);
+        }
+
+        /// <summary>
+        /// Merges an update of the same session: the session's data that the update carries
+        /// (non-empty texts, set status and mode) replaces this session's, and its scenarios are
+        /// merged with UpdateScenario, so the scenario objects (and a screen's selection) stay.
+        /// </summary>
+        public void UpdateTunSession(TuningSession aSession)
+        {
+            if (aSession == null || ReferenceEquals(aSession, this)) return;
+            if (!string.IsNullOrEmpty(aSession.Name)) Name = aSession.Name;
+            if (aSession.Mode != LabMode.unknown) Mode = aSession.Mode;
+            if (!string.IsNullOrEmpty(aSession.ConnectionProfile)) ConnectionProfile = aSession.ConnectionProfile;
+            if (!string.IsNullOrEmpty(aSession.ParsingSchema)) ParsingSchema = aSession.ParsingSchema;
+            if (aSession.LabSessionStatus != TLabSessionStatus.Default) LabSessionStatus = aSession.LabSessionStatus;
+            if (aSession.OptimizationGoal != TOptimizationGoal.None) OptimizationGoal = aSession.OptimizationGoal;
+            if (aSession.IsPLSQL != TIsPLSQL.None) IsPLSQL = aSession.IsPLSQL;
+            if (aSession.IsExaData.HasValue) IsExaData = aSession.IsExaData;
+            if (!string.IsNullOrEmpty(aSession.SQLHandle)) SQLHandle = aSession.SQLHandle;
+            if (!string.IsNullOrEmpty(aSession.PlanBaselineInUse)) PlanBaselineInUse = aSession.PlanBaselineInUse;
+            if (aSession.ModifyDT != default(DateTime)) ModifyDT = aSession.ModifyDT;
+            if (aSession.UserDefinedBestAltID != -1) UserDefinedBestAltID = aSession.UserDefinedBestAltID;
+            if (aSession.OriginalClassification != null) OriginalClassification = aSession.OriginalClassification;
+            if (aSession.AvailableIndex.Count > 0) AvailableIndex = new List<TIndexObject>(aSession.AvailableIndex);
+            if (aSession.CustomTestRun != null)
+            {
+                if (CustomTestRun == null) CustomTestRun = aSession.CustomTestRun;
+                else CustomTestRun.Assign(aSession.CustomTestRun);
+            }
+            foreach (Scenario s in aSession.ScenarioList) UpdateScenario(s);
+        }
+
         /// <summary>Sets the status of every scenario.</summary>
         public void SetStatus(TLabScenarioStatus aStatus)
         {
@@ -215,9 +260,17 @@ namespace Quest.Tuning.Common
         public TuningSession CloneWithoutScenario()
         {
             TuningSession t = (TuningSession)MemberwiseClone();
-            t.ScenarioList = new List<Scenario>();
+            t.ScenarioList = new BindingListWithOnRemove<Scenario>();
             t.Tags = new List<object>(Tags);
             t.AvailableIndex = new List<TIndexObject>(AvailableIndex);
+            return t;
+        }
+
+        /// <summary>A copy of the session's own data carrying only the given scenario (a command about that scenario).</summary>
+        public TuningSession CloneWithoutScenario(Scenario aScenario)
+        {
+            TuningSession t = CloneWithoutScenario();
+            if (aScenario != null) t.ScenarioList.Add(aScenario);
             return t;
         }
 

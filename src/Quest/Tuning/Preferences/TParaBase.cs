@@ -52,6 +52,7 @@ namespace Quest.Tuning.Preferences
         {
             AutoGridRowHeight,
             Queue_Data_Directory,
+            Connection_Profiles,
             Optimize_Intelligence_Type,
             Optimize_Intelligence_Set,
             Optimize_Intelligence_Level,

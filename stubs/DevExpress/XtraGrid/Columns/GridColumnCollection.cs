@@ -81,14 +81,14 @@ namespace DevExpress.XtraGrid.Columns
 		public void AddRange(GridColumn[] columns)
 		{
 			if (columns == null) return;
-			if (FView != null) FView.BeginUpdate();
+			if (FView != null) FView.BeginDataUpdate();
 			try
 			{
 				foreach (var c in columns) if (c != null && !List.Contains(c)) List.Add(c);
 			}
 			finally
 			{
-				if (FView != null) FView.EndUpdate();
+				if (FView != null) FView.EndDataUpdate();
 			}
 		}
 
@@ -130,6 +130,7 @@ namespace DevExpress.XtraGrid.Columns
 		{
 			base.OnClear();
 			FCleared = InnerList.Cast<GridColumn>().ToList();
+			if (FView != null) FView.BeginDataUpdate();
 		}
 
 		private List<GridColumn> FCleared;
@@ -138,7 +139,10 @@ namespace DevExpress.XtraGrid.Columns
 		{
 			base.OnClearComplete();
 			if (FView != null && FCleared != null)
+			{
 				foreach (var c in FCleared) FView.OnColumnRemoved(c);
+				FView.EndDataUpdate();
+			}
 			FCleared = null;
 		}
 

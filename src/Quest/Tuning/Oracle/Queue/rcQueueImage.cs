@@ -7,8 +7,12 @@ namespace Quest.Tuning.Oracle.Queue
     /// The queue's and lab's toolbar and status pictures (16 or 24 pixels), drawn when asked for:
     /// a coloured disc with a white sign (play, stop, pause, arrows, check, ...).
     /// </summary>
-    public static partial class rcQueueImage
+    public partial class rcQueueImage
     {
+        protected rcQueueImage()
+        {
+        }
+
         private enum Glyph { Circle, Square, SquareOutline, Play, Pause, First, Previous, Next, Last, Check, Exclamation, Info, Star, Bars, Folder, Page, Plus }
 
         public static Bitmap qso_Abort

@@ -34,7 +34,25 @@ namespace DevExpress.XtraGrid.Views.Base
 		private int[] FRowHandleByListIndex = new int[0];
 		private int FFocusedRowHandle = GridControl.InvalidRowHandle;
 		private GridColumn FFocusedColumn;
-		private readonly HashSet<int> FSelected = new HashSet<int>();
+		// the selected rows and the focused row are kept as data-source items, so they stay with their rows when rows
+		// before them are added or removed
+		private readonly HashSet<object> FSelected = new HashSet<object>(ItemComparer.Instance);
+		private object FFocusedItem;
+		private Dictionary<object, int> FHandleByItem = new Dictionary<object, int>(ItemComparer.Instance);
+
+		private sealed class ItemComparer : IEqualityComparer<object>
+		{
+			public static readonly ItemComparer Instance = new ItemComparer();
+			bool IEqualityComparer<object>.Equals(object x, object y) { return ReferenceEquals(x, y); }
+			int IEqualityComparer<object>.GetHashCode(object obj) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj); }
+		}
+
+		/// <summary>The view's row handle of a data-source item; InvalidRowHandle when it is not shown.</summary>
+		private int HandleOfItem(object item)
+		{
+			int handle;
+			return item != null && FHandleByItem.TryGetValue(item, out handle) ? handle : GridControl.InvalidRowHandle;
+		}
 		private CriteriaOperator FViewFilterCriteria;
 		private bool FActiveFilterEnabled = true;
 		private string FFindFilterText = string.Empty;
@@ -160,21 +178,20 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>Creates a visible column for each field of the data source (the columns there were are removed).</summary>
 		public virtual void PopulateColumns()
 		{
-			BeginUpdate();
-			try
+			BeginDataUpdate();
+			try { PopulateColumnsCore(); }
+			finally { EndDataUpdate(); }
+		}
+
+		private void PopulateColumnsCore()
+		{
+			FColumns.Clear();
+			foreach (PropertyDescriptor p in FProperties)
 			{
-				FColumns.Clear();
-				foreach (PropertyDescriptor p in FProperties)
-				{
-					if (!p.IsBrowsable) continue;
-					var column = new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName };
-					column.VisibleIndex = FColumns.Count;
-					FColumns.Add(column);
-				}
-			}
-			finally
-			{
-				EndUpdate();
+				if (!p.IsBrowsable) continue;
+				var column = new GridColumn { FieldName = p.Name, Name = "col" + p.Name, Caption = p.DisplayName };
+				column.VisibleIndex = FColumns.Count;
+				FColumns.Add(column);
 			}
 		}
 
@@ -231,12 +248,19 @@ namespace DevExpress.XtraGrid.Views.Base
 				}
 			}
 			FSelected.Clear();
-			if (FColumns.Count == 0 && FProperties.Count > 0) PopulateColumns();
+			if (FColumns.Count == 0 && FProperties.Count > 0)
+			{
+				// the rows are read once below, after every column is in
+				FDataLock++;
+				try { PopulateColumnsCore(); }
+				finally { FDataLock--; FDataPending = false; }
+			}
 			int prev = FFocusedRowHandle;
 			FFocusedRowHandle = GridControl.InvalidRowHandle;
 			RefreshRowsCore();
-			FFocusedRowHandle = FRows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
-			if (FFocusedRowHandle >= 0 && !IsMultiSelectMode) FSelected.Add(FRows[0]);
+			FFocusedRowHandle = RowCount > 0 ? GetVisibleRowHandle(0) : GridControl.InvalidRowHandle;
+			FFocusedItem = GetRow(FFocusedRowHandle);
+			if (FFocusedRowHandle >= 0 && !IsMultiSelectMode) FSelected.Add(FFocusedItem);
 			RaiseDataSourceChanged();
 			LayoutChanged();
 			if (prev != FFocusedRowHandle || FFocusedRowHandle >= 0) RaiseFocusedRowChanged(prev, FFocusedRowHandle);
@@ -248,7 +272,11 @@ namespace DevExpress.XtraGrid.Views.Base
 				|| e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
 				FProperties = ListBindingHelper.GetListItemProperties(FList);
 			RefreshRows();
+			OnDataSourceListChanged(e);
 		}
+
+		/// <summary>Called after the view has taken in a change of its data-source list (rows added, removed, changed).</summary>
+		protected virtual void OnDataSourceListChanged(ListChangedEventArgs e) { Invalidate(); }
 
 		internal PropertyDescriptor GetFieldDescriptor(string fieldName)
 		{
@@ -314,16 +342,18 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (FDataLock > 0 || FSortLock > 0 || IsLoading) { FDataPending = true; return; }
 			FDataPending = false;
 			int prevHandle = FFocusedRowHandle;
-			int prevListIndex = GetDataSourceRowIndex(prevHandle);
 			int prevCount = FRows.Count;
 			RefreshRowsCore();
-			int newHandle = prevListIndex >= 0 ? GetRowHandle(prevListIndex) : GridControl.InvalidRowHandle;
-			if (newHandle < 0 && FRows.Count > 0) newHandle = prevHandle >= 0 ? Math.Min(prevHandle, FRows.Count - 1) : 0;
+			int newHandle = HandleOfItem(FFocusedItem);
+			if (newHandle == GridControl.InvalidRowHandle && RowCount > 0)
+				newHandle = prevHandle >= 0 && FRows.Count > 0 ? Math.Min(prevHandle, FRows.Count - 1)
+					: IsGroupRow(prevHandle) ? prevHandle : GetVisibleRowHandle(0);
 			FFocusedRowHandle = newHandle;
+			FFocusedItem = GetRow(newHandle);
 			if (!IsMultiSelectMode)
 			{
 				FSelected.Clear();
-				if (newHandle >= 0) FSelected.Add(FRows[newHandle]);
+				if (newHandle >= 0) FSelected.Add(FFocusedItem);
 			}
 			LayoutChanged();
 			if (prevCount != FRows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -381,7 +411,14 @@ namespace DevExpress.XtraGrid.Views.Base
 			FRowHandleByListIndex = new int[count];
 			for (int i = 0; i < count; i++) FRowHandleByListIndex[i] = GridControl.InvalidRowHandle;
 			for (int h = 0; h < rows.Count; h++) FRowHandleByListIndex[rows[h]] = h;
-			FSelected.RemoveWhere(i => i >= count || FRowHandleByListIndex[i] < 0);
+			FHandleByItem = new Dictionary<object, int>(ItemComparer.Instance);
+			for (int h = 0; h < rows.Count; h++)
+			{
+				object item = FList[rows[h]];
+				if (item != null && !FHandleByItem.ContainsKey(item)) FHandleByItem[item] = h;
+			}
+			FSelected.RemoveWhere(item => !FHandleByItem.ContainsKey(item));
+			BuildGroups();
 		}
 
 		private int CompareRows(GridColumnSortInfo s, object[] values, int a, int b)
@@ -533,21 +570,29 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		#region rows and values
 
-		public override int RowCount { get { return FRows.Count; } }
+		/// <summary>The rows shown: data rows and group rows, without the rows of collapsed groups.</summary>
+		public override int RowCount { get { return FGroups.Count == 0 ? FRows.Count : FVisibleRows.Count; } }
+
+		/// <summary>The data rows that pass the filters.</summary>
 		public int DataRowCount { get { return FRows.Count; } }
 
-		public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < FRows.Count; }
-		public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+		/// <summary>A data row (0 .. DataRowCount-1) or a group row (-1, -2, ...).</summary>
+		public bool IsValidRowHandle(int rowHandle)
+		{
+			return rowHandle >= 0 ? rowHandle < FRows.Count : rowHandle != GridControl.InvalidRowHandle && -rowHandle - 1 < FGroups.Count;
+		}
 
-		/// <summary>The view does not group rows, so no valid handle is a group row.</summary>
-		public bool IsGroupRow(int rowHandle) { return IsValidRowHandle(rowHandle) && rowHandle < 0; }
+		public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < FRows.Count; }
+
+		/// <summary>True for the handle of a group row (a negative handle naming a group).</summary>
+		public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && IsValidRowHandle(rowHandle); }
 
 		public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
 		/// <summary>The index in the data source of the row with this handle; -1 for an invalid handle.</summary>
 		public int GetDataSourceRowIndex(int rowHandle)
 		{
-			return IsValidRowHandle(rowHandle) ? FRows[rowHandle] : -1;
+			return IsDataRow(rowHandle) ? FRows[rowHandle] : -1;
 		}
 
 		/// <summary>The handle of the data-source row with this index; InvalidRowHandle when it is filtered out.</summary>
@@ -557,27 +602,35 @@ namespace DevExpress.XtraGrid.Views.Base
 			return FRowHandleByListIndex[dataSourceRowIndex];
 		}
 
-		public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
+		/// <summary>The place of a row among the rows shown; -1 when it is not shown (filtered out, or in a collapsed group).</summary>
+		public int GetVisibleIndex(int rowHandle)
+		{
+			if (FGroups.Count == 0) return IsDataRow(rowHandle) ? rowHandle : -1;
+			int index;
+			return FVisibleIndexByHandle.TryGetValue(rowHandle, out index) ? index : -1;
+		}
 
 		public int GetVisibleRowHandle(int rowVisibleIndex)
 		{
-			return IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle;
+			if (rowVisibleIndex < 0 || rowVisibleIndex >= RowCount) return GridControl.InvalidRowHandle;
+			return FGroups.Count == 0 ? rowVisibleIndex : FVisibleRows[rowVisibleIndex];
 		}
 
+		/// <summary>The visible index after this one; InvalidRowHandle past the last row.</summary>
 		public int GetNextVisibleRow(int rowVisibleIndex)
 		{
-			return rowVisibleIndex + 1 < FRows.Count ? Math.Max(0, rowVisibleIndex + 1) : GridControl.InvalidRowHandle;
+			return rowVisibleIndex + 1 < RowCount ? Math.Max(0, rowVisibleIndex + 1) : GridControl.InvalidRowHandle;
 		}
 
 		public int GetPrevVisibleRow(int rowVisibleIndex)
 		{
-			return rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < FRows.Count ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
+			return rowVisibleIndex - 1 >= 0 && rowVisibleIndex - 1 < RowCount ? rowVisibleIndex - 1 : GridControl.InvalidRowHandle;
 		}
 
 		/// <summary>The data-source item of a row (a DataRowView for a table); null for an invalid handle.</summary>
 		public object GetRow(int rowHandle)
 		{
-			return IsValidRowHandle(rowHandle) ? FList[FRows[rowHandle]] : null;
+			return IsDataRow(rowHandle) ? FList[FRows[rowHandle]] : null;
 		}
 
 		public DataRow GetDataRow(int rowHandle)
@@ -597,6 +650,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public object GetRowCellValue(int rowHandle, GridColumn column)
 		{
+			if (IsGroupRow(rowHandle)) return GetGroupCellValue(rowHandle, column);
 			int index = GetDataSourceRowIndex(rowHandle);
 			return index < 0 || column == null ? null : GetListSourceRowCellValue(index, column);
 		}
@@ -693,6 +747,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public string GetRowCellDisplayText(int rowHandle, GridColumn column)
 		{
+			if (IsGroupRow(rowHandle)) return column != null && column == GetGroupColumn(rowHandle) ? GetGroupRowDisplayText(rowHandle) : string.Empty;
 			int index = GetDataSourceRowIndex(rowHandle);
 			return index < 0 || column == null ? string.Empty : GetListDisplayText(index, column, rowHandle);
 		}
@@ -747,14 +802,23 @@ namespace DevExpress.XtraGrid.Views.Base
 			get { return FFocusedRowHandle; }
 			set
 			{
-				if (!IsValidRowHandle(value)) value = FRows.Count == 0 ? GridControl.InvalidRowHandle : (value < 0 ? (value == GridControl.InvalidRowHandle ? value : 0) : FRows.Count - 1);
+				// a handle past the last row focuses the last row; a negative one that names no row (there are no
+				// group rows) leaves the focus where it is; InvalidRowHandle takes the focus away
+				if (!IsValidRowHandle(value))
+				{
+					if (value == GridControl.InvalidRowHandle || FRows.Count == 0) value = GridControl.InvalidRowHandle;
+					else if (value >= FRows.Count) value = FRows.Count - 1;
+					else return;
+				}
+				if (value >= 0 && FGroups.Count > 0 && GetVisibleIndex(value) < 0) ExpandGroupsOf(value);
 				if (value == FFocusedRowHandle) return;
 				int prev = FFocusedRowHandle;
 				FFocusedRowHandle = value;
+				FFocusedItem = GetRow(value);
 				if (!IsMultiSelectMode)
 				{
 					FSelected.Clear();
-					if (value >= 0) FSelected.Add(FRows[value]);
+					if (value >= 0) FSelected.Add(FFocusedItem);
 					RaiseSelectionChanged(new SelectionChangedEventArgs(CollectionChangeAction.Refresh, int.MinValue));
 				}
 				if (GridControl != null) GridControl.OnViewFocusMoved(this);
@@ -767,11 +831,17 @@ namespace DevExpress.XtraGrid.Views.Base
 			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
 		}
 
-		public void MoveFirst() { FocusedRowHandle = 0; }
-		public void MoveLast() { FocusedRowHandle = FRows.Count - 1; }
-		public void MoveNext() { if (FFocusedRowHandle + 1 < FRows.Count) FocusedRowHandle = FFocusedRowHandle + 1; }
-		public void MovePrev() { if (FFocusedRowHandle > 0) FocusedRowHandle = FFocusedRowHandle - 1; }
-		public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, Math.Min(FRows.Count - 1, FFocusedRowHandle + delta)); }
+		public void MoveFirst() { FocusedRowHandle = GetVisibleRowHandle(0); }
+		public void MoveLast() { FocusedRowHandle = GetVisibleRowHandle(RowCount - 1); }
+		public void MoveNext() { MoveBy(1); }
+		public void MovePrev() { MoveBy(-1); }
+
+		public void MoveBy(int delta)
+		{
+			if (RowCount == 0) return;
+			int index = GetVisibleIndex(FFocusedRowHandle);
+			FocusedRowHandle = GetVisibleRowHandle(Math.Max(0, Math.Min(RowCount - 1, index + delta)));
+		}
 
 		#endregion
 
@@ -786,26 +856,27 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public bool IsRowSelected(int rowHandle)
 		{
-			return IsValidRowHandle(rowHandle) && FSelected.Contains(FRows[rowHandle]);
+			return IsDataRow(rowHandle) && FSelected.Contains(GetRow(rowHandle));
 		}
 
 		/// <summary>The handles of the selected rows, in view order.</summary>
 		public int[] GetSelectedRows()
 		{
-			return FSelected.Select(GetRowHandle).Where(h => h >= 0).OrderBy(h => h).ToArray();
+			return FSelected.Select(HandleOfItem).Where(h => h >= 0).OrderBy(h => h).ToArray();
 		}
 
 		public void SelectRow(int rowHandle)
 		{
 			if (!IsValidRowHandle(rowHandle)) return;
 			if (!IsMultiSelectMode) { FocusedRowHandle = rowHandle; return; }
-			if (FSelected.Add(FRows[rowHandle])) OnSelectionChanged(CollectionChangeAction.Add, rowHandle);
+			if (!IsDataRow(rowHandle)) return;
+			if (FSelected.Add(GetRow(rowHandle))) OnSelectionChanged(CollectionChangeAction.Add, rowHandle);
 		}
 
 		public void UnselectRow(int rowHandle)
 		{
-			if (!IsValidRowHandle(rowHandle) || !IsMultiSelectMode) return;
-			if (FSelected.Remove(FRows[rowHandle])) OnSelectionChanged(CollectionChangeAction.Remove, rowHandle);
+			if (!IsDataRow(rowHandle) || !IsMultiSelectMode) return;
+			if (FSelected.Remove(GetRow(rowHandle))) OnSelectionChanged(CollectionChangeAction.Remove, rowHandle);
 		}
 
 		public void InvertRowSelection(int rowHandle)
@@ -816,15 +887,16 @@ namespace DevExpress.XtraGrid.Views.Base
 		public void SelectRange(int startRowHandle, int endRowHandle)
 		{
 			if (!IsMultiSelectMode) { FocusedRowHandle = endRowHandle; return; }
-			int from = Math.Max(0, Math.Min(startRowHandle, endRowHandle)), to = Math.Min(FRows.Count - 1, Math.Max(startRowHandle, endRowHandle));
+			int a = GetVisibleIndex(startRowHandle), b = GetVisibleIndex(endRowHandle);
+			if (a < 0 || b < 0) return;
 			BeginSelection();
-			try { for (int h = from; h <= to; h++) SelectRow(h); }
+			try { for (int i = Math.Min(a, b); i <= Math.Max(a, b); i++) SelectRow(GetVisibleRowHandle(i)); }
 			finally { EndSelection(); }
 		}
 
 		public void SelectAll()
 		{
-			if (FRows.Count > 0) SelectRange(0, FRows.Count - 1);
+			if (RowCount > 0) SelectRange(GetVisibleRowHandle(0), GetVisibleRowHandle(RowCount - 1));
 		}
 
 		public void ClearSelection()
@@ -848,7 +920,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>Sets the selection to exactly these rows (the grid's own row selection after a click).</summary>
 		internal void SetSelectionFromGrid(IEnumerable<int> rowHandles)
 		{
-			var wanted = new HashSet<int>(rowHandles.Where(IsValidRowHandle).Select(h => FRows[h]));
+			var wanted = new HashSet<object>(rowHandles.Where(IsDataRow).Select(GetRow), ItemComparer.Instance);
 			if (wanted.SetEquals(FSelected)) return;
 			FSelected.Clear();
 			FSelected.UnionWith(wanted);

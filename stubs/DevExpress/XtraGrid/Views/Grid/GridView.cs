@@ -98,12 +98,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		private int FGroupCount;
 
-		/// <summary>How many of the first SortInfo columns group the rows. The rows are ordered by them (they lead the
-		/// sort); the stand-in shows no group header rows, so the grouping columns stay in the table.</summary>
+		/// <summary>How many of the first SortInfo columns group the rows into group rows.</summary>
 		public int GroupCount
 		{
 			get { return Math.Min(FGroupCount, SortInfo.Count); }
-			set { FGroupCount = Math.Max(0, value); LayoutChanged(); }
+			set { FGroupCount = Math.Max(0, value); RefreshData(); }
+		}
+
+		protected override int GroupColumnCount { get { return FGroupCount; } }
+
+		/// <summary>True for a column the rows are grouped by (one of the first GroupCount sorted columns).</summary>
+		internal bool IsGroupedColumn(GridColumn column)
+		{
+			int index = SortInfo.IndexOf(column);
+			return index >= 0 && index < GroupCount;
 		}
 
 		private DevExpress.XtraEditors.Controls.BorderStyles FBorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Default;
@@ -225,13 +233,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		#region master-detail
 
-		/// <summary>True when the grid has a level template this view's rows can expand into.</summary>
+		/// <summary>True when this view's rows have details: a handler gives their child lists, or its table has child relations.</summary>
 		internal bool CanShowDetails
 		{
 			get
 			{
-				return FOptionsDetail.EnableMasterViewMode && GridControl != null && !IsDetailView
-					&& (GridControl.LevelTree.Nodes.Count > 0 || MasterRowGetChildList != null);
+				if (!FOptionsDetail.EnableMasterViewMode || GridControl == null || IsDetailView) return false;
+				if (MasterRowGetChildList != null) return true;
+				var view = DataSource as DataView;
+				return view != null && view.Table != null && view.Table.ChildRelations.Count > 0;
 			}
 		}
 
@@ -276,6 +286,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (childList == null && rowView != null && !string.IsNullOrEmpty(nameArgs.RelationName)
 				&& rowView.Row.Table.ChildRelations.Contains(nameArgs.RelationName))
 				childList = rowView.CreateChildView(nameArgs.RelationName);
+			if (childList == null) return;
 			var node = GridControl.LevelTree.Nodes.FindByRelationName(nameArgs.RelationName)
 				?? (relationIndex < GridControl.LevelTree.Nodes.Count ? GridControl.LevelTree.Nodes[relationIndex] : null);
 			var template = node == null ? null : node.LevelTemplate as GridView;
@@ -285,7 +296,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			detail.SourceRowHandle = rowHandle;
 			detail.DetailRelationIndex = relationIndex;
 			detail.AttachToGrid(GridControl);
-			detail.SetDataSourceCore(childList ?? new ArrayList(), string.Empty);
+			detail.SetDataSourceCore(childList, string.Empty);
 			FDetails[row] = detail;
 			GridControl.OnDetailsChanged(this);
 			MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, relationIndex));

@@ -547,10 +547,10 @@ namespace Quest.Tuning.Oracle.Queue
                 switch ((TLabUIActions)((TCommandWithCallerID)aCommand).ActionCommand)
                 {
                     case TLabUIActions.LabAbortRequest:
-                        this.PassToUI(TLabUIActions.Default, aMessage, TLabControllerActions.LabAbortRequestCompleted, ((TCommandWithCallerID)aCommand).UserControlID, aMessage);
+                        this.PassToUI(TLabUIActions.Default, aMessage, TLabControllerActions.Abort_Completed, ((TCommandWithCallerID)aCommand).UserControlID, aMessage);
                         break;
                     case TLabUIActions.LabPauseSession:
-                        this.PassToUI(TLabUIActions.Default, aMessage, TLabControllerActions.LabPauseSessionCompleted, ((TCommandWithCallerID)aCommand).UserControlID, aMessage);
+                        this.PassToUI(TLabUIActions.Default, aMessage, TLabControllerActions.Pause_Completed, ((TCommandWithCallerID)aCommand).UserControlID, aMessage);
                         break;
                 }
                 // Clearing both references tells the caller the completion has been consumed. The

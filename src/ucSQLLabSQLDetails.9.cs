@@ -155,34 +155,6 @@ namespace Quest.Tuning.Oracle.Queue
             }
         }
 
-        /// <summary>
-        /// Operations dispatched through Action_OnGrid. Each value selects the grid work to
-        /// perform, and the scope argument chooses which scenarios it applies to.
-        /// </summary>
-        enum TAction
-        {
-            GetPlan,
-            GenBaseline,
-            CreateUserDefined,
-            NewIndex,
-            AddIndex,
-            DeleteIndex,
-            ModifyIndex,
-            ModifyIndexStatus,
-            CommentModified,
-            GetScenario,
-            APReportView,
-            APLogicExecute,
-            APLogicDropTable,
-            APLogicReCreateTable,
-            APLogicRenameTable,
-            APLogicStop,
-            APLogicViewReport,
-            APLogicViewOutputFolder,
-            AbortRequest,
-            RestartLabClearOriginal,
-            RestartLabKeepOriginal,
-        }
 
         private void btnGetPlan_ItemClick(object sender, ItemClickEventArgs e)
         {

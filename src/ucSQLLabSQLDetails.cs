@@ -34,7 +34,6 @@ namespace Quest.Tuning.Oracle.Queue
         public event TGeneralProcInUI FExecuteInUIToUserControl;
         public event TConcurrentManipulation FConcurrentManipulation;
         public event TGeneralProcInUI FGeneralProcInUI;
-        public delegate void delegate_GeneralProcWithPara(TActionSummaryType aActionSummaryType);
         public event delegate_GeneralProcWithPara OnProgressBar;
         public event EventHandler ShowOptimizeIL;
         public event EventHandler ShowIndexIL;
@@ -80,7 +79,6 @@ namespace Quest.Tuning.Oracle.Queue
         private const string QueueTuningSQLDetailMainBar_PlanExplorer = "QueueTuningSQLDetailMainBar_PlanExplorer.xml";
         private const string QueueTuningSQLDetailDock_PlanExplorer = "QueueTuningSQLDetailDock_PlanExplorer.xml";
 
-        private System.ComponentModel.IContainer components;
         private ActiproSoftware.UIStudio.Dock.DockManager dockManager1;
         private ActiproSoftware.UIStudio.Dock.ToolWindow tlwSQLText;
         private ActiproSoftware.UIStudio.Dock.ToolWindow tlwScenarioExplorer;

@@ -57,22 +57,6 @@ namespace Quest.Tuning.Oracle.Queue
 			Double
 		}
 
-		public enum TElapsedTimeFilterMode
-		{
-			Blank,
-			NotBlank,
-			NotEqual,
-			Equal,
-			Greater,
-			GreaterOrEqual,
-			CustomEqual,
-			Less,
-			LessOrEqual,
-			Like,
-			NotLike,
-			None,
-		}
-
 		// Previous PreMouseHover Row Handler for reset highlight
 		static int PreMouseHoverRowHandler = -1;
 

@@ -66,7 +66,7 @@ namespace Quest.Tuning.Engine
         /// <summary>How long running one alternative takes per unit of its estimated cost.</summary>
         internal static int MillisecondsPerCost = 4;
 
-        /// <summary>Group-level job fields the engine keeps as sent (besides ID, buffer and status).</summary>
+        /// <summary>Task elements the engine keeps itself (the others are kept as sent).</summary>
         private static readonly HashSet<string> FJobOwnFields = new HashSet<string> { "ID", "ScanText", "BufferText", "TaskStatus", "ScanSQL" };
 
         public void Execute(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)

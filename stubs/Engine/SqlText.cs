@@ -143,7 +143,7 @@ namespace Quest.Tuning.Engine
         {
             switch (aWord.ToUpperInvariant())
             {
-                case "SELECT": case "WHERE": case "DUAL_": case "LATERAL": case "TABLE":
+                case "SELECT": case "WHERE": case "LATERAL": case "TABLE":
                     return true;
                 default:
                     return false;

@@ -799,6 +799,11 @@ namespace DevExpress.XtraGrid
 			var c = ColumnAt(e.ColumnIndex);
 			if (c != null) FGridView.RaiseRowCellClick(new RowCellClickEventArgs(me, handle, c, FView.GetRowCellValue(handle, c)));
 			FGridView.RaiseRowClick(new RowClickEventArgs(me, handle));
+			// a click on an editable cell opens its editor, as the suite's grids do (check boxes toggle by themselves)
+			if (e.Button == MouseButtons.Left && c != null && !c.ReadOnlyInGrid && !(FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+				&& FGrid.CurrentCell != null && FGrid.CurrentCell.RowIndex == e.RowIndex && FGrid.CurrentCell.ColumnIndex == e.ColumnIndex
+				&& !FGrid.IsCurrentCellInEditMode && FEditor == null)
+				FGrid.BeginEdit(true);
 		}
 
 		private void OnMouseUp(object sender, MouseEventArgs e)

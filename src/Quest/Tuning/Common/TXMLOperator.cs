@@ -28,8 +28,7 @@ namespace Quest.Tuning.Common
                 {
                     OmitXmlDeclaration = true,
                     Indent = false,
-                    ConformanceLevel = ConformanceLevel.Auto,
-                    Encoding = new UnicodeEncoding(false, false)
+                    ConformanceLevel = ConformanceLevel.Auto
                 };
             }
         }

@@ -13,7 +13,7 @@ namespace Quest.Tuning.Common
     /// one, else the plan XML as an indented tree of operations. A plan marked outdated or carrying
     /// a warning says so above the plan.
     /// </summary>
-    public partial class ucExplainPlan : UserControl
+    public partial class ucExplainPlan : DevExpress.XtraEditors.XtraUserControl
     {
         private sealed class PlanPage
         {

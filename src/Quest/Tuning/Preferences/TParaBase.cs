@@ -53,6 +53,7 @@ namespace Quest.Tuning.Preferences
             AutoGridRowHeight,
             Queue_Data_Directory,
             Connection_Profiles,
+            SQLab_Optimization_Goal,
             Optimize_Intelligence_Type,
             Optimize_Intelligence_Set,
             Optimize_Intelligence_Level,
@@ -178,8 +179,8 @@ namespace Quest.Tuning.Preferences
         private static Dictionary<ParameterKey, string> FStoredNames;
 
         /// <summary>
-        /// The name a setting is stored under: its ParameterKey name, the first-declared one for
-        /// the choices of a radio setting, which share one value.
+        /// The name a setting is stored under: its ParameterKey name; for the choices of a radio
+        /// setting, which share one value, the alphabetically first of their names.
         /// </summary>
         public static string StoredName(ParameterKey aKey)
         {
@@ -189,7 +190,10 @@ namespace Quest.Tuning.Preferences
                 foreach (string name in Enum.GetNames(typeof(ParameterKey)))
                 {
                     ParameterKey k = (ParameterKey)Enum.Parse(typeof(ParameterKey), name);
-                    if (!names.ContainsKey(k)) names.Add(k, name);
+                    string known;
+                    // Of the names of one value the alphabetically first is used, whatever order
+                    // the runtime lists them in.
+                    if (!names.TryGetValue(k, out known) || string.CompareOrdinal(name, known) < 0) names[k] = name;
                 }
                 FStoredNames = names;
             }

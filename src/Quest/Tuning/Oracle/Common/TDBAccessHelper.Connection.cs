@@ -8,8 +8,8 @@ namespace Quest.Tuning.Oracle.Common
 {
     /// <summary>
     /// This part opens the database of a connection profile ("user[/password]@database") through
-    /// the Oracle client's ADO.NET provider ("Devart.Data.Oracle") and reads the facts the lab
-    /// checks. Where the provider is not installed or the database cannot be reached, the answers
+    /// the Oracle client's ADO.NET provider ("Devart.Data.Oracle": a registered provider factory or
+    /// the client's OracleConnection) and reads the facts the lab checks. Where the provider is not installed or the database cannot be reached, the answers
     /// are null (nothing known).
     /// </summary>
     public partial class TDBAccessHelper : IDisposable
@@ -64,20 +64,44 @@ namespace Quest.Tuning.Oracle.Common
                 if (FConnection != null && FConnection.State == ConnectionState.Open) return FConnection;
                 string cs = ToConnectionString(ConnProfileStr);
                 if (cs == null) return null;
+                DbConnection conn = null;
                 try
                 {
-                    DbProviderFactory factory = DbProviderFactories.GetFactory(ProviderName);
-                    DbConnection conn = factory.CreateConnection();
+                    conn = CreateProviderConnection();
+                    if (conn == null) return null;
                     conn.ConnectionString = cs;
                     conn.Open();
                     FConnection = conn;
                 }
                 catch (Exception)
                 {
+                    if (conn != null) conn.Dispose();
                     FConnection = null;
                 }
                 return FConnection;
             }
+        }
+
+        /// <summary>
+        /// A new connection of the Oracle client: from the provider factory registered under
+        /// ProviderName, else the client's OracleConnection class (Devart.Data.Oracle.OracleConnection
+        /// in the Devart assembly) when it is a DbConnection; null when neither is there.
+        /// </summary>
+        private static DbConnection CreateProviderConnection()
+        {
+            try
+            {
+                return DbProviderFactories.GetFactory(ProviderName).CreateConnection();
+            }
+            catch (ArgumentException)
+            {
+            }
+            catch (System.Configuration.ConfigurationException)
+            {
+            }
+            Type t = Type.GetType("Devart.Data.Oracle.OracleConnection, Devart", false);
+            if (t == null || !typeof(DbConnection).IsAssignableFrom(t)) return null;
+            return (DbConnection)Activator.CreateInstance(t);
         }
 
         /// <summary>

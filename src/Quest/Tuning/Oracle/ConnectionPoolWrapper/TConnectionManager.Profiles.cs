@@ -26,7 +26,10 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             return stored.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
         }
 
-        /// <summary>Adds aProfile to the list (once; the password is kept as given).</summary>
+        /// <summary>
+        /// Adds aProfile to the list; it replaces a profile of the same login (user, database
+        /// and connect mode), so a changed password is kept once. The password is kept as given.
+        /// </summary>
         public static void AddConnectionProfile(string aProfile)
         {
             if (string.IsNullOrWhiteSpace(aProfile)) return;
@@ -34,6 +37,8 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             {
                 List<string> profiles = StoredProfiles();
                 if (profiles.Contains(aProfile.Trim())) return;
+                string login = ReverseConnectionString(aProfile);
+                profiles.RemoveAll(p => string.Equals(ReverseConnectionString(p), login, StringComparison.OrdinalIgnoreCase));
                 profiles.Add(aProfile.Trim());
                 SetParameterValue(TParaBase.ParameterKey.Connection_Profiles, string.Join("\n", profiles));
                 FConnProfileChgDateTime = DateTime.Now;

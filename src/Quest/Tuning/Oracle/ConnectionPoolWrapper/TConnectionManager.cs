@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
@@ -21,9 +22,22 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
             }
         }
 
-        /// <summary>A stored setting, or aDefault when it was never stored.</summary>
+        /// <summary>
+        /// Settings of the current lab session that stand in for the stored ones while it is set
+        /// (a session keeps its own optimization settings); null when none.
+        /// </summary>
+        public static Dictionary<TParaBase.ParameterKey, string> DictRedirectedParams { get; set; }
+
+        /// <summary>
+        /// A setting: the session's value when DictRedirectedParams holds one, else the stored
+        /// one, or aDefault when it was never stored.
+        /// </summary>
         public static string GetParameterValue(TParaBase.ParameterKey aKey, string aDefault)
         {
+            string redirected;
+            Dictionary<TParaBase.ParameterKey, string> session = DictRedirectedParams;
+            if (session != null && session.TryGetValue(aKey, out redirected))
+                return redirected;
             lock (FParameterLock)
             {
                 return TParaBase.GetKeyStringValue(TParaBase.regHKCUParameter, TParaBase.StoredName(aKey), aDefault);

@@ -1,0 +1,351 @@
+using System.Collections;
+using System.Collections.Generic;
+using Quest.Tuning.Common.Business.Concurrent;
+
+namespace Quest.Tuning.Common
+{
+    /// <summary>
+    /// The container's registry of running actions and its concurrency rules.
+    /// - A running entry (TConcurrentObj) carries the keys of what it works on (outside in: a group,
+    ///   a job, a statement; a session, a scenario, ...), an action (a TJobProcessing, TLabProcessing,
+    ///   ... value, or null) and a status (a TOptQStatus, TLabScenarioStatus, ... value, or null).
+    /// - A rule (AddConcurrentRule) says, for an action, which running actions and which running
+    ///   statuses stand in its way on related keys: the same keys, what holds them or what they hold.
+    ///   A running status stands in the way only while it is still changing
+    ///   (ConcurrentStatusShouldCompleted false).
+    /// ConcurrentManipulation answers a list of questions (TConcurrentSearchingObj); what each does is
+    /// its ConcurrentAction: add, update or remove entries, count them, or check the rules.
+    /// </summary>
+    public abstract partial class BaseUserControl
+    {
+        private sealed class TConcurrentRule
+        {
+            public object Action;
+            public object Status;
+            public List<object> DetailActions;
+            public List<object> DetailStatuses;
+        }
+
+        private readonly object FConcurrentLock = new object();
+        private readonly List<TConcurrentRule> FConcurrentRules = new List<TConcurrentRule>();
+        private readonly List<TConcurrentObj> FRunning = new List<TConcurrentObj>();
+
+        /// <summary>
+        /// Adds a rule: aAction (when the searched status is aStatus; a None or null status takes any)
+        /// may not run while, on related keys, an action of aDetailActions runs or an entry is in a
+        /// still-changing status of aDetailStatuses. The lists are copied.
+        /// </summary>
+        protected void AddConcurrentRule(object aAction, object aStatus, List<object> aDetailActions, List<object> aDetailStatuses)
+        {
+            TConcurrentRule rule = new TConcurrentRule();
+            rule.Action = aAction;
+            rule.Status = aStatus;
+            rule.DetailActions = aDetailActions == null ? new List<object>() : new List<object>(aDetailActions);
+            rule.DetailStatuses = aDetailStatuses == null ? new List<object>() : new List<object>(aDetailStatuses);
+            lock (FConcurrentLock)
+            {
+                FConcurrentRules.Add(rule);
+            }
+        }
+
+        /// <summary>
+        /// Answers each question of the list (its HitConcurrentRuleRtn) and returns the weightiest answer:
+        /// a rule hit by a running action, then a rule hit by a running status only, then any other answer.
+        /// - Add: checks the rules and registers the entry when nothing stands in its way (WorkAdded).
+        /// - Enqueue, AddForMulti, Set, SetProcessing: registers the entry (WorkAdded); an entry that only
+        ///   carries a status replaces the one already there for the same keys.
+        /// - UpdateOrAdd: Update, and registers the entry when there was none.
+        /// - Update, UpdateScan: with an action, ends one running entry of that action on the same keys
+        ///   (the action finished); with only a status, sets the status of the status entry of the same
+        ///   keys. Updated or NoChange when found, ExecuteWithNotExistRow when not.
+        /// - Remove, Delete, ForceRemove, RemoveScan, BothAndRemove, Remove_With_Checking_Establishment,
+        ///   RemoveOldLock: removes the entries of the same keys and action (Found / NotFound).
+        /// - Remove_All, Clean, AbortAll, ForceCount0: removes every entry on the keys or what they hold,
+        ///   of the action when one is given (Found / NotFound).
+        /// - HasAction, ShouldExist, ShouldNotExist, IsWaiting, Detect: Found when an entry of the action
+        ///   (or status) runs on the keys or what they hold, NotFound otherwise.
+        /// - WriteLog: reports the entries on the keys (CountOnly), changes nothing.
+        /// - any other (Normal, Search, Manipulation, IsAllowed, Error, Retry, QueueToEdit, DeleteScan, ...):
+        ///   checks the rules: ConcurrentRuleHit when a running action stands in the way,
+        ///   CanWaiveButUseCurrentStatus when only a still-changing status does; otherwise
+        ///   NoConcurrentRuleHit (NeuSolo for DeleteScan and UpdateScan checks).
+        /// </summary>
+        public virtual ConcurrentSearchingRtn ConcurrentManipulation(ref List<TConcurrentSearchingObj> aListOfConcurrentSearchObjs)
+        {
+            ConcurrentSearchingRtn overall = ConcurrentSearchingRtn.None;
+            if (aListOfConcurrentSearchObjs == null || aListOfConcurrentSearchObjs.Count == 0) return overall;
+            int overallWeight = -1;
+            lock (FConcurrentLock)
+            {
+                foreach (TConcurrentSearchingObj search in aListOfConcurrentSearchObjs)
+                {
+                    if (search == null || search.ConcurrentObj == null) continue;
+                    search.HitConcurrentRuleRtn = ManipulateOne(search.ConcurrentObj, search.ConcurrentAction);
+                    int weight = WeightOf(search.HitConcurrentRuleRtn);
+                    if (weight > overallWeight)
+                    {
+                        overallWeight = weight;
+                        overall = search.HitConcurrentRuleRtn;
+                    }
+                }
+            }
+            return overall;
+        }
+
+        /// <summary>
+        /// Counts the running entries that match one of aObjects: keys compared as aKeyMatchStyle says,
+        /// action and status as aObjectMatchStyle says (a null one takes any). Each entry is counted once,
+        /// under its action (its status when it carries no action).
+        /// </summary>
+        public ConcurrentSummary ConcurrentCountingAllProcesses(List<TConcurrentObj> aObjects, TKeyMatchStyle aKeyMatchStyle, TObjectMatchStyle aObjectMatchStyle)
+        {
+            ConcurrentSummary summary = new ConcurrentSummary();
+            if (aObjects == null) return summary;
+            lock (FConcurrentLock)
+            {
+                foreach (TConcurrentObj running in FRunning)
+                {
+                    foreach (TConcurrentObj wanted in aObjects)
+                    {
+                        if (wanted == null) continue;
+                        if (!KeysMatch(running.Keys, wanted.Keys, aKeyMatchStyle)) continue;
+                        if (wanted.Action != null && !ActionMatches(running.Action, wanted.Action)) continue;
+                        if (wanted.Status != null && !object.Equals(running.Status, wanted.Status)) continue;
+                        summary.Add(running.Action ?? running.Status);
+                        break;
+                    }
+                }
+            }
+            return summary;
+        }
+
+        /// <summary>A copy of the running entries (keys, action, status), in the order they were registered.</summary>
+        public List<TConcurrentObj> ConcurrentRunningEntries
+        {
+            get
+            {
+                lock (FConcurrentLock)
+                {
+                    List<TConcurrentObj> copy = new List<TConcurrentObj>(FRunning.Count);
+                    foreach (TConcurrentObj o in FRunning)
+                        copy.Add(new TConcurrentObj(new List<string>(o.Keys), o.Action, o.Status));
+                    return copy;
+                }
+            }
+        }
+
+        private ConcurrentSearchingRtn ManipulateOne(TConcurrentObj aObj, ConcurrentAction aAction)
+        {
+            switch (aAction)
+            {
+                case ConcurrentAction.Add:
+                    {
+                        ConcurrentSearchingRtn check = CheckRules(aObj, ConcurrentAction.Add);
+                        if (check == ConcurrentSearchingRtn.ConcurrentRuleHit) return check;
+                        Register(aObj);
+                        return ConcurrentSearchingRtn.WorkAdded;
+                    }
+                case ConcurrentAction.Enqueue:
+                case ConcurrentAction.AddForMulti:
+                case ConcurrentAction.Set:
+                case ConcurrentAction.SetProcessing:
+                    Register(aObj);
+                    return ConcurrentSearchingRtn.WorkAdded;
+                case ConcurrentAction.UpdateOrAdd:
+                    {
+                        ConcurrentSearchingRtn rtn = Update(aObj);
+                        if (rtn != ConcurrentSearchingRtn.ExecuteWithNotExistRow) return rtn;
+                        Register(aObj);
+                        return ConcurrentSearchingRtn.WorkAdded;
+                    }
+                case ConcurrentAction.Update:
+                case ConcurrentAction.UpdateScan:
+                    return Update(aObj);
+                case ConcurrentAction.Remove:
+                case ConcurrentAction.Delete:
+                case ConcurrentAction.ForceRemove:
+                case ConcurrentAction.RemoveScan:
+                case ConcurrentAction.BothAndRemove:
+                case ConcurrentAction.Remove_With_Checking_Establishment:
+                case ConcurrentAction.RemoveOldLock:
+                    return RemoveWhere(o => KeysEqual(o.Keys, aObj.Keys) && SameActionOrStatus(o, aObj)) > 0
+                        ? ConcurrentSearchingRtn.Found : ConcurrentSearchingRtn.NotFound;
+                case ConcurrentAction.Remove_All:
+                case ConcurrentAction.Clean:
+                case ConcurrentAction.AbortAll:
+                case ConcurrentAction.ForceCount0:
+                    return RemoveWhere(o => IsHeadOf(aObj.Keys, o.Keys) && (aObj.Action == null || ActionMatches(o.Action, aObj.Action))) > 0
+                        ? ConcurrentSearchingRtn.Found : ConcurrentSearchingRtn.NotFound;
+                case ConcurrentAction.HasAction:
+                case ConcurrentAction.ShouldExist:
+                case ConcurrentAction.ShouldNotExist:
+                case ConcurrentAction.IsWaiting:
+                case ConcurrentAction.Detect:
+                    foreach (TConcurrentObj o in FRunning)
+                        if (IsHeadOf(aObj.Keys, o.Keys) && SameActionOrStatus(o, aObj))
+                            return ConcurrentSearchingRtn.Found;
+                    return ConcurrentSearchingRtn.NotFound;
+                case ConcurrentAction.WriteLog:
+                    foreach (TConcurrentObj o in FRunning)
+                        if (KeysRelated(o.Keys, aObj.Keys))
+                            return ConcurrentSearchingRtn.CountOnly;
+                    return ConcurrentSearchingRtn.NotFound;
+                default:
+                    return CheckRules(aObj, aAction);
+            }
+        }
+
+        private void Register(TConcurrentObj aObj)
+        {
+            TConcurrentObj entry = new TConcurrentObj(new List<string>(aObj.Keys), aObj.Action, aObj.Status);
+            if (entry.Action == null)
+            {
+                // A status entry says what state its keys are in: one per keys.
+                FRunning.RemoveAll(o => o.Action == null && KeysEqual(o.Keys, entry.Keys));
+            }
+            FRunning.Add(entry);
+        }
+
+        private ConcurrentSearchingRtn Update(TConcurrentObj aObj)
+        {
+            if (aObj.Action != null)
+            {
+                // The action finished on these keys: one running entry of it ends.
+                int index = FRunning.FindIndex(o => KeysEqual(o.Keys, aObj.Keys) && ActionMatches(o.Action, aObj.Action));
+                if (index < 0) return ConcurrentSearchingRtn.ExecuteWithNotExistRow;
+                FRunning.RemoveAt(index);
+                return ConcurrentSearchingRtn.Updated;
+            }
+            TConcurrentObj found = FRunning.Find(o => o.Action == null && KeysEqual(o.Keys, aObj.Keys));
+            if (found == null) return ConcurrentSearchingRtn.ExecuteWithNotExistRow;
+            if (object.Equals(found.Status, aObj.Status)) return ConcurrentSearchingRtn.NoChange;
+            found.Status = aObj.Status;
+            return ConcurrentSearchingRtn.Updated;
+        }
+
+        private int RemoveWhere(System.Predicate<TConcurrentObj> aMatch)
+        {
+            return FRunning.RemoveAll(aMatch);
+        }
+
+        private ConcurrentSearchingRtn CheckRules(TConcurrentObj aObj, ConcurrentAction aAction)
+        {
+            bool hitByAction = false;
+            bool hitByStatus = false;
+            foreach (object action in ActionsOf(aObj.Action))
+            {
+                foreach (TConcurrentRule rule in FConcurrentRules)
+                {
+                    if (!object.Equals(rule.Action, action)) continue;
+                    if (!IsAnyStatus(rule.Status) && aObj.Status != null && !object.Equals(rule.Status, aObj.Status)) continue;
+                    foreach (TConcurrentObj running in FRunning)
+                    {
+                        if (!KeysRelated(running.Keys, aObj.Keys)) continue;
+                        foreach (object runningAction in ActionsOf(running.Action))
+                        {
+                            if (rule.DetailActions.Contains(runningAction)) hitByAction = true;
+                        }
+                        if (running.Status != null && rule.DetailStatuses.Contains(running.Status)
+                            && !ConcurrentStatusShouldCompleted(running.Status))
+                            hitByStatus = true;
+                    }
+                }
+            }
+            if (hitByAction) return ConcurrentSearchingRtn.ConcurrentRuleHit;
+            if (hitByStatus) return ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus;
+            if (aAction == ConcurrentAction.DeleteScan || aAction == ConcurrentAction.UpdateScan) return ConcurrentSearchingRtn.NeuSolo;
+            return ConcurrentSearchingRtn.NoConcurrentRuleHit;
+        }
+
+        private static int WeightOf(ConcurrentSearchingRtn aRtn)
+        {
+            if (aRtn == ConcurrentSearchingRtn.ConcurrentRuleHit) return 3;
+            if (aRtn == ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus) return 2;
+            if (aRtn != ConcurrentSearchingRtn.None) return 1;
+            return 0;
+        }
+
+        /// <summary>A None (value 0) or null status in a rule takes any searched status.</summary>
+        private static bool IsAnyStatus(object aStatus)
+        {
+            if (aStatus == null) return true;
+            if (aStatus is System.Enum) return System.Convert.ToInt64(aStatus) == 0;
+            return false;
+        }
+
+        /// <summary>The actions an entry carries: none for null, the items of a list, else the action itself.</summary>
+        private static IEnumerable<object> ActionsOf(object aAction)
+        {
+            if (aAction == null) yield break;
+            IEnumerable list = aAction as IEnumerable;
+            if (list != null && !(aAction is string))
+            {
+                foreach (object o in list) yield return o;
+                yield break;
+            }
+            System.Reflection.PropertyInfo elements = aAction.GetType().GetProperty("ListOfElement");
+            if (elements != null && typeof(IEnumerable).IsAssignableFrom(elements.PropertyType))
+            {
+                IEnumerable items = elements.GetValue(aAction, null) as IEnumerable;
+                if (items != null)
+                {
+                    foreach (object o in items) yield return o;
+                    yield break;
+                }
+            }
+            yield return aAction;
+        }
+
+        private static bool ActionMatches(object aRunning, object aWanted)
+        {
+            foreach (object r in ActionsOf(aRunning))
+                foreach (object w in ActionsOf(aWanted))
+                    if (object.Equals(r, w)) return true;
+            return false;
+        }
+
+        private static bool SameActionOrStatus(TConcurrentObj aRunning, TConcurrentObj aWanted)
+        {
+            if (aWanted.Action != null) return ActionMatches(aRunning.Action, aWanted.Action);
+            if (aWanted.Status != null) return aRunning.Action == null && object.Equals(aRunning.Status, aWanted.Status);
+            return true;
+        }
+
+        private static bool KeysEqual(List<string> a, List<string> b)
+        {
+            if (a.Count != b.Count) return false;
+            for (int i = 0; i < a.Count; i++)
+                if (!string.Equals(a[i], b[i])) return false;
+            return true;
+        }
+
+        /// <summary>True when aHead is aKeys or holds it (aHead's keys start aKeys).</summary>
+        private static bool IsHeadOf(List<string> aHead, List<string> aKeys)
+        {
+            if (aHead.Count > aKeys.Count) return false;
+            for (int i = 0; i < aHead.Count; i++)
+                if (!string.Equals(aHead[i], aKeys[i])) return false;
+            return true;
+        }
+
+        private static bool KeysRelated(List<string> a, List<string> b)
+        {
+            return IsHeadOf(a, b) || IsHeadOf(b, a);
+        }
+
+        private static bool KeysMatch(List<string> aRunning, List<string> aWanted, TKeyMatchStyle aStyle)
+        {
+            switch (aStyle)
+            {
+                case TKeyMatchStyle.Match_Head:
+                    return IsHeadOf(aRunning, aWanted);
+                case TKeyMatchStyle.ContainsKey:
+                    return IsHeadOf(aWanted, aRunning);
+                case TKeyMatchStyle.No_Match:
+                    return aRunning.Count > aWanted.Count && IsHeadOf(aWanted, aRunning);
+                default:
+                    return KeysRelated(aRunning, aWanted);
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace Quest.Tuning.Common
+{
+    /// <summary>
+    /// Which items of a view an action applies to (all of them, the selected or current ones, ...);
+    /// also kept in a lab session's Tags to say what a batch run covered. Several names of one scope
+    /// point at one value.
+    /// </summary>
+    public enum TActionScope
+    {
+        None = 0,
+        All,
+        ALL = All,
+        scopeAll = All,
+        asAll = All,
+        Selected,
+        scopeSelected = Selected,
+        Current,
+        scopeCurrent = Current,
+        NotTested,
+        NotYetOptimized,
+        NotYetPlan,
+        Nothing,
+        Single,
+        ActiveRow,
+        AllCheckedScenarios,
+        AllInSpecificStatus,
+        AllRows,
+        AllScenarios,
+        CheckedGridItem,
+        CreationInitialization_ExecuteSpecific,
+        CurrentGroup,
+        CurrentOnly,
+        CurrentRow,
+        CurrentScenarioNRow,
+        CurrentSelect,
+        CurrentSelection,
+        FilterMode,
+        FilterNoneRestore,
+        Focused,
+        FocusedRow,
+        Group,
+        Instance,
+        Job,
+        ListGrid,
+        MultiSelected,
+        MultipleSelectedRows,
+        RowOnly,
+        SelectOnly,
+        SelectedAndInSpecificStatus,
+        SelectedRows,
+        SelectedSQLs,
+        SelectedScenario,
+        SelectedSession,
+        SingleSelectedRow,
+        TJobsOfSelectedRow,
+        TSQLsOfSelectedJob,
+        WholeGroup,
+        eSelectedRows,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Quest.Tuning.Oracle.Queue
+{
+    public partial class ucQueueGroupMidUI
+    {
+        /// <summary>Runs a method without arguments on the UI thread (Invoke).</summary>
+        private delegate void delegate_General();
+    }
+}

@@ -327,6 +327,21 @@ namespace Quest.Tuning.Oracle.Queue
         ScenarioCreated,
         AbortedBeforeStarted,
         InProcessWhenAborted,
+        // Steps of a run in process (the scenario explorer counts them all as executing).
+        Initializing,
+        Connecting,
+        Priming,
+        Preparing,
+        Execuing,
+        SQLTool,
+        Running,
+        Starting,
+        Validating,
+        Closing,
+        Stopping,
+        // Scenarios of an imported SQL tuning set: loaded into the session, or skipped by the import.
+        Loaded,
+        Skipped,
     }
 
     public enum TLabProgressStage
@@ -424,6 +439,8 @@ namespace Quest.Tuning.Oracle.Queue
         CreateUserDefined,
 
         CheckRestartLab,
+        // The session-level run of a custom test run (as SessionBatchRunExecuting is for a batch run).
+        CTRSessionCTRTestRun,
     }
 
     public enum TLabNextAction
@@ -1124,7 +1141,9 @@ namespace Quest.Tuning.Oracle.Queue
     public enum TLabSaveLoadLayoutScope
     {
         All,
-        LabModeRelatedOnly
+        LabModeRelatedOnly,
+        // The scenario grid's layout together with the lab-mode related parts.
+        GridLayoutPlusLabMode
     }
     #endregion Queue
 

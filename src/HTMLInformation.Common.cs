@@ -1,3 +1,5 @@
+using Quest.Tuning.Oracle.Common;
+
 namespace Quest.Tuning.Oracle.Queue
 {
   using System;

@@ -251,7 +251,6 @@ namespace Quest.Tuning.Oracle.PlanFilter { }
 namespace Quest.Tuning.Oracle.PlanGrid { }
 namespace Quest.Tuning.Oracle.Preferences { }
 namespace Quest.Tuning.Oracle.Queue.BaseClass { }
-namespace Quest.Tuning.Oracle.Queue.Common { }
 namespace Quest.Tuning.Oracle.Queue.DataPhone { }
 namespace Quest.Tuning.Oracle.Queue.DataPhone.Report { }
 namespace Quest.Tuning.Oracle.Queue.Delegates { }
@@ -354,7 +353,6 @@ namespace Quest.Tuning.SQLab.TuningLab { }
 namespace Quest.Tuning.SessionElement { }
 namespace Quest.Tuning.Settings { }
 namespace Quest.Tuning.Tables { }
-namespace Quest.Tuning.Tuning { }
 namespace Quest.Tuning.VarSets { }
 namespace Quest.Tuning.WebUILib { }
 namespace Quest.Tuning.Workload { }

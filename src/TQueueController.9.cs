@@ -28,7 +28,6 @@ using Quest.Tuning.PublicModule.Message;
 using System.Linq;
 using Quest.Tuning.Interface;
 using Quest.Tuning.Common.Business.Preferences;
-using Quest.Tuning.Oracle.Queue.Common;
 using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Quest.Tuning.Oracle.Queue.ScriptResultData;
 

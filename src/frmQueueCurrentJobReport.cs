@@ -738,7 +738,7 @@ namespace Quest.Tuning.Oracle.Queue
                 Quest.Tuning.Oracle.Common.rcSQL_TempForReport.Culture = System.Threading.Thread.CurrentThread.CurrentUICulture = ReportCurrentUICulture;
             #endregion
 
-            TClassificationType ltemp = lSQL.Classification;
+            TClassificationType ltemp = TClassificationType_ToString_TempForReport.ToClassificationType(lSQL.Classification);
 
 
             if (ltemp == TClassificationType.Failed)

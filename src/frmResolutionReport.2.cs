@@ -30,7 +30,7 @@ using Debug = System.Diagnostics.Debug;
 
 namespace Quest.Tuning.Oracle.Queue
 {
-    public partial class frmResolutionReport : Common.OraReport
+    public partial class frmResolutionReport : Quest.Tuning.Oracle.Common.OraReport
     {
         #region | Private method |
 

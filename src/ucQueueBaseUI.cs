@@ -89,9 +89,9 @@ namespace Quest.Tuning.Oracle.Queue
         /// <returns></returns>
         public override object ExecuteInUIFromUserControl(object aAction, object bObject)
         {
-            // Only the ShowSecondUserControl action is handled; every other action, and a bObject
+            // Only the Queue_BringUIToFront action (the views' "show this view") is handled; every other action, and a bObject
             // that is not a TQueueUserControl, does nothing.
-            if (aAction is TQueueUItoUIActions && (TQueueUItoUIActions)aAction == TQueueUItoUIActions.ShowSecondUserControl)
+            if (aAction is TQueueUItoUIActions && (TQueueUItoUIActions)aAction == TQueueUItoUIActions.Queue_BringUIToFront)
             {
                 if (bObject is TQueueUserControl)
                 {

@@ -72,7 +72,7 @@ namespace Quest.Tuning.Oracle.Queue
             // The comment is only saved when no other running action on this group blocks a
             // comment change; if the check does not return Allowed, the edit goes through without
             // being saved.
-            ret_ConSrch = IsActionAllowed(TAction.ChangeGroupUserComment, listForConcurrent, ref lstConSrchObj);
+            ret_ConSrch = IsActionAllowed(TAction.ChangeGroupUserComment, listForConcurrent, out lstConSrchObj);
 
             if (ret_ConSrch == ConcurrentSearchingRtn.Allowed)
             {

@@ -230,7 +230,7 @@ namespace Quest.Tuning.Oracle.Queue
                     // stays visible.
                     lObjParam.Add(null);
                     lObjWhenReturnParam.Add(lObjParam);
-                    ConcurrentSearchingRtn lRtn = IsActionAllowed(TAction.CheckIfShowProgressBar, lObjWhenReturnParam, ref lObjList);
+                    ConcurrentSearchingRtn lRtn = IsActionAllowed(TAction.CheckIfShowProgressBar, lObjWhenReturnParam, out lObjList);
                     if (lRtn == ConcurrentSearchingRtn.CountOnly) this.Invoke(new delegate_GeneralProc(ActivateWorkingBar));
                     else this.Invoke(new delegate_GeneralProc(DeactivateWorkingBar));
                 }

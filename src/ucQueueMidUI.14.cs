@@ -74,7 +74,7 @@ namespace Quest.Tuning.Oracle.Queue
             {
             }
 
-            public TListOfJobProcessing(TJobProcessing[] aElement)
+            public TListOfJobProcessing(params TJobProcessing[] aElement)
                 : base(aElement)
             {
             }

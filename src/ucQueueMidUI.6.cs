@@ -709,7 +709,7 @@ namespace Quest.Tuning.Oracle.Queue
 							{
 							  using (frmGetConnectionSchema GetConnSchema = new frmGetConnectionSchema(intialTnsnames, TMessageLocation.AnalysisView, aMessageLocation))
 							  {
-								GetConnSchema.CurrentModule = this.FCurrentModule;  //set current Module to the current schema form.
+								GetConnSchema.CurrentModule = FCurrentModule;  //set current Module to the current schema form.
 							  if (GetConnSchema.ShowDialog(this) != DialogResult.OK)
 							  {
 								if (grdJobList.IsHandleCreated)

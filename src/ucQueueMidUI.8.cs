@@ -667,7 +667,7 @@ namespace Quest.Tuning.Oracle.Queue
 				// The action applies only to the focused row, wrapped in a group carrying the
 				// current group id.
 				JobInfo job = GetJobInfoFromRowHandle(grdViewJobList.FocusedRowHandle);
-				Quest.Tuning.SQLWorkload.Common.Business.QueueGroup group = new QueueGroup(CurrGroupID, job);
+				QueueGroup group = new QueueGroup(CurrGroupID, job);
 
 				if (BaseUserControlObj.ExecuteInController_Dispatcher != null)
 				{
@@ -695,7 +695,7 @@ namespace Quest.Tuning.Oracle.Queue
 					Invoke(new delegate_CheckProgressBar_WithParam(QueueUI_EnableUIComponent), false);
 				}
 				JobInfo job = GetJobInfoFromRowHandle(grdViewJobList.FocusedRowHandle);
-				Quest.Tuning.SQLWorkload.Common.Business.QueueGroup group = new QueueGroup(CurrGroupID, job);
+				QueueGroup group = new QueueGroup(CurrGroupID, job);
 
 				if (BaseUserControlObj.ExecuteInController_Dispatcher != null)
 				{
@@ -724,7 +724,7 @@ namespace Quest.Tuning.Oracle.Queue
 			try
 			{
 				JobInfo job = GetJobInfoFromRowHandle(grdViewJobList.FocusedRowHandle);
-				Quest.Tuning.SQLWorkload.Common.Business.QueueGroup group = new QueueGroup(CurrGroupID, job);
+				QueueGroup group = new QueueGroup(CurrGroupID, job);
 				if (BaseUserControlObj.ExecuteInController_Dispatcher != null)
 				{
 					ExecuteInController_Dispatcher(TQueueUIActions.ScanSQL_Optimize, group);
@@ -744,7 +744,7 @@ namespace Quest.Tuning.Oracle.Queue
 			try
 			{
 				JobInfo job = GetJobInfoFromRowHandle(grdViewJobList.FocusedRowHandle);
-				Quest.Tuning.SQLWorkload.Common.Business.QueueGroup group = new QueueGroup(CurrGroupID, job);
+				QueueGroup group = new QueueGroup(CurrGroupID, job);
 
 				if (BaseUserControlObj.ExecuteInController_Dispatcher != null)
 				{

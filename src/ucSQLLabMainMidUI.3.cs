@@ -502,39 +502,39 @@ namespace Quest.Tuning.Oracle.Queue
 							{
 								case TLabChainCommandType.Execute:
 								case TLabChainCommandType.ExecuteSpecial:
-									Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.Execute, null, Concurrent.ConcurrentAction.Delete);
+									Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.Execute, null, ConcurrentAction.Delete);
 									break;
 								case TLabChainCommandType.CTRTestRunCurrent:
 								case TLabChainCommandType.CTRTestRunCurrentSpecial:
-									Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.CTRTestRun, null, Concurrent.ConcurrentAction.Delete);
+									Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.CTRTestRun, null, ConcurrentAction.Delete);
 									break;
 								case TLabChainCommandType.BatchRun:
-									Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.BatchRunOrdering, null, Concurrent.ConcurrentAction.Delete);
-									Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.SessionBatchRunOrdering, null, Concurrent.ConcurrentAction.Delete);
-									Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.CTRSessionBatchRunOrdering, null, Concurrent.ConcurrentAction.Delete);
+									Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.BatchRunOrdering, null, ConcurrentAction.Delete);
+									Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.SessionBatchRunOrdering, null, ConcurrentAction.Delete);
+									Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.CTRSessionBatchRunOrdering, null, ConcurrentAction.Delete);
 									break;
 							}
 							break;
 						case TAction.GetPlan:
-							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.GetPlan, null, Concurrent.ConcurrentAction.Delete);
+							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.GetPlan, null, ConcurrentAction.Delete);
 							break;
 						case TAction.RefreshAllPlan:
-							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.RefreshAllPlan, null, Concurrent.ConcurrentAction.Delete);
+							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.RefreshAllPlan, null, ConcurrentAction.Delete);
 							break;
 						case TAction.FillMissingPlan:
-							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.FillMissingPlan, null, Concurrent.ConcurrentAction.Delete);
+							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.FillMissingPlan, null, ConcurrentAction.Delete);
 							break;
 						case TAction.BatchRunAuto:
 							if (aTunSession.ChainCommandType == TLabChainCommandType.CTRTestRun)
 							{
-								Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.BatchRunOrdering, null, Concurrent.ConcurrentAction.Delete);
-								Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.CTRSessionBatchRunOrdering, null, Concurrent.ConcurrentAction.Delete);
+								Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.BatchRunOrdering, null, ConcurrentAction.Delete);
+								Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.CTRSessionBatchRunOrdering, null, ConcurrentAction.Delete);
 							}
 							break;
 						case TAction.CTRTestRunCurrent:
 						case TAction.CTRTestRunCurrentSpecial:
-							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.CTRTestRun, null, Concurrent.ConcurrentAction.Delete);
-							Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.CTRTestRun, null, Concurrent.ConcurrentAction.Delete);
+							Concurrent(LabCommon.ToKey(aTunSession, aTunSession.ScenarioList), TLabProcessing.CTRTestRun, null, ConcurrentAction.Delete);
+							Concurrent(LabCommon.ToKey(aTunSession), TLabProcessing.CTRTestRun, null, ConcurrentAction.Delete);
 							break;
 					}
 					// Only scenarios that were waiting for a plan are cloned and reset. Others

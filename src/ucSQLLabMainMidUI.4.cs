@@ -376,10 +376,10 @@ namespace Quest.Tuning.Oracle.Queue
                                 }
                             }
 
-                            // For CaptureBaseline results only a PL/SQL value other than BE_FALSE
-                            // goes on to the full session refresh; BE_FALSE stops after the handle
+                            // For CaptureBaseline results only a PL/SQL value other than NotPLSQL
+                            // goes on to the full session refresh; NotPLSQL stops after the handle
                             // update above.
-                            if (incomingSession.IsPLSQL == TBoolEnum.BE_FALSE)
+                            if (incomingSession.IsPLSQL == TIsPLSQL.NotPLSQL)
                             {
                                 break;
                             }

@@ -179,11 +179,11 @@ namespace Quest.Tuning.Oracle.Queue
         {
             if (aPlanType == TPlanType.SGA)
             {
-                ucPlan.SavePlanUserPreference(QueueTuningSQLDetailPlan_SGA,QueueTuningSQLDetailPlan);
+                ucPlan.SavePlanUserPreference(QueueTuningSQLDetailPlan_SGA);
             }
             else
             {
-                ucPlan.SavePlanUserPreference(QueueTuningSQLDetailPlan, QueueTuningSQLDetailPlan_SGA);
+                ucPlan.SavePlanUserPreference(QueueTuningSQLDetailPlan);
             }
         }
         private void LoadPlanLayout()
@@ -263,7 +263,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             // The concurrency check comes first, so nothing else is validated while another lab
             // operation on this session is running.
-            if (ConcurrentNoHit(LabCommon.ToKey(FCurrentSession), TLabProcessing.CheckRestartLab) != Concurrent.ConcurrentSearchingRtn.NoConcurrentHit)
+            if (ConcurrentNoHit(LabCommon.ToKey(FCurrentSession), TLabProcessing.CheckRestartLab) != Quest.Tuning.Common.Business.Concurrent.ConcurrentSearchingRtn.NoConcurrentHit)
             {
                 ShowMessage.Warning(rcTuningLab.CheckConcurrentError_Content, rcTuningLab.CheckConcurrentError_Head, MessageBoxButtons.OK);
                 return;

@@ -443,7 +443,7 @@ namespace Quest.Tuning.Oracle.Queue
 
             if (FIsScenarioModeXMLUpdate)
             {
-                string stateLayoutKey = FGeneralProcInUI.Invoke(ChildrenAction.UIStore_GetKey, aTune.SessionID, ucScenarioMode.Name, UIMember.StateLayout).ToString();
+                string stateLayoutKey = FGeneralProcInUI.Invoke(ChildrenAction.UIStore_GetKey, new object[] { aTune.SessionID, ucScenarioMode.Name, UIMember.StateLayout }).ToString();
                 // Appending string.Empty turns a null stored value into an empty string before it
                 // is passed on.
                 string stateLayout = FGeneralProcInUI.Invoke(ChildrenAction.UIStore_GetValue, stateLayoutKey) + string.Empty;

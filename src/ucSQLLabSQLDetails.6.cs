@@ -19,7 +19,6 @@ using Quest.Tuning.Oracle.SQLab;
 using Quest.Tuning.SessionElement;
 using Quest.Tuning.SQLWorkload;
 using Quest.Tuning.SQLWorkload.SQLRiskAnalysis;
-using Quest.Tuning.Tuning;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -40,9 +39,9 @@ namespace Quest.Tuning.Oracle.Queue
         {
             if (FIsScenarioModeXMLUpdate)
             {
-                string ViewKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, aTune.SessionID, ucScenarioMode.Name, UIMember.StateLayout).ToString();
+                string ViewKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { aTune.SessionID, ucScenarioMode.Name, UIMember.StateLayout }).ToString();
                 string newLayout = ucScenarioMode.EndUpdateStateLayout();
-                FGeneralProcInUI(ChildrenAction.UIStore_Merge, ViewKey, UIMember.StateLayout.ToString(), newLayout);
+                FGeneralProcInUI(ChildrenAction.UIStore_Merge, new object[] { ViewKey, UIMember.StateLayout.ToString(), newLayout });
 
                 // Reset only after the merge, so a second call without a new Begin does not merge
                 // again.
@@ -532,55 +531,55 @@ namespace Quest.Tuning.Oracle.Queue
 
             String ValueKey = null;
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ScenarioGrid.Name, UIMember.ComparisonColumnField).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ScenarioGrid) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ScenarioGrid.Name, UIMember.ComparisonColumnField }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ScenarioGrid }) == false) // nothing has been saved for RPF.
             {
                 ScenarioGrid.InitComparisonBar();
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ScenarioGrid.Name, UIMember.ComparisonBarField).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ScenarioGrid) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ScenarioGrid.Name, UIMember.ComparisonBarField }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ScenarioGrid }) == false) // nothing has been saved for RPF.
             {
                 ScenarioGrid.InitComparisonBar();
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ScenarioGrid.Name, UIMember.ComparisonBar2Field).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ScenarioGrid) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ScenarioGrid.Name, UIMember.ComparisonBar2Field }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ScenarioGrid }) == false) // nothing has been saved for RPF.
             {
                 ScenarioGrid.InitComparisonBar();
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucScenarioMode.Name, UIMember.StateLayout).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ucScenarioMode) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucScenarioMode.Name, UIMember.StateLayout }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ucScenarioMode }) == false) // nothing has been saved for RPF.
             {
                 ucScenarioMode.RestartLab(false);
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucSchema.Name, UIMember.SelectNodeID).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ucSchema) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucSchema.Name, UIMember.SelectNodeID }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ucSchema }) == false) // nothing has been saved for RPF.
             {
                 ucSchema.SelectNodeID = -1;
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucSchema.Name, UIMember.IsValidConnecton).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ucSchema) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucSchema.Name, UIMember.IsValidConnecton }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ucSchema }) == false) // nothing has been saved for RPF.
             {
                 ucSchema.IsValidConnecton = false;
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucSchema.Name, UIMember.labStatisticText).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ucSchema) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucSchema.Name, UIMember.labStatisticText }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ucSchema }) == false) // nothing has been saved for RPF.
             {
                 ucSchema.labStatisticText = rcTuningLab.SchemaInfo_SummaryDetails;
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucSchema.Name, UIMember.RtfStatisticText).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ucSchema) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucSchema.Name, UIMember.RtfStatisticText }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ucSchema }) == false) // nothing has been saved for RPF.
             {
                 //nothing  -- will use ucSchema.StatisticStruct to recalc string of RtfStatisticText.
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucSchema.Name, UIMember.SavedList).ToString();
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucSchema.Name, UIMember.SavedList }).ToString();
             // SavedList is stored as an array and comes back as null when absent; it is copied
             // into a new list before being handed to the schema control.
             var oo = FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey);
@@ -598,8 +597,8 @@ namespace Quest.Tuning.Oracle.Queue
                 ucSchema.SetSavedList(new List<TSQLRelatedDBObjectSchemaInfo>(aList));
             }
 
-            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, ViewKey, ucSchema.Name, UIMember.StatisticStruct).ToString();
-            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, ValueKey, ucSchema) == false) // nothing has been saved for RPF.
+            ValueKey = FGeneralProcInUI(ChildrenAction.UIStore_GetKey, new object[] { ViewKey, ucSchema.Name, UIMember.StatisticStruct }).ToString();
+            if ((bool)FGeneralProcInUI(ChildrenAction.UIStore_GetValue, new object[] { ValueKey, ucSchema }) == false) // nothing has been saved for RPF.
             {
                 if (ucSchema.StatisticStruct != null)
                 {

@@ -55,13 +55,13 @@ namespace Quest.Tuning.Oracle.Queue
                         // WorkAdded does the session-level work get registered below. The two
                         // registrations are nested so a session-level entry never exists without a
                         // matching scenario entry.
-                        rtnConcurrentobj = this.ConcurrentAdd(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoOptimize, out listToAbort);
+                        rtnConcurrentobj = this.ConcurrentAdd(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoOptimize, ref listToAbort);
                         break;
                     case LabMode.Baseline:
-                        rtnConcurrentobj = this.ConcurrentAdd(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoBaseline, out listToAbort);
+                        rtnConcurrentobj = this.ConcurrentAdd(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoBaseline, ref listToAbort);
                         break;
                     case LabMode.Analysis:
-                        rtnConcurrentobj = this.ConcurrentAdd(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoAnalyze, out listToAbort);
+                        rtnConcurrentobj = this.ConcurrentAdd(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoAnalyze, ref listToAbort);
                         break;
                     default:
                         break;
@@ -139,13 +139,13 @@ namespace Quest.Tuning.Oracle.Queue
                                 // searched for again under the same key and work type, which hands
                                 // it to the concurrency manager as an orphan entry. The result is
                                 // ignored here.
-                                this.Concurrent(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoOptimize, null, ConcurrentAction.Searh, out listToAbort);
+                                this.Concurrent(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoOptimize, null, ConcurrentAction.Searh, ref listToAbort);
                                 break;
                             case LabMode.Baseline:
-                                this.Concurrent(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoBaseline, null, ConcurrentAction.Searh, out listToAbort);
+                                this.Concurrent(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoBaseline, null, ConcurrentAction.Searh, ref listToAbort);
                                 break;
                             case LabMode.Analysis:
-                                this.Concurrent(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoAnalyze, null, ConcurrentAction.Searh, out listToAbort);
+                                this.Concurrent(new List<List<string>>() { LabCommon.ToKey(TuneObj, 0) }, TLabProcessing.AutoAnalyze, null, ConcurrentAction.Searh, ref listToAbort);
                                 break;
                             default:
                                 break;

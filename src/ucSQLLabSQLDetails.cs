@@ -32,7 +32,7 @@ namespace Quest.Tuning.Oracle.Queue
     {
 
         public event TGeneralProcInUI FExecuteInUIToUserControl;
-        public event TConcurrentManipulation FConcurrentManipulation;
+        public event Quest.Tuning.Common.Business.Concurrent.TConcurrentManipulation FConcurrentManipulation;
         public event TGeneralProcInUI FGeneralProcInUI;
         public event delegate_GeneralProcWithPara OnProgressBar;
         public event EventHandler ShowOptimizeIL;

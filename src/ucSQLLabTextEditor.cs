@@ -19,7 +19,7 @@ using Quest.Tuning.Oracle.Queue.TuningLab;
 
 namespace Quest.Tuning.Oracle.Queue
 {
-    public class ucSQLLabTextEditor : BaseXtraUserControl
+    public partial class ucSQLLabTextEditor : BaseXtraUserControl
     {
         public delegate void ISQLNavigatorCtrlEventHandler(TuningSession aTune);
         public event ISQLNavigatorCtrlEventHandler OnSelectedSecnarioChanged;

@@ -48,7 +48,13 @@ namespace Quest.Tuning.Oracle.Queue
 		{
 			SQLDetails,
 			ScenarioComparison,
-			CTRSetupSQL
+			CTRSetupSQL,
+			// The lab's own scenario explorer (the SQL details page, the default owner) under
+			// the other names its handlers use.
+			None = SQLDetails,
+			ScenarioExploer = SQLDetails,
+			StandardScenarioEditor = SQLDetails,
+			RunSQL = SQLDetails
 		}
 
 		public enum TGridStyle

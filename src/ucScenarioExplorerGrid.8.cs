@@ -409,7 +409,7 @@ namespace Quest.Tuning.Oracle.Queue
 					var scenario = (Scenario)grdViewScenarioExplorer.GetRow(hi.RowHandle);
 					if (scenario == null) return;
 
-					if (this.GetStatusImageByteArray(scenario.Status, scenario.Tested) != null)
+					if (GetStatusImageByteArray(scenario.Status, scenario.Tested) != null)
 					{
 						// An executing status whose elapsed time is anything other than that exact
 						// sentinel value is shown as completed.

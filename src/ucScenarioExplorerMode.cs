@@ -20,18 +20,18 @@ using Quest.Tuning.Oracle.Common;
 namespace Quest.Tuning.Oracle.Queue
 {
     /// <summary>
-    /// Handler for the mode link actions, which take no arguments.
+    /// Handler for the mode link actions, raised with the link clicked and its event arguments.
     /// </summary>
-    public delegate void delegate_ButtonAction();
+    public delegate void delegate_ButtonAction(object sender, System.EventArgs e);
     /// <summary>
-    /// Raised with the entity whose status changed.
+    /// Raised with the ID of the session whose status changed.
     /// </summary>
-    public delegate void delegate_StatusChangeAction(EntityForScenario entity);
+    public delegate void delegate_StatusChangeAction(string aSessionID);
     /// <summary>
     /// Handler for an action aimed at one scenario, such as aborting the scenario that is currently
     /// executing.
     /// </summary>
-    public delegate void delegate_ButtonAction_WithScenario(Scenario scenario);
+    public delegate void delegate_ButtonAction_WithScenario(object sender, Scenario e);
 
     public partial class ucScenarioExplorerMode : BaseXtraUserControl
     {

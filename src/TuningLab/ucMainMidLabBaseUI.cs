@@ -34,17 +34,11 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
 
         /// <summary>
         /// Implemented by the lab's main view so the status bar can read its row text, the key its
-        /// status entries are stored under and whether it works.
+        /// status entries are stored under and whether it works (the members are those of
+        /// global::ucLabBaseUI.ILabStatusBarShowable, the name some views use).
         /// </summary>
-        public interface ILabStatusBarShowable
+        public interface ILabStatusBarShowable : global::ucLabBaseUI.ILabStatusBarShowable
         {
-            /// <summary>The text of the first label (e.g. how many scenarios are listed); empty for none.</summary>
-            string GetStatusText();
-
-            /// <summary>The key that groups status entries (the current session).</summary>
-            List<string> KeyOfUpperLevelForConcurrentCounting { get; }
-
-            bool ProgressBarVisible { get; }
         }
 
         #endregion
@@ -191,8 +185,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                     if (object.Equals(obj.ConcurrentObj.Action, TLabProcessing.CheckProgressBar))
                     {
                         StoreProgressBarVisibility(obj.ConcurrentObj.Keys,
-                            obj.HitConcurrentRuleRtn == ConcurrentSearchingRtn.ConcurrentRuleHit
-                            || obj.HitConcurrentRuleRtn == ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus);
+                            obj.HitConcurrentRuleRtn == ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus);
                     }
                 }
             }
@@ -314,7 +307,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
         /// </summary>
         internal void RefreshStatusBar()
         {
-            ILabStatusBarShowable showable = FTheMidUIInFront as ILabStatusBarShowable;
+            global::ucLabBaseUI.ILabStatusBarShowable showable = FTheMidUIInFront as global::ucLabBaseUI.ILabStatusBarShowable;
             if (showable == null) return;
             string key = LabCommon.KeyToString(showable.KeyOfUpperLevelForConcurrentCounting);
             SetStatusBarText(TStatusBarID.Label1, showable.GetStatusText() ?? string.Empty);

@@ -257,7 +257,6 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                             break;
                         {
                             WFSImportOptQAltToLab OptQParas = (WFSImportOptQAltToLab)bObject;
-                            bool InRecycleMode;
                             TuningSession Lab;
                             // Queue sessions always start in SQLRewrite mode with empty SQL text;
                             // the content arrives through the import action below.

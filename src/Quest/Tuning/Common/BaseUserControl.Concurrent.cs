@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using Quest.Tuning.Common.Business.Concurrent;
 
@@ -67,7 +66,8 @@ namespace Quest.Tuning.Common
         /// - WriteLog: reports the entries on the keys (CountOnly), changes nothing.
         /// - any other (Normal, Search, Manipulation, IsAllowed, Error, Retry, QueueToEdit, DeleteScan, ...):
         ///   checks the rules: ConcurrentRuleHit when a running action stands in the way,
-        ///   CanWaiveButUseCurrentStatus when only a still-changing status does; otherwise
+        ///   CanWaiveButUseCurrentStatus when only a still-changing status does, or when the checked
+        ///   action is a probe (Check...) and anything is found; otherwise
         ///   NoConcurrentRuleHit (NeuSolo for DeleteScan and UpdateScan checks).
         /// </summary>
         public virtual ConcurrentSearchingRtn ConcurrentManipulation(ref List<TConcurrentSearchingObj> aListOfConcurrentSearchObjs)
@@ -117,21 +117,6 @@ namespace Quest.Tuning.Common
                 }
             }
             return summary;
-        }
-
-        /// <summary>A copy of the running entries (keys, action, status), in the order they were registered.</summary>
-        public List<TConcurrentObj> ConcurrentRunningEntries
-        {
-            get
-            {
-                lock (FConcurrentLock)
-                {
-                    List<TConcurrentObj> copy = new List<TConcurrentObj>(FRunning.Count);
-                    foreach (TConcurrentObj o in FRunning)
-                        copy.Add(new TConcurrentObj(new List<string>(o.Keys), o.Action, o.Status));
-                    return copy;
-                }
-            }
         }
 
         private ConcurrentSearchingRtn ManipulateOne(TConcurrentObj aObj, ConcurrentAction aAction)
@@ -251,10 +236,22 @@ namespace Quest.Tuning.Common
                     }
                 }
             }
+            if ((hitByAction || hitByStatus) && IsProbe(aObj.Action)) return ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus;
             if (hitByAction) return ConcurrentSearchingRtn.ConcurrentRuleHit;
             if (hitByStatus) return ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus;
             if (aAction == ConcurrentAction.DeleteScan || aAction == ConcurrentAction.UpdateScan) return ConcurrentSearchingRtn.NeuSolo;
             return ConcurrentSearchingRtn.NoConcurrentRuleHit;
+        }
+
+        /// <summary>
+        /// A probe (an action named Check..., e.g. CheckSQLProgressBar, CheckProgressBar) only asks
+        /// whether work runs on its keys; it stands in no one's way.
+        /// </summary>
+        private static bool IsProbe(object aAction)
+        {
+            foreach (object a in ActionsOf(aAction))
+                if (a is System.Enum && a.ToString().StartsWith("Check", System.StringComparison.Ordinal)) return true;
+            return false;
         }
 
         private static int WeightOf(ConcurrentSearchingRtn aRtn)
@@ -273,27 +270,9 @@ namespace Quest.Tuning.Common
             return false;
         }
 
-        /// <summary>The actions an entry carries: none for null, the items of a list, else the action itself.</summary>
         private static IEnumerable<object> ActionsOf(object aAction)
         {
-            if (aAction == null) yield break;
-            IEnumerable list = aAction as IEnumerable;
-            if (list != null && !(aAction is string))
-            {
-                foreach (object o in list) yield return o;
-                yield break;
-            }
-            System.Reflection.PropertyInfo elements = aAction.GetType().GetProperty("ListOfElement");
-            if (elements != null && typeof(IEnumerable).IsAssignableFrom(elements.PropertyType))
-            {
-                IEnumerable items = elements.GetValue(aAction, null) as IEnumerable;
-                if (items != null)
-                {
-                    foreach (object o in items) yield return o;
-                    yield break;
-                }
-            }
-            yield return aAction;
+            return TConcurrentActionOf.Actions(aAction);
         }
 
         private static bool ActionMatches(object aRunning, object aWanted)

@@ -57,16 +57,6 @@ namespace Quest.Tuning.Common
             }
         }
 
-        /// <summary>Removes the view registered under aUserControlID.</summary>
-        public void RemoveUserControl(object aUserControlID)
-        {
-            if (aUserControlID == null) return;
-            lock (FUserControlsLock)
-            {
-                FUserControls.Remove(aUserControlID);
-            }
-        }
-
         /// <summary>The view registered under aUserControlID; null when none is.</summary>
         public BaseUserControlMidLvl GetUserControl(object aUserControlID)
         {
@@ -75,18 +65,6 @@ namespace Quest.Tuning.Common
             {
                 BaseUserControlMidLvl c;
                 return FUserControls.TryGetValue(aUserControlID, out c) ? c : null;
-            }
-        }
-
-        /// <summary>The ids views are registered under, in no order.</summary>
-        public List<object> RegisteredUserControlIDs
-        {
-            get
-            {
-                lock (FUserControlsLock)
-                {
-                    return new List<object>(FUserControls.Keys);
-                }
             }
         }
 

@@ -47,12 +47,6 @@ namespace Quest.Tuning.Common
             set { FBaseUserControlObj = value; }
         }
 
-        /// <summary>The caller id this view registered under (AddUserControlToBase); null before.</summary>
-        public object UserControlID
-        {
-            get { return FUserControlID; }
-        }
-
         /// <summary>What the view's pages remember while it runs.</summary>
         public TUIStore UIStore
         {

@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -19,38 +18,35 @@ namespace Quest.Tuning.Common
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
         }
 
-        /// <summary>True while the control is not shown in a designer and has not been disposed.</summary>
-        protected bool IsRunTime
+        private SizeF FQAutoScaleFactor = new SizeF(1f, 1f);
+
+        /// <summary>
+        /// How far the control has been scaled since it was made (for a DPI or font other than the one it
+        /// was designed for): the product of the factors ScaleControl was given; (1, 1) when never scaled.
+        /// </summary>
+        public SizeF QAutoScaleFactor
         {
-            get { return !DesignMode && LicenseManager.UsageMode != LicenseUsageMode.Designtime && !IsDisposed; }
+            get { return FQAutoScaleFactor; }
         }
 
         /// <summary>
-        /// Scales the control as WinForms does (for a new DPI or font), then lets the control scale what
-        /// that leaves as it is (CustomScaleControl).
+        /// Records the factor (QAutoScaleFactor) and scales the control through CustomScaleControl.
         /// </summary>
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            base.ScaleControl(factor, specified);
+            float width = (specified & BoundsSpecified.Width) != 0 ? factor.Width : 1f;
+            float height = (specified & BoundsSpecified.Height) != 0 ? factor.Height : 1f;
+            FQAutoScaleFactor = new SizeF(FQAutoScaleFactor.Width * width, FQAutoScaleFactor.Height * height);
             CustomScaleControl(factor, specified);
         }
 
         /// <summary>
-        /// Scales what the WinForms scaling leaves as it is: the minimum and maximum sizes that are set.
-        /// A control with sizes of its own to scale overrides this.
+        /// Scales the control as WinForms does. A control that scales itself otherwise overrides this
+        /// (and calls it, or not, for the ordinary scaling).
         /// </summary>
         protected virtual void CustomScaleControl(SizeF aFactor, BoundsSpecified aSpecified)
         {
-            MinimumSize = ScaleSize(MinimumSize, aFactor, aSpecified);
-            MaximumSize = ScaleSize(MaximumSize, aFactor, aSpecified);
-        }
-
-        private static Size ScaleSize(Size aSize, SizeF aFactor, BoundsSpecified aSpecified)
-        {
-            if (aSize.IsEmpty) return aSize;
-            int width = (aSpecified & BoundsSpecified.Width) != 0 && aSize.Width > 0 ? (int)Math.Round(aSize.Width * aFactor.Width) : aSize.Width;
-            int height = (aSpecified & BoundsSpecified.Height) != 0 && aSize.Height > 0 ? (int)Math.Round(aSize.Height * aFactor.Height) : aSize.Height;
-            return new Size(width, height);
+            base.ScaleControl(aFactor, aSpecified);
         }
 
         /// <summary>Takes the chosen font; a null font (no choice) leaves the control's font as it is.</summary>

@@ -26,12 +26,15 @@ namespace Quest.Tuning.Common
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
             ShowUnderLineWhenEdit = true;
-            // the link is drawn by this control; the text box of the editor is not shown
-            MaskBox.Visible = false;
             BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             // the whole control is the link, not only its text
             Properties.StartLinkOnClickingEmptySpace = true;
             FInnerLable.Appearance.Changed += (s, e) => Invalidate();
+        }
+
+        public DevExpressHyperLinkEdit(System.ComponentModel.IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
         }
 
         /// <summary>The label whose appearance (alignment, background) the link text is drawn with.</summary>

@@ -40,6 +40,11 @@ namespace Quest.Tuning.Common
             CustomPopupFormButtonStyle = PopupFormButtonStyle.NoButtons;
         }
 
+        public DevExpressPopupContainerControl(System.ComponentModel.IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
+        }
+
         /// <summary>Raised when the popup opens on its own.</summary>
         public event EventHandler EmptyEditPopup;
 

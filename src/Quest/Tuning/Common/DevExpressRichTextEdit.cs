@@ -36,6 +36,7 @@ namespace Quest.Tuning.Common
         private int FRowHeightMargin;
         private bool FSizing;
         private ContextMenuStrip FDefaultMenu;
+        private Control FColorParent;
 
         public DevExpressRichTextEdit()
         {
@@ -295,7 +296,14 @@ namespace Quest.Tuning.Common
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
-            if (Parent != null) Parent.BackColorChanged += (s, a) => FollowParentColor();
+            if (FColorParent != null) FColorParent.BackColorChanged -= Parent_BackColorChanged;
+            FColorParent = Parent;
+            if (FColorParent != null) FColorParent.BackColorChanged += Parent_BackColorChanged;
+            FollowParentColor();
+        }
+
+        private void Parent_BackColorChanged(object sender, EventArgs e)
+        {
             FollowParentColor();
         }
 

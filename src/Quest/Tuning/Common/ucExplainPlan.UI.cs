@@ -556,6 +556,9 @@ namespace Quest.Tuning.Common
             List<string> steps = new List<string>();
             foreach (string line in PlanXmlToText(aXml).Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries))
             {
+                // Elements that only hold others (no attributes, no text) are no steps.
+                if (line.IndexOf('=') < 0 && line.IndexOf(':') < 0)
+                    continue;
                 StringBuilder step = new StringBuilder();
                 foreach (string part in line.Trim().Split(' '))
                 {

@@ -174,6 +174,24 @@ namespace Quest.Tuning.Preferences
             Execution_Method_Executing_Runtime_Original = Execution_Method_Executing_Runtime_Twice_With_UD_Time,
             Execution_Method_Executing_Runtime_All_SQL_Twice = Execution_Method_Executing_Runtime_Twice_With_UD_Time,
             Execution_Method_Executing_Runtime_All_SQL_Once = Execution_Method_Executing_Runtime_Twice_With_UD_Time,
+
+            // The colours of the batch view's job pie (and whether each slice is shown), read back
+            // by the summary report; explicit values keep them clear of the aliases above.
+            QGChartOptimizedWithImpColor = 10001,
+            QGChartOptimizedWithImpVisible = 10002,
+            QGChartOptimizedWithNoImpColor = 10003,
+            QGChartOptimizedWithNoImpVisible = 10004,
+            QGChartNotOptimizedColor = 10005,
+            QGChartNotOptimizedVisible = 10006,
+            Benchmark_Min_User_Load,
+            Benchmark_Max_User_Load,
+            Benchmark_Step_User_Load,
+            Benchmark_Execute_By_Iteration,
+            Benchmark_Execute_Iterations,
+            Benchmark_Execute_Duration,
+            Benchmark_Latency_Model,
+            Benchmark_Think_Time,
+            Queue_Create_New_Batch_For_Jobs_From_Other_Products,
         }
 
         private static Dictionary<ParameterKey, string> FStoredNames;

@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors.Repository
 		public ContentAlignment PictureAlignment { get { return FPictureAlignment; } set { FPictureAlignment = value; OnPropertiesChanged(); } }
 		public bool ShowMenu { get; set; } = true;
 		public bool ShowZoomSubMenu { get; set; }
-		public int ZoomAccelerationFactor { get; set; } = 1;
+		public double ZoomAccelerationFactor { get; set; } = 1;
 		public PictureStoreMode PictureStoreMode { get; set; } = PictureStoreMode.Default;
 		public Image ErrorImage { get; set; }
 		public Image InitialImage { get; set; }

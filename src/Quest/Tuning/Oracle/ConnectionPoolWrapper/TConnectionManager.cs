@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Quest.Tuning.Common.Business.DebugLog;
+using Quest.Tuning.Common.DebugLog;
 using Quest.Tuning.Preferences;
 
 namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
@@ -13,12 +15,23 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
     {
         private static readonly object FParameterLock = new object();
 
-        /// <summary>Stores a setting; a null value removes it, so that its default applies again.</summary>
+        /// <summary>
+        /// Stores a setting; a null value removes it, so that its default applies again. A store
+        /// that cannot be written (no rights, no profile folder) is logged and the setting keeps
+        /// its value for this run only.
+        /// </summary>
         public static void SetParameterValue(TParaBase.ParameterKey aKey, string aValue)
         {
             lock (FParameterLock)
             {
-                TParaBase.SetKeyStringValue(TParaBase.regHKCUParameter, TParaBase.StoredName(aKey), aValue);
+                try
+                {
+                    TParaBase.SetKeyStringValue(TParaBase.regHKCUParameter, TParaBase.StoredName(aKey), aValue);
+                }
+                catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException || ex is System.Security.SecurityException)
+                {
+                    TLogMessage.SendError(LogCategory.UserPref, string.Format("Setting {0} could not be stored: {1}", aKey, ex.Message));
+                }
             }
         }
 

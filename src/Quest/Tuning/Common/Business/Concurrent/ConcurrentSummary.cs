@@ -31,17 +31,6 @@ namespace Quest.Tuning.Common.Business.Concurrent
             get { return FActionCount; }
         }
 
-        /// <summary>The number of entries counted, over all actions.</summary>
-        public int TotalCount
-        {
-            get
-            {
-                int total = 0;
-                foreach (OneActionCount c in FActionCount.Values) total += c.Count;
-                return total;
-            }
-        }
-
         /// <summary>Counts one more entry running aCommand.</summary>
         public void Add(object aCommand)
         {

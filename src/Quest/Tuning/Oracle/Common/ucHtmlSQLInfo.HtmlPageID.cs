@@ -1,4 +1,4 @@
-namespace Quest.Tuning.Oracle.Queue
+namespace Quest.Tuning.Oracle.Common
 {
     public partial class ucHtmlSQLInfo
     {

@@ -1,8 +1,0 @@
-namespace Quest.Tuning.Oracle.Queue
-{
-    public partial class ucJobMidUI
-    {
-        /// <summary>Runs a method without arguments on the UI thread (Invoke).</summary>
-        private delegate void delegate_GeneralProc();
-    }
-}

@@ -1113,6 +1113,7 @@ namespace Quest.Tuning.Oracle.Queue
         Lab_SaveRewriteSettings,
         Lab_GetSession,
         Lab_ClearData,
+        BRING_TO_FRONT = Lab_BringUIToFront,
     }
     #endregion Base Code
 

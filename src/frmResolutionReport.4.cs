@@ -288,7 +288,7 @@ namespace Quest.Tuning.Oracle.Queue
         switch (aScen.GeneratedType)
         {
           case TScenarioType.Index:
-            lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SQLText, (aScen.EitherSQLText ?? "")));
+            lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SQLText, (aScen.EitherSQLText() ?? "")));
             // The script's trailing line breaks are trimmed and exactly one newline is appended,
             // so the label always ends with a single line break however the script was built.
             string lIndexScript = TIndexObject.ConstructIndexCreationScript(FCurrentSession.GetIndexes(aScen), false, true, aScen.IndexReferences).TrimEnd('\r', '\n') + System.Environment.NewLine;
@@ -304,7 +304,7 @@ namespace Quest.Tuning.Oracle.Queue
             }
             goto default;
           case TScenarioType.Original:
-            lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SQLText, (aScen.EitherSQLText ?? "")));
+            lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SQLText, (aScen.EitherSQLText() ?? "")));
             if (!string.IsNullOrEmpty(aScen.SGAText))
             {
               lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SGASQLText, aScen.SGAText));
@@ -315,7 +315,7 @@ namespace Quest.Tuning.Oracle.Queue
           case TScenarioType.Baseline:
             break;
           default:
-            lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SQLText, (aScen.EitherSQLText ?? "")));
+            lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.C_SQLText, (aScen.EitherSQLText() ?? "")));
             break;
         }
       }

@@ -290,7 +290,7 @@ namespace Quest.Tuning.Oracle.Queue
                 {
                     // In AllAlternatives mode, the list shows every scenario in the full ID list.
                     // Otherwise it reuses the selected list built above.
-                    if (TParaQueue.Instance.ResolutionReportScenarioListMode.Value == Quest.Tuning.Preference.TParaQueue.TPlanScenarioListMode.AllAlternatives)
+                    if (TParaQueue.Instance.ResolutionReportScenarioListMode.Value == TParaQueue.TPlanScenarioListMode.AllAlternatives)
                     {
                         this.detScenarioList.DataSource = this.BuildScenarioListWithScenarioDetails(aFullScenarioListID);
                     }
@@ -500,13 +500,13 @@ namespace Quest.Tuning.Oracle.Queue
         private void UsageStatistics_PlanControl_Report()
         {
             //Send the tuning data usage statistics
-            Quest.Tuning.Common.Business.CollectUserStatistics.UserStatisticsCollector.Instance.SendFeatureEvent("OptimizeSQL", "PlanControl Report");
+            UserStatisticsCollector.Instance.SendFeatureEvent("OptimizeSQL", "PlanControl Report");
         }
 
         private void UsageStatistics_SQLRewrite_Report()
         {
             //Send the tuning data usage statistics
-            Quest.Tuning.Common.Business.CollectUserStatistics.UserStatisticsCollector.Instance.SendFeatureEvent("OptimizeSQL", "SQLRewrite Report");
+            UserStatisticsCollector.Instance.SendFeatureEvent("OptimizeSQL", "SQLRewrite Report");
         }
 
         /// <summary>

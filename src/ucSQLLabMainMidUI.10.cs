@@ -37,8 +37,6 @@ using DPContractDefine;
 
 using Quest.Tuning.Common.Business.CollectUserStatistics;
 
-using static Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.CustomTestRunLogicControls;
-using static Quest.Tuning.Oracle.Queue.TuningLab.Optimize.SQLRewrite.SQLRewriteCustomFlowLogicControls;
 
 namespace Quest.Tuning.Oracle.Queue
 {

@@ -700,7 +700,7 @@ namespace Quest.Tuning.Oracle.Queue
 		{
 			if (FCurrentSession.GetScenarioById(0) != null && IsAutoOptimizing())
 			{
-				return !LabCommon.AlreadyAbortingAccordingToConcurrent(FConcurrentManipulation, FCurrentSession);
+				return !LabCommon.AlreadyAbortingAccordingToConcurrent(FConcurrentManipulation, FCurrentSession, ConcurrentAction.CheckAllOperationsAllowed);
 			}
 			return false;
 		}
@@ -709,7 +709,7 @@ namespace Quest.Tuning.Oracle.Queue
 		{
 			if (FCurrentSession.GetScenarioById(0) != null && IsAutoBaselining())
 			{
-				return !LabCommon.AlreadyAbortingAccordingToConcurrent(FConcurrentManipulation, FCurrentSession);
+				return !LabCommon.AlreadyAbortingAccordingToConcurrent(FConcurrentManipulation, FCurrentSession, ConcurrentAction.CheckAllOperationsAllowed);
 			}
 			return false;
 		}
@@ -718,7 +718,7 @@ namespace Quest.Tuning.Oracle.Queue
 		{
 			if (FCurrentSession.GetScenarioById(0) != null && IsAutoAnalyzing())
 			{
-				return !LabCommon.AlreadyAbortingAccordingToConcurrent(FConcurrentManipulation, FCurrentSession);
+				return !LabCommon.AlreadyAbortingAccordingToConcurrent(FConcurrentManipulation, FCurrentSession, ConcurrentAction.CheckAllOperationsAllowed);
 			}
 			return false;
 		}

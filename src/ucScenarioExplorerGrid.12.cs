@@ -60,7 +60,9 @@ namespace Quest.Tuning.Oracle.Queue
 		public enum TGridStyle
 		{
 			Default,
-			Double
+			Double,
+			// The default grid (one row per scenario) as the compare page names it.
+			Single = Default
 		}
 
 		// Previous PreMouseHover Row Handler for reset highlight

@@ -312,7 +312,7 @@ namespace Quest.Tuning.Oracle.Queue
                 Scenario scenario = this.grdViewScenarioExplorer.GetRow(idx) as Scenario;
                 // Rows that were never generated are kept in the grid but never offered to the
                 // navigator.
-                if (scenario != null && scenario.GeneratedType != Tuning.SQLWorkload.Intf.GeneratedType.NotGenerated)
+                if (scenario != null && scenario.GeneratedType != TScenarioType.NotAssigned)
                     yield return scenario;
             }
         }
@@ -325,7 +325,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             foreach (Scenario scena in GetNavigatorShowableScenarios())
             {
-                if (scena.ScenarioID == aScenarioID && scena.GeneratedType != Tuning.SQLWorkload.Intf.GeneratedType.NotGenerated)
+                if (scena.ScenarioID == aScenarioID && scena.GeneratedType != TScenarioType.NotAssigned)
                 {
                     return scena;
                 }

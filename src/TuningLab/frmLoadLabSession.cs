@@ -91,7 +91,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                 TuningSessions returnValue = new TuningSessions();
                 // A new collection is built on every read, in grid selection order.
                 DataRow[] selectedrows =
-                                  GridMultiSelectBehavior.GetRows<DataRow>(gridView1, TActionScope.SelectedRows, null);
+                                  GridMultiSelectBehavior.GetRows<DataRow>(gridView1, TActionScope.SelectedRows, null).ToArray();
 
                 foreach (DataRow row in selectedrows)
                 {

@@ -142,7 +142,7 @@ namespace Quest.Tuning.Common
         /// current row (Current, CurrentRow, Focused, Single, ...), none (None, Nothing), else the
         /// selected rows, or the current row when nothing is selected.
         /// </summary>
-        public static IEnumerable<T> GetRows<T>(GridView aView, TActionScope aScope, GetCurrentRow<T> aGetCurrentRow) where T : class
+        public static List<T> GetRows<T>(GridView aView, TActionScope aScope, GetCurrentRow<T> aGetCurrentRow) where T : class
         {
             List<T> lRows = new List<T>();
             switch (aScope)

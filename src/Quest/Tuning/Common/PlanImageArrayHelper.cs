@@ -36,7 +36,7 @@ namespace Quest.Tuning.Common
         /// </summary>
         public static string GetTextPlan(string aPlanXML, Font aFont, int aIndent, string aLanguageName)
         {
-            return string.Join(Environment.NewLine, GetPlanLines(aPlanXML, Math.Max(0, aIndent)).ToArray());
+            return string.Join(System.Environment.NewLine, GetPlanLines(aPlanXML, Math.Max(0, aIndent)).ToArray());
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Quest.Tuning.Common
                 }
                 text = string.Join("\n", kept.ToArray()).TrimEnd('\n');
             }
-            return text.Replace("\n", Environment.NewLine);
+            return text.Replace("\n", System.Environment.NewLine);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Quest.Tuning.Common
                 string text = node.InnerText.Trim();
                 if (text.Length > 0) notes.Add(text);
             }
-            return string.Join(Environment.NewLine, notes.ToArray());
+            return string.Join(System.Environment.NewLine, notes.ToArray());
         }
 
         #region Private

@@ -66,6 +66,12 @@ namespace Quest.Tuning.Common
         /// <summary>Progress (percent) of the session's running work.</summary>
         public int ProgressPercentage { get; set; }
 
+        /// <summary>
+        /// The kind of progress bar the session's running work shows (a screen's progress bar
+        /// kind); null while nothing runs, when the editors may be enabled.
+        /// </summary>
+        public object ProgressType { get; set; }
+
         /// <summary>The request to create a user-defined alternative; null for any other request.</summary>
         public TLabCreateUserDefinedArgument CreateUserDefinedArgument { get; set; }
 
@@ -89,11 +95,49 @@ namespace Quest.Tuning.Common
         }
         #endregion
 
+        #region User data
+        /// <summary>
+        /// The session's user data as the lab keeps it (TUserData: the scenario explorer's layout)
+        /// from the text of its UserData element; empty user data for no text or text that is not
+        /// its XML.
+        /// </summary>
+        public static TUserData ParseUserData(string aXML)
+        {
+            if (string.IsNullOrWhiteSpace(aXML)) return new TUserData();
+            try
+            {
+                return new TUserData(aXML);
+            }
+            catch (System.Xml.XmlException)
+            {
+                return new TUserData();
+            }
+        }
+
+        /// <summary>The text of the UserData element for aUserData (its XML); null for none.</summary>
+        public static string UserDataToXML(TUserData aUserData)
+        {
+            if (aUserData == null) return null;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            using (System.Xml.XmlWriter w = System.Xml.XmlWriter.Create(sb, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                aUserData.ToXML(w);
+            }
+            return sb.ToString();
+        }
+        #endregion
+
         #region Scenarios
         /// <summary>This session's scenario with the ID of aScenario; null when there is none.</summary>
         public Scenario GetScenario(Scenario aScenario)
         {
             return aScenario == null ? null : GetScenarioById(aScenario.ScenarioID);
+        }
+
+        /// <summary>Takes every scenario out of the session (the session's own data stays).</summary>
+        public void ClearAllScenario()
+        {
+            ScenarioList.Clear();
         }
 
         /// <summary>Adds each scenario, or replaces the one with its ID (AddScenario).</summary>

@@ -92,7 +92,7 @@ namespace Quest.Tuning.Common
         public DateTime ModifyDT { get; set; }
         /// <summary>A message of the engine for the user (a resource code or text); empty for none.</summary>
         public string Message { get; set; }
-        public string UserData { get; set; }
+        public TUserData UserData { get; set; } = new TUserData();
         /// <summary>The scenario types (engine names, comma separated) the command clears.</summary>
         public string ClearScenarioType { get; set; }
         /// <summary>The alternative the user chose as the best; -1 for none.</summary>
@@ -348,7 +348,7 @@ namespace Quest.Tuning.Common
                         Message = TXMLOperator.readNodeValue(reader);
                         break;
                     case LabXML.C_XMLTAG_UserData:
-                        UserData = TXMLOperator.readNodeValue(reader);
+                        UserData = ParseUserData(TXMLOperator.readNodeValue(reader));
                         break;
                     case LabXML.C_XMLTAG_ClearScenarioTypes:
                         ClearScenarioType = ReadClearScenarioTypes(reader);
@@ -467,7 +467,7 @@ namespace Quest.Tuning.Common
                 w.WriteEndElement();
             }
             if (UserData != null && aCommand == TLabUIActions.LabCTRSaveUserData)
-                LabXML.WriteAsCDataWithHTMLEncodeInElement(w, LabXML.C_XMLTAG_UserData, UserData);
+                LabXML.WriteAsCDataWithHTMLEncodeInElement(w, LabXML.C_XMLTAG_UserData, UserDataToXML(UserData));
             if (AvailableIndex.Count > 0 && (aCommand == TLabUIActions.LabNewIndex || aCommand == TLabUIActions.LabModifyIndex
                 || aCommand == TLabUIActions.LabModifyIndexStatus || aCommand == TLabUIActions.LabSaveIndexToAIM || aCommand == TLabUIActions.Default))
             {

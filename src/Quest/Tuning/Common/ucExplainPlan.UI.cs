@@ -80,6 +80,7 @@ namespace Quest.Tuning.Common
         private string FLanguageName = string.Empty;
         private bool FHasBaselinedPlan;
         private bool FSGAHasBaselinedPlan;
+        private bool FShowAllTablesButton;
 
         #region Setting up
         /// <summary>Sets the database and the language the plan steps are explained for.</summary>
@@ -333,8 +334,8 @@ namespace Quest.Tuning.Common
 
         public bool ShowAllPlanTablesButton
         {
-            get { EnsureUI(); return FShowAllTablesCheck.Visible; }
-            set { EnsureUI(); FShowAllTablesCheck.Visible = value; UpdatePanels(); }
+            get { return FShowAllTablesButton; }
+            set { EnsureUI(); FShowAllTablesButton = value; FShowAllTablesCheck.Visible = value; UpdatePanels(); }
         }
 
         public bool ShowAllPlanTablesChecked
@@ -426,7 +427,7 @@ namespace Quest.Tuning.Common
             FInfoLink.Links.Clear();
             if (link.Length > 0)
                 FInfoLink.Links.Add(text.Length, link.Length);
-            FInfoPanel.Visible = FInfoLink.Text.Length > 0 || FShowAllTablesCheck.Visible;
+            FInfoPanel.Visible = FInfoLink.Text.Length > 0 || FShowAllTablesButton;
             FWarningLabel.Visible = FWarningLabel.Text.Length > 0;
         }
 

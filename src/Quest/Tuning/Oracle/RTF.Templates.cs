@@ -33,6 +33,12 @@ namespace Quest.Tuning.Oracle
             return Wrap(aFormat, 2, aBlueIndexes);
         }
 
+        /// <summary>An RTF template of aFormat in black; its placeholders stay for RtfFormat to fill.</summary>
+        public static string WrapInHeader(string aFormat)
+        {
+            return Wrap(aFormat, 1, null);
+        }
+
         /// <summary>The same as WrapInHeaderBlackBlue with the named placeholders grey (values not current, e.g. while paused).</summary>
         public static string WrapInHeaderBlackGrey(string aFormat, params int[] aGreyIndexes)
         {

@@ -192,6 +192,11 @@ namespace Quest.Tuning.Preferences
             Benchmark_Latency_Model,
             Benchmark_Think_Time,
             Queue_Create_New_Batch_For_Jobs_From_Other_Products,
+            Index_Intelligence_Type,
+            Index_Intelligence_Level,
+            Show_Best_Practice,
+            Index_Custom_Set_Quota,
+            Index_Custom_Quota,
         }
 
         private static Dictionary<ParameterKey, string> FStoredNames;

@@ -235,10 +235,14 @@ namespace Quest.Tuning.Common.CommonUserCtrls
             return handler(FBindVarsView.GetRow(child), info);
         }
 
+        private bool FShowPopulateSameValueCheckBox = true;
+        private bool FShowSelectedVarsInfo = true;
+        private bool FShowDatabaseTableSelector = true;
+
         public bool ShowPopulateSameValueCheckBox
         {
-            get { return FPopulateSameValue.Visible; }
-            set { FPopulateSameValue.Visible = value; }
+            get { return FShowPopulateSameValueCheckBox; }
+            set { FShowPopulateSameValueCheckBox = value; FPopulateSameValue.Visible = value; }
         }
 
         /// <summary>Checks (or clears) "give the value to every variable of the same name".</summary>
@@ -249,14 +253,14 @@ namespace Quest.Tuning.Common.CommonUserCtrls
 
         public bool ShowSelectedVarsInfo
         {
-            get { return FSelectedInfo.Visible; }
-            set { FSelectedInfo.Visible = value; }
+            get { return FShowSelectedVarsInfo; }
+            set { FShowSelectedVarsInfo = value; FSelectedInfo.Visible = value; }
         }
 
         public bool ShowDatabaseTableSelector
         {
-            get { return FBrowseBox.Visible; }
-            set { FBrowseBox.Visible = value; }
+            get { return FShowDatabaseTableSelector; }
+            set { FShowDatabaseTableSelector = value; FBrowseBox.Visible = value; }
         }
 
         public string TitleforBindVarsToolWindow { get { return FBindVarsBox.Text; } set { FBindVarsBox.Text = value ?? string.Empty; } }
@@ -297,10 +301,12 @@ namespace Quest.Tuning.Common.CommonUserCtrls
             }
         }
 
+        private bool FShowSQLTextRadioButtons = true;
+
         public bool ShowSQLTextRadioButtons
         {
-            get { return FShowSQL.Parent.Visible; }
-            set { FShowSQL.Parent.Visible = value; }
+            get { return FShowSQLTextRadioButtons; }
+            set { FShowSQLTextRadioButtons = value; FShowSQL.Parent.Visible = value; }
         }
 
         public string CaptionforSQLTextViewSingleSQL { get { return FShowSQL.Text; } set { FShowSQL.Text = value ?? string.Empty; } }

@@ -16,8 +16,19 @@ namespace Quest.Tuning.Oracle.Common
     {
         public const string ProviderName = "Devart.Data.Oracle";
 
-        /// <summary>The connection profile this helper works on.</summary>
-        public string ConnProfileStr { get; private set; }
+        /// <summary>The connection profile this helper works on. Setting another profile closes the old profile's connection.</summary>
+        public string ConnProfileStr
+        {
+            get { return FConnProfileStr; }
+            set
+            {
+                string profile = value ?? string.Empty;
+                if (string.Equals(profile, FConnProfileStr, StringComparison.Ordinal)) return;
+                if (FConnection != null) Dispose();
+                FConnProfileStr = profile;
+            }
+        }
+        private string FConnProfileStr = string.Empty;
 
         private DbConnection FConnection;
 

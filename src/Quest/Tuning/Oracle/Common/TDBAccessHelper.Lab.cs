@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 
 namespace Quest.Tuning.Oracle.Common
 {
@@ -40,6 +42,47 @@ namespace Quest.Tuning.Oracle.Common
             {
                 ConnectionPrivilege p = GetDatabasePrivilege(ConnProfileStr);
                 return p != null && p.Has("CREATE ANY OUTLINE");
+            }
+        }
+
+        /// <summary>
+        /// Runs one statement on the profile's database with the bind variables as parameters (by
+        /// name, without the colon; a null variable is passed as NULL). A query's rows come back as
+        /// a table and aRowsAffected is their count; any other statement gives null and the rows it
+        /// changed. Throws InvalidOperationException when the database cannot be reached; the
+        /// database's own errors come through as they are.
+        /// </summary>
+        public DataTable ExecuteStatement(string aSQL, IList<TBindVar> aBindVars, out int aRowsAffected)
+        {
+            DbConnection conn = Connection;
+            if (conn == null)
+                throw new InvalidOperationException("The database of the connection profile cannot be reached.");
+            using (DbCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = aSQL;
+                if (aBindVars != null)
+                {
+                    foreach (TBindVar bv in aBindVars)
+                    {
+                        if (bv == null || string.IsNullOrEmpty(bv.Name)) continue;
+                        DbParameter p = cmd.CreateParameter();
+                        p.ParameterName = bv.Name.TrimStart(':');
+                        p.Value = bv.IsNull || bv.Value == null ? (object)DBNull.Value : bv.Value;
+                        cmd.Parameters.Add(p);
+                    }
+                }
+                using (DbDataReader reader = cmd.ExecuteReader())
+                {
+                    if (reader.FieldCount > 0)
+                    {
+                        DataTable table = new DataTable();
+                        table.Load(reader);
+                        aRowsAffected = table.Rows.Count;
+                        return table;
+                    }
+                    aRowsAffected = reader.RecordsAffected;
+                    return null;
+                }
             }
         }
 

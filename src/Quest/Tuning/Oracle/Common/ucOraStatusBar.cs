@@ -83,12 +83,15 @@ namespace Quest.Tuning.Oracle.Common
         /// <summary>Shows or hides the running progress bar.</summary>
         public void SetProgressbarVisible(bool aVisible)
         {
+            FProgressbarVisible = aVisible;
             FProgressBar.Visible = aVisible;
         }
 
+        private bool FProgressbarVisible;
+
         public bool ProgressbarVisible
         {
-            get { return FProgressBar.Visible; }
+            get { return FProgressbarVisible; }
         }
     }
 }

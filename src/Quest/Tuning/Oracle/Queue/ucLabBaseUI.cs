@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Queue.TuningLab;
 
 namespace Quest.Tuning.Oracle.Queue
@@ -7,7 +8,9 @@ namespace Quest.Tuning.Oracle.Queue
     /// The tuning lab's top container as the program creates it (its views name it ucLabBaseUI): a
     /// ucMainMidLabBaseUI that links its views to itself, so that they reach it, their controller and
     /// each other through it (the main view registers as ucTuneMainMidUI, its session tabs as
-    /// ucTuneSessionTabMidUI, the bind-variable capture view as ucLabBindVarFormAutoCaptureBindVarMidUI).
+    /// ucTuneSessionTabMidUI, the bind-variable capture view as ucLabBindVarFormAutoCaptureBindVarMidUI),
+    /// and joins the lab controller: the controller is made with this container's ExecuteInUI, and the
+    /// views' requests go to its ProcessUIRequest / ProcessUIRequest_Dispatcher.
     /// </summary>
     public partial class ucLabBaseUI : ucMainMidLabBaseUI
     {
@@ -17,6 +20,9 @@ namespace Quest.Tuning.Oracle.Queue
             ucSQLLabMainMidUI1.LinkBaseUserControl(this);
             AutoCaptureBindVarMidUI.LinkBaseUserControl(this);
             UpdateStatusBarAfterUISwitched(ucSQLLabMainMidUI1);
+
+            TQueueController controller = TQueueController.getSingleSQLabController(new TExecuteInUI(ExecuteInUI));
+            LinkController(controller.ProcessUIRequest, controller.ProcessUIRequest_Dispatcher);
         }
     }
 }

@@ -1,10 +1,12 @@
+// Callers name the collector both bare and under its namespace.
+global using UserStatisticsCollector = Quest.Tuning.Common.Business.CollectUserStatistics.UserStatisticsCollector;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
 
-namespace Quest.Tuning.Common
+namespace Quest.Tuning.Common.Business.CollectUserStatistics
 {
     /// <summary>
     /// The program's record of feature use: how often each feature (area and action) was used, the

@@ -1,0 +1,14 @@
+using System.Globalization;
+
+namespace Quest.Tuning.Common
+{
+    /// <summary>How numbers are shown to the user. This part: decimal values (spin editors, statistics).</summary>
+    public static partial class DisplayFormat
+    {
+        /// <summary>A decimal whose decimals are shown only when it has any (up to four).</summary>
+        public static string ToDisplayFloatOptional(decimal aValue)
+        {
+            return aValue.ToString("#,##0.####", CultureInfo.CurrentCulture);
+        }
+    }
+}

@@ -342,6 +342,24 @@ namespace Quest.Tuning.Oracle.Queue
         // Scenarios of an imported SQL tuning set: loaded into the session, or skipped by the import.
         Loaded,
         Skipped,
+        // Custom test run bind sets: a run that failed to set up, was cancelled or given up, an
+        // evaluation of the bind values that failed (syntax, semantics, bind variables,
+        // performance), and the reasons a run was aborted.
+        ExecSetupError,
+        ExecCancelled,
+        ExecGiveUp,
+        EvalError,
+        EvalSyntaxError,
+        EvalSemanticsError,
+        EvalBindVariableError,
+        EvalPerfError,
+        ExecutionAbortedInvalidBindValues,
+        ExecutionAbortedMaximumTimeOver,
+        ExecutionAbortedUnExpectedError,
+        ExecutionAbortedBAD_PLAN,
+        // The same statuses under the names the custom test run reads them by.
+        ExecStart = ExecStartRunSQL,
+        ExecError = ExeError,
     }
 
     public enum TLabProgressStage

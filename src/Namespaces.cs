@@ -177,7 +177,6 @@ namespace Quest.Tuning.Compare { }
 namespace Quest.Tuning.Configurations.Preferences { }
 namespace Quest.Tuning.Configurations.Sizing { }
 namespace Quest.Tuning.ConnectionPool { }
-namespace Quest.Tuning.Devart { }
 namespace Quest.Tuning.Excel { }
 namespace Quest.Tuning.Foundation { }
 namespace Quest.Tuning.Foundation.Collection { }
@@ -368,7 +367,6 @@ namespace SQLab.ServiceLib.PA { }
 namespace SQLab.ServiceLib.Scanning { }
 namespace SQLab.ServiceLib.Tuning { }
 namespace TuningGridUtilities { }
-namespace ucLabBaseUI { }
 namespace ActiproSoftware.Collections { }
 namespace ActiproSoftware.Docking { }
 namespace ActiproSoftware.Docking.WinForms { }
@@ -432,3 +430,4 @@ namespace DevExpress.XtraTreeList.Nodes.Operations { }
 namespace DevExpress.Data.Utils { }
 namespace DevExpress.Export { }
 namespace Quest.Tuning.Common.TMessages.Message { }
+namespace Quest.Tuning.Oracle.Queue.Base { }

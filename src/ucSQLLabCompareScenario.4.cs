@@ -552,7 +552,7 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 // Layout is suspended for all the loads below and resumed once at the end.
                 SuspendLayout();
-                LoadGridLayout();
+                LoadGridLayout(null);
                 SaveLoadLayout.LoadBarManager(TOracleCommon.rsLayoutsRM, mag_ViewStyle, QueueTuningCompareViewStyleBar);
                 SaveLoadLayout.LoadDockManager(TOracleCommon.rsLayoutsRM, dockManager1, QueueTuningCompareDock);
 
@@ -631,7 +631,7 @@ namespace Quest.Tuning.Oracle.Queue
             switch (aScope)
             {
                 case TLabSaveLoadLayoutScope.All:
-                    SaveGridLayout();
+                    SaveGridLayout(null);
                     SaveLoadLayout.SaveBarManager(mag_ViewStyle, QueueTuningCompareViewStyleBar);
                     SaveLoadLayout.SaveDockManager(dockManager1, QueueTuningCompareDock);
 

@@ -286,13 +286,13 @@ namespace Quest.Tuning.Oracle.Queue
                 // A control that is neither side falls through and saves nothing.
                 if (aSQLTextAndPlanCtrl == this.ucSQLTextAndPlan_Left)
                 {
-                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanLeft_SGA, QueueTuningComparePlanLeft);
+                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanLeft_SGA);
                     return;
                 }
 
                 if (aSQLTextAndPlanCtrl == this.ucSQLTextAndPlan_Right)
                 {
-                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanRight_SGA, QueueTuningComparePlanRight);
+                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanRight_SGA);
                     return;
                 }
             }
@@ -300,13 +300,13 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 if (aSQLTextAndPlanCtrl == this.ucSQLTextAndPlan_Left)
                 {
-                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanLeft, QueueTuningComparePlanLeft_SGA);
+                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanLeft);
                     return;
                 }
 
                 if (aSQLTextAndPlanCtrl == this.ucSQLTextAndPlan_Right)
                 {
-                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanRight, QueueTuningComparePlanRight_SGA);
+                    aSQLTextAndPlanCtrl.Plan.SavePlanUserPreference(QueueTuningComparePlanRight);
                     return;
                 }
             }

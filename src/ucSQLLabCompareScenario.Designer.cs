@@ -16,10 +16,6 @@ namespace Quest.Tuning.Oracle.Queue
     using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraGrid.Views.Layout.ViewInfo;
     using System.Collections.Generic;
-    using rcSI = Quest.Tuning.Oracle.Common.Properties.Resources; // ********************************************** small icons
-    using rcLI = Quest.Tuning.Common.Properties.Resources; // ********************************************** large icons
-    using rcAddJob = Quest.Tuning.Preferences.Properties.Resources;
-    using rcCommon = Quest.Tuning.Common.Properties.Resources;
     using System.Drawing;
     using Quest.Tuning.Oracle.SQLWorkload;
     using DevExpress.Utils.Drawing;

@@ -190,7 +190,7 @@ namespace Quest.Tuning.Oracle.Queue
         public event TExecuteInController FExecuteInController;
         public event TExecuteInController FExecuteInController_Dispatcher;
         public event TGeneralProcInUI FExecuteInUIToUserControl;
-        public event TConcurrentManipulation FConcurrentManipulation;
+        public event Quest.Tuning.Common.Business.Concurrent.TConcurrentManipulation FConcurrentManipulation;
         public event TGeneralProcInUI FGeneralProcInUI;
 
         #endregion

@@ -295,7 +295,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                     // cleaned so the run is not left counted as in progress.
                     if (lConnected == false)
                     {
-                        lAllowed = LabCommon.Concurrent(FConcurrentManipulation, lKeys, Quest.Tuning.Oracle.Common.TLabProcessing.GenerateBestPractices, null, ConcurrentAction.Clean);
+                        lAllowed = LabCommon.Concurrent(FConcurrentManipulation, lKeys, TLabProcessing.GenerateBestPractices, null, ConcurrentAction.Clean);
                         UpdateActions(FCurrentSession);
                         return null;
                     }
@@ -304,7 +304,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                     
                     // The request carries a clone of the original scenario with the editor's
                     // current text in unformatted form.
-                    Quest.Tuning.SQLWorkload.Scenario lScenario = FCurrentSession.OriginalScenario.Clone();
+                    Scenario lScenario = FCurrentSession.OriginalScenario.Clone();
 
                     lScenario.UnformattedSQLText = FormattedUnformattedSQLUtil.GetUnformattedSQL(sqlEditor);
 
@@ -596,7 +596,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                     if (OnProgressBar != null)
                     {
                         List<TConcurrentSearchingObj> lSearchingObjList = new List<TConcurrentSearchingObj>();
-                        var concurrentResult = LabCommon.Concurrent(FConcurrentManipulation, LabCommon.ToKey(FCurrentSession), Quest.Tuning.Oracle.Common.TLabProcessing.CheckProgressBar, null, ConcurrentAction.IsWaiting);
+                        var concurrentResult = LabCommon.Concurrent(FConcurrentManipulation, LabCommon.ToKey(FCurrentSession), TLabProcessing.CheckProgressBar, null, ConcurrentAction.IsWaiting);
                         // The progress bar shows while this session has processing waiting, that
                         // is, while the check returns NotAllowed.
                         FSQLLabMainMidUIRef.ProgressBarVisible = (concurrentResult == ConcurrentSearchingRtn.NotAllowed);  //page的progressbar
@@ -636,7 +636,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
         private void Return_BestPractice(Object aSQL)
         {
             Quest.Tuning.Common.DebugLog.TLogMessage.SendLog(LogCategory.FunctionModule, "Do Return_GetBestPracticeUpdated");
-            Quest.Tuning.SQLWorkload.Scenario lScenario = aSQL as Quest.Tuning.SQLWorkload.Scenario;
+            Scenario lScenario = aSQL as Scenario;
             try
             {
                 FormattedUnformattedSQLUtil.AssignBothSQLText(sqlEditor, lScenario);
@@ -669,7 +669,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             // Only the first scenario of the returned session is shown.
             if (aTunSession != null && aTunSession.SessionID == FCurrentSession.SessionID)
             {
-                Quest.Tuning.SQLWorkload.Scenario lScenario = aTunSession.ScenarioList[0];
+                Scenario lScenario = aTunSession.ScenarioList[0];
 
                 Return_BestPractice(lScenario);
             }
@@ -678,7 +678,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
         internal void Return_GetBestPracticesCompleteUpdate(TuningSession aTunSession) //Use.
         {
             //Step2. Clear All Info.
-            LabCommon.Concurrent(FConcurrentManipulation, LabCommon.ToKey(aTunSession), Quest.Tuning.Oracle.Common.TLabProcessing.GetBestPractices, null, ConcurrentAction.Clean);
+            LabCommon.Concurrent(FConcurrentManipulation, LabCommon.ToKey(aTunSession), TLabProcessing.GetBestPractices, null, ConcurrentAction.Clean);
             
             // This is the first load: nothing has been typed or listed yet and the editor is
             // empty, so the original scenario's text is shown.
@@ -718,7 +718,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
         internal void Return_GenerateBestPracticesCompleteUpdate(TuningSession aTunSession)
         {
             //Step2. Clear All Info.
-            LabCommon.Concurrent(FConcurrentManipulation, LabCommon.ToKey(aTunSession), Quest.Tuning.Oracle.Common.TLabProcessing.GenerateBestPractices, null, ConcurrentAction.Clean);
+            LabCommon.Concurrent(FConcurrentManipulation, LabCommon.ToKey(aTunSession), TLabProcessing.GenerateBestPractices, null, ConcurrentAction.Clean);
 
             FSQLLabMainMidUIRef.SetStatusText(this, LabCommon.ToKey(aTunSession), string.Empty); 
             UpdateActions(aTunSession);   //BP的Action
@@ -744,7 +744,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             }
             else
             {
-                foreach (Quest.Tuning.SQLWorkload.Scenario lScenario in FCurrentSession.ScenarioList)
+                foreach (Scenario lScenario in FCurrentSession.ScenarioList)
                 {
                     lKey = new List<string>();
                     lKey.Add(FCurrentSession.SessionID.ToString());
@@ -773,10 +773,10 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             switch (aActionWantToPerform)
             {
                 case TAction.GetBestPractices:
-                    lAllowed = LabCommon.Concurrent(FConcurrentManipulation, Keys, Quest.Tuning.Oracle.Common.TLabProcessing.GetBestPractices, null, ConcurrentAction.IsAllowed, out aSearchingObjList);
+                    lAllowed = LabCommon.Concurrent(FConcurrentManipulation, Keys, TLabProcessing.GetBestPractices, null, ConcurrentAction.IsAllowed, ref aSearchingObjList);
                     break;
                 case TAction.GenerateBestPractices:
-                    lAllowed = LabCommon.Concurrent(FConcurrentManipulation, Keys, Quest.Tuning.Oracle.Common.TLabProcessing.GenerateBestPractices, null, ConcurrentAction.IsAllowed, out aSearchingObjList);
+                    lAllowed = LabCommon.Concurrent(FConcurrentManipulation, Keys, TLabProcessing.GenerateBestPractices, null, ConcurrentAction.IsAllowed, ref aSearchingObjList);
                     break;
             }
 

@@ -68,6 +68,8 @@ namespace Quest.Tuning.Engine
 
         /// <summary>Task elements the engine keeps itself (the others are kept as sent).</summary>
         private static readonly HashSet<string> FJobOwnFields = new HashSet<string> { "ID", "ScanText", "BufferText", "TaskStatus", "ScanSQL" };
+        /// <summary>Job fields answered even when the job was never sent them (empty then).</summary>
+        private static readonly string[] FJobAlwaysAnswered = { "ParsingSchema", "DefaultExeParsingSchema", "ObjectName", "ObjSchemaPath" };
 
         public void Execute(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
         {
@@ -225,6 +227,9 @@ namespace Quest.Tuning.Engine
             XElement task = new XElement("Task", EngineXml.Node("ID", aJob.ID));
             foreach (XElement field in aJob.Fields)
                 task.Add(new XElement(field));
+            foreach (string name in FJobAlwaysAnswered)
+                if (task.Element(name) == null)
+                    task.Add(EngineXml.Node(name, string.Empty));
             if (aWithBuffer)
                 task.Add(EngineXml.Node("BufferText", aJob.Buffer));
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));

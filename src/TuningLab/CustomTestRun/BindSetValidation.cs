@@ -10,7 +10,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
     /// Checks the bind sets of a custom test run before they are run: every set needs a name no
     /// other set has, one value per bind variable, values its variable's data type can take
     /// (numbers for number types, dates for date types; an empty value is NULL and always fits),
-    /// and no set the engine marked invalid (flag -1). ValidateAll collects the problems per bind
+    /// and no set the engine marked invalid (flag -1) that the user has not changed since. ValidateAll collects the problems per bind
     /// set ID; IsValid tells whether none were found.
     /// </summary>
     public partial class BindSetValidation
@@ -57,7 +57,9 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                 }
             }
 
-            if (aBindSet.Flag == -1)
+            // The engine's mark stands until the user changes the set; a changed set is judged
+            // on its new values here and by the engine when it is saved.
+            if (aBindSet.Flag == -1 && !aBindSet.Modified)
                 problems.Add("The bind set was found invalid.");
 
             List<CTRBindVar> vars = FBindVarSets.BindVars ?? new List<CTRBindVar>();

@@ -75,7 +75,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             // The static CTRMain points at the most recently initialised instance.
             ucCTRBase.CTRMain = this;
 
-            ScenarioExplorerGridView ScenarioExplorerGridView = SetupSQLPage.ScenarioExplorerGrid.ScenarioExplorerGridView as ScenarioExplorerGridView;
+            DevExpressGridView ScenarioExplorerGridView = SetupSQLPage.ScenarioExplorerGrid.ScenarioExplorerGridView;
 
             // Grid edits can change whether the next step is allowed, so navigation state is
             // refreshed on every cell change.

@@ -324,7 +324,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
 		/// </summary>
 		public bool CanResumeExecute()
         {
-            List<KeyValuePair<Scenario, CTRResultBindSet>> tempList = ConstructExecuteList(CTRWhatsNext.NonTested);
+            SortedDictionary<int, List<int>> tempList = ConstructExecuteList(CTRWhatsNext.NonTested);
             return tempList.Count > 0;
         }
 

@@ -132,13 +132,13 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             this.tlwGrid = new ActiproSoftware.UIStudio.Dock.ToolWindow();
             this.ucResultGrid1 = new Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucResultGrid();
             this.tlwStat = new ActiproSoftware.UIStudio.Dock.ToolWindow();
-            this.ucScenarioStatisticsTreeList1 = new Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucScenarioStatisticsTreeList();
+            this.ucScenarioStatisticsTreeList1 = new Quest.Tuning.Oracle.Queue.TuningLab.ucScenarioStatisticsTreeList();
             this.tlwBindVar = new ActiproSoftware.UIStudio.Dock.ToolWindow();
             this.ucBindVariablesInfo1 = new Quest.Tuning.Common.CommonUserCtrls.ucBindVariablesInfo();
             this.tlwPlan = new ActiproSoftware.UIStudio.Dock.ToolWindow();
             this.ucExplainPlan1 = new Quest.Tuning.Common.ucExplainPlan();
             this.tlwSQLText = new ActiproSoftware.UIStudio.Dock.ToolWindow();
-            this.ucSQLLabTextEditor1 = new Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucSQLLabTextEditor();
+            this.ucSQLLabTextEditor1 = new Quest.Tuning.Oracle.Queue.ucSQLLabTextEditor();
             this.toolWindowContainer7 = new ActiproSoftware.UIStudio.Dock.ToolWindowContainer();
             this.toolWindowContainer1 = new ActiproSoftware.UIStudio.Dock.ToolWindowContainer();
             this.toolWindowContainer2 = new ActiproSoftware.UIStudio.Dock.ToolWindowContainer();
@@ -501,7 +501,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             this.ucSQLLabTextEditor1.ShowGetExplainPlan = false;
             this.ucSQLLabTextEditor1.ShowOnlySQLTextEditor = false;
             this.ucSQLLabTextEditor1.ShowTabHeader = true;
-            this.ucSQLLabTextEditor1.OnConnectClick += new Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucSQLLabTextEditor.voidvoid(this.ucSQLLabTextEditor1_OnConnectClick);
+            this.ucSQLLabTextEditor1.OnConnectClick += new Quest.Tuning.Oracle.Queue.ucSQLLabTextEditor.voidvoid(this.ucSQLLabTextEditor1_OnConnectClick);
             // 
             // toolWindowContainer7
             // 

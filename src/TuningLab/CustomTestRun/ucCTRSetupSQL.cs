@@ -2,7 +2,6 @@ using ActiproSoftware.ComponentModel;
 using ActiproSoftware.UIStudio.Dock;
 using DevExpress.XtraGrid.Views.Grid;
 using Quest.Tuning.Common;
-using Quest.Tuning.Devart;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.SQLAnalysis;
 using Quest.Tuning.SQLWorkload;
@@ -200,7 +199,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun {
 
                 // is normal case
                 ucSQLLabTextEditor1.IndexReferences = scen.IndexReferences;
-                ucSQLLabTextEditor1.SetTablelistIndicator(scen.TablelistIndicator);
+                ucSQLLabTextEditor1.SetTablelistIndicator(scen.TablelistIndicator, false);
                 ucSQLLabTextEditor1.RelatedTables = LabCommon.DescDetailToTables(scen.DescDetail);
                 ucSQLLabTextEditor1.SetConnection(CurrentSession.ConnectionProfile);
             }
@@ -222,7 +221,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun {
                 ucExplainPlan1,
                 TCommon.HasElement(rtScen.IndexReferences),
                 aTune.Mode == LabMode.Estimate,
-                isSameScenario: false, // if view is used, cannot use same scenario system, it hang on get_ddl, not sure why
+                false, // if view is used, cannot use same scenario system, it hang on get_ddl, not sure why
                 ucSQLLabTextEditor1.IsSQLTextBlank,
                 !string.IsNullOrEmpty(aTune.PlanBaselineInUse),
                 true);
@@ -509,7 +508,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun {
             Return_HandleRefreshDescDetail(editor, aRtnSession, aScenarioID);
 
             if (aRtnSession != null && aRtnSession.ScenarioList.Count > 0) {
-                editor.SetTablelistIndicator(aRtnSession.ScenarioList[0].TablelistIndicator);
+                editor.SetTablelistIndicator(aRtnSession.ScenarioList[0].TablelistIndicator, false);
             }
         }
 
@@ -701,7 +700,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun {
                 ucSQLLabTextEditor1.SessionID = CurrentSession.SessionID;
                 ucSQLLabTextEditor1.ScenarioID = scen.ScenarioID;
                 ucSQLLabTextEditor1.IndexReferences = scen.IndexReferences;
-                ucSQLLabTextEditor1.SetTablelistIndicator(scen.TablelistIndicator);
+                ucSQLLabTextEditor1.SetTablelistIndicator(scen.TablelistIndicator, false);
 
                 // SPID 1935322
                 ucExplainPlan1.IsEmptySQLText = String.IsNullOrEmpty(FormattedUnformattedSQLUtil.EitherSQLText(ucSQLLabTextEditor1.MainSQLEditor));

@@ -215,7 +215,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                 if ((CTR.RWizardSettingsDataChange != null) && (CTR.RWizardSettingsDataChange.LastTestRunMethod != string.Empty))
                 {
                     labctrLastTestRunMethod.Text = string.Format(rcCTR.Last_test_run_method, string.Empty);
-                    labctrLastTestRunMethodValue.Text = TestRunSettingsDisplay.DisplayOneLine(CTR.RWizardSettingsDataChange.LastTestRunMethod);
+                    labctrLastTestRunMethodValue.Text = TestRunSettingsDisplay.DisplayOneLine(CTR.RWizardSettingsDataChange.LastTestRunMethod, -1);
                 }
                 else
                 {
@@ -235,7 +235,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                     {
                         for (int j = 0; j < CTR.ResultScenarios[i].ResultBindSets.Count; j++)
                         {
-                            if(CTR.ResultScenarios[i].ResultBindSets[j].HasRealData(TOptimizationGoal.FirstRowElapsed,x=>x.Ticks>=0 /*can be 0 but not -1 */))
+                            if(CTR.ResultScenarios[i].ResultBindSets[j].HasRealData<TimeSpan>(TOptimizationGoal.FirstRowElapsed,x=>x.Ticks>=0 /*can be 0 but not -1 */))
                             {
                                 if(settingUsedForAll==null)
                                 {

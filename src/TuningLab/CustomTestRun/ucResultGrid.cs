@@ -1199,7 +1199,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                     {
                         if ((CTRResultBindSetOtherField)tag == CTRResultBindSetOtherField.Status)
                         {
-                            e.DisplayText = CTRCommon.GetDisplayTextByScenarioStatus(bs, IsWorking(scen, bs));
+                            e.DisplayText = CTRCommon.GetDisplayTextByScenarioStatus(bs, IsWorking(scen, bs), false);
                         }
                     }
                 }
@@ -1509,7 +1509,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             var bindset = ((GridView)realview).GetRow((realview).FocusedRowHandle) as CTRResultBindSet;
             ucScenarioExplorerGrid.PopupContentStatus(true, realview, col, (realview).FocusedRowHandle,
                 this.ppcSQLList, this.rtbExplain, bindset.Status,
-                CTRCommon.GetDisplayTextByScenarioStatus(bindset, IsWorking(scen, bindset)),
+                CTRCommon.GetDisplayTextByScenarioStatus(bindset, IsWorking(scen, bindset), false),
                 bindset.Error ?? string.Empty,
                 bindset.TestRunSettings,
                 bindset.StartedAt, bindset.AbortedAt, CTRCommon.GuessExceedCriteria(bindset), bindset.ExceedTime);
@@ -2126,7 +2126,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                     return;
                 }
 
-                e.Result = Quest.Tuning.Oracle.Common.SortPrefixNumber.Sort(GetScenarioName(x.ID), GetScenarioName(y.ID));
+                e.Result = SortPrefixNumber.Sort(GetScenarioName(x.ID), GetScenarioName(y.ID));
                 e.Handled = true;
             }
         }

@@ -29,14 +29,20 @@ namespace DevExpress.XtraCharts
 		public object MinValue
 		{
 			get { return FMin ?? (object)(double.IsNaN(ActualMin) ? 0D : ActualMin); }
-			set { FMin = value; Auto = false; Changed(); }
+			set { FMin = AsNumber(value); Auto = false; Changed(); }
 		}
 
 		/// <summary>The upper end: the one set, else the one the last drawing used.</summary>
 		public object MaxValue
 		{
 			get { return FMax ?? (object)(double.IsNaN(ActualMax) ? 1D : ActualMax); }
-			set { FMax = value; Auto = false; Changed(); }
+			set { FMax = AsNumber(value); Auto = false; Changed(); }
+		}
+
+		/// <summary>A number set as an end is kept as a double, as the axis reads it back.</summary>
+		private static object AsNumber(object v)
+		{
+			return v is IConvertible && !(v is string) && !(v is DateTime) ? Convert.ToDouble(v, System.Globalization.CultureInfo.InvariantCulture) : v;
 		}
 
 		public string MinValueSerializable

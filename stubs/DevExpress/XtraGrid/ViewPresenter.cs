@@ -537,7 +537,7 @@ namespace DevExpress.XtraGrid
 		private bool IsMergedWithAbove(int gridRow, GridColumn c, string text)
 		{
 			if (FGridView == null || gridRow <= 0 || string.IsNullOrEmpty(text)) return false;
-			if (FGridView.OptionsView.AllowCellMerge != DefaultBoolean.True || c.OptionsColumn.AllowMerge == DefaultBoolean.False) return false;
+			if (!FGridView.OptionsView.AllowCellMerge || c.OptionsColumn.AllowMerge == DefaultBoolean.False) return false;
 			int above = HandleAt(gridRow - 1);
 			return FView.IsDataRow(above) && FView.GetRowCellDisplayText(above, c) == text;
 		}

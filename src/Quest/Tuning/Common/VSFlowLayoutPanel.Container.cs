@@ -2,9 +2,9 @@ using System.ComponentModel;
 
 namespace Quest.Tuning.Common
 {
+    /// <summary>The panel made by a designer: it joins the designer's component container, which disposes it with the form.</summary>
     public partial class VSFlowLayoutPanel
     {
-        /// <summary>The designer's constructor: the panel joins aContainer, which disposes it with the form.</summary>
         public VSFlowLayoutPanel(IContainer aContainer) : this()
         {
             if (aContainer != null)

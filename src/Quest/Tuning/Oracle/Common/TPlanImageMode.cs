@@ -5,12 +5,12 @@ namespace Quest.Tuning.Oracle.Common
     {
         Image = 0,
         Text,
-        TreeText,
         DBMSXPlan,
         DBMSXPlanBand1,
         DBMSXPlanBand2,
         DBMSXPlanBand3,
         DBMSXPlanBand4,
         DBMSXPlanBand5,
+        TreeText,
     }
 }

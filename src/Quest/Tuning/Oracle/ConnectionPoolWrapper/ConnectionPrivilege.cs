@@ -14,6 +14,8 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
         {
             /// <summary>The major version of the database server (11 for 11.2.0.4); 0 when not known.</summary>
             public int Version;
+            /// <summary>The release within the major version (2 for 11.2.0.4); 0 when not known.</summary>
+            public int SubVersion;
         }
 
         /// <summary>What the SQL translation framework allows the user.</summary>

@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		private bool FColumnAutoWidth = true, FShowIndicator = true, FShowGroupPanel = true, FShowColumns = true;
 		private bool FShowHorzLines = true, FShowVertLines = true, FRowAutoHeight, FShowDetailButtons = true;
 		private bool FEnableAppearanceEvenRow, FEnableAppearanceOddRow, FShowGroupedColumns, FAllowHtmlDrawGroups = true;
-		private DefaultBoolean FAllowCellMerge = DefaultBoolean.Default;
+		private bool FAllowCellMerge;
 		private GridAnimationType FAnimationType = GridAnimationType.Default;
 		private ShowButtonModeEnum FShowButtonMode = ShowButtonModeEnum.Default;
 
@@ -43,7 +43,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool EnableAppearanceOddRow { get { return FEnableAppearanceOddRow; } set { Set(ref FEnableAppearanceOddRow, value); } }
 		public bool ShowGroupedColumns { get { return FShowGroupedColumns; } set { Set(ref FShowGroupedColumns, value); } }
 		public bool AllowHtmlDrawGroups { get { return FAllowHtmlDrawGroups; } set { Set(ref FAllowHtmlDrawGroups, value); } }
-		public DefaultBoolean AllowCellMerge { get { return FAllowCellMerge; } set { Set(ref FAllowCellMerge, value); } }
+		public bool AllowCellMerge { get { return FAllowCellMerge; } set { Set(ref FAllowCellMerge, value); } }
 		public GridAnimationType AnimationType { get { return FAnimationType; } set { Set(ref FAnimationType, value); } }
 		public ShowButtonModeEnum ShowButtonMode { get { return FShowButtonMode; } set { Set(ref FShowButtonMode, value); } }
 	}

@@ -10,5 +10,11 @@ namespace Quest.Tuning.Common
         {
             return aValue.ToString("#,##0.####", CultureInfo.CurrentCulture);
         }
+
+        /// <summary>A whole number (counts), shown as the other overloads show it.</summary>
+        public static string ToDisplayFloatOptional(long aValue)
+        {
+            return aValue.ToString("#,##0", CultureInfo.CurrentCulture);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Quest.Tuning.Common;
 using Quest.Tuning.Common.Business.DebugLog;
 using Quest.Tuning.Common.DebugLog;
@@ -24,8 +25,8 @@ namespace Quest.Tuning.Oracle.Queue
         public static ScanedSQL CurrentSQL = null;
         /// <summary>The binds an auto capture returned.</summary>
         public static List<TBindVar> CurrentBindVars = null;
-        /// <summary>The batch whose per-action capture result is reported.</summary>
-        public static QueueGroup CurrentBindVarsPerActionKey = null;
+        /// <summary>The batch (or the bind form) whose per-action capture result is reported.</summary>
+        public static object CurrentBindVarsPerActionKey = null;
         /// <summary>The job whose type Add_Job_Type reports.</summary>
         public static CommonScanJob UsageStatistics_Custom_BatchOptimize_Add_Job_Type_CommonScanJob = null;
         /// <summary>Bind capture results counted per batch, over one action (a scan).</summary>
@@ -43,7 +44,7 @@ namespace Quest.Tuning.Oracle.Queue
         }
 
         /// <summary>"All OK", "All Fail" or "Partial" for binds of which aCaptured got a value.</summary>
-        private static string CaptureResult(int aCaptured, int aTotal)
+        internal static string CaptureResult(int aCaptured, int aTotal)
         {
             if (aTotal <= 0) return string.Empty;
             if (aCaptured == aTotal) return C.Value_AllOK;
@@ -402,26 +403,55 @@ namespace Quest.Tuning.Oracle.Queue
                 C.BindAutoCapturePerAction, CaptureResult(captured, total));
         }
 
-        /// <summary>The bind capture results of the batches being scanned, keyed by batch ID.</summary>
+        /// <summary>How the auto fill of one statement's binds in the bind form went.</summary>
+        public static void Collect_UsageStatistics_Custom_BatchOptimize_BindAutoFill()
+        {
+            int captured = CurrentBindVars == null ? 0 : CurrentBindVars.Count(IsCaptured);
+            Report("Begin - UsageStatistics_Custom_BatchOptimize_BindAutoFill", "End - UsageStatistics_Custom_BatchOptimize_BindAutoFill",
+                C.BindAutoFillPerSQL, CaptureResult(captured, CurrentBindVars == null ? 0 : CurrentBindVars.Count));
+        }
+
+        /// <summary>How one auto fill run of the bind form in CurrentBindVarsPerActionKey went; its count starts again afterwards.</summary>
+        public static void Collect_UsageStatistics_Custom_BatchOptimize_BindAutoFillPerAction()
+        {
+            int captured, total;
+            AutoBindPerActionUtil.Take(CurrentBindVarsPerActionKey, out captured, out total);
+            Report("Begin - UsageStatistics_Custom_BatchOptimize_BindAutoFillPerAction", "End - UsageStatistics_Custom_BatchOptimize_BindAutoFillPerAction",
+                C.BindAutoFillPerAction, CaptureResult(captured, total));
+        }
+
+        /// <summary>The bind capture results of the batches being scanned (keyed by batch ID) and of bind forms.</summary>
         internal sealed class TAutoBindPerAction
         {
             private readonly object FLock = new object();
-            private readonly Dictionary<string, int[]> FCounts = new Dictionary<string, int[]>();
+            private readonly Dictionary<object, int[]> FGroupCounts = new Dictionary<object, int[]>();
 
-            private static string Key(QueueGroup aGroup)
+            private readonly Dictionary<object, int[]> FOtherCounts = new Dictionary<object, int[]>();
+
+            /// <summary>A batch is counted by its ID; any other key (a bind form) by itself.</summary>
+            private Dictionary<object, int[]> Counts(object aKey, out object aDictKey)
             {
-                return aGroup == null ? string.Empty : (aGroup.GroupID ?? string.Empty);
+                QueueGroup group = aKey as QueueGroup;
+                if (group != null || aKey == null)
+                {
+                    aDictKey = group == null ? string.Empty : (group.GroupID ?? string.Empty);
+                    return FGroupCounts;
+                }
+                aDictKey = aKey;
+                return FOtherCounts;
             }
 
             /// <summary>Adds the binds of one statement of aGroup to its count.</summary>
-            public void Count(QueueGroup aGroup, List<TBindVar> aBinds)
+            public void Count(object aGroup, List<TBindVar> aBinds)
             {
                 if (aBinds == null) return;
                 lock (FLock)
                 {
                     int[] c;
-                    if (!FCounts.TryGetValue(Key(aGroup), out c))
-                        FCounts[Key(aGroup)] = c = new int[2];
+                    object key;
+                    Dictionary<object, int[]> counts = Counts(aGroup, out key);
+                    if (!counts.TryGetValue(key, out c))
+                        counts[key] = c = new int[2];
                     foreach (TBindVar b in aBinds)
                     {
                         c[1]++;
@@ -431,16 +461,18 @@ namespace Quest.Tuning.Oracle.Queue
             }
 
             /// <summary>The counts of aGroup (captured, total), which are then cleared.</summary>
-            public void Take(QueueGroup aGroup, out int aCaptured, out int aTotal)
+            public void Take(object aGroup, out int aCaptured, out int aTotal)
             {
                 lock (FLock)
                 {
                     int[] c;
-                    if (FCounts.TryGetValue(Key(aGroup), out c))
+                    object key;
+                    Dictionary<object, int[]> counts = Counts(aGroup, out key);
+                    if (counts.TryGetValue(key, out c))
                     {
                         aCaptured = c[0];
                         aTotal = c[1];
-                        FCounts.Remove(Key(aGroup));
+                        counts.Remove(key);
                     }
                     else
                     {

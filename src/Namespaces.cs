@@ -285,6 +285,7 @@ namespace Quest.Tuning.Oracle.Script { }
 namespace Quest.Tuning.Oracle.Task { }
 namespace Quest.Tuning.Oracle.Task.UsageStatistics { }
 namespace Quest.Tuning.Oracle.Task.UsageStatistics.ValidationEvent { }
+namespace Quest.Tuning.Oracle.TuningApplication { }
 namespace Quest.Tuning.Oracle.TuningSQLWorkload { }
 namespace Quest.Tuning.Oracle.Utility { }
 namespace Quest.Tuning.Oracle.WebUILib { }

@@ -6,7 +6,7 @@ namespace Quest.Tuning.Oracle.Queue
     /// <summary>
     /// The main window: one page for the optimization queue, one for the tuning lab.
     /// </summary>
-    public class frmQueueMain : Form
+    public partial class frmQueueMain : Form
     {
         private TabControl tabMain;
         private TabPage tabPageQueue;
@@ -15,7 +15,11 @@ namespace Quest.Tuning.Oracle.Queue
         public frmQueueMain()
         {
             InitializeComponent();
+            StartPages();
         }
+
+        /// <summary>Puts the queue's and the lab's containers on their pages.</summary>
+        partial void StartPages();
 
         public TabPage QueuePage
         {

@@ -11,11 +11,14 @@ namespace Quest.Tuning.Oracle.Queue
         private TabControl tabMain;
         private TabPage tabPageQueue;
         private TabPage tabPageLab;
+        private StatusStrip statusMain;
+        private ToolStripStatusLabel lblStatus;
 
         public frmQueueMain()
         {
             InitializeComponent();
             StartPages();
+            StartHost();
         }
 
         /// <summary>Puts the queue's and the lab's containers on their pages.</summary>
@@ -36,6 +39,8 @@ namespace Quest.Tuning.Oracle.Queue
             tabMain = new TabControl();
             tabPageQueue = new TabPage();
             tabPageLab = new TabPage();
+            statusMain = new StatusStrip();
+            lblStatus = new ToolStripStatusLabel();
             tabMain.SuspendLayout();
             SuspendLayout();
             tabPageQueue.Name = "tabPageQueue";
@@ -46,11 +51,17 @@ namespace Quest.Tuning.Oracle.Queue
             tabMain.Dock = DockStyle.Fill;
             tabMain.TabPages.Add(tabPageQueue);
             tabMain.TabPages.Add(tabPageLab);
+            lblStatus.Name = "lblStatus";
+            lblStatus.Spring = true;
+            lblStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            statusMain.Name = "statusMain";
+            statusMain.Items.Add(lblStatus);
             Name = "frmQueueMain";
             Text = "SQL Optimizer - Optimization Queue and Tuning Lab";
             ClientSize = new System.Drawing.Size(1024, 720);
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(tabMain);
+            Controls.Add(statusMain);
             tabMain.ResumeLayout(false);
             ResumeLayout(false);
         }

@@ -45,6 +45,9 @@ namespace Quest.Tuning.Oracle.Queue
 
             FQueueController = TQueueController.getQueueController(new TExecuteInUI(ExecuteInUI));
             LinkController(FQueueController.ProcessUIRequest, FQueueController.ProcessUIRequest_Dispatcher);
+
+            // The tree's fixed top level (the create-new-job node and the batch list root).
+            aTreeMidUI.Init();
         }
 
     }

@@ -500,8 +500,8 @@ namespace Quest.Tuning.Oracle.Queue
                 // Two groups start with the same jobs. aQGroup may be replaced (ResumeGroup) or
                 // have its job connections rewritten (Send), while aOneQGroup is used only for
                 // non-All deletes.
-                QueueGroup aQGroup = new QueueGroup(CurrGroupID);
-                QueueGroup aOneQGroup = new QueueGroup(CurrGroupID);
+                QueueGroup aQGroup = new QueueGroup(CurrGroupID, null);
+                QueueGroup aOneQGroup = new QueueGroup(CurrGroupID, null);
 
                 List<JobInfo> LJobInfo = null;
                 JobInfo aJobInfo = null;

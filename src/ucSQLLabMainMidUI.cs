@@ -278,7 +278,7 @@ namespace Quest.Tuning.Oracle.Queue {
             // An unknown action, or an argument count other than one or two for a GetValue
             // request, returns null.
             object aDict = null;
-            object[] aArgs = aData as object[];
+            object[] aArgs = aData as object[] ?? new object[] { aData }; // a bare key comes unwrapped
 
             if (aAction is ChildrenAction) {
                 ChildrenAction aChildAction = (ChildrenAction)aAction;

@@ -123,8 +123,8 @@ namespace Quest.Tuning.Engine
                 case "DoSendReturnScript": Answer(aReply, MarkReturned(aCommand)); break;
                 case "OptQWFSendToGI": Answer(aReply, StatementsOf(aCommand)); break;
                 case "GetAllPausedConnection":
-                case "GetResumeInfo":
-                case "IsPauseAlready": Answer(aReply, Paused(aCommand)); break;
+                case "GetResumeInfo": Answer(aReply, Paused(aCommand, false)); break;
+                case "IsPauseAlready": Answer(aReply, Paused(aCommand, true)); break;
                 case "OptQUpdatePreConfirmFlag": Answer(aReply, SetTaskFields(aCommand)); break;
                 case "EditBufferScan":
                 case "ScanningResume": Scan(aCommand, aReply, aIsAborted); break;
@@ -557,7 +557,9 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>The asked group's jobs that hold paused work, with their connections and paused SQL.</summary>
-        private XElement Paused(EngineCommand aCommand)
+        /// <summary>The group's paused jobs; asked whether it is paused (aAskingIfPaused), a group with none
+        /// answers one task marked EmptyTask.</summary>
+        private XElement Paused(EngineCommand aCommand, bool aAskingIfPaused)
         {
             lock (FLock)
             {
@@ -569,6 +571,8 @@ namespace Quest.Tuning.Engine
                     if (job.Status.Contains("Pause") || paused.Count > 0)
                         tasks.Add(TaskXml(job, paused, false));
                 }
+                if (aAskingIfPaused && tasks.Count == 0)
+                    tasks.Add(new XElement("Task", EngineXml.Node("EmptyTask", "1")));
                 return GroupsXml(new[] { GroupXml(group, tasks) });
             }
         }

@@ -23,6 +23,7 @@ namespace DevExpress.XtraCharts
 		public object AxisValue { get; private set; }
 		public string Text { get; set; }
 		public Color TextColor { get; set; }
-		public Font Font { get; set; }
+		public Font Font { get { return FFont; } set { FFont = value ?? ChartElement.DefaultElementFont; } } // no font: the default
+		private Font FFont = ChartElement.DefaultElementFont;
 	}
 }

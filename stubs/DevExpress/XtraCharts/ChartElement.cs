@@ -12,6 +12,8 @@ namespace DevExpress.XtraCharts
 	public abstract partial class ChartElement : ISupportInitialize, IDisposable
 	{
 		internal ChartElement OwnerElement;
+		/// <summary>The font of a title, label or legend given none.</summary>
+		internal static readonly System.Drawing.Font DefaultElementFont = new System.Drawing.Font("Tahoma", 8.25F);
 		internal IChartHost OwnerHost;
 
 		internal IChartHost Host

@@ -37,7 +37,8 @@ namespace DevExpress.XtraCharts
 		public bool EquallySpacedItems { get; set; }
 		public RectangularBorder Border { get; private set; }
 		public Shadow Shadow { get; private set; }
-		public Font Font { get; set; }
+		public Font Font { get { return FFont; } set { FFont = value ?? ChartElement.DefaultElementFont; } } // no font: the default
+		private Font FFont = ChartElement.DefaultElementFont;
 		public Color TextColor { get; set; }
 		public Color BackColor { get; set; }
 		public Size MarkerSize { get; set; }

@@ -27,7 +27,8 @@ namespace DevExpress.XtraCharts
 		/// <summary>The label's pattern: {A} argument, {V} value, {VP} percent, {S} series name, with formats like {V:F2}.</summary>
 		public string TextPattern { get; set; }
 		public bool Visible { get; set; }
-		public Font Font { get; set; }
+		public Font Font { get { return FFont; } set { FFont = value ?? ChartElement.DefaultElementFont; } } // no font: the default
+		private Font FFont = ChartElement.DefaultElementFont;
 		public Color TextColor { get; set; }
 		public Color BackColor { get; set; }
 		public Color LineColor { get; set; }

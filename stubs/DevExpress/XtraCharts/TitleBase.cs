@@ -10,7 +10,8 @@ namespace DevExpress.XtraCharts
 {
 	public abstract partial class TitleBase : ChartElement
 	{
-		public Font Font { get; set; }
+		public Font Font { get { return FFont; } set { FFont = value ?? ChartElement.DefaultElementFont; } } // no font: the default
+		private Font FFont = ChartElement.DefaultElementFont;
 		public Color TextColor { get; set; }
 		public bool Visible { get; set; }
 		public bool Antialiasing { get; set; }

@@ -14,7 +14,8 @@ namespace DevExpress.XtraEditors
 			if (app.Options.UseBackColor && app.BackColor != Color.Empty)
 			{
 				Color back = app.BackColor;
-				if (back.A < 255 && back != Color.Transparent && !SupportsTransparency(control)) back = Color.FromArgb(255, back);
+				// a control that cannot be see-through (a form) keeps its own colour for a transparent one
+				if (back.A < 255 && !SupportsTransparency(control)) back = back == Color.Transparent ? control.Parent == null ? SystemColors.Control : control.Parent.BackColor : Color.FromArgb(255, back);
 				control.BackColor = back;
 			}
 			else if (resetUnused) control.ResetBackColor();

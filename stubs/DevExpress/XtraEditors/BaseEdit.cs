@@ -74,15 +74,26 @@ namespace DevExpress.XtraEditors
 
 		private void Properties_PropertiesChanged(object sender, EventArgs e)
 		{
-			if (FInitCount == 0) OnPropertiesChanged();
+			// a CustomDisplayText handler that recolours the editor changes its looks, not its text
+			if (FInCustomDisplayText) ApplyAppearance();
+			else if (FInitCount == 0) OnPropertiesChanged();
 		}
+
+		private bool FInCustomDisplayText;
 
 		/// <summary>Shows the settings anew (appearance, read-only state, value text).</summary>
 		protected virtual void OnPropertiesChanged()
 		{
 			ApplyAppearance();
-			UpdateDisplay();
+			// the text is worked out when the editor is shown (its handle made), as it is painted then
+			if (IsHandleCreated) UpdateDisplay();
 			Invalidate();
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			UpdateDisplay();
 		}
 
 		public UserLookAndFeel LookAndFeel { get { return FProperties.LookAndFeel; } }
@@ -166,10 +177,13 @@ namespace DevExpress.XtraEditors
 		{
 			get
 			{
+				if (FProperties == null) return string.Empty; // asked by the base control's constructor, before the settings exist
 				string text = FProperties.GetDisplayText(FEditValue);
 				if (CustomDisplayText == null) return text;
 				CustomDisplayTextEventArgs e = new CustomDisplayTextEventArgs(FEditValue, text);
-				CustomDisplayText(this, e);
+				FInCustomDisplayText = true;
+				try { CustomDisplayText(this, e); }
+				finally { FInCustomDisplayText = false; }
 				return e.DisplayText;
 			}
 		}

@@ -47,7 +47,7 @@ namespace DevExpress.XtraEditors
 
 		public override string Text
 		{
-			get { return Properties.Caption; }
+			get { return Properties == null ? string.Empty : Properties.Caption; } // asked by the base constructor first
 			set { Properties.Caption = value; }
 		}
 

@@ -80,7 +80,8 @@ namespace DevExpress.XtraEditors
 		{
 			if (FDropDown != null && FHost != null && FHost.Control == FContent) return;
 			if (FDropDown != null) FDropDown.Dispose();
-			FHost = new ToolStripControlHost(FContent) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
+			// placed at the top left: a centred control is set off by half the size change on Mono
+			FHost = new ToolStripControlHost(FContent) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, ControlAlign = ContentAlignment.TopLeft };
 			FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true, DropShadowEnabled = Properties.ShowPopupShadow };
 			FDropDown.Items.Add(FHost);
 			FDropDown.Closing += DropDown_Closing;

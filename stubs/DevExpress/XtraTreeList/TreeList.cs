@@ -270,6 +270,12 @@ namespace DevExpress.XtraTreeList
 			return FNodesById.TryGetValue(nodeId, out node) ? node : null;
 		}
 
+		/// <summary>The first node, depth first, that matches; null when none does.</summary>
+		public TreeListNode FindNode(Predicate<TreeListNode> match)
+		{
+			return AllNodes().FirstOrDefault(n => match(n));
+		}
+
 		public TreeListNode FindNodeByFieldValue(string fieldName, object value)
 		{
 			return AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), value));

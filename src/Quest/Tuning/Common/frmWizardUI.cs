@@ -124,9 +124,18 @@ namespace Quest.Tuning.Common
             FContent.Controls.Clear();
         }
 
-        /// <summary>Makes the links of the steps on the left.</summary>
+        /// <summary>Makes the links of the steps on the left and puts every step's page (hidden but the current one) in the wizard.</summary>
         public void BuildWizardMenuLink()
         {
+            foreach (WizardMenuItem item in FMenuItems)
+            {
+                if (item.UserControl != null && item.UserControl.Parent != FContent)
+                {
+                    item.UserControl.Visible = FCurrentIndex >= 0 && FMenuItems[FCurrentIndex] == item;
+                    item.UserControl.Dock = DockStyle.Fill;
+                    FContent.Controls.Add(item.UserControl);
+                }
+            }
             FMenu.SuspendLayout();
             foreach (Control c in FMenu.Controls)
                 c.Dispose();

@@ -23,6 +23,9 @@ namespace Quest.Tuning.Oracle.Queue
 
             TQueueController controller = TQueueController.getSingleSQLabController(new TExecuteInUI(ExecuteInUI));
             LinkController(controller.ProcessUIRequest, controller.ProcessUIRequest_Dispatcher);
+
+            // As on switching to the lab: a session in the default mode, or the description page first.
+            ucSQLLabMainMidUI1.CreateDefaultSessionIfDefaultToCreate();
         }
     }
 }

@@ -236,7 +236,16 @@ namespace DevExpress.XtraGrid.Views.Base
 			FProperties = new PropertyDescriptorCollection(null);
 			if (dataSource != null)
 			{
-				object list = ListBindingHelper.GetList(dataSource, FDataMember);
+				// A source of lists (a DataSet) bound with no data member shows its first list (its first table).
+				var source = dataSource as IListSource;
+				if (FDataMember.Length == 0 && source != null && source.ContainsListCollection)
+				{
+					PropertyDescriptorCollection lists = ListBindingHelper.GetListItemProperties(dataSource);
+					if (lists.Count > 0) FDataMember = lists[0].Name;
+				}
+				// A data member the source does not hold (a table bound by itself after its DataSet) binds the source.
+				object list = ListBindingHelper.GetListItemProperties(dataSource).Find(FDataMember, true) != null || FDataMember.Length == 0
+					? ListBindingHelper.GetList(dataSource, FDataMember) : ListBindingHelper.GetList(dataSource);
 				FList = list as IList;
 				if (FList == null && list is IEnumerable) FList = ((IEnumerable)list).Cast<object>().ToList();
 				if (FList == null && list != null) FList = new ArrayList { list };

@@ -48,6 +48,8 @@ namespace Quest.Tuning.Oracle.Queue
 
             // The tree's fixed top level (the create-new-job node and the batch list root).
             aTreeMidUI.Init();
+            // The saved layouts of the docks, bars and grids, else the defaults (rsLayouts).
+            LoadLayout();
         }
 
     }

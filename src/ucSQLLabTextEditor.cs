@@ -707,11 +707,16 @@ namespace Quest.Tuning.Oracle.Queue
             }
         }
 
+        // Under Mono, selecting the editor while focus is still entering this control raises Enter again.
+        private bool FEnteringEditor;
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            Editor.Select();
-            Editor.Focus();
+            if (FEnteringEditor) return;
+            FEnteringEditor = true;
+            try { Editor.Select(); Editor.Focus(); }
+            finally { FEnteringEditor = false; }
         }
 
         public void UpdateUIComponent(TuningSession aSession)

@@ -370,15 +370,71 @@ namespace Quest.Tuning.Engine
                 List<XElement> tasks = new List<XElement>();
                 foreach (XElement sent in Tasks(aCommand).ToList())
                 {
-                    JobRec job = new JobRec { ID = (FNextJobID++).ToString(CultureInfo.InvariantCulture) };
-                    CopyFields(sent, job);
-                    job.Buffer = EngineCommand.Value(sent.Element("ScanText")) ?? EngineCommand.Value(sent.Element("BufferText")) ?? string.Empty;
-                    group.Jobs.Add(job);
-                    tasks.Add(TaskXml(job, job.SQL, false));
+                    string buffer = EngineCommand.Value(sent.Element("ScanText")) ?? EngineCommand.Value(sent.Element("BufferText")) ?? string.Empty;
+                    List<XElement> scanJobs = ScanJobs(buffer);
+                    // a task whose scan text lists jobs (the add-job wizard's) makes one job of each
+                    foreach (XElement scanJob in scanJobs.Count > 0 ? scanJobs : new List<XElement> { null })
+                    {
+                        JobRec job = new JobRec { ID = (FNextJobID++).ToString(CultureInfo.InvariantCulture) };
+                        CopyFields(sent, job);
+                        job.Buffer = buffer;
+                        if (scanJob != null)
+                            TakeScanJob(scanJob, job);
+                        group.Jobs.Add(job);
+                        tasks.Add(TaskXml(job, job.SQL, false));
+                    }
                 }
                 group.Modified = DateTime.Now;
                 return GroupsXml(new[] { GroupXml(group, tasks) });
             }
+        }
+
+        /// <summary>The Job elements a scan text lists (what to scan: a file, a database object, SQL text); none for plain SQL.</summary>
+        private static List<XElement> ScanJobs(string aBuffer)
+        {
+            string text = aBuffer.TrimStart();
+            if (!text.StartsWith("<", StringComparison.Ordinal))
+                return new List<XElement>();
+            try
+            {
+                return XElement.Parse(text).DescendantsAndSelf("Job").Where(j => j.Attribute("Type") != null).ToList();
+            }
+            catch (System.Xml.XmlException)
+            {
+                return new List<XElement>();
+            }
+        }
+
+        /// <summary>Names, types and fills a job from the Job element it was listed as: its SQL text, else the file it names.</summary>
+        private static void TakeScanJob(XElement aScanJob, JobRec aJob)
+        {
+            string type = (string)aScanJob.Attribute("Type") ?? string.Empty;
+            string subType = (string)aScanJob.Attribute("SubType") ?? string.Empty;
+            string name = EngineCommand.Value(aScanJob.Element("Name")) ?? string.Empty;
+            string path = EngineCommand.Value(aScanJob.Element("PathORSchema")) ?? string.Empty;
+            string sql = EngineCommand.Value(aScanJob.Element("SQLText")) ?? string.Empty;
+            string objectType;
+            if (type == "SQLFrom") objectType = "FileBuffer";
+            else if (type == "PARepository") objectType = "PARepository";
+            else if (type == "File" || type == "Object") objectType = type + (subType == "NOTAssigned" || subType.Length == 0 ? "Unknown" : subType);
+            else objectType = type + "Unknown";
+            if (name.Length == 0)
+                name = type == "SQLFrom" ? "SQL text " + aJob.ID : System.IO.Path.GetFileName(path);
+            SetField(aJob, "ObjectType", objectType);
+            SetField(aJob, "ObjectName", name);
+            SetField(aJob, "ObjSchemaPath", path);
+            if (aJob.Fields.All(f => f.Name != "Name" || f.Value.Length == 0))
+                SetField(aJob, "Name", name);
+            string parsing = EngineCommand.Value(aScanJob.Element("ParsingSchema")) ?? string.Empty;
+            if (parsing.Length > 0)
+                SetField(aJob, "ParsingSchema", parsing);
+            aJob.Buffer = sql.Length > 0 ? sql : System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : string.Empty;
+        }
+
+        private static void SetField(JobRec aJob, string aName, string aValue)
+        {
+            aJob.Fields.RemoveAll(f => f.Name == aName);
+            aJob.Fields.Add(EngineXml.Node(aName, aValue));
         }
 
         private static void CopyFields(XElement aSent, JobRec aJob)

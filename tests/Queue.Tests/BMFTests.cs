@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using BMF;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Xunit;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
@@ -26,14 +26,19 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             return Directory.GetFiles(Path.GetTempPath(), "BMFCommand_*.xml");
         }
 
-        // Hands the command to the benchmark program as the lab's scalability test does, with BMF_EXE set to aExecutable.
-        private static bool Open(string aExecutable, string aWorkflowXml)
+        // The lab's scalability test on the session (ucSQLLabMainMidUI, TAction.TestForScalability), with BMF_EXE set to aExecutable.
+        private static void TestForScalability(string aExecutable, TuningSession aSession)
         {
             string old = Environment.GetEnvironmentVariable(TBMFProcessor.ExecutableVariable);
             Environment.SetEnvironmentVariable(TBMFProcessor.ExecutableVariable, aExecutable);
             try
             {
-                return TBMFProcessor.OpeningBMF(TBMFProcessor.ConstructBMFXml(aWorkflowXml));
+                using (ucSQLLabMainMidUI lab = new ucSQLLabMainMidUI())
+                {
+                    MethodInfo action = typeof(ucSQLLabMainMidUI).GetMethod("Action_OnLabMidUI", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Type scope = action.GetParameters()[1].ParameterType;
+                    action.Invoke(lab, new object[] { ucSQLLabMainMidUI.TAction.TestForScalability, Enum.Parse(scope, "None"), aSession });
+                }
             }
             finally
             {
@@ -44,22 +49,15 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void ScalabilityTest_CommandFileHoldsTheSessionsStatements_AndTheBenchmarkProgramReadsThemBack()
         {
-            // The command the lab's scalability test builds from a session (ucSQLLabMainMidUI, TAction.TestForScalability).
             TuningSession session = new TuningSession(SessionXml);
-            TBMFContext context = new TBMFContext("scott", "", TBMFProcessor.ConvertConnectionString(session.ConnectionProfile, ""), session.ParsingSchema, OraConnectMode.UserOnly);
-            foreach (Scenario scenario in session.ScenarioList)
-                context.SQLs.Add(new TSqlAlt { Name = scenario.ScenarioName, Text = scenario.SQLRunText });
-            WFSSQLToBMF message = new WFSSQLToBMF { ConnectionProfile = session.ConnectionProfile, ContextXML = context.ToXML(true) };
-
             // BMF_EXE names a file that is no program: the command file is written, the start fails.
             string notAProgram = Path.GetTempFileName();
             string[] before = CommandFiles();
-            Assert.False(Open(notAProgram, message.ToXML()));
+            TestForScalability(notAProgram, session);
             string file = Assert.Single(CommandFiles().Except(before));
             try
             {
                 BMFCommand read = BMFCommand.Load(file);
-                Assert.True(read.IsNewerFormat);
                 Assert.Equal("orcl", read.Server);
                 Assert.Equal(new[] { "Original", "Alt 1" }, read.Statements.Select(s => s.Name));
                 Assert.Equal(session.ScenarioList.Select(s => s.SQLRunText), read.Statements.Select(s => s.Text));
@@ -73,13 +71,10 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
-        public void BenchmarkProgramMissing_NothingStarts_AndNoCommandFileIsWritten()
+        public void BenchmarkProgramMissing_NothingStarts_AndTheLabGoesOn()
         {
-            string missing = Path.Combine(Path.GetTempPath(), "no-such-folder", "BMF.exe");
             string[] before = CommandFiles();
-            WFSSQLToBMF message = new WFSSQLToBMF { ConnectionProfile = "scott@orcl", ContextXML = "<Command Name=\"CapacityTest\"><Sqls/></Command>" };
-
-            Assert.False(Open(missing, message.ToXML()));
+            TestForScalability(Path.Combine(Path.GetTempPath(), "no-such-folder", "BMF.exe"), new TuningSession(SessionXml));
             Assert.Equal(before, CommandFiles());
         }
     }

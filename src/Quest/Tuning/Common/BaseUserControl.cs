@@ -45,12 +45,13 @@ namespace Quest.Tuning.Common
         /// <summary>
         /// Registers a view under its caller id (a TQueueUserControl value); answers addressed to that id
         /// reach it. A later registration under the same id replaces the earlier one. The view is linked
-        /// to this container when it is not linked yet.
+        /// to this container when it is not linked yet, and takes the id as its caller id when it has none.
         /// </summary>
         public void AddUserControl(object aUserControlID, BaseUserControlMidLvl aUserControl)
         {
             if (aUserControlID == null || aUserControl == null) return;
             if (aUserControl.BaseUserControlObj == null) aUserControl.BaseUserControlObj = this;
+            if (aUserControl.UserControlID == null) aUserControl.UserControlID = aUserControlID;
             lock (FUserControlsLock)
             {
                 FUserControls[aUserControlID] = aUserControl;

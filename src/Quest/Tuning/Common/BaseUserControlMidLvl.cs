@@ -57,6 +57,13 @@ namespace Quest.Tuning.Common
         /// Registers this view (aUserControl) with its container under aUserControlID, so that the
         /// controller's answers and the other views' requests addressed to that id reach it.
         /// </summary>
+        /// <summary>The id this view is registered under: its requests carry it as their caller id.</summary>
+        internal object UserControlID
+        {
+            get { return FUserControlID; }
+            set { FUserControlID = value; }
+        }
+
         protected void AddUserControlToBase(object aUserControlID, BaseUserControlMidLvl aUserControl)
         {
             if (aUserControl == null) return;

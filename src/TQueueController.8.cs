@@ -597,6 +597,7 @@ namespace Quest.Tuning.Oracle.Queue
                     Object aReturn = PassToUI(TLabUIActions.Default, null, TLabControllerActions.LabWorkflowCreateNewLabAndThenGetPlan, userQueueMid, lTLabSQLInfoForWorkFlow );
                     return aReturn;
 
+                case WorkflowControllerCommandType.SendOptQJobToLab:
                 case WorkflowControllerCommandType.Workflow_RefreshQueue:
                     base.ExecuteInControllerImmediately(TMessageLocation.ClientMain, WorkflowControllerCommandType.ProductSwitch_WFCtoClient_DiscardAllNewTabs, null);
                     // The message is passed to the session tab as it arrived, without being cast

@@ -26,6 +26,7 @@ namespace Quest.Tuning.Engine
 
         public void Execute(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
         {
+            Console.Error.WriteLine("LABDBG " + aCommand.Name);
             switch (aCommand.Name)
             {
                 case "LabExecuteSQL":

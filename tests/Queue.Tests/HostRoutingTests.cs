@@ -76,7 +76,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 var fromQueue = new WFSImportOptQAltToLab { SectionID = batch.GroupID, TaskID = job.JobID, ScannedSQLID = sql.SQLID };
                 lab.ProcessUIRequest(TLabUIActions.Lab_CloseSession_SendBackToQueue, fromQueue);
 
-                Assert.True(UIGot(TQueueControllerActions.CloseSQLabPage, d => d == fromQueue));
+                Assert.True(UIGot(TQueueControllerActions.CloseSQLabPage, d => fromQueue.Equals(d)));
                 Assert.True(UIGot(TQueueControllerActions.OptQ_RefreshOptQueue, d => ((QueueGroup)d).GroupID == batch.GroupID
                     && ((QueueGroup)d).GroupJobs.AllJobInfos[0].JobID == job.JobID && ((QueueGroup)d).GroupJobs.AllJobInfos[0].ScanSQL.ContainsKey(sql.SQLID)));
             }

@@ -5,8 +5,12 @@ namespace Quest.Tuning.Common
     /// and scanned SQL (-1 for none) it comes from, with the job's connection and schema. Empty IDs mean the
     /// session did not come from the queue.
     /// </summary>
-    public partial class WFSImportOptQAltToLab
+    public partial struct WFSImportOptQAltToLab
     {
+        public WFSImportOptQAltToLab()
+        {
+        }
+
         public string SectionID = string.Empty;
         public string TaskID = string.Empty;
         public int ScannedSQLID = -1;

@@ -27,10 +27,10 @@ namespace HostExample
         static void SendStatements()
         {
             TQueueController.getSingleSQLabController(null).ProcessControllerRequest(WorkflowControllerCommandType.Workflow_LAB_from_SQLEditor,
-                new WFSSQLToLab { ConnectionProfile = "scott@orcl", SQLText = "select name from dept where id = 10", Mode = LabMode.SQLTuning });
+                new WFSSQLToLab { ConnectionProfile = "scott@orcl", SQLText = "select dname from dept where deptno = 10", Mode = LabMode.SQLTuning });
             TQueueController.getQueueController(null).ProcessControllerRequest(WorkflowControllerCommandType.Workflow_TuningSql,
                 new WFSSQLinQueue { FromModule = TBaseCommon.ProductModule.EasyTuner, NameOfFileOrObject = "SQL Editor",
-                    ConnectionProfile = "scott@orcl", SQLText = "select * from emp where dept_id = 10" });
+                    ConnectionProfile = "scott@orcl", SQLText = "select * from emp where deptno = 10" });
         }
     }
 }

@@ -26,7 +26,6 @@ namespace Quest.Tuning.Engine
 
         public void Execute(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
         {
-            Console.Error.WriteLine("LABDBG " + aCommand.Name);
             switch (aCommand.Name)
             {
                 case "LabExecuteSQL":

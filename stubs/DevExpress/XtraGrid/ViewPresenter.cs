@@ -1003,6 +1003,8 @@ namespace DevExpress.XtraGrid
 		public void Dispose()
 		{
 			if (FGrid.Parent != null) FGrid.Parent.Controls.Remove(FGrid);
+			// Taking the grid down clears its selection, which is no change the view reports.
+			FGrid.SelectionChanged -= OnSelectionChanged;
 			FGrid.Dispose();
 		}
 	}

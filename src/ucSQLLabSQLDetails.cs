@@ -352,6 +352,8 @@ namespace Quest.Tuning.Oracle.Queue
             }
             // This is a static event, so every instance of this control adds its own handler.
             Quest.Tuning.Oracle.ConnectionPoolWrapper.TConnectionManager.OnConnected += new TConnectionManager.void_ConnectionProfile(frmConnectionManager_OnConnected);
+            // ... and takes it off again when it goes, so a closed window's copy is not called.
+            this.Disposed += (sender, e) => TConnectionManager.OnConnected -= frmConnectionManager_OnConnected;
 
             this.ucPlan.PanlTabVisable = true;
             // The bar manager is forced to build its items now, so the bar buttons exist before

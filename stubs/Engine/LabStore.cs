@@ -28,13 +28,14 @@ namespace Quest.Tuning.Engine
         {
             switch (aCommand.Name)
             {
-                case "LabExecuteSQL":
-                case "LabExecuteSpecialSQL":
-                case "LabBatchExecuteSQL":
-                case "LabBatchRunAuto":
-                case "LabCTRBatchRunAuto":
-                case "LabMultiBindSetExecuteScenarios":
-                case "LabMultiBindSetExecuteSpecialScenarios":
+                // The names the program sends these under (LabCommon's command names).
+                case "LabExecutScenarios":
+                case "LabExecutSpecialScenarios":
+                case "LabBatchExeScenario":
+                case "LabGaussianExeOrder":
+                case "LabGaussianMultiBindSetExeOrder":
+                case "LabMultiBindSetExecutScenarios":
+                case "LabMultiBindSetExecutSpecialScenarios":
                     RunScenarios(aCommand, aAnswer, aIsStopped);
                     return;
             }
@@ -43,9 +44,8 @@ namespace Quest.Tuning.Engine
             {
                 switch (aCommand.Name)
                 {
-                    case "LabOptimize":
+                    case "LabOptimizing":
                     case "LabAutoOptimize":
-                    case "LabOptimizeAndIndexOptimizeStage":
                         answer = Sessions(SentSessions(aCommand).Select(s => Rewrite(Find(s))).ToList());
                         break;
                     case "LabCreateNewLab":
@@ -72,15 +72,24 @@ namespace Quest.Tuning.Engine
                     case "LabDeleteScenario":
                         answer = Sessions(SentSessions(aCommand).Select(s => DeleteScenarios(Find(s), s)).ToList());
                         break;
-                    case "LabRestartLabKeepOriginal":
-                    case "LabRestartLabClearOriginal":
-                        answer = Sessions(SentSessions(aCommand).Select(s => Restart(Find(s), aCommand.Name == "LabRestartLabClearOriginal")).ToList());
+                    case "LabReuseLab":
+                        // Both restarts are sent under this one name; the program clears the original's
+                        // results itself on the clear-original answer.
+                        answer = Sessions(SentSessions(aCommand).Select(s => Restart(Find(s))).ToList());
+                        break;
+                    case "LabGetScenarioPlan":
+                    case "LabRefreshAllPlan":
+                    case "LabFillMissingPlan":
+                        answer = Sessions(SentSessions(aCommand).Select(s => Explain(Find(s), s, "ActualPlan")).ToList());
+                        break;
+                    case "LabGetScenarioVirtualPlan":
+                        answer = Sessions(SentSessions(aCommand).Select(s => Explain(Find(s), s, "VirtualPlan")).ToList());
                         break;
                     case "LabFormat":
                         answer = Sessions(SentSessions(aCommand).Select(s => Format(Merge(Find(s), s))).ToList());
                         break;
                     case "LabLoadLab":
-                    case "LabGetListOfScenarios":
+                    case "LabListOfScenarios":
                     case "LabGetAllScenariosInfo":
                     case "LabLoadScenarioDetail":
                         answer = Sessions(SentSessions(aCommand).Select(Find).ToList());
@@ -292,8 +301,8 @@ namespace Quest.Tuning.Engine
                         {
                             double seconds = watch.Elapsed.TotalSeconds;
                             item.Item1.Add(new XElement("RunTime", new XElement("SessionStat", new XAttribute("status", "OK"),
-                                EngineXml.Node("ElapsedTime", EngineXml.Number(seconds)),
-                                EngineXml.Node("ResponseTime", EngineXml.Number(seconds)),
+                                EngineXml.Node("ElapsedTime", RunTime(watch.Elapsed)),
+                                EngineXml.Node("ResponseTime", RunTime(watch.Elapsed)),
                                 EngineXml.Node("CPUTotal", EngineXml.Number(seconds * 0.8)),
                                 EngineXml.Node("LogicalReads", Math.Round(cost * 10).ToString(CultureInfo.InvariantCulture)),
                                 EngineXml.Node("PhysicalReads", Math.Round(cost).ToString(CultureInfo.InvariantCulture)))));
@@ -306,6 +315,39 @@ namespace Quest.Tuning.Engine
                         return;
                 }
             }
+        }
+
+        /// <summary>
+        /// Explains the scenarios the command names (all of them when it names none) into aPlanElement:
+        /// the statement costed as a whole, over a full access of each table it names.
+        /// </summary>
+        private static XElement Explain(XElement aStored, XElement aSent, string aPlanElement)
+        {
+            HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).Where(i => i != null));
+            foreach (XElement scenario in aStored.Descendants("Scenario").Where(x => ids.Count == 0 || ids.Contains((string)x.Attribute("id"))))
+            {
+                string sql = SqlOf(scenario);
+                if (sql == null)
+                    continue;
+                double cost = SqlText.Cost(sql);
+                List<string> tables = SqlText.Tables(sql);
+                XElement statement = new XElement("Operation", new XAttribute("Name", SqlText.StatementType(sql) + " STATEMENT"),
+                    new XAttribute("Cost", Math.Round(cost).ToString(CultureInfo.InvariantCulture)));
+                foreach (string table in tables)
+                    statement.Add(new XElement("Operation", new XAttribute("Name", "TABLE ACCESS FULL"), new XAttribute("Object", table.ToUpperInvariant()),
+                        new XAttribute("Cost", Math.Round(cost / tables.Count).ToString(CultureInfo.InvariantCulture))));
+                scenario.Elements(aPlanElement).Remove();
+                scenario.Elements(aPlanElement + "Flag").Remove();
+                scenario.Add(new XElement(aPlanElement, new XElement("ExplainPlan", statement)));
+                scenario.SetAttributeValue("status", "GetPlanDone");
+            }
+            return aStored;
+        }
+
+        /// <summary>A run time as the program reads it (a time of day without a date): "0:00:01.250".</summary>
+        private static string RunTime(TimeSpan aTime)
+        {
+            return string.Format(CultureInfo.InvariantCulture, "{0}:{1:mm\\:ss\\.fff}", (int)aTime.TotalHours, aTime);
         }
 
         private static int ParseId(string aText)
@@ -371,18 +413,10 @@ namespace Quest.Tuning.Engine
             return aStored;
         }
 
-        /// <summary>Starts the session again from its original SQL: every other scenario goes; clearing also drops the original's run.</summary>
-        private static XElement Restart(XElement aStored, bool aClearOriginal)
+        /// <summary>Starts the session again from its original SQL: every other scenario goes.</summary>
+        private static XElement Restart(XElement aStored)
         {
             aStored.Descendants("Scenario").Where(x => (string)x.Attribute("id") != "0").Remove();
-            if (aClearOriginal)
-            {
-                foreach (XElement original in aStored.Descendants("Scenario"))
-                {
-                    original.Elements("RunTime").Remove();
-                    original.Attributes("status").Remove();
-                }
-            }
             return aStored;
         }
 

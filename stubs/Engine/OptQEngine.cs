@@ -54,8 +54,10 @@ namespace Quest.Tuning.Engine
             bool failed = false;
             string requestId = command.IsDispatched ? command.RequestId : null;
             Func<bool> isStopped = () => requestId != null && FStopped.ContainsKey(requestId);
+            long turn = lab ? 0 : FQueue.Arrive(command);
             if (command.IsDispatched)
                 aOnReply(EngineXml.State(waiting));
+            FQueue.WaitTurn(turn);
             try
             {
                 if (lab)
@@ -77,6 +79,7 @@ namespace Quest.Tuning.Engine
             }
             finally
             {
+                FQueue.Served(turn);
                 if (requestId != null)
                 {
                     bool ignored;

@@ -71,6 +71,46 @@ namespace Quest.Tuning.Engine
         /// <summary>Job fields answered even when the job was never sent them (empty then).</summary>
         private static readonly string[] FJobAlwaysAnswered = { "ParsingSchema", "DefaultExeParsingSchema", "ObjectName", "ObjSchemaPath" };
 
+        private readonly object FTurnLock = new object();
+        private long FTurnsGiven;
+        private long FTurnsServed;
+
+        /// <summary>
+        /// A queued command answered at once gets a turn as it reaches the engine (0: none for
+        /// waiting calls and for scans, optimizations and executions, which run on beside the
+        /// others); such commands are served in turn, so a later one never changes what an
+        /// earlier one answers (a job added after a job list was asked for is not in that list).
+        /// </summary>
+        public long Arrive(EngineCommand aCommand)
+        {
+            if (!aCommand.IsDispatched || FLongRuns.Contains(aCommand.Name))
+                return 0;
+            lock (FTurnLock)
+                return ++FTurnsGiven;
+        }
+
+        /// <summary>Waits for the commands before aTurn; one held up for long (its caller not taking its messages) is not waited for.</summary>
+        public void WaitTurn(long aTurn)
+        {
+            lock (FTurnLock)
+                while (aTurn != 0 && FTurnsServed < aTurn - 1)
+                    if (!Monitor.Wait(FTurnLock, 2000))
+                        FTurnsServed = aTurn - 1;
+        }
+
+        public void Served(long aTurn)
+        {
+            lock (FTurnLock)
+            {
+                if (aTurn > FTurnsServed)
+                    FTurnsServed = aTurn;
+                Monitor.PulseAll(FTurnLock);
+            }
+        }
+
+        private static readonly HashSet<string> FLongRuns = new HashSet<string> { "EditBufferScan", "ScanningResume", "OptimizeSQL",
+            "OptimizeFromScan", "OptimizeResume", "ScanToOptResume", "ExecuteSQL", "ExecuteSQLFromOpt", "ExecuteResume", "OptToExecResume" };
+
         public void Execute(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
         {
             switch (aCommand.Name)
@@ -115,9 +155,15 @@ namespace Quest.Tuning.Engine
                 case "SetBestOptSQL":
                 case "SetUDBestOptSQL":
                 case "ChangeBestOptSQL": Answer(aReply, SetBest(aCommand)); break;
-                case "ReturnScriptRequest":
                 case "GenerateQueueJobReport":
                 case "GenerateQueueSummaryReport":
+                    // the report's batch first (its heading), then for a job report the job with its SQL
+                    lock (FLock)
+                        Answer(aReply, GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), null) }));
+                    if (aCommand.Name == "GenerateQueueJobReport")
+                        Answer(aReply, GetSQL(aCommand));
+                    break;
+                case "ReturnScriptRequest":
                 case "SendJobToBMF":
                 case "RequestBMFVersion": Answer(aReply, GetSQL(aCommand)); break;
                 case "DoSendReturnScript": Answer(aReply, MarkReturned(aCommand)); break;

@@ -73,11 +73,19 @@ namespace DevExpress.XtraBars
 			set
 			{
 				if (FForm == value) return;
-				if (FForm != null) FForm.HandleCreated -= Form_HandleCreated;
+				if (FForm != null) { FForm.HandleCreated -= Form_HandleCreated; FForm.ControlAdded -= Form_ControlAdded; }
 				FForm = value;
-				if (FForm != null) FForm.HandleCreated += Form_HandleCreated;
+				if (FForm != null) { FForm.HandleCreated += Form_HandleCreated; FForm.ControlAdded += Form_ControlAdded; }
 				LayoutBars();
 			}
+		}
+
+		/// <summary>A control added to the form later (one that fills it) is laid out inside the dock controls, not under them.</summary>
+		private void Form_ControlAdded(object sender, ControlEventArgs e)
+		{
+			if (e.Control is BarDockControl) return;
+			foreach (BarDockControl dc in FDockControls)
+				if (dc.Parent == FForm && !(dc is StandaloneBarDockControl)) dc.SendToBack();
 		}
 
 		private void Form_HandleCreated(object sender, EventArgs e)

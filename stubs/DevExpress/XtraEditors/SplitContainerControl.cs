@@ -132,6 +132,13 @@ namespace DevExpress.XtraEditors
 			}
 		}
 
+		// Properties set while layout was suspended take effect once the control has its handle.
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			PerformLayout();
+		}
+
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);

@@ -157,8 +157,22 @@ namespace DevExpress.XtraGrid
 		private void BindMainView()
 		{
 			if (IsInitializing) return;
+			// A source still initializing (a DataSet gets its tables at its own EndInit) is bound once it is done.
+			var init = FDataSource as ISupportInitializeNotification;
+			if (init != null && !init.IsInitialized)
+			{
+				init.Initialized -= OnDataSourceInitialized;
+				init.Initialized += OnDataSourceInitialized;
+				return;
+			}
 			var view = MainView as ColumnView;
 			if (view != null) view.SetDataSourceCore(FDataSource, FDataMember);
+		}
+
+		private void OnDataSourceInitialized(object sender, EventArgs e)
+		{
+			((ISupportInitializeNotification)sender).Initialized -= OnDataSourceInitialized;
+			if (ReferenceEquals(sender, FDataSource)) BindMainView();
 		}
 
 		/// <summary>Re-reads the data source into the main view.</summary>

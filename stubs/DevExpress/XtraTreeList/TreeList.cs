@@ -577,6 +577,13 @@ namespace DevExpress.XtraTreeList
 			if (column == null || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return;
 			FTreeView.LabelEdit = true;
 			FFocusedNode.TreeNode.BeginEdit();
+			// The column's editor (what its repository item's handlers get as sender) holds the text being edited.
+			FInPlaceEditor = column.ColumnEdit == null ? null : column.ColumnEdit.CreateEditor();
+			if (FInPlaceEditor != null)
+			{
+				FInPlaceEditor.Text = FFocusedNode.TreeNode.Text;
+				column.ColumnEdit.RaiseEnter(FInPlaceEditor, EventArgs.Empty);
+			}
 			ShownEditor?.Invoke(this, EventArgs.Empty);
 		}
 
@@ -595,14 +602,18 @@ namespace DevExpress.XtraTreeList
 
 		public bool IsEditing { get { return FFocusedNode != null && FFocusedNode.TreeNode.IsEditing; } }
 
+		private DevExpress.XtraEditors.BaseEdit FInPlaceEditor;
+
 		private void OnAfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
 			FTreeView.LabelEdit = false;
 			var node = e.Node.Tag as TreeListNode;
 			e.CancelEdit = true;
 			if (node == null || e.Label == null) { HiddenEditor?.Invoke(this, EventArgs.Empty); return; }
+			if (FInPlaceEditor != null) FInPlaceEditor.Text = e.Label;
 			var args = new BaseContainerValidateEditorEventArgs(e.Label);
 			ValidatingEditor?.Invoke(this, args);
+			if (FInPlaceEditor != null && args.Valid) args.Value = FInPlaceEditor.Text;
 			if (!args.Valid)
 			{
 				var error = new InvalidValueExceptionEventArgs(args.ErrorText, new Exception(args.ErrorText), args.Value);

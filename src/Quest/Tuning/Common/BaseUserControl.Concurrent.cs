@@ -144,7 +144,6 @@ namespace Quest.Tuning.Common
                         return ConcurrentSearchingRtn.WorkAdded;
                     }
                 case ConcurrentAction.Update:
-                case ConcurrentAction.UpdateScan:
                     return Update(aObj);
                 case ConcurrentAction.Remove:
                 case ConcurrentAction.Delete:

@@ -171,13 +171,22 @@ namespace Quest.Tuning.Common
             ScenarioList.Add(aScenario);
         }
 
-        /// <summary>Merges the scenario into the one with its ID (Scenario.Assign), or adds it when there is none.</summary>
+        /// <summary>
+        /// Merges the scenario into the one with its ID (Scenario.Assign), or adds it when there is none.
+        /// Assign leaves the SQL texts and plans alone: those an update carries (the answer to an SQL
+        /// edit or a plan request) are taken too.
+        /// </summary>
         public void UpdateScenario(Scenario aScenario)
         {
             if (aScenario == null) return;
             Scenario s = GetScenarioById(aScenario.ScenarioID);
-            if (s == null) ScenarioList.Add(aScenario);
-            else s.Assign(aScenario);
+            if (s == null) { ScenarioList.Add(aScenario); return; }
+            s.Assign(aScenario);
+            if (!string.IsNullOrEmpty(aScenario.FormattedSQLText)) s.FormattedSQLText = aScenario.FormattedSQLText;
+            if (!string.IsNullOrEmpty(aScenario.UnformattedSQLText)) s.UnformattedSQLText = aScenario.UnformattedSQLText;
+            if (!string.IsNullOrEmpty(aScenario.ExplainPlan)) s.ExplainPlan = aScenario.ExplainPlan;
+            if (!string.IsNullOrEmpty(aScenario.SGAPlan)) s.SGAPlan = aScenario.SGAPlan;
+            if (!string.IsNullOrEmpty(aScenario.VirtualPlan)) s.VirtualPlan = aScenario.VirtualPlan;
         }
 
         /// <summary>

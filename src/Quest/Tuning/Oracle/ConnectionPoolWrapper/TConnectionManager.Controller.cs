@@ -50,7 +50,13 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
                 FLicenceGranted = granted;
             }
             if (!granted)
+            {
                 TLogMessage.SendWarning(LogCategory.Queue, "The licence service refused a licence; licensed jobs stay unavailable.");
+                // The prompt answers the user where one asked (on the thread of the program's windows), not a background job.
+                System.Windows.Forms.FormCollection forms = System.Windows.Forms.Application.OpenForms;
+                if (forms.Count > 0 && !forms[0].InvokeRequired)
+                    Quest.Tuning.MessageBox.ShowMessage.Warning("The licence service refused a licence for the Optimization Queue, so scanning and optimizing are not available.", "Licence");
+            }
         }
     }
 }

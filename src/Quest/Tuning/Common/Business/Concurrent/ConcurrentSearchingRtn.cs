@@ -23,6 +23,8 @@ namespace Quest.Tuning.Common.Business.Concurrent
         NotAssigned = None,
         Unknown = None,
         NoCheck = None,
+        /// <summary>A search for a lock found none (no rule stands in the way).</summary>
+        SearchingUnlock = None,
 
         /// <summary>The search ran and the action may go ahead.</summary>
         OK = 1,
@@ -47,6 +49,8 @@ namespace Quest.Tuning.Common.Business.Concurrent
         ByPassScope = 20,
         CanWaiveButUseCurrentStatus = 21,
         ConcurrentRuleHit = 22,
+        /// <summary>A search for a lock found one (a running action stands in the way).</summary>
+        SearchingLock = ConcurrentRuleHit,
         CountOnly = 23,
         DeadLock = 24,
         Disable = 25,
@@ -76,8 +80,6 @@ namespace Quest.Tuning.Common.Business.Concurrent
         NotNeeded = 49,
         Not_processed = 50,
         ObjectParsingByOtherConn = 51,
-        SearchingLock = 52,
-        SearchingUnlock = 53,
         SessionEnd = 54,
         SkipConcurrentItem = 55,
         TurnOn = 56,

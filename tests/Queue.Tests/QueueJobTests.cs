@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.Queue;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>The optimization queue's jobs through its views on the main window, as the program joins them.</summary>
+    public class QueueJobTests
+    {
+        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(aSeconds);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static T Find<T>(Control aOwner, string aName) where T : class
+        {
+            return aOwner.Controls.Find(aName, true).Single() as T;
+        }
+
+        static T Field<T>(object aOwner, string aName)
+        {
+            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
+        }
+
+        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
+        static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
+        {
+            // One program has one queue: its controllers and its tree's loaded batch list start anew with the window.
+            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
+                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = new frmQueueMain();
+            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            main.Show();
+            Application.DoEvents();
+            aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
+            QueueGroup batch = new QueueGroup();
+            batch.GroupName = "Batch " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            aBatchID = ((QueueGroup)aQueue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
+            TreeList tree = Find<TreeList>(aQueue, "trvQueueTree");
+            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
+            string name = batch.GroupName;
+            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", name) != null);
+            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Adds a job of SQL text to the batch, as the add-job wizard's finish does.</summary>
+        static void AddJob(BaseUserControl aQueue, string aBatchID, string aSQL)
+        {
+            JobInfo job = new JobInfo();
+            job.SubmittedBy = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
+            job.ScanBuffer = ListOfJobInfo.BuildCommandAddJobFromScanBuffer(aSQL, "SCOTT", "SQL text", string.Empty, "SCOTT");
+            job.ConnectionProfile = "scott/tiger@orcl";
+            job.ExeConnectionProfile = "scott/tiger@orcl";
+            aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(aBatchID, job));
+        }
+
+        static IEnumerable<Control> Within(Control aOwner)
+        {
+            return aOwner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
+        }
+
+        static void Settle()
+        {
+            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void AddJob_ListsItOnceWithItsValues()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                // As the wizard's finish: the new batch was just focused (its job list is asked for) when the job is added.
+                AddJob(queue, batchID, "select * from emp where deptno = 10");
+                GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList").MainView;
+                WaitUntil(() => jobs.DataRowCount == 1);
+                Settle();
+                Assert.Equal(1, jobs.DataRowCount);
+                Assert.Equal("SQL text", jobs.GetRowCellDisplayText(0, jobs.Columns["JobName"]));
+                Assert.Equal("scott/tiger@orcl", jobs.GetDataRow(0)["Connection"]);
+
+                // Focusing the batch again lists its job anew, still once.
+                TreeList tree = Find<TreeList>(queue, "trvQueueTree");
+                TreeListNode batch = tree.FocusedNode;
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString());
+                Settle();
+                tree.FocusedNode = batch;
+                Settle();
+                Assert.Equal(1, jobs.DataRowCount);
+                main.Close();
+            }
+        }
+
+        /// <summary>
+        /// Adds a job, clicks aItem of the job list and answers each window it opens (OK to a dialog,
+        /// a preview closed) until aDone holds for the job list and the windows' type names; those names.
+        /// </summary>
+        static List<string> ClickOnOneJob(string aItem, Func<GridView, List<string>, bool> aDone)
+        {
+            BaseUserControl queue;
+            string batchID;
+            var opened = new List<string>();
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                AddJob(queue, batchID, "select * from emp where deptno = 10");
+                Control mid = Find<Control>(queue, "grdJobList");
+                GridView jobs = (GridView)((DevExpress.XtraGrid.GridControl)mid).MainView;
+                WaitUntil(() => jobs.DataRowCount == 1);
+                Settle();
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+                    {
+                        opened.Add(f.GetType().Name);
+                        if (f.Modal) f.DialogResult = DialogResult.OK; else f.Close();
+                    }
+                };
+                answer.Start();
+                jobs.SelectRow(0);   // as the user's click on the row
+                while (!(mid is ucQueueMidUI)) mid = mid.Parent;
+                Field<DevExpress.XtraBars.BarItem>(mid, aItem).PerformClick();
+                WaitUntil(() => aDone(jobs, opened));
+                main.Close();
+            }
+            return opened;
+        }
+
+        [Fact]
+        public void JobReport_AsksItsOptionsThenShowsThePreview()
+        {
+            var opened = ClickOnOneJob("btnQueueJobReport", (jobs, windows) => windows.Count == 2);
+            Assert.Equal("frmQueueJobReportOption", opened[0]);
+        }
+
+        [Fact]
+        public void SummaryReport_AsksItsOptionsThenShowsThePreview()
+        {
+            var opened = ClickOnOneJob("btnQueueSummaryReport", (jobs, windows) => windows.Count == 2);
+            Assert.Equal("frmQueueSummaryReportOption", opened[0]);
+        }
+
+        [Fact]
+        public void DeleteSelectedJob_TakesItOffTheList()
+        {
+            ClickOnOneJob("btnDeleteSelected", (jobs, windows) => jobs.DataRowCount == 0);
+        }
+
+        [Fact]
+        public void RenameBatch_InTheTree_RenamesItInTheQueue()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                TreeList tree = Find<TreeList>(queue, "trvQueueTree");
+                Control treeMid = tree;
+                while (!(treeMid is ucTreeMidUI)) treeMid = treeMid.Parent;
+                Field<DevExpress.XtraBars.BarItem>(treeMid, "btnRenameGroup").PerformClick();
+                TextBox editor = null;
+                WaitUntil(() => (editor = Within(tree).OfType<TextBox>().FirstOrDefault(t => t.Visible)) != null);
+                string name = "Renamed " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                editor.Text = name;
+                tree.CloseEditor();
+                Settle();
+
+                QueueGroups all = (QueueGroups)queue.ExecuteInController(TQueueUIActions.Queue_GetQueueGroups, new QueueGroups());
+                Assert.Contains(all.FGroupCollection, g => g.GroupID == batchID && g.GroupName == name);
+                main.Close();
+            }
+        }
+    }
+}

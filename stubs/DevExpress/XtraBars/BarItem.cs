@@ -257,6 +257,9 @@ namespace DevExpress.XtraBars
 			view.ToolTipText = tip;
 			view.Enabled = FEnabled;
 			view.Available = link.CanVisible;
+			// the separator before a link that begins a group shows only with the link
+			int index = view.Owner != null ? view.Owner.Items.IndexOf(view) : -1;
+			if (index > 0 && link.BeginGroup && view.Owner.Items[index - 1] is ToolStripSeparator) view.Owner.Items[index - 1].Available = view.Available;
 			int width = link.Width;
 			if (width > 0 && !inMenu)
 			{

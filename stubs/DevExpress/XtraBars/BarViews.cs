@@ -35,7 +35,7 @@ namespace DevExpress.XtraBars
 		{
 			foreach (BarItemLink link in links)
 			{
-				if (link.BeginGroup && items.Count > 0) items.Add(new ToolStripSeparator());
+				if (link.BeginGroup && items.Count > 0) items.Add(new ToolStripSeparator { Available = link.CanVisible });
 				BarLinkContainerItem container = link.Item as BarLinkContainerItem;
 				if (container != null)
 				{

@@ -612,9 +612,8 @@ namespace Quest.Tuning.Oracle.Queue
 
                 //Build ScannedSQL
                 ScanedSQL theSQLObj = new ScanedSQL();
-                // The SQL is looked up by the focused row handle used as an index into the job's
-                // SQL list. This assumes that list has the same order as the grid rows.
-                theSQLObj.SQLID = tmpQObj.getJobsList()[0].ScanSQL[theView.FocusedRowHandle].SQLID;
+                // The job's SQL list holds only the focused statement, keyed by its SQL id.
+                theSQLObj.SQLID = tmpQObj.getJobsList()[0].ScanSQL[int.Parse(focusRow[this.colSQLID].ToString())].SQLID;
                 theSQLObj.Comment = (string)e.NewValue;
 
                 theJobInfo.ScanSQL.Add(theSQLObj.SQLID, theSQLObj);

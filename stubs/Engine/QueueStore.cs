@@ -296,7 +296,7 @@ namespace Quest.Tuning.Engine
             }
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
             if (aSQL.Comment != null)
-                scan.Add(EngineXml.Node("Desc", aSQL.Comment));
+                scan.Add(EngineXml.Node("Comment", aSQL.Comment));
             if (aSQL.ParsingSchema != null)
                 scan.Add(EngineXml.Node("ParsingSchema", aSQL.ParsingSchema));
             AltRec best = aSQL.Alts.FirstOrDefault(a => a.ID == aSQL.BestAltID);

@@ -163,9 +163,9 @@ namespace Quest.Tuning.Engine
                     if (aCommand.Name == "GenerateQueueJobReport")
                         Answer(aReply, GetSQL(aCommand));
                     break;
-                case "ReturnScriptRequest":
-                case "SendJobToBMF":
-                case "RequestBMFVersion": Answer(aReply, GetSQL(aCommand)); break;
+                case "ReturnScriptRequest": Answer(aReply, GetSQL(aCommand)); break;
+                case "SendJobToBMF": Answer(aReply, SendToBMF(aCommand)); break;
+                case "RequestBMFVersion": Answer(aReply, BMFVersion(aCommand)); break;
                 case "DoSendReturnScript": Answer(aReply, MarkReturned(aCommand)); break;
                 case "OptQWFSendToGI": Answer(aReply, StatementsOf(aCommand)); break;
                 case "GetAllPausedConnection":

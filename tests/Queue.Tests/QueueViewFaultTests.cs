@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue;
 using Xunit;
 
@@ -52,7 +53,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// A batch with one job of aText, scanned into its statements: the scan starts behind the licence
         /// check (as ucQueueMidUI does once a licence is valid), through a controller of its own.
         /// </summary>
-        static QueueGroup ScannedJob(string aText)
+        static QueueGroup ScannedJob(string aText, bool aOptimized = false)
         {
             NewControllers();
             var got = new List<object>();
@@ -73,6 +74,14 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             WaitUntil(() => !queue.IsAnyJobInProcessing);
             queue.ProcessUIRequest_Dispatcher(Cmd(TQueueUIActions.Job_ScanBuffer), new QueueGroup(batchID, added.GroupJobs.AllJobInfos[0]));
             WaitUntil(() => !queue.IsAnyJobInProcessing);
+            if (aOptimized)
+            {
+                JobInfo all = new JobInfo { JobID = added.GroupJobs.AllJobInfos[0].JobID };
+                QueueGroup listed = (QueueGroup)queue.ProcessUIRequest(Cmd(TQueueUIActions.ScanSQL_Refresh), new QueueGroup(batchID, all));
+                queue.ProcessUIRequest_Dispatcher(Cmd(TQueueUIActions.ScanSQL_Optimize), listed);
+                Settle();
+                WaitUntil(() => !queue.IsAnyJobInProcessing, 120);
+            }
             QueueGroup result = new QueueGroup(batchID, new JobInfo { JobID = added.GroupJobs.AllJobInfos[0].JobID });
             result.GroupName = batch.GroupName;
             NewControllers();
@@ -131,6 +140,60 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 
                 Assert.Equal("check the plan", Stored(queue, job, 2).Comment);
                 Assert.Null(Stored(queue, job, 1).Comment);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void SendToBenchmark_AsksItsOptionsAndWritesTheStatementWithItsAlternatives()
+        {
+            QueueGroup job = ScannedJob("select * from emp where deptno = 10", true);
+            BaseUserControl queue;
+            GridView sql;
+            string notAProgram = System.IO.Path.GetTempFileName();
+            string old = Environment.GetEnvironmentVariable(TBMFProcessor.ExecutableVariable);
+            string[] before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "BMFCommand_*.xml");
+            var opened = new List<string>();
+            using (frmQueueMain main = OpenOnJob(job, 1, out queue, out sql))
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                // BMF_EXE names a file that is no program: the command file is written, the start fails.
+                Environment.SetEnvironmentVariable(TBMFProcessor.ExecutableVariable, notAProgram);
+                try
+                {
+                    List<Form> windows = Application.OpenForms.Cast<Form>().ToList();
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !windows.Contains(f) && f.Visible).ToList())
+                        {
+                            opened.Add(f.GetType().Name);
+                            Button ok = f.Controls.Find("btnOK", true).OfType<Button>().FirstOrDefault();
+                            if (ok != null) ok.PerformClick(); else f.Close();
+                        }
+                    };
+                    answer.Start();
+                    Control jobMid = sql.GridControl;
+                    while (!(jobMid is ucJobMidUI)) jobMid = jobMid.Parent;
+                    sql.FocusedRowHandle = 0;
+                    // The tool bar's benchmark button (enabled by the statement's classification).
+                    typeof(ucJobMidUI).GetMethod("btn_BMFCurrentToolbar_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(jobMid, new object[] { null, null });
+                    string[] files = null;
+                    WaitUntil(() => (files = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "BMFCommand_*.xml").Except(before).ToArray()).Length > 0);
+                    Settle();
+                    BMF.BMFCommand sent = BMF.BMFCommand.Load(files.Single());
+                    System.IO.File.Delete(files.Single());
+
+                    Assert.Equal("frmSendSQLOption", opened[0]);
+                    Assert.Equal("orcl", sent.Server);
+                    Assert.Equal("select * from emp where deptno = 10", sent.Statements[0].Text);
+                    Assert.NotEmpty(sent.Statements.Skip(1));
+                    Assert.All(sent.Statements.Skip(1), alt => Assert.Contains("from emp where deptno = 10", alt.Text));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable(TBMFProcessor.ExecutableVariable, old);
+                    System.IO.File.Delete(notAProgram);
+                }
                 main.Close();
             }
         }

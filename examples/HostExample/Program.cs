@@ -29,7 +29,8 @@ namespace HostExample
             TQueueController.getSingleSQLabController(null).ProcessControllerRequest(WorkflowControllerCommandType.Workflow_LAB_from_SQLEditor,
                 new WFSSQLToLab { ConnectionProfile = "scott@orcl", SQLText = "select dname from dept where deptno = 10", Mode = LabMode.SQLTuning });
             TQueueController.getQueueController(null).ProcessControllerRequest(WorkflowControllerCommandType.Workflow_TuningSql,
-                new WFSSQLinQueue { FromModule = TBaseCommon.ProductModule.EasyTuner, NameOfFileOrObject = "SQL Editor",
+                // the editor's statement as the add-job wizard takes one in (Execute: its connection, schema and text)
+                new WFSSQLinQueue { FromModule = TBaseCommon.ProductModule.Execute, NameOfFileOrObject = "SQL Editor",
                     ConnectionProfile = "scott@orcl", SQLText = "select * from emp where deptno = 10" });
         }
     }

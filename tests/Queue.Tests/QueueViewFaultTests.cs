@@ -197,5 +197,37 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 main.Close();
             }
         }
+    
+        [Fact]
+        public void HostExample_StatementSentToTheQueue_IsOnTheWizardsSQLPage()
+        {
+            NewControllers();
+            ucTreeMidUI.IsGroupListLoaded = false;
+            string example = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(QueueViewFaultTests).Assembly.Location),
+                "..", "..", "..", "..", "..", "examples", "HostExample", "bin", "Debug", "net48", "HostExample.exe"));
+            MethodInfo send = Assembly.LoadFrom(example).GetType("HostExample.Program").GetMethod("SendStatements", BindingFlags.NonPublic | BindingFlags.Static);
+            string shown = null;
+            using (frmQueueMain main = new frmQueueMain())
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+                main.Show();
+                Application.DoEvents();
+                answer.Tick += (s, e) =>
+                {
+                    frmAddQueueJobWizard wizard = Application.OpenForms.OfType<frmAddQueueJobWizard>().FirstOrDefault(f => f.Visible);
+                    if (wizard == null)
+                        return;
+                    shown = Field<ucAddQueueJobWizardSQLBuffer>(wizard, "AddQueueJobWizardSQLBuffer").syeSQLBuffer.SQLText;
+                    wizard.DialogResult = DialogResult.Cancel;
+                };
+                answer.Start();
+                // As the example does once the window is shown: a statement to the lab, one to the queue.
+                send.Invoke(null, null);
+                WaitUntil(() => shown != null);
+                Assert.Equal("select * from emp where deptno = 10", shown);
+                main.Close();
+            }
+        }
     }
 }

@@ -279,7 +279,7 @@ namespace Quest.Tuning.Oracle.Queue
                     // already exist, changing the parsing schema needs the user's confirmation.
                     // Answering No cancels the edit.
                     if ((((QueueGroup)base.ExecuteInController.Invoke(TQueueUIActions.ScanSQL_IsEmptyAlt, tmpQObj)).getJobsList()[0].GetFirst.EmptyOptAlt == false) &&
-                        MessageBox.ShowMessage.Warning(rcQueueUI.Error_ChangeSQLParsingSchemaWarning,
+                        MessageBox.ShowMessage.Warning(string.Format(rcQueueUI.Error_ChangeSQLParsingSchemaWarning, e.NewValue),
                            MessageBoxButtons.YesNo) == DialogResult.No)
                     {
                         e.Cancel = true;
@@ -292,7 +292,7 @@ namespace Quest.Tuning.Oracle.Queue
                     if ((this.GetScannedSQLFromRowHandle(gridViewSQList, gridViewSQList.FocusedRowHandle).OriginalSQLElapsedTime
                         >= new TimeSpan(0, 0, 0)) && (((QueueGroup)base.ExecuteInController.Invoke(TQueueUIActions.IsNoRunTimeInfo, tmpQObj)).getJobsList()[0].GetFirst.IsNoRunTimeInfo == false))
                     {
-                        if ((MessageBox.ShowMessage.Warning(rcQueueUI.Error_ChangeSQLParsingSchemaEXEWarning, MessageBoxButtons.YesNo) == DialogResult.No))
+                        if ((MessageBox.ShowMessage.Warning(string.Format(rcQueueUI.Error_ChangeSQLParsingSchemaEXEWarning, e.NewValue), MessageBoxButtons.YesNo) == DialogResult.No))
                         {
                             e.Cancel = true;
                             return;

@@ -107,7 +107,8 @@ namespace Quest.Tuning.Oracle.Queue
                             // Declining the delete undoes the DeletingGroup registration made by
                             // IsActionAllowed for these keys. Without it the groups would stay
                             // marked as being deleted and block later actions on them.
-                            if (ShowMessage.Warning(rcQueueUI.WantToContinue, rcQueueUI.ConfirmBatchDelete, strDeleteBatch, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                            if (ShowMessage.Warning(rcQueueUI.WantToContinue, rcQueueUI.ConfirmBatchDelete,
+                                strDeleteBatch + ": " + string.Join(", ", GridMultiSelectBehavior.GetRows<DataRow>(gridViewGroupList, AScope, GetCurrentRowGroup).Where(dr => dr != null).Select(dr => dr[colGroupName])), MessageBoxButtons.YesNo) != DialogResult.Yes)
                             {
                                 // This Invoke is not guarded by IsHandleCreated, unlike the calls
                                 // in the try and finally blocks.

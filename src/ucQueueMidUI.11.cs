@@ -110,7 +110,7 @@ namespace Quest.Tuning.Oracle.Queue
                         if (((QueueGroup)this.ExecuteInController(TQueueUIActions.Job_IsEmptySQL, qgp)).getJobsList()[0].EmptyTask == false)
                         {
                             // Confirmation for changing ParsingSchema>
-                            if (MessageBox.ShowMessage.Warning(rcQueueUI.Error_ChangeParsingSchemaWarning, MessageBoxButtons.YesNo) == DialogResult.No)
+                            if (MessageBox.ShowMessage.Warning(string.Format(rcQueueUI.Error_ChangeParsingSchemaWarning, e.NewValue), MessageBoxButtons.YesNo) == DialogResult.No)
                             {
                                 e.Cancel = true;
                                 return;
@@ -120,7 +120,7 @@ namespace Quest.Tuning.Oracle.Queue
                     else if (ReplaceColumn == colJobConnectionExe && qgp.getJobsList()[0].TotalElaspedTimeOrgSQL >= new TimeSpan(0,0,0,0,0) && ((QueueGroup)this.ExecuteInController(TQueueUIActions.IsNoRunTimeInfo, qgp)).getJobsList()[0].IsNoRunTimeInfo == false)
                     {
                         // Show Warning if no enough information 
-                        if (MessageBox.ShowMessage.Warning(rcQueueUI.Error_ChangeParsingSchemaEXEWarning, MessageBoxButtons.YesNo) == DialogResult.No)
+                        if (MessageBox.ShowMessage.Warning(string.Format(rcQueueUI.Error_ChangeParsingSchemaEXEWarning, e.NewValue), MessageBoxButtons.YesNo) == DialogResult.No)
                         {
                             e.Cancel = true;
                             return;

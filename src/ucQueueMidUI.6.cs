@@ -405,7 +405,7 @@ namespace Quest.Tuning.Oracle.Queue
                     case ConcurrentSearchingRtn.OK:
                         if (AGridAction == TAction.DeleteJob)
                         {
-                            string aStrMsg = rcQueueUI.DeleteSelectedJobs;
+                            string aStrMsg = rcQueueUI.DeleteSelectedJobs + ": " + string.Join(", ", GridMultiSelectBehavior.GetRows<DataRow>(grdViewJobList, AScope, GetCurrentRowJob).Where(r => r != null).Select(r => r[colJobName]));
                             if (MessageBox.ShowMessage.Warning(rcQueueUI.WantToContinue, rcQueueUI.ConfirmJobDelete, aStrMsg, MessageBoxButtons.YesNo) != DialogResult.Yes)
                             {
                                 // A declined delete clears the Empty progress marker for the scope

@@ -583,7 +583,7 @@ namespace Quest.Tuning.Oracle.Queue
                         {
                             // Answering No keeps the old profile and sends nothing to the
                             // controller.
-                            if (ShowMessage.Warning(rcQueueUI.Error_ChangeConnectionProfileWarning, MessageBoxButtons.YesNo) == DialogResult.No)
+                            if (ShowMessage.Warning(string.Format(rcQueueUI.Error_ChangeConnectionProfileWarning, e.NewValue), MessageBoxButtons.YesNo) == DialogResult.No)
                             {
                                 e.Cancel = true;
                                 return;
@@ -600,7 +600,7 @@ namespace Quest.Tuning.Oracle.Queue
                             if (!(objIn.getJobsList()[0].IsNoRunTimeInfo))
                             {
                                 // Answering No keeps the old execution profile unchanged.
-                                if (ShowMessage.Warning(rcQueueUI.Error_ChangeConnectionProfileEXEWarning, MessageBoxButtons.YesNo) == DialogResult.No)
+                                if (ShowMessage.Warning(string.Format(rcQueueUI.Error_ChangeConnectionProfileEXEWarning, e.NewValue), MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
                                     e.Cancel = true;
                                     return;

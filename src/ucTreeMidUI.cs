@@ -2618,7 +2618,7 @@ namespace Quest.Tuning.Oracle.Queue
             // shown a message.
             if (IsActionAllowed(TAction.DeleteGroup, bCheckingKeys, ref aSearchingObjList) == ConcurrentSearchingRtn.NeuSolo)
             {
-              if (ShowMessage.Warning(rcQueueUI.WantToContinue, rcQueueUI.ConfirmBatchDelete, rcQueueUI.DeleteCurrentBatch, MessageBoxButtons.YesNo) == DialogResult.Yes)
+              if (ShowMessage.Warning(rcQueueUI.WantToContinue, rcQueueUI.ConfirmBatchDelete, rcQueueUI.DeleteCurrentBatch + ": " + trvQueueTree.FocusedNode[colNodeDisplayMember], MessageBoxButtons.YesNo) == DialogResult.Yes)
               {
                 BaseUserControlObj.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_DeleteGroup, TQueueUserControl.ucQueueGroupMid), trvQueueTree.FocusedNode[colNodeValueMember]);
               }

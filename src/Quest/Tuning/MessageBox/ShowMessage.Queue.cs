@@ -4,10 +4,10 @@ namespace Quest.Tuning.MessageBox
 {
     public static partial class ShowMessage
     {
-        /// <summary>A warning with a caption and a detail under the text, answered with aButtons.</summary>
-        public static DialogResult Warning(string aText, string aCaption, string aDetail, MessageBoxButtons aButtons)
+        /// <summary>A warning: aFormat filled with aSubject (what the action is about), then aQuestion; answered with aButtons.</summary>
+        public static DialogResult Warning(string aQuestion, string aFormat, string aSubject, MessageBoxButtons aButtons)
         {
-            return Show(string.IsNullOrEmpty(aDetail) ? aText : aText + "\n\n" + aDetail, aCaption, aButtons, MessageBoxIcon.Warning);
+            return Show(string.Format(aFormat ?? string.Empty, aSubject) + aQuestion, "Warning", aButtons, MessageBoxIcon.Warning);
         }
 
         /// <summary>A question answered with aButtons.</summary>

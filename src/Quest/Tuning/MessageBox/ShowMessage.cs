@@ -14,6 +14,8 @@ namespace Quest.Tuning.MessageBox
 
         private static DialogResult Show(string aText, string aCaption, MessageBoxButtons aButtons, MessageBoxIcon aIcon)
         {
+            // the program's message texts write a line break as \n
+            aText = aText == null ? null : aText.Replace("\\n", "\n");
             Form owner = OwnerForm;
             if (owner != null && !owner.IsDisposed)
                 return System.Windows.Forms.MessageBox.Show(owner, aText ?? string.Empty, aCaption ?? string.Empty, aButtons, aIcon);

@@ -188,14 +188,30 @@ namespace DevExpress.XtraBars
 			return new BarItemLink(this);
 		}
 
-		/// <summary>The item's own image, or the image at ImageIndex in the manager's Images.</summary>
+		/// <summary>The item's own image, or the image at ImageIndex in the manager's Images; null for one with nothing drawn (its caption shows instead).</summary>
 		internal Image GetImage()
 		{
 			if (FImage != null) return FImage;
 			if (FManager == null) return null;
 			if (!FEnabled && FImageIndexDisabled >= 0)
-				return ImageCollection.GetImageListImage(FManager.Images, FImageIndexDisabled);
-			return ImageCollection.GetImageListImage(FManager.Images, FImageIndex);
+				return Drawn(ImageCollection.GetImageListImage(FManager.Images, FImageIndexDisabled));
+			return Drawn(ImageCollection.GetImageListImage(FManager.Images, FImageIndex));
+		}
+
+		private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Image, object> FBlank = new System.Runtime.CompilerServices.ConditionalWeakTable<Image, object>();
+
+		private static Image Drawn(Image aImage)
+		{
+			if (aImage == null) return null;
+			bool blank = (bool)FBlank.GetValue(aImage, image =>
+			{
+				using (Bitmap b = new Bitmap(image))
+					for (int x = 0; x < b.Width; x++)
+						for (int y = 0; y < b.Height; y++)
+							if (b.GetPixel(x, y).A > 0) return (object)false;
+				return (object)true;
+			});
+			return blank ? null : aImage;
 		}
 
 		/// <summary>Brings all tool strip items showing this item up to date.</summary>

@@ -475,11 +475,14 @@ namespace DevExpress.XtraGrid
 			var editor = FGridView != null ? FGridView.GetRowCellRepositoryItem(handle, c) : c.ColumnEdit;
 			using (var cache = new GraphicsCache(e.Graphics))
 			{
+				// the cell's background goes first, so that what a CustomDrawCell handler draws stays under the default text
+				app.FillRectangle(cache, bounds);
+				Color back = app.BackColor;
 				var args = new RowCellCustomDrawEventArgs(cache, bounds, app, handle, c, value, text);
 				if (FGridView != null) FGridView.RaiseCustomDrawCell(args);
 				if (!args.Handled)
 				{
-					app.FillRectangle(cache, bounds);
+					if (args.Appearance.BackColor != back) args.Appearance.FillRectangle(cache, bounds);
 					var inner = Rectangle.Inflate(bounds, -2, 0);
 					if (e.Value is bool && FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
 					{

@@ -174,6 +174,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             if (DesignMode) return;
             TProductModule_UI.InitSubmittedByImageCombo(repositoryItemImageComboBox_SubmittedBy2);
+            TOptQStatus_UI.InitOptStatusImageCombo(repositoryItemImageComboBox_GroupStatus2);
             
             FQueueController = TQueueController.getQueueController(new TExecuteInUI(this.ExecuteInUIFromUserControl));
             mnPause.Enabled = false; mnResume.Enabled = false;

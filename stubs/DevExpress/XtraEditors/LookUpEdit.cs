@@ -42,6 +42,33 @@ namespace DevExpress.XtraEditors
 			return key ?? (string.IsNullOrEmpty(text) ? null : EditValue);
 		}
 
+		/// <summary>
+		/// Typed text that no row shows goes to ProcessNewValue when the editor is left (or Enter validates
+		/// it); when a handler took it, the row that now shows DisplayValue is chosen.
+		/// </summary>
+		private void ProcessTypedText()
+		{
+			string text = MaskBox.Text;
+			if (string.IsNullOrEmpty(text) || MaskBox.ReadOnly || Properties.GetKeyValueByDisplayText(text) != null) return;
+			ProcessNewValueEventArgs e = new ProcessNewValueEventArgs(text);
+			Properties.RaiseProcessNewValue(this, e);
+			if (!e.Handled) return;
+			object key = Properties.GetKeyValueByDisplayText(Convert.ToString(e.DisplayValue));
+			if (key != null) EditValue = key;
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			ProcessTypedText();
+			base.OnLeave(e);
+		}
+
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			ProcessTypedText();
+			base.OnValidating(e);
+		}
+
 		private sealed class LookUpList : ListView
 		{
 			public LookUpList(LookUpEdit owner)

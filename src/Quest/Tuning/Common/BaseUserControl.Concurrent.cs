@@ -64,6 +64,19 @@ namespace Quest.Tuning.Common
         /// - HasAction, ShouldExist, ShouldNotExist, IsWaiting, Detect: Found when an entry of the action
         ///   (or status) runs on the keys or what they hold, NotFound otherwise.
         /// - WriteLog: reports the entries on the keys (CountOnly), changes nothing.
+        /// - SameTTOKeyWithReadLock / SameTTOKeyWithWriteLock (the lab's session tab): AbortByNull (go
+        ///   ahead) when no rule of the action is hit on related keys and no lock stands in the way,
+        ///   else AbortByHaveSameTOK. A read lock is held until it is removed (RemoveOldLock) and stands
+        ///   in the way of another lock of its action; a write lock is only a check (its callers release
+        ///   nothing) and is refused by any lock held on related keys.
+        /// - IsSaveModifyObjAndRestrictShared (the batch list): AllowPerformAction, or
+        ///   HitConcurrectActionError when a rule is hit; a probe (Check...) that finds work answers
+        ///   CanWaiveButUseCurrentStatus, overall CountOnly.
+        /// - IsSaveNotifyObj (the batch list's delete and pause): registers the entry and answers
+        ///   AllowPerformAction, or HitDeleteError when a rule is hit; overall HitActiveError when only
+        ///   some are hit, HitConcurrectActionError when all are.
+        /// - CheckAllOperationsAllowed: a probe (Check...) answers as the rules do (None when nothing is
+        ///   found); another action answers OK when nothing runs on related keys, else AbortInvoke.
         /// - any other (Normal, Search, Manipulation, IsAllowed, Error, Retry, QueueToEdit, DeleteScan, ...):
         ///   checks the rules: ConcurrentRuleHit when a running action stands in the way,
         ///   CanWaiveButUseCurrentStatus when only a still-changing status does, or when the checked
@@ -75,12 +88,18 @@ namespace Quest.Tuning.Common
             ConcurrentSearchingRtn overall = ConcurrentSearchingRtn.None;
             if (aListOfConcurrentSearchObjs == null || aListOfConcurrentSearchObjs.Count == 0) return overall;
             int overallWeight = -1;
+            int notifyHit = 0, notifyAdded = 0;
             lock (FConcurrentLock)
             {
                 foreach (TConcurrentSearchingObj search in aListOfConcurrentSearchObjs)
                 {
                     if (search == null || search.ConcurrentObj == null) continue;
                     search.HitConcurrentRuleRtn = ManipulateOne(search.ConcurrentObj, search.ConcurrentAction);
+                    if (search.ConcurrentAction == ConcurrentAction.IsSaveNotifyObj)
+                    {
+                        if (search.HitConcurrentRuleRtn == ConcurrentSearchingRtn.HitDeleteError) notifyHit++;
+                        else notifyAdded++;
+                    }
                     int weight = WeightOf(search.HitConcurrentRuleRtn);
                     if (weight > overallWeight)
                     {
@@ -89,6 +108,10 @@ namespace Quest.Tuning.Common
                     }
                 }
             }
+            if (notifyHit > 0) return notifyAdded > 0 ? ConcurrentSearchingRtn.HitActiveError : ConcurrentSearchingRtn.HitConcurrectActionError;
+            if (overall == ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus
+                && aListOfConcurrentSearchObjs.Exists(o => o != null && o.ConcurrentAction == ConcurrentAction.IsSaveModifyObjAndRestrictShared))
+                return ConcurrentSearchingRtn.CountOnly;
             return overall;
         }
 
@@ -174,8 +197,42 @@ namespace Quest.Tuning.Common
                         if (KeysRelated(o.Keys, aObj.Keys))
                             return ConcurrentSearchingRtn.CountOnly;
                     return ConcurrentSearchingRtn.NotFound;
+                case ConcurrentAction.SameTTOKeyWithReadLock:
+                case ConcurrentAction.SameTTOKeyWithWriteLock:
+                    {
+                        bool write = aAction == ConcurrentAction.SameTTOKeyWithWriteLock;
+                        if (CheckRules(aObj, aAction) != ConcurrentSearchingRtn.NoConcurrentRuleHit
+                            || FRunning.Exists(o => o is TLockEntry && KeysRelated(o.Keys, aObj.Keys) && (write || ActionMatches(o.Action, aObj.Action))))
+                            return ConcurrentSearchingRtn.AbortByHaveSameTOK;
+                        if (!write) FRunning.Add(new TLockEntry(aObj));
+                        return ConcurrentSearchingRtn.AbortByNull;
+                    }
+                case ConcurrentAction.IsSaveModifyObjAndRestrictShared:
+                    {
+                        ConcurrentSearchingRtn check = CheckRules(aObj, aAction);
+                        if (check == ConcurrentSearchingRtn.NoConcurrentRuleHit) return ConcurrentSearchingRtn.AllowPerformAction;
+                        return IsProbe(aObj.Action) ? check : ConcurrentSearchingRtn.HitConcurrectActionError;
+                    }
+                case ConcurrentAction.IsSaveNotifyObj:
+                    if (CheckRules(aObj, aAction) != ConcurrentSearchingRtn.NoConcurrentRuleHit) return ConcurrentSearchingRtn.HitDeleteError;
+                    Register(aObj);
+                    return ConcurrentSearchingRtn.AllowPerformAction;
+                case ConcurrentAction.CheckAllOperationsAllowed:
+                    if (IsProbe(aObj.Action)) return CheckRules(aObj, aAction);
+                    foreach (TConcurrentObj o in FRunning)
+                        if (KeysRelated(o.Keys, aObj.Keys) && (o.Action != null || !ConcurrentStatusShouldCompleted(o.Status)))
+                            return ConcurrentSearchingRtn.AbortInvoke;
+                    return ConcurrentSearchingRtn.OK;
                 default:
                     return CheckRules(aObj, aAction);
+            }
+        }
+
+        /// <summary>A lock held by a read lock (SameTTOKeyWithReadLock) until it is removed.</summary>
+        private sealed class TLockEntry : TConcurrentObj
+        {
+            public TLockEntry(TConcurrentObj aObj) : base(new List<string>(aObj.Keys), aObj.Action, null)
+            {
             }
         }
 
@@ -255,7 +312,8 @@ namespace Quest.Tuning.Common
 
         private static int WeightOf(ConcurrentSearchingRtn aRtn)
         {
-            if (aRtn == ConcurrentSearchingRtn.ConcurrentRuleHit) return 3;
+            if (aRtn == ConcurrentSearchingRtn.ConcurrentRuleHit || aRtn == ConcurrentSearchingRtn.AbortByHaveSameTOK
+                || aRtn == ConcurrentSearchingRtn.HitConcurrectActionError || aRtn == ConcurrentSearchingRtn.AbortInvoke) return 3;
             if (aRtn == ConcurrentSearchingRtn.CanWaiveButUseCurrentStatus) return 2;
             if (aRtn != ConcurrentSearchingRtn.None) return 1;
             return 0;

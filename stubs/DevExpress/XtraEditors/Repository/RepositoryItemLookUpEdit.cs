@@ -20,6 +20,11 @@ namespace DevExpress.XtraEditors.Repository
 		public string DisplayMember { get { return FDisplayMember; } set { FDisplayMember = value ?? string.Empty; OnPropertiesChanged(); } }
 		public string ValueMember { get { return FValueMember; } set { FValueMember = value ?? string.Empty; OnPropertiesChanged(); } }
 
+		/// <summary>Raised when the editor is left with typed text that no row shows.</summary>
+		public event DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler ProcessNewValue;
+
+		internal void RaiseProcessNewValue(object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(sender, e); }
+
 		protected virtual void OnDataSourceChanged() { OnPropertiesChanged(); }
 
 		public override void Assign(RepositoryItem item)

@@ -72,6 +72,7 @@ namespace Quest.Tuning.Oracle.Common
             lkpConnection.Properties.Columns.Add(new LookUpColumnInfo("Host", "Database", 160));
             lkpConnection.Properties.Columns.Add(new LookUpColumnInfo("ConnectAs", "Connect As", 80));
             lkpConnection.EditValueChanged += lkpConnection_EditValueChanged;
+            lkpConnection.Properties.ProcessNewValue += lkpConnection_ProcessNewValue;
             Controls.Add(lkpConnection);
             Height = lkpConnection.Height;
         }
@@ -222,6 +223,24 @@ namespace Quest.Tuning.Oracle.Common
                     return profile;
             }
             return null;
+        }
+
+        /// <summary>
+        /// A profile typed in ("user/password@database") is stored as the lab's connection dialog
+        /// stores one (TConnectionManager.ModifyConnection, with its password) and chosen, so every
+        /// picker lists it. Text that is not a profile is left to the list.
+        /// </summary>
+        private void lkpConnection_ProcessNewValue(object sender, ProcessNewValueEventArgs e)
+        {
+            ConnectionProfile profile = new ConnectionProfile { ProfileString = Convert.ToString(e.DisplayValue).Trim() };
+            if (profile.ProfileString.IndexOf('@') < 0 || !TConnectionManager.FormCheckProfile(profile.ProfileString))
+                return;
+            TConnectionManager.RequestLoginInfo(ref profile);
+            DataTable table = null;
+            TConnectionManager.ModifyConnection(ref profile, ref table);
+            GetConnectionInfo();
+            e.DisplayValue = TConnectionManager.ReverseConnectionString(profile.ProfileString);
+            e.Handled = true;
         }
 
         private ConnectionProfile Login()

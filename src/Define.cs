@@ -1148,13 +1148,14 @@ namespace Quest.Tuning.Oracle.Queue
         Saved,
         Modified,
         FileCorrupted,
-        // The controller's names for a status not set (the engine did not create the session or
-        // sent none), and the states a session passes while the engine works on it.
+        // The states a session passes while the engine works on it (their own values, not New and
+        // Saved), and the controller's names for a status not set (the engine did not create the
+        // session or sent none).
+        Processing,
+        SESSION_ABORTED,
         None = Default,
         NoStatus = Default,
         NotCreated = Default,
-        Processing,
-        SESSION_ABORTED,
     }
 
     public enum TLabSaveLoadLayoutScope

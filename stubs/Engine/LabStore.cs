@@ -54,6 +54,12 @@ namespace Quest.Tuning.Engine
                     case "LabImportLabFromOptQ":
                         answer = Sessions(new[] { Import(aCommand) });
                         break;
+                    case "LabSaveScenarios":
+                        answer = Sessions(SentSessions(aCommand).Select(s => MarkSaved(Merge(Find(s), s))).ToList());
+                        break;
+                    case "LabCloseLab":
+                        answer = Sessions(Close(aCommand).Select(WithoutScenarios));
+                        break;
                     case "LabGetListOfLab":
                         answer = Sessions(FSessions.Select(WithoutScenarios));
                         break;
@@ -151,7 +157,7 @@ namespace Quest.Tuning.Engine
             if (!scenarios.Elements("Scenario").Any())
                 scenarios.Add(new XElement("Scenario", new XAttribute("id", "0"), new XAttribute("type", "Original")));
             NumberScenarios(session);
-            FSessions.Add(session);
+            FSessions.Add(MarkNew(session));
             return session;
         }
 

@@ -417,6 +417,9 @@ namespace Quest.Tuning.Common.TabComponent
                 cancel.SetBounds(273, 46, 75, 24);
                 form.Controls.AddRange(new Control[] { text, ok, cancel });
                 form.AcceptButton = ok;
+                // As the program's own name prompt (frmCloseSessionRenamePrompt): no OK for an empty name.
+                text.TextChanged += (s, e) => ok.Enabled = text.Text.Trim().Length > 0;
+                ok.Enabled = text.Text.Trim().Length > 0;
                 form.CancelButton = cancel;
                 if (form.ShowDialog(FindForm()) != DialogResult.OK)
                     return null;

@@ -411,12 +411,18 @@ namespace Quest.Tuning.Engine
             Analyse(aStored);
         }
 
-        /// <summary>Removes the scenarios the command names (never the original, scenario 0).</summary>
+        /// <summary>Removes the scenarios the command names (never the original, scenario 0); answers with them.</summary>
         private static XElement DeleteScenarios(XElement aStored, XElement aSent)
         {
             HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).Where(i => i != null && i != "0"));
-            aStored.Descendants("Scenario").Where(x => ids.Contains((string)x.Attribute("id"))).Remove();
-            return aStored;
+            List<XElement> deleted = aStored.Descendants("Scenario").Where(x => ids.Contains((string)x.Attribute("id"))).ToList();
+            deleted.Remove();
+            foreach (XElement scenario in deleted)
+                scenario.SetAttributeValue("UIaction", "Delete");
+            // The answer names the deleted scenarios (the program takes them out of its copy).
+            XElement answer = WithoutScenarios(aStored);
+            answer.Add(new XElement("Scenarios", deleted));
+            return answer;
         }
 
         /// <summary>Starts the session again from its original SQL: every other scenario goes.</summary>

@@ -180,6 +180,8 @@ namespace Quest.Tuning.Common
         {
             if (aScenario == null) return;
             Scenario s = GetScenarioById(aScenario.ScenarioID);
+            // A scenario the engine answers as deleted (UIaction Delete) is taken out, not merged.
+            if (aScenario.LabScenarioUIAction == TLabSessionAndScenarioUIAction.Delete) { if (s != null) ScenarioList.Remove(s); return; }
             if (s == null) { ScenarioList.Add(aScenario); return; }
             s.Assign(aScenario);
             if (!string.IsNullOrEmpty(aScenario.FormattedSQLText)) s.FormattedSQLText = aScenario.FormattedSQLText;

@@ -35,6 +35,8 @@ namespace Quest.Tuning.Common.Business.Concurrent
         Allowed = OK,
         AllowPerformAction = OK,
         FoundAndCanProcess = OK,
+        /// <summary>The entry was registered (Add and the like): the action goes ahead, as Success.</summary>
+        WorkAdded = OK,
 
         AbortByHaveSameTOK = 10,
         AbortByNoSupportUnique = 11,
@@ -85,6 +87,5 @@ namespace Quest.Tuning.Common.Business.Concurrent
         TurnOn = 56,
         Updated = 57,
         WarningMessage = 58,
-        WorkAdded = 59,
     }
 }

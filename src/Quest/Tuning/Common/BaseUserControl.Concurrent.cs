@@ -61,7 +61,9 @@ namespace Quest.Tuning.Common
         ///   RemoveOldLock: removes the entries of the same keys and action (Found / NotFound).
         /// - Remove_All, Clean, AbortAll, ForceCount0: removes every entry on the keys or what they hold,
         ///   of the action when one is given (Found / NotFound).
-        /// - HasAction, ShouldExist, ShouldNotExist, IsWaiting, Detect: Found when an entry of the action
+        /// - IsThereReqToDoListGetLock: Busy while work runs on related keys (IsBusy), else Normal;
+        ///   IsWaiting: NotAllowed while it does, else None.
+        /// - HasAction, ShouldExist, ShouldNotExist, Detect: Found when an entry of the action
         ///   (or status) runs on the keys or what they hold, NotFound otherwise.
         /// - WriteLog: reports the entries on the keys (CountOnly), changes nothing.
         /// - SameTTOKeyWithReadLock / SameTTOKeyWithWriteLock (the lab's session tab): AbortByNull (go
@@ -183,10 +185,13 @@ namespace Quest.Tuning.Common
                 case ConcurrentAction.ForceCount0:
                     return RemoveWhere(o => IsHeadOf(aObj.Keys, o.Keys) && (aObj.Action == null || ActionMatches(o.Action, aObj.Action))) > 0
                         ? ConcurrentSearchingRtn.Found : ConcurrentSearchingRtn.NotFound;
+                case ConcurrentAction.IsThereReqToDoListGetLock:
+                    return IsBusy(aObj, aAction) ? ConcurrentSearchingRtn.Busy : ConcurrentSearchingRtn.Normal;
+                case ConcurrentAction.IsWaiting:
+                    return IsBusy(aObj, aAction) ? ConcurrentSearchingRtn.NotAllowed : ConcurrentSearchingRtn.None;
                 case ConcurrentAction.HasAction:
                 case ConcurrentAction.ShouldExist:
                 case ConcurrentAction.ShouldNotExist:
-                case ConcurrentAction.IsWaiting:
                 case ConcurrentAction.Detect:
                     foreach (TConcurrentObj o in FRunning)
                         if (IsHeadOf(aObj.Keys, o.Keys) && SameActionOrStatus(o, aObj))
@@ -226,6 +231,13 @@ namespace Quest.Tuning.Common
                 default:
                     return CheckRules(aObj, aAction);
             }
+        }
+
+        /// <summary>True when work runs on related keys: what the rules of a probe (Check...) name, else an entry of the action.</summary>
+        private bool IsBusy(TConcurrentObj aObj, ConcurrentAction aAction)
+        {
+            if (IsProbe(aObj.Action)) return CheckRules(aObj, aAction) != ConcurrentSearchingRtn.NoConcurrentRuleHit;
+            return FRunning.Exists(o => KeysRelated(o.Keys, aObj.Keys) && ActionMatches(o.Action, aObj.Action));
         }
 
         /// <summary>A lock held by a read lock (SameTTOKeyWithReadLock) until it is removed.</summary>

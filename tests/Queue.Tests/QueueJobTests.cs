@@ -113,8 +113,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         /// <summary>
-        /// Adds a job, clicks aItem of the job list and answers each window it opens (OK to a dialog,
-        /// a preview closed) until aDone holds for the job list and the windows' type names; those names.
+        /// Adds a job, clicks aItem of the job list and answers each window it opens (Yes to a question,
+        /// OK to another dialog, a preview closed) until aDone holds for the job list and the windows' type names; those names.
         /// </summary>
         static List<string> ClickOnOneJob(string aItem, Func<GridView, List<string>, bool> aDone)
         {
@@ -135,7 +135,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
                     {
                         opened.Add(f.GetType().Name);
-                        if (f.Modal) f.DialogResult = DialogResult.OK; else f.Close();
+                        if (f.Modal) f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes") ? DialogResult.Yes : DialogResult.OK; else f.Close();
                     }
                 };
                 answer.Start();
@@ -165,7 +165,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void DeleteSelectedJob_TakesItOffTheList()
         {
-            ClickOnOneJob("btnDeleteSelected", (jobs, windows) => jobs.DataRowCount == 0);
+            // asked first, the job named in the question
+            Assert.Single(ClickOnOneJob("btnDeleteSelected", (jobs, windows) => jobs.DataRowCount == 0));
         }
 
         [Fact]

@@ -58,7 +58,8 @@ namespace Quest.Tuning.Common
         ///   (the action finished); with only a status, sets the status of the status entry of the same
         ///   keys. Updated or NoChange when found, ExecuteWithNotExistRow when not.
         /// - Remove, Delete, ForceRemove, RemoveScan, BothAndRemove, Remove_With_Checking_Establishment,
-        ///   RemoveOldLock: removes the entries of the same keys and action (Found / NotFound).
+        ///   RemoveOldLock: removes the entries of the same keys and action (Found / NotFound); a Delete
+        ///   that removes nothing answers OK, or ConcurrentRuleHit when a running action stands in the way.
         /// - Remove_All, Clean, AbortAll, ForceCount0: removes every entry on the keys or what they hold,
         ///   of the action when one is given (Found / NotFound).
         /// - IsThereReqToDoListGetLock: Busy while work runs on related keys (IsBusy), else Normal;
@@ -170,8 +171,12 @@ namespace Quest.Tuning.Common
                     }
                 case ConcurrentAction.Update:
                     return Update(aObj);
-                case ConcurrentAction.Remove:
                 case ConcurrentAction.Delete:
+                    // A delete the queue checks before it asks (delete, return, send, reports): OK
+                    // when it removes nothing and no running action stands in the way.
+                    if (RemoveWhere(o => KeysEqual(o.Keys, aObj.Keys) && SameActionOrStatus(o, aObj)) > 0) return ConcurrentSearchingRtn.Found;
+                    return CheckRules(aObj, aAction) == ConcurrentSearchingRtn.NoConcurrentRuleHit ? ConcurrentSearchingRtn.OK : ConcurrentSearchingRtn.ConcurrentRuleHit;
+                case ConcurrentAction.Remove:
                 case ConcurrentAction.ForceRemove:
                 case ConcurrentAction.RemoveScan:
                 case ConcurrentAction.BothAndRemove:

@@ -187,13 +187,37 @@ UNION ALL
 SELECT r.owner, sys.ora_name(g.tgname), 'TRIGGER', r.owner, r.name, 'TABLE', NULL, 'HARD'
 FROM pg_trigger g JOIN sys.ora_relations r ON r.oid = g.tgrelid WHERE NOT g.tgisinternal;
 
--- PostgreSQL has no synonyms and no stored outlines: these answer no rows.
+-- PostgreSQL has no synonyms: this answers no rows.
 CREATE VIEW sys.all_synonyms AS
 SELECT NULL::text AS owner, NULL::text AS synonym_name, NULL::text AS table_owner, NULL::text AS table_name, NULL::text AS db_link WHERE false;
+
+-- Stored outlines: PostgreSQL keeps none, so they are stored here (written as CREATE OUTLINE would,
+-- by a login granted INSERT); the signature comes from the statement's text.
+CREATE TABLE sys.outlines (
+  owner text NOT NULL DEFAULT sys.ora_name(current_user::text), name text PRIMARY KEY, category text NOT NULL DEFAULT 'DEFAULT',
+  used text DEFAULT 'UNUSED', "timestamp" timestamp DEFAULT localtimestamp, version text DEFAULT current_setting('server_version'),
+  sql_text text NOT NULL, signature bytea GENERATED ALWAYS AS (decode(md5(sql_text), 'hex')) STORED, compatible text DEFAULT 'COMPATIBLE',
+  enabled text DEFAULT 'ENABLED', format text DEFAULT 'NORMAL', hints text);
 CREATE VIEW sys.user_outlines AS
-SELECT NULL::text AS name, NULL::text AS category, NULL::text AS used, NULL::timestamp AS "timestamp", NULL::text AS version,
-  NULL::text AS sql_text, NULL::bytea AS signature, NULL::text AS compatible, NULL::text AS enabled, NULL::text AS format WHERE false;
-CREATE VIEW sys.dba_outlines AS SELECT NULL::text AS owner, o.* FROM sys.user_outlines o;
+SELECT name, category, used, "timestamp", version, sql_text, signature, compatible, enabled, format
+FROM sys.outlines WHERE owner = sys.ora_name(current_user::text);
+CREATE VIEW sys.dba_outlines AS
+SELECT owner, name, category, used, "timestamp", version, sql_text, signature, compatible, enabled, format FROM sys.outlines;
+
+-- SQL translation profiles and their translations (as DBMS_SQL_TRANSLATOR keeps them), written by a
+-- login granted INSERT on them.
+CREATE TABLE sys.sql_translation_profiles (
+  owner text NOT NULL DEFAULT sys.ora_name(current_user::text), profile_name text NOT NULL, translator text,
+  foreign_sql_syntax text DEFAULT 'TRUE', translate_new_sql text DEFAULT 'TRUE', raise_translation_error text DEFAULT 'FALSE',
+  log_translation_error text DEFAULT 'FALSE', trace_translation text DEFAULT 'FALSE', comments text, PRIMARY KEY (owner, profile_name));
+CREATE TABLE sys.sql_translations (
+  owner text NOT NULL, profile_name text NOT NULL, sql_text text NOT NULL, translated_text text,
+  sql_id text GENERATED ALWAYS AS (lpad(to_hex(hashtextextended(sql_text, 0)), 16, '0')) STORED,
+  hash_value bigint GENERATED ALWAYS AS (hashtext(sql_text)) STORED, enabled text DEFAULT 'TRUE',
+  registration_time timestamp DEFAULT localtimestamp, parsing_schema_name text, comments text,
+  PRIMARY KEY (owner, profile_name, sql_text), FOREIGN KEY (owner, profile_name) REFERENCES sys.sql_translation_profiles ON DELETE CASCADE);
+CREATE VIEW sys.all_sql_translation_profiles AS SELECT * FROM sys.sql_translation_profiles;
+CREATE VIEW sys.all_sql_translations AS SELECT * FROM sys.sql_translations;
 
 -- The session's system privileges and roles, from what the PostgreSQL role may do.
 CREATE VIEW sys.session_roles AS
@@ -208,6 +232,10 @@ UNION SELECT p FROM unnest(ARRAY['CREATE TABLE', 'CREATE VIEW', 'CREATE SEQUENCE
 UNION SELECT 'SELECT ANY DICTIONARY' WHERE pg_has_role(current_user, 'pg_read_all_stats', 'MEMBER')
 UNION SELECT 'SELECT ANY TABLE' WHERE pg_has_role(current_user, 'pg_read_all_data', 'MEMBER')
 UNION SELECT 'CREATE USER' FROM pg_roles WHERE rolname = current_user AND (rolcreaterole OR rolsuper)
+UNION SELECT 'CREATE ANY OUTLINE' WHERE has_table_privilege('sys.outlines', 'INSERT')
+UNION SELECT 'ADMINISTER SQL MANAGEMENT OBJECT' WHERE has_table_privilege('sys.sql_plan_baselines', 'INSERT')
+UNION SELECT p FROM unnest(ARRAY['CREATE SQL TRANSLATION PROFILE', 'ALTER ANY SQL TRANSLATION PROFILE', 'TRANSLATE ANY SQL',
+    'EXECUTE ON DBMS_SQL_TRANSLATOR']) p WHERE has_table_privilege('sys.sql_translations', 'INSERT')
 UNION SELECT p FROM pg_roles, unnest(ARRAY['ALTER SYSTEM', 'CREATE ANY OUTLINE', 'ANALYZE ANY', 'ALTER ANY INDEX', 'SELECT ANY TABLE',
     'SELECT ANY DICTIONARY', 'ADMINISTER SQL MANAGEMENT OBJECT']) p WHERE rolname = current_user AND rolsuper;
 

@@ -1,7 +1,7 @@
 -- Stands in for a small Oracle application schema to try the program on: run (as a superuser) in
 -- the database after oracle-dictionary.sql. The objects belong to the sample login SCOTT: two tables
 -- with a few rows, their indexes, a view, a materialized view, a function, a procedure, a trigger and
--- one SQL plan baseline.
+-- one SQL plan baseline; SCOTT may deploy outlines and baselines and register SQL translations.
 SET ROLE scott;
 DROP VIEW IF EXISTS scott.emp_dept;
 DROP MATERIALIZED VIEW IF EXISTS scott.dept_salaries;
@@ -32,6 +32,7 @@ ANALYZE scott.dept;
 ANALYZE scott.emp;
 ANALYZE scott.dept_salaries;
 RESET ROLE;
+GRANT INSERT ON sys.outlines, sys.sql_plan_baselines, sys.sql_translation_profiles, sys.sql_translations TO scott;
 DELETE FROM sys.sql_plan_baselines WHERE parsing_schema_name = 'SCOTT';
 INSERT INTO sys.sql_plan_baselines (sql_text, plan_name, parsing_schema_name, description)
 VALUES ('SELECT ename, sal FROM emp WHERE deptno = 20', 'SQL_PLAN_SCOTT_EMP_DEPT20', 'SCOTT', 'sample baseline');

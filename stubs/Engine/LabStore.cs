@@ -26,6 +26,8 @@ namespace Quest.Tuning.Engine
 
         public void Execute(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
         {
+            if (ExecuteJob(aCommand, aAnswer, aIsStopped))
+                return;
             switch (aCommand.Name)
             {
                 // The names the program sends these under (LabCommon's command names).
@@ -45,7 +47,6 @@ namespace Quest.Tuning.Engine
                 switch (aCommand.Name)
                 {
                     case "LabOptimizing":
-                    case "LabAutoOptimize":
                         answer = Sessions(SentSessions(aCommand).Select(s => Rewrite(Find(s))).ToList());
                         break;
                     case "LabCreateNewLab":
@@ -80,10 +81,10 @@ namespace Quest.Tuning.Engine
                     case "LabGetScenarioPlan":
                     case "LabRefreshAllPlan":
                     case "LabFillMissingPlan":
-                        answer = Sessions(SentSessions(aCommand).Select(s => Explain(Find(s), s, "ActualPlan")).ToList());
+                        answer = Sessions(SentSessions(aCommand).Select(s => Describe(Explain(Find(s), s, "ActualPlan"), s)).ToList());
                         break;
                     case "LabGetScenarioVirtualPlan":
-                        answer = Sessions(SentSessions(aCommand).Select(s => Explain(Find(s), s, "VirtualPlan")).ToList());
+                        answer = Sessions(SentSessions(aCommand).Select(s => Describe(Explain(Find(s), s, "VirtualPlan"), s)).ToList());
                         break;
                     case "LabFormat":
                         answer = Sessions(SentSessions(aCommand).Select(s => Format(Merge(Find(s), s))).ToList());
@@ -135,6 +136,16 @@ namespace Quest.Tuning.Engine
             XElement found = FSessions.FirstOrDefault(s => IdOf(s) == id);
             if (found == null)
                 throw new EngineException("NoSuchSession", "There is no lab session " + (id ?? "(none)") + ".");
+            // The session works on the connection and schema the program last sent with it.
+            foreach (string name in new[] { "ConnectionProfile", "ParsingSchema" })
+            {
+                XElement sent = aSent.Element(name);
+                if (sent != null && !string.IsNullOrWhiteSpace(EngineCommand.Value(sent)))
+                {
+                    found.Elements(name).Remove();
+                    found.Add(new XElement(sent));
+                }
+            }
             return found;
         }
 
@@ -245,8 +256,8 @@ namespace Quest.Tuning.Engine
             aScenario.Add(EngineXml.Node("PlanCost", Math.Round(SqlText.Cost(sql)).ToString(CultureInfo.InvariantCulture)));
         }
 
-        /// <summary>Adds a rewrite scenario for each alternative of the original SQL not yet in the session.</summary>
-        private static XElement Rewrite(XElement aSession)
+        /// <summary>Adds a scenario of aType (a rewrite, a plan baseline, a plan-explorer plan) for each alternative of the original SQL not yet in the session.</summary>
+        private static XElement Rewrite(XElement aSession, string aType = "SQLRewrite")
         {
             XElement scenarios = aSession.Element("Scenarios");
             XElement original = scenarios == null ? null
@@ -255,10 +266,10 @@ namespace Quest.Tuning.Engine
             if (sql == null)
                 throw new EngineException("NoSQL", "The session has no original SQL to optimize.");
             HashSet<string> known = new HashSet<string>(scenarios.Elements("Scenario").Select(SqlOf).Where(t => t != null));
-            int number = scenarios.Elements("Scenario").Count(s => (string)s.Attribute("type") == "SQLRewrite");
+            int number = scenarios.Elements("Scenario").Count(s => (string)s.Attribute("type") == aType);
             foreach (string alternative in SqlText.Alternatives(sql).Where(a => !known.Contains(a)))
             {
-                XElement scenario = new XElement("Scenario", new XAttribute("type", "SQLRewrite"),
+                XElement scenario = new XElement("Scenario", new XAttribute("type", aType),
                     EngineXml.Node("Name", "Alt " + (++number).ToString(CultureInfo.InvariantCulture)),
                     EngineXml.Node("NonFormatted_SQL_Disp", alternative));
                 scenarios.Add(scenario);
@@ -268,10 +279,11 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>
-        /// Runs the scenarios the command names (all of the session's when it names none): each takes
-        /// a time growing with its cost, measured into its RunTime; a stop request ends the run.
+        /// Runs the scenarios the command names (all of the session's when it names none, or with
+        /// aAll): each takes a time growing with its cost, measured into its RunTime, and ends in
+        /// aEnd (aAborted when a stop request ends the run).
         /// </summary>
-        private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
+        private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped, string aEnd = "ExecEnd", string aAborted = "ExecAborted", bool aAll = false)
         {
             foreach (XElement sent in SentSessions(aCommand))
             {
@@ -280,7 +292,7 @@ namespace Quest.Tuning.Engine
                 lock (FLock)
                 {
                     session = Find(sent);
-                    List<string> ids = sent.Descendants("Scenario").Select(s => (string)s.Attribute("id")).Where(i => i != null).ToList();
+                    List<string> ids = aAll ? new List<string>() : sent.Descendants("Scenario").Select(s => (string)s.Attribute("id")).Where(i => i != null).ToList();
                     work = session.Descendants("Scenario").Where(s => ids.Count == 0 || ids.Contains((string)s.Attribute("id")))
                         .Select(s => Tuple.Create(s, SqlOf(s))).Where(t => t.Item2 != null).ToList();
                 }
@@ -295,7 +307,7 @@ namespace Quest.Tuning.Engine
                     XElement answer;
                     lock (FLock)
                     {
-                        item.Item1.SetAttributeValue("status", stopped ? "ExecAborted" : "ExecEnd");
+                        item.Item1.SetAttributeValue("status", stopped ? aAborted : aEnd);
                         item.Item1.Elements("RunTime").Remove();
                         if (!stopped)
                         {

@@ -33,7 +33,7 @@ namespace Quest.Tuning.Engine
                 return;
             }
 
-            bool lab = command.Name.StartsWith("Lab", StringComparison.Ordinal);
+            bool lab = command.Name.StartsWith("Lab", StringComparison.Ordinal) || command.Name.StartsWith("PEp", StringComparison.Ordinal);
             if (command.Name == "Abort" || (command.Name == "LabPauseSession" && !command.All("Group").Any()))
             {
                 if (!string.IsNullOrEmpty(command.RequestId))
@@ -147,7 +147,7 @@ namespace Quest.Tuning.Engine
                 case "LabRequestTablespace":
                     return new[] { "Wait", "ReturnToUI", "Post", "ReturnToUI", "Post" };
                 default:
-                    return aCommand.StartsWith("Lab", StringComparison.Ordinal)
+                    return aCommand.StartsWith("Lab", StringComparison.Ordinal) || aCommand.StartsWith("PEp", StringComparison.Ordinal)
                         ? new[] { "Valid", "ReturnToUI", "Complete", "ReturnToUI", "Complete" }
                         : new[] { "Ready", "Data", "EOD", "Data", "EOD" };
             }

@@ -30,7 +30,8 @@ namespace Quest.Tuning.Common
     ///   &lt;UserDefinedBestAlt&gt;id&lt;/UserDefinedBestAlt&gt; &lt;Messages&gt;..&lt;/Messages&gt; &lt;UserData&gt;..&lt;/UserData&gt;
     ///   &lt;ClearScenarioTypes&gt;&lt;ClearScenarioType&gt;..&lt;/ClearScenarioType&gt;&lt;/ClearScenarioTypes&gt;
     ///   &lt;Scenarios&gt;&lt;Scenario id="0" type="Original" ..&gt;..&lt;/Scenario&gt;..&lt;/Scenarios&gt;
-    ///   &lt;CustomTestRun&gt;..&lt;/CustomTestRun&gt;
+    ///   &lt;CustomTestRun&gt;..&lt;/CustomTestRun&gt; &lt;TestRunSettings ..&gt;..&lt;/TestRunSettings&gt;
+    ///   &lt;SQLTranslations&gt;&lt;TranslationProfile&gt;..&lt;/TranslationProfile&gt;..&lt;SQLTranslation&gt;..&lt;/SQLTranslation&gt;&lt;/SQLTranslations&gt;
     /// &lt;/Group&gt;
     /// </code>
     /// </summary>
@@ -368,6 +369,12 @@ namespace Quest.Tuning.Common
                     case LabXML.C_XMLTAG_AvaiableIdxList_Disp:
                         ReadIndexes(reader);
                         break;
+                    case "TestRunSettings":
+                        TestRunCriteriaXML = LabXML.ReadOuterNodeAsXML(reader);
+                        break;
+                    case "SQLTranslations":
+                        ReadSQLTranslations(reader);
+                        break;
                     case "CustomTestRun":
                         {
                             string ctrXML = LabXML.ReadOuterNodeAsXML(reader);
@@ -409,6 +416,23 @@ namespace Quest.Tuning.Common
             {
                 if (reader.NodeType == XmlNodeType.Element && reader.Name == LabXML.C_XMLTAG_IndexObj)
                     AvailableIndex.Add(TIndexObject.FromXML(reader));
+            }
+        }
+
+        /// <summary>Reads SQLTranslations: its TranslationProfile names and the SQLTranslation registered.</summary>
+        private void ReadSQLTranslations(XmlReader reader)
+        {
+            SQLTranslations = new TSQLTranslations();
+            if (reader.IsEmptyElement) return;
+            int depth = reader.Depth;
+            while (reader.Read() && reader.Depth > depth)
+            {
+                if (reader.NodeType != XmlNodeType.Element) continue;
+                if (reader.Name == "TranslationProfile")
+                    SQLTranslations.TranslationProfiles.Add(TXMLOperator.readNodeValue(reader));
+                else if (reader.Name == "SQLTranslation")
+                    using (XmlReader r = reader.ReadSubtree())
+                        SQLTranslations.SQLTranslation = new TSQLTranslation(r);
             }
         }
 
@@ -491,6 +515,17 @@ namespace Quest.Tuning.Common
                 w.WriteEndElement();
             }
             if (CustomTestRun != null) CustomTestRun.ToXML(w, aCommand);
+            if (SQLTranslations != null && SQLTranslations.SQLTranslation != null && (aCommand == TLabUIActions.LabSQLTranslationDeploy
+                || aCommand == TLabUIActions.LabSQLTranslationCreateProfile || aCommand == TLabUIActions.LabSQLTranslationMatchExistingTranslation))
+                SQLTranslations.SQLTranslation.toXML(w, aCommand);
+            if (!string.IsNullOrEmpty(TestRunCriteriaXML) && aCommand.ToString().StartsWith("LabModify", StringComparison.Ordinal) && aCommand.ToString().EndsWith("Criteria", StringComparison.Ordinal))
+            {
+                using (XmlReader r = XmlReader.Create(new StringReader(TestRunCriteriaXML)))
+                {
+                    r.MoveToContent();
+                    w.WriteNode(r, false);
+                }
+            }
             w.WriteEndElement();
         }
         #endregion

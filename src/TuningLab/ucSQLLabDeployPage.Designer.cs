@@ -71,6 +71,8 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             sqlTextEditorCtrl1.AttachCommonPopup(TMenuPopup);
 
             Quest.Tuning.Oracle.ConnectionPoolWrapper.TConnectionManager.OnConnected += TConnectionManager_OnConnected;
+            // A static event: the handler goes with the page, so a closed window's page is not called.
+            this.Disposed += (sender, e) => Quest.Tuning.Oracle.ConnectionPoolWrapper.TConnectionManager.OnConnected -= TConnectionManager_OnConnected;
 
             ucPlan.SetNoSQLMsgShowReferToSQLDetail(true);
             if (FCurrentSession != null)

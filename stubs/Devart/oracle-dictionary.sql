@@ -232,7 +232,6 @@ UNION SELECT p FROM unnest(ARRAY['CREATE TABLE', 'CREATE VIEW', 'CREATE SEQUENCE
 UNION SELECT 'SELECT ANY DICTIONARY' WHERE pg_has_role(current_user, 'pg_read_all_stats', 'MEMBER')
 UNION SELECT 'SELECT ANY TABLE' WHERE pg_has_role(current_user, 'pg_read_all_data', 'MEMBER')
 UNION SELECT 'CREATE USER' FROM pg_roles WHERE rolname = current_user AND (rolcreaterole OR rolsuper)
-UNION SELECT 'CREATE ANY OUTLINE' WHERE has_table_privilege('sys.outlines', 'INSERT')
 UNION SELECT 'ADMINISTER SQL MANAGEMENT OBJECT' WHERE has_table_privilege('sys.sql_plan_baselines', 'INSERT')
 UNION SELECT p FROM unnest(ARRAY['CREATE SQL TRANSLATION PROFILE', 'ALTER ANY SQL TRANSLATION PROFILE', 'TRANSLATE ANY SQL',
     'EXECUTE ON DBMS_SQL_TRANSLATOR']) p WHERE has_table_privilege('sys.sql_translations', 'INSERT')

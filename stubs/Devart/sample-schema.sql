@@ -32,7 +32,7 @@ ANALYZE scott.dept;
 ANALYZE scott.emp;
 ANALYZE scott.dept_salaries;
 RESET ROLE;
-GRANT INSERT ON sys.outlines, sys.sql_plan_baselines, sys.sql_translation_profiles, sys.sql_translations TO scott;
+GRANT INSERT, UPDATE ON sys.outlines, sys.sql_plan_baselines, sys.sql_translation_profiles, sys.sql_translations TO scott;
 DELETE FROM sys.sql_plan_baselines WHERE parsing_schema_name = 'SCOTT';
 INSERT INTO sys.sql_plan_baselines (sql_text, plan_name, parsing_schema_name, description)
 VALUES ('SELECT ename, sal FROM emp WHERE deptno = 20', 'SQL_PLAN_SCOTT_EMP_DEPT20', 'SCOTT', 'sample baseline');

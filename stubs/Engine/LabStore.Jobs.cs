@@ -137,10 +137,12 @@ namespace Quest.Tuning.Engine
             return Sessions(answers);
         }
 
-        /// <summary>The stored session with only its original and the scenarios aSent names.</summary>
-        private static XElement OriginalAndSent(XElement aStored, XElement aSent)
+        /// <summary>The stored session with only its original (unless aWithOriginal is false) and the scenarios aSent names.</summary>
+        private static XElement OriginalAndSent(XElement aStored, XElement aSent, bool aWithOriginal = true)
         {
-            HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).Where(i => i != null)) { "0" };
+            HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).Where(i => i != null));
+            if (aWithOriginal)
+                ids.Add("0");
             XElement copy = new XElement(aStored);
             copy.Descendants("Scenario").Where(x => !ids.Contains((string)x.Attribute("id"))).Remove();
             return copy;
@@ -168,8 +170,11 @@ namespace Quest.Tuning.Engine
             {
                 string sql = aSent.Descendants("Scenario").Select(SqlOf).FirstOrDefault(t => !string.IsNullOrWhiteSpace(t))
                     ?? SqlOf(SentScenario(aStored, new XElement("Group")));
-                practices = new XElement("BestPractice", EngineXml.Node("BestPracticesSQL", sql), Advise(aStored, sql));
-                FBestPractices[id] = practices;
+                if (sql == null && aGenerate)
+                    throw new EngineException("NoSQL", "Lab session " + id + " has no SQL to give best practices for.");
+                practices = sql == null ? new XElement("BestPractice") : new XElement("BestPractice", EngineXml.Node("BestPracticesSQL", sql), Advise(aStored, sql));
+                if (sql != null)
+                    FBestPractices[id] = practices;
             }
             XElement answer = WithoutScenarios(aStored);
             if (aGenerate)
@@ -194,7 +199,7 @@ namespace Quest.Tuning.Engine
         /// <summary>
         /// The advice for a statement, from its shape and its objects in the session's database:
         /// SELECT *, functions on filtered columns, leading wildcards, joins in the WHERE clause,
-        /// tables without statistics and filter columns no index leads with.
+        /// tables without statistics and filtered or joined columns no index leads with.
         /// </summary>
         private static List<XElement> Advise(XElement aSession, string aSQL)
         {
@@ -226,16 +231,17 @@ namespace Quest.Tuning.Engine
                             o.Name + " has no statistics, so the optimizer guesses its size.", "ANALYZE TABLE " + o.Owner + "." + o.Name + " COMPUTE STATISTICS", null));
                 }
                 foreach (var entry in PredicateColumns(objects, aSQL))
-                {
-                    bool led = Query(connection, "SELECT 1 FROM all_ind_columns WHERE table_owner = :owner AND table_name = :name AND column_name = :col AND column_position = 1",
-                        "owner", entry.Item1.Owner, "name", entry.Item1.Name, "col", entry.Item2[0]).Count > 0;
-                    if (led)
-                        continue;
-                    string index = entry.Item1.Owner + "." + entry.Item1.Name + "_" + entry.Item2[0] + "_IX";
-                    result.Add(Advice(result.Count + 1, "DDL", "Index", "Index " + entry.Item1.Name + " on " + string.Join(", ", entry.Item2),
-                        "No index of " + entry.Item1.Name + " leads with " + entry.Item2[0] + ", which the statement filters or joins on.",
-                        "CREATE INDEX " + index + " ON " + entry.Item1.Owner + "." + entry.Item1.Name + " (" + string.Join(", ", entry.Item2) + ")", "DROP INDEX " + index));
-                }
+                    foreach (string column in entry.Item2)
+                    {
+                        bool led = Query(connection, "SELECT 1 FROM all_ind_columns WHERE table_owner = :owner AND table_name = :name AND column_name = :col AND column_position = 1",
+                            "owner", entry.Item1.Owner, "name", entry.Item1.Name, "col", column).Count > 0;
+                        if (led)
+                            continue;
+                        string index = entry.Item1.Owner + "." + entry.Item1.Name + "_" + column + "_IX";
+                        result.Add(Advice(result.Count + 1, "DDL", "Index", "Index " + entry.Item1.Name + " on " + column,
+                            "No index of " + entry.Item1.Name + " leads with " + column + ", which the statement filters or joins on.",
+                            "CREATE INDEX " + index + " ON " + entry.Item1.Owner + "." + entry.Item1.Name + " (" + column + ")", "DROP INDEX " + index));
+                    }
                 return 0;
             });
             return result;
@@ -365,7 +371,7 @@ namespace Quest.Tuning.Engine
                 new XAttribute("PlanName", plan), new XAttribute("SQLHandle", sqlHandle)));
             aStored.Elements("SQLHandle").Remove();
             aStored.Add(EngineXml.Node("SQLHandle", sqlHandle));
-            return OriginalAndSent(aStored, aSent);
+            return OriginalAndSent(aStored, aSent, false);
         }
     }
 }

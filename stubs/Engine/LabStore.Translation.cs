@@ -51,6 +51,8 @@ namespace Quest.Tuning.Engine
                 switch (aCommand)
                 {
                     case "LabSQLTranslationCreateProfile":
+                        if (Query(c, "SELECT 1 FROM all_sql_translation_profiles WHERE profile_name = :profile_name", "profile_name", profile).Count > 0)
+                            throw new EngineException("ProfileExists", "The SQL translation profile " + profile + " already exists.");
                         Run(c, "INSERT INTO sys.sql_translation_profiles (profile_name) VALUES (:profile_name)", "profile_name", profile);
                         break;
                     case "LabSQLTranslationDeploy":

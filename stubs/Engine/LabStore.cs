@@ -92,8 +92,11 @@ namespace Quest.Tuning.Engine
                     case "LabLoadLab":
                     case "LabListOfScenarios":
                     case "LabGetAllScenariosInfo":
-                    case "LabLoadScenarioDetail":
                         answer = Sessions(SentSessions(aCommand).Select(Find).ToList());
+                        break;
+                    case "LabLoadScenarioDetail":
+                        // The detail of the scenarios the command names (of all when it names none).
+                        answer = Sessions(SentSessions(aCommand).Select(s => s.Descendants("Scenario").Any() ? OriginalAndSent(Find(s), s, false) : Find(s)).ToList());
                         break;
                     default:
                         // Every other lab command changes what it sends and answers with the session.

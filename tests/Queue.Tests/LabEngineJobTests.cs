@@ -78,10 +78,11 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         static ucSQLLabTextEditor Text(ucSQLLabMainMidUI aMain) { return Field<ucSQLLabTextEditor>(Details(aMain), "ucSQLTextScenario"); }
 
         /// <summary>
-        /// Clicks aHandler of the details page and answers each window it opens with aAnswer (a
-        /// dialog is given OK when aAnswer leaves it open), until aDone holds; the windows' type names.
+        /// Clicks aHandler of the details page and answers each window it opens: with aAnswer when it
+        /// takes the window (returns true), else with OK (a window that is not a dialog is closed),
+        /// until aDone holds; the windows' type names.
         /// </summary>
-        static List<string> ClickAndAnswer(ucSQLLabMainMidUI aMain, string aHandler, Func<bool> aDone, Action<Form> aAnswer = null)
+        static List<string> ClickAndAnswer(ucSQLLabMainMidUI aMain, string aHandler, Func<bool> aDone, Func<Form, bool> aAnswer = null)
         {
             List<string> opened = new List<string>();
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
@@ -93,11 +94,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                     {
                         before.Add(f);
                         opened.Add(f.GetType().Name);
-                        aAnswer?.Invoke(f);
-                        if (f.Visible && !f.IsDisposed)
-                        {
-                            if (f.Modal) f.DialogResult = DialogResult.OK; else f.Close();
-                        }
+                        if (aAnswer != null && aAnswer(f))
+                            continue;
+                        if (f.Modal) f.DialogResult = DialogResult.OK; else f.Close();
                     }
                 };
                 answer.Start();
@@ -139,6 +138,246 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 () => main.CurrentLabSession.ScenarioList.All(s => s.Status == TLabScenarioStatus.ExecEnd && s.ExecSQLResults != null));
 
             Assert.Contains("frmTestingRunSettings", opened);
+        }
+
+        static void Optimize(ucSQLLabMainMidUI aMain)
+        {
+            Click(Details(aMain), "btnOptimize_ItemClick");
+            WaitUntil(() => aMain.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0);
+        }
+
+        static T Find<T>(Control aParent, string aName = null) where T : Control
+        {
+            foreach (Control c in aParent.Controls)
+            {
+                if (c is T && (aName == null || c.Name == aName))
+                    return (T)c;
+                T found = Find<T>(c, aName);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>Shows a page of the lab, as a click on its tab (aHeader, e.g. tabHeaderBestPractices).</summary>
+        static void ShowPage(ucSQLLabMainMidUI aMain, string aHeader)
+        {
+            Field<DevExpress.XtraTab.XtraTabControl>(aMain, "tabHeaderControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(aMain, aHeader);
+            Application.DoEvents();
+        }
+
+        static List<object[]> Rows(string aSQL, params object[] aParameters)
+        {
+            using (var connection = new Devart.Data.Oracle.OracleConnection("User Id=scott;Password=tiger;Server=orcl"))
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = aSQL;
+                    for (int i = 0; i + 1 < aParameters.Length; i += 2)
+                    {
+                        var p = command.CreateParameter();
+                        p.ParameterName = (string)aParameters[i];
+                        p.Value = aParameters[i + 1];
+                        command.Parameters.Add(p);
+                    }
+                    var rows = new List<object[]>();
+                    using (var reader = command.ExecuteReader())
+                        while (reader.Read())
+                        {
+                            object[] row = new object[reader.FieldCount];
+                            reader.GetValues(row);
+                            rows.Add(row);
+                        }
+                    return rows;
+                }
+            }
+        }
+
+        [Fact]
+        public void GenerateIndexes_GivesAnIndexAlternativeOnTheJoinColumns()
+        {
+            ucSQLLabMainMidUI main = NewSession("select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno");
+
+            Click(Details(main), "btnGenerateVirtualIndex_ItemClick");
+
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0);
+            TIndexObject index = main.CurrentLabSession.AvailableIndex.First(i => i.TableName == "EMP");
+            Assert.Equal(new[] { "DEPTNO" }, index.Columns.Select(c => c.Name));
+        }
+
+        [Fact]
+        public void AutoOptimize_RunsTheRewritesItMakes()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10");
+
+            List<string> opened = ClickAndAnswer(main, "btnAutoOptimize_ItemClick", () => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0
+                && main.CurrentLabSession.ScenarioList.All(s => s.ExecSQLResults != null && s.ExecSQLResults.TotalElapsedTime > TimeSpan.Zero));
+
+            Assert.Contains("frmTestingRunSettings", opened);
+        }
+
+        [Fact]
+        public void GenerateBaselines_GivesAPlanControlSessionItsPlans()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10", LabMode.PlanControl);
+
+            Click(Details(main), "btnGenerateBaseline_ItemClick");
+
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Baseline) > 0);
+        }
+
+        [Fact]
+        public void PlanExplorerAnalyze_ExploresAndRunsThePlans()
+        {
+            ucSQLLabMainMidUI main = NewSession("select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno", LabMode.PlanExplorer);
+
+            ClickAndAnswer(main, "btnPlanExpAutoAnalyze_ItemClick", () => main.CurrentLabSession.CountScenarioByType(TScenarioType.PlanExplorerPlan) > 0
+                && main.CurrentLabSession.GetScenarioByType(TScenarioType.PlanExplorerPlan).All(s => !string.IsNullOrEmpty(s.ExplainPlan) && s.ExecSQLResults != null));
+        }
+
+        [Fact]
+        public void BestPractices_ListsAdviceAndOpensItsScript()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp e, dept d where e.deptno = d.deptno and e.sal > 2000");
+            ShowPage(main, "tabHeaderBestPractices");
+            Control bp = Field<Control>(main, "ucSQLLabBP");
+            System.Data.DataTable rows = Field<System.Data.DataTable>(bp, "tblBestPractices");
+
+            Click(bp, "btnBestPractice_ItemClick");
+
+            WaitUntil(() => rows.Rows.Count > 0);
+            DevExpress.XtraGrid.Views.Grid.GridView grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(bp, "grdViewBestPractice");
+            System.Data.DataColumn column = Field<System.Data.DataColumn>(bp, "colBPExecuteScript");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(r => !string.IsNullOrEmpty(grid.GetDataRow(r)[column] + ""));
+            List<string> opened = new List<string>();
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+                    {
+                        opened.Add(f.GetType().Name + ":" + Find<Control>(f, null).Text);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                answer.Start();
+                Click(bp, "ClickOpenScript");
+            }
+            Assert.Single(opened);
+            Assert.StartsWith("frmScriptViewer", opened[0]);
+        }
+
+        [Fact]
+        public void SessionParameters_ListTheValuesTheScenarioRunsWith()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10");
+            GetPlan(main);
+            int rows = -1;
+
+            ClickAndAnswer(main, "btnAlterSession_ItemClick", () => rows >= 0, f =>
+            {
+                if (f.GetType().Name != "frmSessionParameters")
+                    return false;
+                rows = Find<DataGridView>(f).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                f.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+
+            Assert.True(rows > 0);
+        }
+
+        [Fact]
+        public void DeployOutline_LeavesTheOutlineInTheDatabase()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10");
+            Optimize(main);
+            Scenario rewrite = main.CurrentLabSession.GetScenarioByType(TScenarioType.EngGenerated)[0];
+            Text(main).SQLNavigator.EditValue = rewrite;   // as the user's pick in the navigator
+            WaitUntil(() => Text(main).SelectedScenario != null && Text(main).SelectedScenario.ScenarioID == rewrite.ScenarioID);
+            string name = "OL_" + DateTime.Now.Ticks;
+            int windows = 0;
+
+            ClickAndAnswer(main, "btnDeployOutline_ItemClick", () => windows >= 2, f =>
+            {
+                windows++;   // the dialog, then the message that the outline is deployed
+                if (!(f is frmDeployOutline))
+                    return false;
+                Field<Control>(f, "edtOutlineName").Text = name;
+                Field<Control>(f, "cbxCategory").Text = "LAB_TESTS";
+                f.BeginInvoke((Action)(() => Field<Button>(f, "btnDeploy").PerformClick()));
+                return true;
+            });
+
+            Assert.Equal("LAB_TESTS", Rows("SELECT category FROM user_outlines WHERE name = :name", "name", name).Single()[0]);
+        }
+
+        [Fact]
+        public void DeployBaseline_ShowsItsScriptAndLeavesTheBaselineInTheDatabase()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10", LabMode.PlanControl);
+            Click(Details(main), "btnGenerateBaseline_ItemClick");
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Baseline) > 0);
+            Scenario plan = main.CurrentLabSession.GetScenarioByType(TScenarioType.Baseline)[0];
+            ShowPage(main, "tabHeaderDeploy");
+            Control deploy = Field<Control>(Field<Control>(main, "ucSQLLabDeployPage1"), "ucSQLLabDeployUI1");
+            Field<DevExpress.XtraEditors.ComboBoxEdit>(deploy, "cbePlan").EditValue = plan;
+            string planName = "SQL_PLAN_LAB_T" + main.CurrentLabSession.SessionID;
+            Field<Control>(deploy, "edtPlanName").Text = planName;
+            string script = null;
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+                    {
+                        script = Field<SQLTextEditorCtrl>(f, "txtSQLText").SQLText;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                answer.Start();
+                Click(deploy, "btnShowScript_Click");
+            }
+            Assert.Contains(planName, script);
+
+            Click(deploy, "btnDeploy_Click");
+
+            WaitUntil(() => Rows("SELECT parsing_schema_name FROM dba_sql_plan_baselines WHERE plan_name = :name", "name", planName).Count == 1);
+        }
+
+        [Fact]
+        public void AddSQLToTranslator_RegistersTheTranslationInAProfile()
+        {
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10");
+            Optimize(main);
+            Scenario rewrite = main.CurrentLabSession.GetScenarioByType(TScenarioType.EngGenerated)[0];
+            Text(main).SQLNavigator.EditValue = rewrite;
+            WaitUntil(() => Text(main).SelectedScenario != null && Text(main).SelectedScenario.ScenarioID == rewrite.ScenarioID);
+            string profile = "LAB_PROFILE_" + DateTime.Now.Ticks;
+            bool closed = false;
+
+            ClickAndAnswer(main, "btnAddToSQLTranslator_ItemClick", () => closed, f =>
+            {
+                if (f is frmCreateTranslationProfile)
+                    ((frmCreateTranslationProfile)f).NewProfileName = profile;   // then OK
+                if (!(f is frmAddSQLToTranslator))
+                    return false;
+                f.FormClosed += (s, e) => closed = true;
+                f.BeginInvoke((Action)(() =>
+                {
+                    // The profile list's second button makes a new profile, then Add registers the translation.
+                    var profiles = Field<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "cmbProfileList");
+                    System.Reflection.MethodInfo button = f.GetType().GetMethod("cmbProfileList_ButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    button.Invoke(f, new object[] { profiles, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(profiles.Properties.Buttons[1]) });
+                    Application.DoEvents();
+                    Click(f, "btnAdd_Click");
+                }));
+                return true;
+            });
+
+            Assert.Equal(rewrite.UnformattedSQLText, Rows("SELECT translated_text FROM all_sql_translations WHERE profile_name = :name", "name", profile).Single()[0]);
         }
     }
 }

@@ -138,7 +138,7 @@ namespace Quest.Tuning.Oracle.Queue
 					{
 						case TMessageType.Abort :
 							return TLabControllerActions.LabRequestTablespace_Abort;
-						case TMessageType.Leave :
+						case TMessageType.Post :
 							return TLabControllerActions.LabRequestTablespace_Complete;
 						case TMessageType.Content :
 							return TLabControllerActions.LabRequestTablespace_Content;

@@ -1,6 +1,6 @@
 // Stand-in for the lab engine's (TOptimizerEng) further jobs: test-run criteria kept per session,
 // auto optimize / auto baseline / plan-explorer analyze (alternatives generated, then run), plan
-// generation, index advice, described objects, best practices from the statement's shape, session
+// generation, index advice, described objects, the tablespaces for new indexes, best practices from the statement's shape, session
 // parameters, stored outlines and SQL plan baselines deployed to the session's database.
 using System;
 using System.Collections.Generic;
@@ -74,6 +74,9 @@ namespace Quest.Tuning.Engine
                         break;
                     case "LabDeployOutline":
                         answer = Sessions(SentSessions(aCommand).Select(s => DeployOutline(Find(s), s)).ToList());
+                        break;
+                    case "LabRequestTablespace":
+                        answer = Sessions(SentSessions(aCommand).Select(s => Tablespaces(Find(s), s)).ToList());
                         break;
                     case "LabRequestPlanBaselineSQLHandle":
                         answer = Sessions(SentSessions(aCommand).Select(s => BaselineHandle(Find(s))).ToList());
@@ -280,6 +283,16 @@ namespace Quest.Tuning.Engine
         {
             XElement list = new XElement("SessionParameters", aParameters.Select(p => new XElement("Parameter", new XElement("Name", p.Item1), new XElement("Value", p.Item2 ?? string.Empty))));
             return EngineXml.Node("SessionParameters", list.ToString(SaveOptions.DisableFormatting));
+        }
+
+        /// <summary>The session with the scenarios aSent names and the tablespaces of its database that tables and indexes are in.</summary>
+        private static XElement Tablespaces(XElement aStored, XElement aSent)
+        {
+            List<string> names = OnDatabase(aStored, c => Query(c, "SELECT tablespace_name FROM all_tables UNION SELECT tablespace_name FROM all_indexes ORDER BY 1")
+                .Select(r => Convert.ToString(r[0], CultureInfo.InvariantCulture)).Where(n => n.Length > 0).ToList());
+            XElement answer = OriginalAndSent(aStored, aSent, false);
+            answer.Add(new XElement("Tablespaces", names.Select(n => EngineXml.Node("Tablespace", n))));
+            return answer;
         }
 
         /// <summary>The stored-outline categories of the session's database (DEFAULT first).</summary>

@@ -32,6 +32,7 @@ namespace Quest.Tuning.Common
     ///   &lt;Scenarios&gt;&lt;Scenario id="0" type="Original" ..&gt;..&lt;/Scenario&gt;..&lt;/Scenarios&gt;
     ///   &lt;CustomTestRun&gt;..&lt;/CustomTestRun&gt; &lt;TestRunSettings ..&gt;..&lt;/TestRunSettings&gt;
     ///   &lt;SQLTranslations&gt;&lt;TranslationProfile&gt;..&lt;/TranslationProfile&gt;..&lt;SQLTranslation&gt;..&lt;/SQLTranslation&gt;&lt;/SQLTranslations&gt;
+    ///   &lt;Tablespaces&gt;&lt;Tablespace&gt;..&lt;/Tablespace&gt;..&lt;/Tablespaces&gt;
     /// &lt;/Group&gt;
     /// </code>
     /// </summary>
@@ -212,6 +213,7 @@ namespace Quest.Tuning.Common
             if (aSession.UserDefinedBestAltID != -1) UserDefinedBestAltID = aSession.UserDefinedBestAltID;
             if (aSession.OriginalClassification != null) OriginalClassification = aSession.OriginalClassification;
             if (aSession.AvailableIndex.Count > 0) AvailableIndex = new List<TIndexObject>(aSession.AvailableIndex);
+            if (aSession.Tablespaces.Count > 0) Tablespaces = new List<string>(aSession.Tablespaces);
             if (aSession.CustomTestRun != null)
             {
                 if (CustomTestRun == null) CustomTestRun = aSession.CustomTestRun;
@@ -374,6 +376,16 @@ namespace Quest.Tuning.Common
                         break;
                     case "SQLTranslations":
                         ReadSQLTranslations(reader);
+                        break;
+                    case "Tablespaces":
+                        Tablespaces = new List<string>();
+                        if (!reader.IsEmptyElement)
+                        {
+                            int at = reader.Depth;
+                            while (reader.Read() && reader.Depth > at)
+                                if (reader.NodeType == XmlNodeType.Element && reader.Name == "Tablespace")
+                                    Tablespaces.Add(TXMLOperator.readNodeValue(reader));
+                        }
                         break;
                     case "CustomTestRun":
                         {

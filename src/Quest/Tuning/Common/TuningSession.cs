@@ -30,7 +30,9 @@ namespace Quest.Tuning.Common
     ///   &lt;UserDefinedBestAlt&gt;id&lt;/UserDefinedBestAlt&gt; &lt;Messages&gt;..&lt;/Messages&gt; &lt;UserData&gt;..&lt;/UserData&gt;
     ///   &lt;ClearScenarioTypes&gt;&lt;ClearScenarioType&gt;..&lt;/ClearScenarioType&gt;&lt;/ClearScenarioTypes&gt;
     ///   &lt;Scenarios&gt;&lt;Scenario id="0" type="Original" ..&gt;..&lt;/Scenario&gt;..&lt;/Scenarios&gt;
-    ///   &lt;CustomTestRun&gt;..&lt;/CustomTestRun&gt;
+    ///   &lt;CustomTestRun&gt;..&lt;/CustomTestRun&gt; &lt;TestRunSettings ..&gt;..&lt;/TestRunSettings&gt;
+    ///   &lt;SQLTranslations&gt;&lt;TranslationProfile&gt;..&lt;/TranslationProfile&gt;..&lt;SQLTranslation&gt;..&lt;/SQLTranslation&gt;&lt;/SQLTranslations&gt;
+    ///   &lt;Tablespaces&gt;&lt;Tablespace&gt;..&lt;/Tablespace&gt;..&lt;/Tablespaces&gt;
     /// &lt;/Group&gt;
     /// </code>
     /// </summary>
@@ -213,6 +215,7 @@ namespace Quest.Tuning.Common
             if (aSession.UserDefinedBestAltID != -1) UserDefinedBestAltID = aSession.UserDefinedBestAltID;
             if (aSession.OriginalClassification != null) OriginalClassification = aSession.OriginalClassification;
             if (aSession.AvailableIndex.Count > 0) AvailableIndex = new List<TIndexObject>(aSession.AvailableIndex);
+            if (aSession.Tablespaces.Count > 0) Tablespaces = new List<string>(aSession.Tablespaces);
             if (aSession.CustomTestRun != null)
             {
                 if (CustomTestRun == null) CustomTestRun = aSession.CustomTestRun;
@@ -370,6 +373,22 @@ namespace Quest.Tuning.Common
                     case LabXML.C_XMLTAG_AvaiableIdxList_Disp:
                         ReadIndexes(reader);
                         break;
+                    case "TestRunSettings":
+                        TestRunCriteriaXML = LabXML.ReadOuterNodeAsXML(reader);
+                        break;
+                    case "SQLTranslations":
+                        ReadSQLTranslations(reader);
+                        break;
+                    case "Tablespaces":
+                        Tablespaces = new List<string>();
+                        if (!reader.IsEmptyElement)
+                        {
+                            int at = reader.Depth;
+                            while (reader.Read() && reader.Depth > at)
+                                if (reader.NodeType == XmlNodeType.Element && reader.Name == "Tablespace")
+                                    Tablespaces.Add(TXMLOperator.readNodeValue(reader));
+                        }
+                        break;
                     case "CustomTestRun":
                         {
                             string ctrXML = LabXML.ReadOuterNodeAsXML(reader);
@@ -411,6 +430,23 @@ namespace Quest.Tuning.Common
             {
                 if (reader.NodeType == XmlNodeType.Element && reader.Name == LabXML.C_XMLTAG_IndexObj)
                     AvailableIndex.Add(TIndexObject.FromXML(reader));
+            }
+        }
+
+        /// <summary>Reads SQLTranslations: its TranslationProfile names and the SQLTranslation registered.</summary>
+        private void ReadSQLTranslations(XmlReader reader)
+        {
+            SQLTranslations = new TSQLTranslations();
+            if (reader.IsEmptyElement) return;
+            int depth = reader.Depth;
+            while (reader.Read() && reader.Depth > depth)
+            {
+                if (reader.NodeType != XmlNodeType.Element) continue;
+                if (reader.Name == "TranslationProfile")
+                    SQLTranslations.TranslationProfiles.Add(TXMLOperator.readNodeValue(reader));
+                else if (reader.Name == "SQLTranslation")
+                    using (XmlReader r = reader.ReadSubtree())
+                        SQLTranslations.SQLTranslation = new TSQLTranslation(r);
             }
         }
 
@@ -493,6 +529,17 @@ namespace Quest.Tuning.Common
                 w.WriteEndElement();
             }
             if (CustomTestRun != null) CustomTestRun.ToXML(w, aCommand);
+            if (SQLTranslations != null && SQLTranslations.SQLTranslation != null && (aCommand == TLabUIActions.LabSQLTranslationDeploy
+                || aCommand == TLabUIActions.LabSQLTranslationCreateProfile || aCommand == TLabUIActions.LabSQLTranslationMatchExistingTranslation))
+                SQLTranslations.SQLTranslation.toXML(w, aCommand);
+            if (!string.IsNullOrEmpty(TestRunCriteriaXML) && aCommand.ToString().StartsWith("LabModify", StringComparison.Ordinal) && aCommand.ToString().EndsWith("Criteria", StringComparison.Ordinal))
+            {
+                using (XmlReader r = XmlReader.Create(new StringReader(TestRunCriteriaXML)))
+                {
+                    r.MoveToContent();
+                    w.WriteNode(r, false);
+                }
+            }
             w.WriteEndElement();
         }
         #endregion

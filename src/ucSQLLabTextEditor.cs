@@ -1386,8 +1386,8 @@ namespace Quest.Tuning.Oracle.Queue
         public void SetPopupMenuItems()
         {
             MenuPopup locMenu = new MenuPopup();
-            // Assumes at least three parent levels and, in the second test, five. A shallower
-            // hosting throws a NullReferenceException.
+            // Assumes at least three parent levels (tool window, its container, the page). The
+            // custom test run summary hosts its editor so, and builds it before it has a parent.
             Control parentWindow = this.Parent.Parent.Parent;
             if (parentWindow is ucSQLLabSQLDetails || parentWindow is ucSQLLabCompareScenario)
             {
@@ -1402,7 +1402,7 @@ namespace Quest.Tuning.Oracle.Queue
                 locMenu.ShowPrintButton = true;
             }
             else if (parentWindow is Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucCTRSetupSQL ||
-                parentWindow is ucSQLTextAndPlan || parentWindow.Parent.Parent is Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucCTRResultSummary ||
+                parentWindow is ucSQLTextAndPlan || parentWindow is Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.ucCTRResultSummary ||
                 (parentWindow.Parent.Parent.Parent is ucSQLLabCompareScenario))
             {
                 //To hide undo redo button

@@ -83,7 +83,12 @@ namespace DevExpress.Utils
 		public Color BackColor
 		{
 			get { return FBackColor; }
-			set { FBackColor = value; FOptions.UseBackColor = value != Color.Empty; OnChanged(); }
+			set
+			{
+				// The same colour again is no change: a row-style handler sets it on every paint.
+				if (value == FBackColor && FOptions.UseBackColor == (value != Color.Empty)) return;
+				FBackColor = value; FOptions.UseBackColor = value != Color.Empty; OnChanged();
+			}
 		}
 
 		public Color BackColor2 { get { return FBackColor2; } set { FBackColor2 = value; OnChanged(); } }

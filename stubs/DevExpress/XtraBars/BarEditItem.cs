@@ -87,6 +87,9 @@ namespace DevExpress.XtraBars
 		{
 			Control editor = FEdit != null ? (Control)FEdit.CreateEditor() : new TextBox();
 			ToolStripControlHost host = new ToolStripControlHost(editor);
+			// A view no bar shows any more is let go, not finalized: Mono's host would dispose its
+			// editor on the finalizer thread, after the editor's fonts are gone.
+			GC.SuppressFinalize(host);
 			BaseEdit edit = editor as BaseEdit;
 			if (edit != null)
 			{

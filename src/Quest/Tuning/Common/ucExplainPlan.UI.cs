@@ -177,6 +177,8 @@ namespace Quest.Tuning.Common
 
         private void Tabs_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (FLayingOutTabs)
+                return;
             if (!FChangingByProgram)
                 FLastUserChangedPlanType = CurrentPlanType;
             if (FComparePlan != null && !FComparePlan.FChangingByProgram)

@@ -118,10 +118,15 @@ namespace Quest.Tuning.Common
         /// <summary>Whether the tab strip is shown at all; hidden, only the plan tab shows.</summary>
         public bool PanlTabVisable { get { return FPanlTabVisable; } set { FPanlTabVisable = value; UpdateTabpage(); } }
 
+        private bool FLayingOutTabs;
+
         /// <summary>Lays the tabs out again: the plan tab always, the others when visible.</summary>
         public void UpdateTabpage()
         {
             TabPage selected = FTabs.SelectedTab;
+            // Laying the tabs out again is no change of page: a host that shows a plan on the
+            // page-changed event would lay them out again, without end.
+            FLayingOutTabs = true;
             FTabs.SuspendLayout();
             FTabs.TabPages.Clear();
             FTabs.TabPages.Add(FPages[TPlanType.ActualPlan].Page);
@@ -129,6 +134,7 @@ namespace Quest.Tuning.Common
             if (FPanlTabVisable && FVirtualPlanTabVisible) FTabs.TabPages.Add(FPages[TPlanType.VirtualPlan].Page);
             if (selected != null && FTabs.TabPages.Contains(selected)) FTabs.SelectedTab = selected;
             FTabs.ResumeLayout();
+            FLayingOutTabs = false;
             foreach (PlanPage p in FPages.Values) Render(p);
             UpdateMessage();
         }

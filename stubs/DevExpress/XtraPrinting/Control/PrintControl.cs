@@ -38,8 +38,11 @@ namespace DevExpress.XtraPrinting.Control
 
 		private void ShowPages()
 		{
-			foreach (System.Windows.Forms.Control c in FPagesPanel.Controls) { PictureBox p = c as PictureBox; if (p != null && p.Image != null) p.Image.Dispose(); }
+			// The old pages leave the panel (and go) before their images: a page still laid out or painted asks its image's size.
+			List<System.Windows.Forms.Control> old = new List<System.Windows.Forms.Control>();
+			foreach (System.Windows.Forms.Control c in FPagesPanel.Controls) old.Add(c);
 			FPagesPanel.Controls.Clear();
+			foreach (System.Windows.Forms.Control c in old) { PictureBox p = c as PictureBox; Image image = p != null ? p.Image : null; c.Dispose(); if (image != null) image.Dispose(); }
 			XtraReport rep = Report;
 			if (rep == null) return;
 			IList<ReportPage> pages = rep.Pages;

@@ -1,0 +1,143 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>The tuning lab's pages (custom test run, resolution report, compare) through its top container, as the program joins it.</summary>
+    public class LabViewJobTests : IDisposable
+    {
+        public void Dispose()
+        {
+            if (FLab != null)
+                FLab.FindForm().Hide();
+        }
+
+        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(aSeconds);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static T Field<T>(object aOwner, string aName)
+        {
+            System.Reflection.FieldInfo field = aOwner.GetType().GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.True(field != null, aOwner.GetType().Name + " has no field " + aName);
+            return (T)field.GetValue(aOwner);
+        }
+
+        static void Click(object aOwner, string aHandler)
+        {
+            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
+        }
+
+        static ucLabBaseUI FLab;
+        static ucSQLLabMainMidUI FOptimized;
+
+        /// <summary>
+        /// A lab container on a window of the main window's size, with a session whose SQL was typed
+        /// in, optimized and its original executed (made once, shared).
+        /// </summary>
+        static ucSQLLabMainMidUI Optimized()
+        {
+            if (FOptimized != null)
+            {
+                FLab.FindForm().Show();
+                return FOptimized;
+            }
+            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            Form form = new Form { ClientSize = new System.Drawing.Size(1024, 720) };
+            FLab = new ucLabBaseUI { Dock = DockStyle.Fill };
+            form.Controls.Add(FLab);
+            form.Show();
+            ucSQLLabMainMidUI main = FLab.SQLLabMainMidUI;
+            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.ScenarioList.Count == 1 && Text(main).SelectedScenario != null
+                && Text(main).SelectedScenario.ScenarioID == 0 && Text(main).CurrentSession == main.CurrentLabSession);
+            Text(main).IsSQLChangeByProgram = false;
+            Text(main).MainSQLEditor.SQLText = "select * from emp where deptno = 10";
+            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
+            main.CurrentLabSession.ParsingSchema = "SCOTT";
+            Click(Details(main), "btnOptimize_ItemClick");
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0);
+            Click(Details(main), "btnGetPlan_ItemClick");
+            WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.OriginalScenario.ExplainPlan));
+            Click(Details(main), "ProcessExecuteCurrent");
+            Scenario original = main.CurrentLabSession.OriginalScenario;
+            WaitUntil(() => original.Status == TLabScenarioStatus.ExecEnd && original.ExecSQLResults != null);
+            FOptimized = main;
+            return main;
+        }
+
+        static ucSQLLabSQLDetails Details(ucSQLLabMainMidUI aMain) { return Field<ucSQLLabSQLDetails>(aMain, "ucSQLDetails"); }
+
+        static ucSQLLabTextEditor Text(ucSQLLabMainMidUI aMain) { return Field<ucSQLLabTextEditor>(Details(aMain), "ucSQLTextScenario"); }
+
+        /// <summary>Selects a page by its header, as a click on the header tab does.</summary>
+        static void SelectPage(ucSQLLabMainMidUI aMain, string aHeader)
+        {
+            Field<XtraTabControl>(aMain, "tabHeaderControl").SelectedTabPage = Field<XtraTabPage>(aMain, aHeader);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void CustomTestRunPage_Opens()
+        {
+            ucSQLLabMainMidUI main = Optimized();
+
+            SelectPage(main, "tabHeaderCTR");
+
+            ucCTRMain ctr = Field<ucCTRMain>(main, "ucCTRMain");
+            Assert.NotNull(ctr);
+            Assert.Same(Field<XtraTabPage>(main, "tabpageCTR"), ctr.Parent);
+            SelectPage(main, "tabHeaderSQLDetails");
+        }
+
+        [Fact]
+        public void ResolutionReport_IsBuiltEachTimeThePageIsEntered()
+        {
+            ucSQLLabMainMidUI main = Optimized();
+            ucSQLLabResolution resolution;
+
+            SelectPage(main, "tabHeaderReport");
+            resolution = Field<ucSQLLabResolution>(main, "ucResolution");
+            Assert.IsType<frmResolutionReport>(Field<ucPrintControl>(resolution, "ucPrintControl").Report);
+            SelectPage(main, "tabHeaderSQLDetails");
+            // Entering again builds the report again, in place of the pages shown before.
+            SelectPage(main, "tabHeaderReport");
+
+            frmResolutionReport report = Assert.IsType<frmResolutionReport>(Field<ucPrintControl>(resolution, "ucPrintControl").Report);
+            Assert.NotEmpty(report.Pages);
+            SelectPage(main, "tabHeaderSQLDetails");
+        }
+
+        [Fact]
+        public void ComparePage_ShowsTheOriginalBesideTheAlternativeChosen()
+        {
+            ucSQLLabMainMidUI main = Optimized();
+
+            SelectPage(main, "tabHeaderCompare");
+            ucSQLLabCompareScenario compare = Field<ucSQLLabCompareScenario>(main, "ucCompareScenario");
+            ucScenarioExplorerGrid grid = compare.ScenarioExplorerGrid;
+            grid.ScenarioExplorerGridView.FocusedRowHandle = grid.GetRowHandleByID(1);
+            Application.DoEvents();
+
+            ucSQLTextAndPlan left = compare.ucSQLTextAndPlan_Left;
+            ucSQLTextAndPlan right = compare.ucSQLTextAndPlan_Right;
+            WaitUntil(() => left.TextEditor.SelectedScenarioID == 0 && right.TextEditor.SelectedScenarioID == 1);
+            Assert.Equal(main.CurrentLabSession.OriginalScenario.UnformattedSQLText, left.TextEditor.MainSQLEditor.SQLText);
+            SelectPage(main, "tabHeaderSQLDetails");
+        }
+    }
+}

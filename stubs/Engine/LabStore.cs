@@ -169,7 +169,8 @@ namespace Quest.Tuning.Engine
             Tuple<string, List<string>, string> sql = FQueue.FindSql(sectionId, taskId, sqlId);
             if (sql == null)
                 throw new EngineException("NoSuchSQL", "The queue has no SQL " + sqlId + " in job " + (taskId ?? "(none)") + " of batch " + (sectionId ?? "(none)") + ".");
-            XElement session = Create(aCommand);
+            // The session the lab made for it takes the SQL; a session the engine does not keep yet is made.
+            XElement session = FSessions.FirstOrDefault(s => IdOf(s) == IdOf(SentSessions(aCommand)[0])) ?? Create(aCommand);
             FImportedFrom[IdOf(session)] = Tuple.Create(sectionId, taskId, sqlId);
             XElement original = session.Descendants("Scenario").First(x => (string)x.Attribute("id") == "0");
             original.Elements("NonFormatted_SQL_Disp").Remove();

@@ -140,4 +140,100 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             SelectPage(main, "tabHeaderSQLDetails");
         }
     }
+
+    /// <summary>
+    /// L15: a queue statement sent to the lab, optimized there and an alternative set as its best,
+    /// on a lab container of its own (as the program joins it) whose only session is the one sent.
+    /// </summary>
+    public class LabBestForQueueJobTests : IDisposable
+    {
+        Form FForm;
+
+        public void Dispose()
+        {
+            if (FForm != null)
+                FForm.Hide();
+        }
+
+        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(aSeconds);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static T Field<T>(object aOwner, string aName)
+        {
+            return (T)aOwner.GetType().GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(aOwner);
+        }
+
+        static void Click(object aOwner, string aHandler)
+        {
+            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
+        }
+
+        static readonly System.Collections.Concurrent.ConcurrentQueue<object> FJobsAdded = new System.Collections.Concurrent.ConcurrentQueue<object>();
+
+        static object ToUI(object aAction, object aData)
+        {
+            if (aAction is TCommandWithCallerID && Equals(((TCommandWithCallerID)aAction).ActionCommand, TQueueControllerActions.Job_Add))
+                FJobsAdded.Enqueue(aData);
+            return null;
+        }
+
+        [Fact]
+        public void SetBestForTheQueue_TheQueueStatementTakesTheAlternative()
+        {
+            // A queue job scanned into its statement (the scan starts behind the licence check, as
+            // the queue view starts it once a licence is valid).
+            typeof(TQueueController).GetField("FQueueController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            TQueueController queue = TQueueController.getQueueController(ToUI);
+            QueueGroup batch = (QueueGroup)queue.ProcessUIRequest(TQueueUIActions.Queue_AddGroup, new QueueGroup { GroupName = "Best " + Guid.NewGuid().ToString("N") });
+            queue.ProcessUIRequest_Dispatcher(new TCommandWithCallerID(TQueueUIActions.Job_Add, TQueueUserControl.ucJobMid),
+                new QueueGroup(batch.GroupID, new JobInfo { JobName = "Job", ScanBuffer = "select ename from emp where deptno = 20" }));
+            QueueGroup added = null;
+            WaitUntil(() => !queue.IsAnyJobInProcessing && (added = (QueueGroup)System.Linq.Enumerable.LastOrDefault(FJobsAdded, d => ((QueueGroup)d).GroupID == batch.GroupID)) != null);
+            JobInfo job = added.GroupJobs.AllJobInfos[0];
+            queue.ProcessUIRequest_Dispatcher(new TCommandWithCallerID(TQueueUIActions.Job_ScanBuffer, TQueueUserControl.ucJobMid), new QueueGroup(batch.GroupID, job));
+            WaitUntil(() => !queue.IsAnyJobInProcessing);
+            Func<ScanedSQL> statement = () => ((QueueGroup)queue.ProcessUIRequest(TQueueUIActions.ScanSQL_Refresh, new QueueGroup(batch.GroupID, new JobInfo { JobID = job.JobID }))).GroupJobs.AllJobInfos[0].GetFirst;
+            int sqlID = statement().SQLID;
+
+            // Sent to the lab, optimized there, an alternative set as best.
+            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            FForm = new Form { ClientSize = new System.Drawing.Size(1024, 720) };
+            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
+            FForm.Controls.Add(lab);
+            FForm.Show();
+            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
+            TQueueController.getSingleSQLabController(ToUI).ProcessControllerRequest(WorkflowControllerCommandType.SendOptQJobToLab,
+                new WFSImportOptQAltToLab { SectionID = batch.GroupID, TaskID = job.JobID, ScannedSQLID = sqlID, ConnectionProfile = "scott/tiger@orcl", SetSchema = "SCOTT" });
+            WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.OptQInfoToLab.TaskID == job.JobID && main.CurrentLabSession.OriginalScenario != null
+                && main.CurrentLabSession.OriginalScenario.UnformattedSQLText == "select ename from emp where deptno = 20");
+            ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+            Click(details, "btnOptimize_ItemClick");
+            // Until the optimization has come back whole: its last answers wait for the window.
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0
+                && Field<ucScenarioExplorerMode>(details, "ucScenarioMode").OptimizeState >= SEOptimizeState.JustComplete);
+            Scenario alternative = System.Linq.Enumerable.First(main.CurrentLabSession.ScenarioList, x => x.GeneratedType == TScenarioType.EngGenerated);
+            ucScenarioExplorerGrid grid = details.ScenarioExplorerGrid;
+            WaitUntil(() => grid.GetRowHandleByID(alternative.ScenarioID) >= 0);
+            grid.ScenarioExplorerGridView.ClearSelection();
+            grid.ScenarioExplorerGridView.FocusedRowHandle = grid.GetRowHandleByID(alternative.ScenarioID);
+            grid.ScenarioExplorerGridView.SelectRow(grid.GetRowHandleByID(alternative.ScenarioID));
+            Click(details, "btnSetBestAltForOptQ_ItemClick");
+
+            WaitUntil(() =>
+            {
+                ScanedSQL sql = statement();
+                int best;
+                return int.TryParse(sql.BestOptAltElap, out best) && sql.OptSQL.ContainsKey(best) && sql.OptSQL[best].SQLText == alternative.UnformattedSQLText;
+            });
+        }
+    }
 }

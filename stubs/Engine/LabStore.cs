@@ -96,7 +96,7 @@ namespace Quest.Tuning.Engine
                         break;
                     default:
                         // Every other lab command changes what it sends and answers with the session.
-                        answer = Sessions(SentSessions(aCommand).Select(s => Merge(Find(s), s)).ToList());
+                        answer = IsCTR(aCommand.Name) ? CTR(aCommand) : Sessions(SentSessions(aCommand).Select(s => Merge(Find(s), s)).ToList());
                         break;
                 }
             }
@@ -244,6 +244,7 @@ namespace Quest.Tuning.Engine
             run.SetAttributeValue("StatementType", SqlText.StatementType(sql));
             aScenario.Add(run);
             aScenario.Add(EngineXml.Node("PlanCost", Math.Round(SqlText.Cost(sql)).ToString(CultureInfo.InvariantCulture)));
+            FindBinds(aScenario, sql);
         }
 
         /// <summary>Adds a rewrite scenario for each alternative of the original SQL not yet in the session.</summary>

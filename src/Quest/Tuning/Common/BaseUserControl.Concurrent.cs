@@ -174,6 +174,12 @@ namespace Quest.Tuning.Common
                         if (KeysRelated(o.Keys, aObj.Keys))
                             return ConcurrentSearchingRtn.CountOnly;
                     return ConcurrentSearchingRtn.NotFound;
+                case ConcurrentAction.CheckEmpty:
+                    {
+                        // Asks whether nothing stands in the way: OK then, else what was hit.
+                        ConcurrentSearchingRtn hit = CheckRules(aObj, aAction);
+                        return hit == ConcurrentSearchingRtn.NoConcurrentRuleHit ? ConcurrentSearchingRtn.OK : hit;
+                    }
                 default:
                     return CheckRules(aObj, aAction);
             }

@@ -106,7 +106,7 @@ namespace Quest.Tuning.Engine
                         break;
                     default:
                         // Every other lab command changes what it sends and answers with the session.
-                        answer = Sessions(SentSessions(aCommand).Select(s => Merge(Find(s), s)).ToList());
+                        answer = IsCTR(aCommand.Name) ? CTR(aCommand) : Sessions(SentSessions(aCommand).Select(s => Merge(Find(s), s)).ToList());
                         break;
                 }
             }
@@ -189,7 +189,8 @@ namespace Quest.Tuning.Engine
             Tuple<string, List<string>, string> sql = FQueue.FindSql(sectionId, taskId, sqlId);
             if (sql == null)
                 throw new EngineException("NoSuchSQL", "The queue has no SQL " + sqlId + " in job " + (taskId ?? "(none)") + " of batch " + (sectionId ?? "(none)") + ".");
-            XElement session = Create(aCommand);
+            // The session the lab made for it takes the SQL; a session the engine does not keep yet is made.
+            XElement session = FSessions.FirstOrDefault(s => IdOf(s) == IdOf(SentSessions(aCommand)[0])) ?? Create(aCommand);
             FImportedFrom[IdOf(session)] = Tuple.Create(sectionId, taskId, sqlId);
             XElement original = session.Descendants("Scenario").First(x => (string)x.Attribute("id") == "0");
             original.Elements("NonFormatted_SQL_Disp").Remove();
@@ -263,6 +264,7 @@ namespace Quest.Tuning.Engine
             run.SetAttributeValue("StatementType", SqlText.StatementType(sql));
             aScenario.Add(run);
             aScenario.Add(EngineXml.Node("PlanCost", Math.Round(SqlText.Cost(sql)).ToString(CultureInfo.InvariantCulture)));
+            FindBinds(aScenario, sql);
         }
 
         /// <summary>Adds a scenario of aType (a rewrite, a plan baseline, a plan-explorer plan) for each alternative of the original SQL not yet in the session.</summary>

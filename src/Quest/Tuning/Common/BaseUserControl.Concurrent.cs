@@ -233,6 +233,12 @@ namespace Quest.Tuning.Common
                         if (KeysRelated(o.Keys, aObj.Keys) && (o.Action != null || !ConcurrentStatusShouldCompleted(o.Status)))
                             return ConcurrentSearchingRtn.AbortInvoke;
                     return ConcurrentSearchingRtn.OK;
+                case ConcurrentAction.CheckEmpty:
+                    {
+                        // Asks whether nothing stands in the way: OK then, else what was hit.
+                        ConcurrentSearchingRtn hit = CheckRules(aObj, aAction);
+                        return hit == ConcurrentSearchingRtn.NoConcurrentRuleHit ? ConcurrentSearchingRtn.OK : hit;
+                    }
                 default:
                     return CheckRules(aObj, aAction);
             }

@@ -31,6 +31,12 @@ namespace Quest.Tuning.Engine
         public double Cost;
         public double? ElapsedSeconds;
         public int? BestAltID;
+        /// <summary>The best-alternative criterion the user chose for this SQL (null: the preferences' one).</summary>
+        public int? Criterion;
+        /// <summary>The alternative the user chose as the best (SetUDBestOptSQL).</summary>
+        public int? UserAltID;
+        /// <summary>Where the statement stands in its job's text.</summary>
+        public int Offset, Line, Col;
         public List<AltRec> Alts = new List<AltRec>();
         public List<XElement> BindVars = new List<XElement>();
     }
@@ -40,9 +46,12 @@ namespace Quest.Tuning.Engine
         public string ID;
         public List<XElement> Fields = new List<XElement>();
         public string Buffer = string.Empty;
+        /// <summary>The file the job's text is kept in (what OptQGetBufferText answers).</summary>
+        public string BufferFile;
         public string Status = "WaitForScan";
         public List<SqlRec> SQL = new List<SqlRec>();
         public int NextSqlID = 1;
+        public DateTime Modified = DateTime.Now;
     }
 
     internal sealed class GroupRec
@@ -52,6 +61,8 @@ namespace Quest.Tuning.Engine
         public string Desc;
         public DateTime Created = DateTime.Now;
         public DateTime Modified = DateTime.Now;
+        /// <summary>The module that submitted the batch (its number), as sent or as its first job was requested by.</summary>
+        public string Origin;
         public List<JobRec> Jobs = new List<JobRec>();
     }
 
@@ -247,26 +258,21 @@ namespace Quest.Tuning.Engine
                 EngineXml.Node("Name", aGroup.Name ?? string.Empty),
                 EngineXml.Node("Desc", aGroup.Desc ?? string.Empty),
                 EngineXml.Node("Status", GroupStatus(aGroup)),
-                EngineXml.Node("CreateDateTime", aGroup.Created.ToString(CultureInfo.CurrentCulture)),
-                EngineXml.Node("LastModifiedDateTime", aGroup.Modified.ToString(CultureInfo.CurrentCulture)),
+                EngineXml.Node("CreateTime", EngineXml.Date(aGroup.Created)),
+                EngineXml.Node("LastModified", EngineXml.Date(aGroup.Modified)),
                 EngineXml.Node("TotalJobs", aGroup.Jobs.Count),
                 EngineXml.Node("JobsWithImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => Improvement(s) > 1))),
-                EngineXml.Node("JobsWithNoImprovement", aGroup.Jobs.Count(j => j.SQL.Count > 0 && j.SQL.All(s => s.ElapsedSeconds.HasValue && Improvement(s) <= 1))),
+                EngineXml.Node("JobsOptimizedWithNoImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => s.Alts.Count > 0) && !j.SQL.Any(s => Improvement(s) > 1))),
                 EngineXml.Node("JobsNotOptimized", aGroup.Jobs.Count(j => j.SQL.All(s => s.Alts.Count == 0))));
+            if (aGroup.Origin != null)
+                group.Add(EngineXml.Node("Origin", aGroup.Origin));
+            AddGroupFigures(group, aGroup.Jobs.SelectMany(j => j.SQL).ToList());
             List<XElement> tasks = aTasks == null ? new List<XElement>() : aTasks.ToList();
             if (tasks.Count > 0)
                 group.Add(new XElement("Tasks", tasks));
             return group;
         }
 
-        private static string GroupStatus(GroupRec aGroup)
-        {
-            if (aGroup.Jobs.Any(j => j.Status == "Scanning" || j.SQL.Any(s => s.Status == "Optimizing" || s.Status == "Executing")))
-                return "SectionWorking";
-            if (aGroup.Jobs.Count > 0 && aGroup.Jobs.All(j => j.Status == "Completed"))
-                return "SectionCompletedAll";
-            return "Default";
-        }
 
         private static XElement TaskXml(JobRec aJob, IEnumerable<SqlRec> aSQL, bool aWithBuffer)
         {
@@ -277,8 +283,9 @@ namespace Quest.Tuning.Engine
                 if (task.Element(name) == null)
                     task.Add(EngineXml.Node(name, string.Empty));
             if (aWithBuffer)
-                task.Add(EngineXml.Node("BufferText", aJob.Buffer));
+                task.Add(EngineXml.Node("BufferText", aJob.BufferFile));
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));
+            AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
                     task.Add(ScanSqlXml(sql));
@@ -294,22 +301,18 @@ namespace Quest.Tuning.Engine
                 scan.Add(new XAttribute("ElaspedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
                 scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
             }
+            scan.Add(EngineXml.Node("Name", "SQL " + aSQL.ID.ToString(CultureInfo.InvariantCulture)));
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
+            scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
+            scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
+            scan.Add(new XElement("Position", new XAttribute("OffSet", aSQL.Offset), new XAttribute("Line", aSQL.Line),
+                new XAttribute("Col", aSQL.Col), new XAttribute("SQLLength", aSQL.Text.Length)));
+            scan.Add(EngineXml.Node("BestOptCriterion", aSQL.Criterion ?? PreferredCriterion()));
             if (aSQL.Comment != null)
-                scan.Add(EngineXml.Node("Desc", aSQL.Comment));
+                scan.Add(EngineXml.Node("Comment", aSQL.Comment));
             if (aSQL.ParsingSchema != null)
                 scan.Add(EngineXml.Node("ParsingSchema", aSQL.ParsingSchema));
-            AltRec best = aSQL.Alts.FirstOrDefault(a => a.ID == aSQL.BestAltID);
-            if (best != null)
-            {
-                XElement bestNode = EngineXml.Node("BestOptSQLIDElap", best.ID);
-                bestNode.Add(new XAttribute("PlanCost", EngineXml.Number(best.Cost)));
-                if (best.ElapsedSeconds.HasValue)
-                    bestNode.Add(new XAttribute("ElaspedTime", EngineXml.Number(best.ElapsedSeconds.Value / 86400.0)));
-                scan.Add(bestNode);
-                scan.Add(EngineXml.Node("ImprovementElap", EngineXml.Number(Improvement(aSQL))));
-                scan.Add(EngineXml.Node("ImprovementPlan", EngineXml.Number(Math.Round(aSQL.Cost / Math.Max(0.01, best.Cost), 2))));
-            }
+            AddBest(scan, aSQL);
             scan.Add(EngineXml.Node("ExecuteAfterOptimizing", aSQL.ExecAfterOpt ? "true" : "false"));
             scan.Add(EngineXml.Node("SQLText", aSQL.Text));
             foreach (XElement bind in aSQL.BindVars)
@@ -355,6 +358,9 @@ namespace Quest.Tuning.Engine
                     Name = sent == null ? null : EngineCommand.Value(sent.Element("Name")),
                     Desc = sent == null ? null : EngineCommand.Value(sent.Element("Desc")),
                 };
+                int origin;
+                if (sent != null && int.TryParse(EngineCommand.Value(sent.Element("Origin")), NumberStyles.Integer, CultureInfo.InvariantCulture, out origin) && origin >= 0)
+                    group.Origin = origin.ToString(CultureInfo.InvariantCulture);
                 if (string.IsNullOrEmpty(group.Name))
                     group.Name = "Batch " + group.ID;
                 if (FGroups.Any(g => string.Equals(g.Name, group.Name, StringComparison.OrdinalIgnoreCase)))
@@ -426,6 +432,9 @@ namespace Quest.Tuning.Engine
                         job.Buffer = buffer;
                         if (scanJob != null)
                             TakeScanJob(scanJob, job);
+                        KeepText(job, scanJob == null ? null : scanJob.Parent);
+                        if (group.Origin == null)
+                            group.Origin = EngineCommand.Value(job.Fields.FirstOrDefault(f => f.Name == "RequestBy"));
                         group.Jobs.Add(job);
                         tasks.Add(TaskXml(job, job.SQL, false));
                     }
@@ -477,6 +486,24 @@ namespace Quest.Tuning.Engine
             aJob.Buffer = sql.Length > 0 ? sql : System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : string.Empty;
         }
 
+        /// <summary>
+        /// Keeps the job's text in a file of the queue's folder (the Path and SpoolFileExt of the
+        /// job group it was listed in; the temporary folder otherwise), named after the job.
+        /// </summary>
+        private static void KeepText(JobRec aJob, XElement aJobGroup)
+        {
+            string folder = aJobGroup == null ? null : (string)aJobGroup.Attribute("Path");
+            string ext = (aJobGroup == null ? null : (string)aJobGroup.Attribute("SpoolFileExt")) ?? ".spf";
+            if (aJob.BufferFile != null)
+                folder = System.IO.Path.GetDirectoryName(aJob.BufferFile);
+            else if (string.IsNullOrEmpty(folder))
+                folder = System.IO.Path.GetTempPath();
+            System.IO.Directory.CreateDirectory(folder);
+            if (aJob.BufferFile == null)
+                aJob.BufferFile = System.IO.Path.Combine(folder, "Job" + aJob.ID + "-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ext);
+            System.IO.File.WriteAllText(aJob.BufferFile, aJob.Buffer);
+        }
+
         private static void SetField(JobRec aJob, string aName, string aValue)
         {
             aJob.Fields.RemoveAll(f => f.Name == aName);
@@ -509,6 +536,7 @@ namespace Quest.Tuning.Engine
                     {
                         // A new text makes the scanned SQL out of date.
                         job.Buffer = buffer;
+                        KeepText(job, null);
                         job.SQL.Clear();
                         job.Status = "WaitForScan";
                     }
@@ -732,8 +760,19 @@ namespace Quest.Tuning.Engine
                 string schema = EngineCommand.Value(sent.Element("ParsingSchema"));
                 if (comment != null)
                     sql.Comment = comment;
-                if (schema != null)
+                bool reparse = schema != null && aCommand.Name == "OptQUpdateSQLLevelSchema";
+                if (reparse && schema != sql.ParsingSchema)
+                {
+                    // parsed anew under the new schema: its alternatives and runs are out of date
                     sql.ParsingSchema = schema;
+                    sql.Alts.Clear();
+                    sql.BestAltID = sql.UserAltID = null;
+                    sql.ElapsedSeconds = null;
+                }
+                else if (schema != null)
+                    sql.ParsingSchema = schema;
+                if (reparse)
+                    sql.Status = ScannedStatus(sql.Text);
             });
         }
 
@@ -755,10 +794,23 @@ namespace Quest.Tuning.Engine
         {
             return ForEachSentSql(aCommand, (sql, sent) =>
             {
-                string best = EngineCommand.Value(sent.Element("UDBestOptSQLID")) ?? EngineCommand.Value(sent.Element("BestOptSQLIDElap"));
+                // the criterion the user chose (ChangeBestOptSQL), and the alternative named as the best
+                XElement option = sent.Element("BestOptOption");
+                int criterion;
+                if (option != null && int.TryParse((string)option.Attribute("Criterion"), NumberStyles.Integer, CultureInfo.InvariantCulture, out criterion) && criterion > 0)
+                    sql.Criterion = criterion;
+                XElement opt = sent.Elements("OptSQL").FirstOrDefault();
+                string best = (opt == null ? null : (string)opt.Attribute("ID") ?? EngineCommand.Value(opt.Element("ID"))) ?? EngineCommand.Value(sent.Element("UDBestOptSQLID")) ?? EngineCommand.Value(sent.Element("BestOptSQLIDElap"));
                 int id;
-                if (best != null && int.TryParse(best, NumberStyles.Integer, CultureInfo.InvariantCulture, out id) && sql.Alts.Any(a => a.ID == id))
+                if (best == null || !int.TryParse(best, NumberStyles.Integer, CultureInfo.InvariantCulture, out id) || !sql.Alts.Any(a => a.ID == id))
+                    return;
+                if (aCommand.Name == "SetBestOptSQL")
                     sql.BestAltID = id;
+                else if (aCommand.Name == "SetUDBestOptSQL" || sql.Criterion == 1)
+                {
+                    sql.UserAltID = id;
+                    sql.Criterion = 1;
+                }
             });
         }
 
@@ -815,18 +867,27 @@ namespace Quest.Tuning.Engine
                 List<string> statements = SqlText.SplitStatements(job.Buffer);
                 List<SqlRec> found = new List<SqlRec>();
                 bool aborted = false;
+                int at = 0;
                 foreach (string statement in statements)
                 {
-                    if (aIsAborted())
+                    // each statement is parsed in turn (a time growing with its cost); a stop is seen between them
+                    if (aIsAborted() || Run(statement, SqlText.Cost(statement) / 4, aIsAborted) == null)
                     {
                         aborted = true;
                         break;
                     }
+                    int offset = Math.Max(0, job.Buffer.IndexOf(statement, at, StringComparison.Ordinal));
+                    at = offset + statement.Length;
+                    int lineStart = job.Buffer.LastIndexOf('\n', Math.Max(0, offset - 1)) + 1;
                     SqlRec sql = new SqlRec
                     {
                         Text = statement,
                         Cost = SqlText.Cost(statement),
-                        Status = SqlText.IsOptimizable(statement) ? "WaitForOpt" : "InvalidSQLNoOpt",
+                        Status = ScannedStatus(statement),
+                        ExecAfterOpt = ExecutesAfterOptimizing(statement),
+                        Offset = offset,
+                        Line = job.Buffer.Take(offset).Count(c => c == '\n') + 1,
+                        Col = offset - (offset == 0 ? 0 : lineStart) + 1,
                     };
                     // The statement's bind variables are listed without values, for the user to fill in.
                     List<string> binds = SqlText.BindVariables(statement);
@@ -852,8 +913,12 @@ namespace Quest.Tuning.Engine
                             sql.ID = job.NextSqlID++;
                             job.SQL.Add(sql);
                         }
-                        job.Status = found.Count == 0 ? "NoOptNeededNoScanedSQL" : "Working";
+                        if (found.Count == 0)
+                            job.Status = "NoOptNeededNoScanedSQL";
+                        else
+                            UpdateJobStatus(job);
                     }
+                    job.Modified = group.Modified = DateTime.Now;
                     answer = JobAnswer(group, job, job.SQL);
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
@@ -898,7 +963,8 @@ namespace Quest.Tuning.Engine
                 int id = 1;
                 foreach (string text in SqlText.Alternatives(sql.Text))
                 {
-                    if (aIsAborted())
+                    // each rewrite is made in turn (a time growing with its cost); a stop is seen between them
+                    if (aIsAborted() || Run(text, SqlText.Cost(text) / 4, aIsAborted) == null)
                     {
                         aborted = true;
                         break;
@@ -1003,10 +1069,15 @@ namespace Quest.Tuning.Engine
 
         private static void UpdateJobStatus(JobRec aJob)
         {
+            aJob.Modified = DateTime.Now;
             if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
                 aJob.Status = "WaitForUserErrorAborted";
-            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"))
-                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed") ? "CompletedAll" : "NoImprovement";
+            else if (aJob.SQL.All(s => s.Status == "CompletedWithNotOptimized" || s.Status == "InvalidSQLNoOpt"))
+                aJob.Status = "NoOptNeededAll";
+            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"
+                    || s.Status == "WaitForExeOptionFalse"))
+                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed" || (s.Status == "WaitForExeOptionFalse" && Alt(s, s.BestAltID) != null && Alt(s, s.BestAltID).Cost < s.Cost))
+                    ? "CompletedAll" : "NoImprovement";
             else
                 aJob.Status = "Working";
         }

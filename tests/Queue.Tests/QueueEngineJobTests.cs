@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.Queue;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>
+    /// The queue's jobs on scanned statements, through the queue container on the main window as the
+    /// program joins it; the scan is started just behind the licence check, as the job list does
+    /// once a licence is valid.
+    /// </summary>
+    public class QueueEngineJobTests
+    {
+        const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
+        const string ThreeStatements = "select ename from emp where sal > 1000;\nselect d.dname, count(*) from emp e join dept d on e.deptno = d.deptno group by d.dname;\nselect * from dept where loc like 'N%' order by dname;";
+
+        static void WaitUntil(Func<bool> aCondition, int aSeconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(aSeconds);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static T Find<T>(Control aOwner, string aName) where T : class
+        {
+            return aOwner.Controls.Find(aName, true).Single() as T;
+        }
+
+        static T Field<T>(object aOwner, string aName)
+        {
+            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
+        }
+
+        static void Settle()
+        {
+            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        static TQueueController Controller()
+        {
+            return (TQueueController)typeof(TQueueController).GetField("FQueueController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        static void WaitIdle()
+        {
+            Settle();
+            WaitUntil(() => !Controller().IsAnyJobInProcessing);
+            Settle();
+        }
+
+        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
+        static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
+        {
+            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
+                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = new frmQueueMain();
+            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            main.Show();
+            Application.DoEvents();
+            aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
+            QueueGroup batch = new QueueGroup();
+            batch.GroupName = "Batch " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            aBatchID = ((QueueGroup)aQueue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
+            TreeList tree = Find<TreeList>(aQueue, "trvQueueTree");
+            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
+            string name = batch.GroupName;
+            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", name) != null);
+            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>Adds a job of SQL text to the batch, as the add-job wizard's finish does.</summary>
+        static void AddJob(BaseUserControl aQueue, string aBatchID, string aName, string aSQL)
+        {
+            JobInfo job = new JobInfo();
+            job.SubmittedBy = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
+            job.ScanBuffer = ListOfJobInfo.BuildCommandAddJobFromScanBuffer(aSQL, "SCOTT", aName, string.Empty, "SCOTT");
+            job.ConnectionProfile = "scott/tiger@orcl";
+            job.ExeConnectionProfile = "scott/tiger@orcl";
+            aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(aBatchID, job));
+        }
+
+        static ucQueueMidUI QueueMid(BaseUserControl aQueue)
+        {
+            return Within(aQueue).OfType<ucQueueMidUI>().Single();
+        }
+
+        static IEnumerable<Control> Within(Control aOwner)
+        {
+            return aOwner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
+        }
+
+        static JobInfo JobOfRow(ucQueueMidUI aMid, int aRow)
+        {
+            return (JobInfo)typeof(ucQueueMidUI).GetMethod("GetJobInfoFromRowHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aMid, new object[] { aRow });
+        }
+
+        /// <summary>The SQL list of the focused job, as the job list asks the SQL list for it.</summary>
+        static DataTable ScannedSQL(BaseUserControl aQueue)
+        {
+            return (DataTable)aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_GetTableScannedSQL, TQueueUserControl.ucJobMid), null);
+        }
+
+        /// <summary>
+        /// The window with a batch holding two jobs (two and three statements), both scanned: each
+        /// scan started just behind the licence check, as the job list starts it once a licence is valid.
+        /// </summary>
+        static frmQueueMain OpenWithScannedJobs(out BaseUserControl aQueue, out string aBatchID, out GridView aJobs)
+        {
+            frmQueueMain main = OpenWithBatch(out aQueue, out aBatchID);
+            AddJob(aQueue, aBatchID, "Two", TwoStatements);
+            GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(aQueue, "grdJobList").MainView;
+            WaitUntil(() => jobs.DataRowCount == 1);
+            AddJob(aQueue, aBatchID, "Three", ThreeStatements);
+            WaitUntil(() => jobs.DataRowCount == 2);
+            WaitIdle();
+            ucQueueMidUI mid = QueueMid(aQueue);
+            for (int row = 0; row < 2; row++)
+                mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(aBatchID, JobOfRow(mid, row)));
+            WaitIdle();
+            aJobs = jobs;
+            return main;
+        }
+
+        [Fact]
+        public void Scan_ShowsStatementsClassificationCostsAndTimes()
+        {
+            BaseUserControl queue;
+            string batchID;
+            GridView jobs;
+            List<Exception> thrown = new List<Exception>();
+            ThreadExceptionEventHandler onThrow = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += onThrow;
+            try
+            {
+                using (frmQueueMain main = OpenWithScannedJobs(out queue, out batchID, out jobs))
+                {
+                    for (int row = 0; row < 2; row++)
+                    {
+                        jobs.FocusedRowHandle = row;
+                        Settle();
+                        DataRow job = jobs.GetDataRow(row);
+                        Assert.True((double)job["Total Cost Org SQL"] > 0);
+                        Assert.IsType<TimeSpan>(job["Total Elasped Time Org SQL"]);
+                        DataTable sql = ScannedSQL(queue);
+                        Assert.Equal(job["JobName"].ToString() == "Two" ? 2 : 3, sql.Rows.Count);
+                        Assert.All(sql.Rows.Cast<DataRow>(), r => Assert.NotEqual((int)TSQLClassification.None, Convert.ToInt32(r["SQLClassification"])));
+                        Assert.All(sql.Rows.Cast<DataRow>(), r => Assert.True(Convert.ToDouble(r["OriginalPlanCost"]) > 0));
+                    }
+                    Assert.Empty(thrown);
+                    main.Close();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onThrow;
+            }
+        }
+    }
+}

@@ -100,6 +100,12 @@ namespace Quest.Tuning.Engine
             return aSQL.Alts.OrderBy(a => a.Cost).FirstOrDefault();
         }
 
+        /// <summary>The alternative whose run gave its first row soonest.</summary>
+        private static AltRec FastestFirstRow(SqlRec aSQL)
+        {
+            return aSQL.Alts.Where(a => a.ElapsedSeconds.HasValue).OrderBy(a => a.ResponseSeconds.Value).FirstOrDefault();
+        }
+
         private static string Ratio(double? aOriginal, double? aBest)
         {
             return aOriginal.HasValue && aBest.HasValue && aBest.Value > 0 ? EngineXml.Number(Math.Round(aOriginal.Value / aBest.Value, 2)) : string.Empty;
@@ -112,7 +118,7 @@ namespace Quest.Tuning.Engine
             if (aAlt.ElapsedSeconds.HasValue)
             {
                 node.Add(new XAttribute("ElaspedTime", EngineXml.Number(aAlt.ElapsedSeconds.Value / 86400.0)));
-                node.Add(new XAttribute("ResponsedTime", EngineXml.Number(aAlt.ElapsedSeconds.Value / 86400.0)));
+                node.Add(new XAttribute("ResponsedTime", EngineXml.Number(aAlt.ResponseSeconds.Value / 86400.0)));
             }
             return node;
         }
@@ -123,12 +129,13 @@ namespace Quest.Tuning.Engine
             AltRec best = Alt(aSQL, aSQL.BestAltID);
             AltRec plan = LowestCost(aSQL);
             AltRec user = Alt(aSQL, aSQL.UserAltID);
+            AltRec firstRow = FastestFirstRow(aSQL) ?? best;
             if (best != null)
             {
-                aScan.Add(BestNode("BestOptSQLIDElap", best), BestNode("BestOptSQLIDResp", best));
-                string times = Ratio(aSQL.ElapsedSeconds, best.ElapsedSeconds);
-                aScan.Add(EngineXml.Node("ImprovementElap", times), EngineXml.Node("ImprovementResp", times));
-                aScan.Add(EngineXml.Node("ImpPlanCostElsp", Ratio(aSQL.Cost, best.Cost)), EngineXml.Node("ImpPlanCostResp", Ratio(aSQL.Cost, best.Cost)));
+                aScan.Add(BestNode("BestOptSQLIDElap", best), BestNode("BestOptSQLIDResp", firstRow));
+                aScan.Add(EngineXml.Node("ImprovementElap", Ratio(aSQL.ElapsedSeconds, best.ElapsedSeconds)),
+                    EngineXml.Node("ImprovementResp", Ratio(aSQL.ResponseSeconds, firstRow.ResponseSeconds)));
+                aScan.Add(EngineXml.Node("ImpPlanCostElsp", Ratio(aSQL.Cost, best.Cost)), EngineXml.Node("ImpPlanCostResp", Ratio(aSQL.Cost, firstRow.Cost)));
             }
             if (plan != null)
                 aScan.Add(BestNode("BestOptSQLIDPlan", plan), EngineXml.Node("ImprovementPlan", Ratio(aSQL.Cost, plan.Cost)));
@@ -137,10 +144,38 @@ namespace Quest.Tuning.Engine
                     EngineXml.Node("ImpPlanCostUD", Ratio(aSQL.Cost, user.Cost)));
         }
 
-        /// <summary>Cost and elapsed-time totals of statements: original, best alternative (the original where none).</summary>
+        /// <summary>The best alternative by the SQL's criterion: the user's choice (1), the lowest cost (4), else the fastest.</summary>
+        private static AltRec Chosen(SqlRec aSQL)
+        {
+            int criterion = aSQL.Criterion ?? PreferredCriterion();
+            return criterion == 1 ? Alt(aSQL, aSQL.UserAltID) : criterion == 4 ? LowestCost(aSQL)
+                : criterion == 3 ? FastestFirstRow(aSQL) ?? Alt(aSQL, aSQL.BestAltID) : Alt(aSQL, aSQL.BestAltID);
+        }
+
+        /// <summary>The answer about SQL with each SQL's alternatives cut down to its best by its criterion.</summary>
+        private XElement BestOnly(XElement aGroups)
+        {
+            lock (FLock)
+            {
+                string groupID = EngineCommand.Value(aGroups.Element("Group").Element("ID"));
+                GroupRec group = FindGroup(groupID);
+                foreach (XElement task in aGroups.Descendants("Task"))
+                {
+                    JobRec job = FindJob(group, EngineCommand.Value(task.Element("ID")));
+                    foreach (XElement scan in task.Elements("ScanSQL"))
+                    {
+                        AltRec best = Chosen(job.SQL.First(q => q.ID == (int)scan.Attribute("ID")));
+                        scan.Elements("OptSQL").Where(o => best == null || (int)o.Attribute("ID") != best.ID).Remove();
+                    }
+                }
+                return aGroups;
+            }
+        }
+
+        /// <summary>Cost, elapsed-time and first-row-time totals of statements: original, best alternative (the original where none).</summary>
         private static double[] Totals(IEnumerable<SqlRec> aSQL)
         {
-            double[] totals = new double[4];
+            double[] totals = new double[6];
             foreach (SqlRec sql in aSQL)
             {
                 AltRec best = Alt(sql, sql.BestAltID);
@@ -148,6 +183,9 @@ namespace Quest.Tuning.Engine
                 totals[1] += best != null ? best.Cost : sql.Cost;
                 totals[2] += sql.ElapsedSeconds ?? 0;
                 totals[3] += best != null && best.ElapsedSeconds.HasValue ? best.ElapsedSeconds.Value : sql.ElapsedSeconds ?? 0;
+                AltRec firstRow = FastestFirstRow(sql);
+                totals[4] += sql.ResponseSeconds ?? 0;
+                totals[5] += firstRow != null ? firstRow.ResponseSeconds.Value : sql.ResponseSeconds ?? 0;
             }
             return totals;
         }
@@ -169,7 +207,7 @@ namespace Quest.Tuning.Engine
             double[] t = Totals(aJob.SQL);
             aTask.Add(EngineXml.Node("TotalCostOrgSQL", EngineXml.Number(t[0])), EngineXml.Node("TotalCostBestAltSQL", EngineXml.Number(t[1])),
                 EngineXml.Node("TotalElaspedTimeOrgSQL", EngineXml.Number(t[2] / 86400.0)), EngineXml.Node("TotalElaspedTimeBestAltSQL", EngineXml.Number(t[3] / 86400.0)),
-                EngineXml.Node("TotalResponseTimeOrgSQL", EngineXml.Number(t[2] / 86400.0)), EngineXml.Node("TotalResponseTimeBestAltSQL", EngineXml.Number(t[3] / 86400.0)),
+                EngineXml.Node("TotalResponseTimeOrgSQL", EngineXml.Number(t[4] / 86400.0)), EngineXml.Node("TotalResponseTimeBestAltSQL", EngineXml.Number(t[5] / 86400.0)),
                 EngineXml.Node("TotalImprovment", aJob.SQL.Any(s => s.ElapsedSeconds.HasValue) ? Ratio(t[2], t[3]) : string.Empty),
                 EngineXml.Node("InvalidSQL", aJob.SQL.Count(s => Classification(s.Text) == "NoPlan")),
                 EngineXml.Node("LastModified", EngineXml.Date(aJob.Modified)));

@@ -18,6 +18,8 @@ namespace Quest.Tuning.Engine
         public string Text;
         public double Cost;
         public double? ElapsedSeconds;
+        /// <summary>How long its run took to its first row.</summary>
+        public double? ResponseSeconds { get { return ElapsedSeconds * SqlText.FirstRowShare(Text); } }
     }
 
     internal sealed class SqlRec
@@ -30,6 +32,7 @@ namespace Quest.Tuning.Engine
         public bool ExecAfterOpt = true;
         public double Cost;
         public double? ElapsedSeconds;
+        public double? ResponseSeconds { get { return ElapsedSeconds * SqlText.FirstRowShare(Text); } }
         public int? BestAltID;
         /// <summary>The best-alternative criterion the user chose for this SQL (null: the preferences' one).</summary>
         public int? Criterion;
@@ -61,7 +64,7 @@ namespace Quest.Tuning.Engine
         public string Desc;
         public DateTime Created = DateTime.Now;
         public DateTime Modified = DateTime.Now;
-        /// <summary>The module that submitted the batch (its number), as sent or as its first job was requested by.</summary>
+        /// <summary>The module that submitted the batch (its number), as CreateSection sent it.</summary>
         public string Origin;
         public List<JobRec> Jobs = new List<JobRec>();
     }
@@ -150,11 +153,11 @@ namespace Quest.Tuning.Engine
                 case "GetSQLList":
                 case "RefreshSQLList":
                 case "GetScanSQL":
-                case "GetBestOptimizationSQL":
                 case "GetBindVars":
                 case "CheckScannedSQLExist":
                 case "CheckOptSQLExist":
                 case "IsTestRunDone": Answer(aReply, GetSQL(aCommand)); break;
+                case "GetBestOptimizationSQL": Answer(aReply, BestOnly(GetSQL(aCommand))); break;
                 case "SetTaskStatus": Answer(aReply, SetTaskStatus(aCommand)); break;
                 case "SetScanStatus": Answer(aReply, SetScanStatus(aCommand)); break;
                 case "ModifyScanDesc":
@@ -264,8 +267,7 @@ namespace Quest.Tuning.Engine
                 EngineXml.Node("JobsWithImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => Improvement(s) > 1))),
                 EngineXml.Node("JobsOptimizedWithNoImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => s.Alts.Count > 0) && !j.SQL.Any(s => Improvement(s) > 1))),
                 EngineXml.Node("JobsNotOptimized", aGroup.Jobs.Count(j => j.SQL.All(s => s.Alts.Count == 0))));
-            if (aGroup.Origin != null)
-                group.Add(EngineXml.Node("Origin", aGroup.Origin));
+            group.Add(EngineXml.Node("Origin", aGroup.Origin));
             AddGroupFigures(group, aGroup.Jobs.SelectMany(j => j.SQL).ToList());
             List<XElement> tasks = aTasks == null ? new List<XElement>() : aTasks.ToList();
             if (tasks.Count > 0)
@@ -299,7 +301,7 @@ namespace Quest.Tuning.Engine
             if (aSQL.ElapsedSeconds.HasValue)
             {
                 scan.Add(new XAttribute("ElaspedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
-                scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
+                scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ResponseSeconds.Value / 86400.0)));
             }
             scan.Add(EngineXml.Node("Name", "SQL " + aSQL.ID.ToString(CultureInfo.InvariantCulture)));
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
@@ -358,9 +360,10 @@ namespace Quest.Tuning.Engine
                     Name = sent == null ? null : EngineCommand.Value(sent.Element("Name")),
                     Desc = sent == null ? null : EngineCommand.Value(sent.Element("Desc")),
                 };
+                // the module that sent the batch; one made in the queue itself has none (0)
                 int origin;
-                if (sent != null && int.TryParse(EngineCommand.Value(sent.Element("Origin")), NumberStyles.Integer, CultureInfo.InvariantCulture, out origin) && origin >= 0)
-                    group.Origin = origin.ToString(CultureInfo.InvariantCulture);
+                group.Origin = sent != null && int.TryParse(EngineCommand.Value(sent.Element("Origin")), NumberStyles.Integer, CultureInfo.InvariantCulture, out origin) && origin >= 0
+                    ? origin.ToString(CultureInfo.InvariantCulture) : "0";
                 if (string.IsNullOrEmpty(group.Name))
                     group.Name = "Batch " + group.ID;
                 if (FGroups.Any(g => string.Equals(g.Name, group.Name, StringComparison.OrdinalIgnoreCase)))
@@ -433,8 +436,6 @@ namespace Quest.Tuning.Engine
                         if (scanJob != null)
                             TakeScanJob(scanJob, job);
                         KeepText(job, scanJob == null ? null : scanJob.Parent);
-                        if (group.Origin == null)
-                            group.Origin = EngineCommand.Value(job.Fields.FirstOrDefault(f => f.Name == "RequestBy"));
                         group.Jobs.Add(job);
                         tasks.Add(TaskXml(job, job.SQL, false));
                     }
@@ -749,7 +750,7 @@ namespace Quest.Tuning.Engine
                 string status = EngineCommand.Value(sent.Element("ScannedSQLStatus"));
                 if (!string.IsNullOrEmpty(status))
                     sql.Status = status;
-            });
+            }, true);
         }
 
         private XElement ModifyScanSQL(EngineCommand aCommand)
@@ -815,7 +816,7 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>Applies aChange to each SQL the command names and answers with those SQL.</summary>
-        private XElement ForEachSentSql(EngineCommand aCommand, Action<SqlRec, XElement> aChange)
+        private XElement ForEachSentSql(EngineCommand aCommand, Action<SqlRec, XElement> aChange, bool aJobStatusFollows = false)
         {
             lock (FLock)
             {
@@ -834,6 +835,8 @@ namespace Quest.Tuning.Engine
                         aChange(sql, sentSql);
                         changed.Add(sql);
                     }
+                    if (aJobStatusFollows && changed.Count > 0)
+                        UpdateJobStatus(job);
                     tasks.Add(TaskXml(job, changed, false));
                 }
                 return GroupsXml(new[] { GroupXml(group, tasks) });
@@ -986,8 +989,8 @@ namespace Quest.Tuning.Engine
                         sql.BestAltID = sql.Alts.OrderBy(a => a.Cost).First().ID;
                         sql.Status = sql.ExecAfterOpt ? "WaitForExe" : "WaitForExeOptionFalse";
                     }
-                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                     UpdateJobStatus(item.Item2);
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
                 aReply(answer);
@@ -1042,8 +1045,8 @@ namespace Quest.Tuning.Engine
                         sql.Status = "ExeAbort";
                     else
                         sql.Status = Improvement(sql) > 1 ? "Completed" : "CompletedWithNoImprovement";
-                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                     UpdateJobStatus(item.Item2);
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
                 aReply(answer);
@@ -1070,7 +1073,9 @@ namespace Quest.Tuning.Engine
         private static void UpdateJobStatus(JobRec aJob)
         {
             aJob.Modified = DateTime.Now;
-            if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
+            if (aJob.SQL.Any(s => s.Status.Contains("Pause")))
+                aJob.Status = "Pause";
+            else if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
                 aJob.Status = "WaitForUserErrorAborted";
             else if (aJob.SQL.All(s => s.Status == "CompletedWithNotOptimized" || s.Status == "InvalidSQLNoOpt"))
                 aJob.Status = "NoOptNeededAll";

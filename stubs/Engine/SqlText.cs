@@ -181,6 +181,18 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>
+        /// The share of a run's time until its first row: a FIRST_ROWS hint returns it soonest; a
+        /// statement that sorts or groups returns it only at its end; others half way.
+        /// </summary>
+        public static double FirstRowShare(string aSQL)
+        {
+            string sql = aSQL ?? string.Empty;
+            if (Regex.IsMatch(sql, @"/\*\+[^*]*FIRST_ROWS", RegexOptions.IgnoreCase))
+                return 0.2;
+            return Regex.IsMatch(sql, @"\b(ORDER\s+BY|GROUP\s+BY|DISTINCT|UNION)\b", RegexOptions.IgnoreCase) ? 1 : 0.5;
+        }
+
+        /// <summary>
         /// An estimated cost: grows with the tables, joins, predicates and sorts of the statement;
         /// a FULL hint on a filtered table costs more, an INDEX hint less, join-method hints depend on
         /// the number of tables.

@@ -131,9 +131,14 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             WaitUntil(() => jobs.DataRowCount == 2);
             WaitIdle();
             ucQueueMidUI mid = QueueMid(aQueue);
+            TOptQStatus[] running = { TOptQStatus.WaitForScan, TOptQStatus.Scanning, TOptQStatus.Working };
             for (int row = 0; row < 2; row++)
+            {
                 mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(aBatchID, JobOfRow(mid, row)));
-            WaitIdle();
+                int scanned = row;
+                WaitUntil(() => !running.Contains((TOptQStatus)(int)jobs.GetDataRow(scanned)["Job Status"]) && !Controller().IsAnyJobInProcessing);
+            }
+            Settle();
             aJobs = jobs;
             return main;
         }
@@ -170,6 +175,119 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             finally
             {
                 Application.ThreadException -= onThrow;
+            }
+        }
+
+        static T Call<T>(object aOwner, string aMethod, params object[] aArgs)
+        {
+            return (T)aOwner.GetType().GetMethod(aMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aOwner, aArgs);
+        }
+
+        static int RowOf(GridView aView, string aColumn, object aValue)
+        {
+            for (int r = 0; r < aView.DataRowCount; r++)
+                if (Equals(aView.GetDataRow(r)[aColumn], aValue))
+                    return r;
+            return -1;
+        }
+
+        /// <summary>Clicks aItem of aOwner and hands each window it opens to aOnOpen (which closes it) until aDone holds.</summary>
+        static void ClickAndAnswer(object aOwner, string aItem, Func<Form, bool> aOnOpen, Func<bool> aDone)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            List<Form> seen = new List<Form>();
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && !seen.Contains(f) && f.Visible).ToList())
+                    {
+                        seen.Add(f);
+                        if (aOnOpen(f))
+                        {
+                            if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close();
+                        }
+                    }
+                };
+                answer.Start();
+                Field<DevExpress.XtraBars.BarItem>(aOwner, aItem).PerformClick();
+                WaitUntil(aDone);
+            }
+        }
+
+        static string AllText(Control aOwner)
+        {
+            return string.Join("\n", new[] { aOwner }.Concat(Within(aOwner)).Select(c => c.Text));
+        }
+
+        [Fact]
+        public void BestAlternative_ShowsInTheBestSQLPane()
+        {
+            BaseUserControl queue;
+            string batchID;
+            GridView jobs;
+            using (frmQueueMain main = OpenWithScannedJobs(out queue, out batchID, out jobs))
+            {
+                jobs.FocusedRowHandle = RowOf(jobs, "JobName", "Two");
+                Settle();
+                ucJobMidUI jobMid = Within(queue).OfType<ucJobMidUI>().Single();
+                GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
+                Control bestPane = Field<Control>(jobMid, "ucBestSQLEditor");
+                // the join was optimized and run after the scan; its best alternative by elapsed time shows
+                int join = RowOf(sqlList, "SQLID", 2);
+                sqlList.FocusedRowHandle = join;
+                Settle();
+                string byElapsed = AllText(bestPane);
+                Assert.Contains("/*+", byElapsed);
+
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ViewSourceAndOptimizedScript_ShowTheJobsText()
+        {
+            BaseUserControl queue;
+            string batchID;
+            GridView jobs;
+            using (frmQueueMain main = OpenWithScannedJobs(out queue, out batchID, out jobs))
+            {
+                jobs.FocusedRowHandle = RowOf(jobs, "JobName", "Two");
+                jobs.SelectRow(jobs.FocusedRowHandle);
+                Settle();
+                ucQueueMidUI mid = QueueMid(queue);
+                string source = null;
+                ClickAndAnswer(mid, "btnShowSource", f => { source = AllText(f); return true; }, () => source != null);
+                Assert.Contains("deptno = :dno", source);
+
+                string script = null;
+                ClickAndAnswer(mid, "btnReturnJob", f => { if (f is frmOptConfirmation) script = AllText(f); return true; }, () => script != null);
+                Assert.Contains("e.sal > :minsal", script);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void BindVariables_TheJobsDialogListsItsBinds()
+        {
+            BaseUserControl queue;
+            string batchID;
+            GridView jobs;
+            using (frmQueueMain main = OpenWithScannedJobs(out queue, out batchID, out jobs))
+            {
+                jobs.FocusedRowHandle = RowOf(jobs, "JobName", "Two");
+                jobs.SelectRow(jobs.FocusedRowHandle);
+                Settle();
+                List<string> binds = null;
+                ClickAndAnswer(QueueMid(queue), "mnJobInputVar_Current", f =>
+                {
+                    DataTable vars = Field<DataTable>(f, "tblBindVars");
+                    binds = vars.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToList();
+                    return true;
+                }, () => binds != null);
+                Assert.Contains(binds, b => b.Contains(":dno"));
+                Assert.Contains(binds, b => b.Contains(":minsal"));
+                main.Close();
             }
         }
     }

@@ -65,6 +65,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
         static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
         {
+            // what an earlier window left running ends first
+            if (Controller() != null)
+                WaitIdle();
             foreach (string field in new[] { "FQueueController", "FSingleLabController" })
                 typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             ucTreeMidUI.IsGroupListLoaded = false;

@@ -293,5 +293,34 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 main.Close();
             }
         }
+
+        const string Slow = "select e.ename, d.dname, s.grade, b.comm, m.ename from emp e, dept d, salgrade s, bonus b, emp m where e.deptno = d.deptno and e.sal between s.losal and s.hisal and b.ename = e.ename and e.mgr = m.empno and e.sal > :minsal order by e.ename;";
+
+        [Fact]
+        public void PauseDuringARun_PausesTheJobAndResumeGoesOn()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                AddJob(queue, batchID, "Slow", Slow);
+                GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList").MainView;
+                WaitUntil(() => jobs.DataRowCount == 1);
+                WaitIdle();
+                ucQueueMidUI mid = QueueMid(queue);
+                mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(batchID, JobOfRow(mid, 0)));
+                WaitUntil(() => (TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"] == TOptQStatus.Working);
+                Settle();
+                jobs.FocusedRowHandle = 0;
+                Field<DevExpress.XtraBars.BarItem>(mid, "btnPauseAndResume").PerformClick();
+                WaitUntil(() => (TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"] == TOptQStatus.JobPause && !Controller().IsAnyJobInProcessing);
+                Assert.Contains(ScannedSQL(queue).Rows.Cast<DataRow>(), r => ((TOptQStatus)Convert.ToInt32(r["SQLStatus"])).ToString().Contains("Pause"));
+
+                Settle();
+                Field<DevExpress.XtraBars.BarItem>(mid, "btnPauseAndResume").PerformClick();
+                WaitUntil(() => (TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"] == TOptQStatus.CompletedAll, 120);
+                main.Close();
+            }
+        }
     }
 }

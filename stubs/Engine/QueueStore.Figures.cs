@@ -172,6 +172,16 @@ namespace Quest.Tuning.Engine
             }
         }
 
+        /// <summary>
+        /// The answer about SQL without their texts and alternatives: a statement's bind variables
+        /// and status, which the program takes in place of what it holds for the statement.
+        /// </summary>
+        private static XElement BindsOnly(XElement aGroups)
+        {
+            aGroups.Descendants("ScanSQL").Elements().Where(e => e.Name == "SQLText" || e.Name == "OptSQL").Remove();
+            return aGroups;
+        }
+
         /// <summary>Cost, elapsed-time and first-row-time totals of statements: original, best alternative (the original where none).</summary>
         private static double[] Totals(IEnumerable<SqlRec> aSQL)
         {

@@ -153,11 +153,11 @@ namespace Quest.Tuning.Engine
                 case "GetSQLList":
                 case "RefreshSQLList":
                 case "GetScanSQL":
-                case "GetBindVars":
                 case "CheckScannedSQLExist":
                 case "CheckOptSQLExist":
                 case "IsTestRunDone": Answer(aReply, GetSQL(aCommand)); break;
                 case "GetBestOptimizationSQL": Answer(aReply, BestOnly(GetSQL(aCommand))); break;
+                case "GetBindVars": Answer(aReply, BindsOnly(GetSQL(aCommand))); break;
                 case "SetTaskStatus": Answer(aReply, SetTaskStatus(aCommand)); break;
                 case "SetScanStatus": Answer(aReply, SetScanStatus(aCommand)); break;
                 case "ModifyScanDesc":
@@ -290,11 +290,11 @@ namespace Quest.Tuning.Engine
             AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
-                    task.Add(ScanSqlXml(sql));
+                    task.Add(ScanSqlXml(sql, EngineCommand.Value(aJob.Fields.FirstOrDefault(f => f.Name == "ParsingSchema"))));
             return task;
         }
 
-        private static XElement ScanSqlXml(SqlRec aSQL)
+        private static XElement ScanSqlXml(SqlRec aSQL, string aJobSchema)
         {
             XElement scan = new XElement("ScanSQL", new XAttribute("ID", aSQL.ID));
             scan.Add(new XAttribute("PlanCost", EngineXml.Number(aSQL.Cost)));
@@ -317,6 +317,14 @@ namespace Quest.Tuning.Engine
             AddBest(scan, aSQL);
             scan.Add(EngineXml.Node("ExecuteAfterOptimizing", aSQL.ExecAfterOpt ? "true" : "false"));
             scan.Add(EngineXml.Node("SQLText", aSQL.Text));
+            // the tables it reads, each under its owner (the parsing schema where the name has none)
+            foreach (string table in SqlText.Tables(aSQL.Text))
+            {
+                int dot = table.LastIndexOf('.');
+                scan.Add(new XElement("SQLRelatedDBObj",
+                    EngineXml.Node("Owner", (dot > 0 ? table.Substring(0, dot) : aSQL.ParsingSchema ?? aJobSchema ?? string.Empty).ToUpperInvariant()),
+                    EngineXml.Node("Name", (dot > 0 ? table.Substring(dot + 1) : table).ToUpperInvariant())));
+            }
             foreach (XElement bind in aSQL.BindVars)
                 scan.Add(new XElement(bind));
             foreach (AltRec alt in aSQL.Alts)

@@ -271,7 +271,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
-        public void BindVariables_TheJobsDialogListsItsBinds()
+        public void BindVariables_TheJobsAndTheStatementsDialogsListTheirBinds()
         {
             BaseUserControl queue;
             string batchID;
@@ -290,6 +290,20 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 }, () => binds != null);
                 Assert.Contains(binds, b => b.Contains(":dno"));
                 Assert.Contains(binds, b => b.Contains(":minsal"));
+
+                // the statement's own dialog, from the SQL list
+                ucJobMidUI jobMid = Within(queue).OfType<ucJobMidUI>().Single();
+                GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
+                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 1);
+                sqlList.SelectRow(sqlList.FocusedRowHandle);
+                Settle();
+                binds = null;
+                ClickAndAnswer(jobMid, "btnSQLInputBindVar", f =>
+                {
+                    binds = Field<DataTable>(f, "tblBindVars").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToList();
+                    return true;
+                }, () => binds != null);
+                Assert.Contains(binds, b => b.Contains(":dno"));
                 main.Close();
             }
         }

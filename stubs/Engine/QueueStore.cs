@@ -18,6 +18,8 @@ namespace Quest.Tuning.Engine
         public string Text;
         public double Cost;
         public double? ElapsedSeconds;
+        /// <summary>How long its run took to its first row.</summary>
+        public double? ResponseSeconds { get { return ElapsedSeconds * SqlText.FirstRowShare(Text); } }
     }
 
     internal sealed class SqlRec
@@ -30,7 +32,14 @@ namespace Quest.Tuning.Engine
         public bool ExecAfterOpt = true;
         public double Cost;
         public double? ElapsedSeconds;
+        public double? ResponseSeconds { get { return ElapsedSeconds * SqlText.FirstRowShare(Text); } }
         public int? BestAltID;
+        /// <summary>The best-alternative criterion the user chose for this SQL (null: the preferences' one).</summary>
+        public int? Criterion;
+        /// <summary>The alternative the user chose as the best (SetUDBestOptSQL).</summary>
+        public int? UserAltID;
+        /// <summary>Where the statement stands in its job's text.</summary>
+        public int Offset, Line, Col;
         public List<AltRec> Alts = new List<AltRec>();
         public List<XElement> BindVars = new List<XElement>();
     }
@@ -40,9 +49,12 @@ namespace Quest.Tuning.Engine
         public string ID;
         public List<XElement> Fields = new List<XElement>();
         public string Buffer = string.Empty;
+        /// <summary>The file the job's text is kept in (what OptQGetBufferText answers).</summary>
+        public string BufferFile;
         public string Status = "WaitForScan";
         public List<SqlRec> SQL = new List<SqlRec>();
         public int NextSqlID = 1;
+        public DateTime Modified = DateTime.Now;
     }
 
     internal sealed class GroupRec
@@ -52,6 +64,8 @@ namespace Quest.Tuning.Engine
         public string Desc;
         public DateTime Created = DateTime.Now;
         public DateTime Modified = DateTime.Now;
+        /// <summary>The module that submitted the batch (its number), as CreateSection sent it.</summary>
+        public string Origin;
         public List<JobRec> Jobs = new List<JobRec>();
     }
 
@@ -139,11 +153,11 @@ namespace Quest.Tuning.Engine
                 case "GetSQLList":
                 case "RefreshSQLList":
                 case "GetScanSQL":
-                case "GetBestOptimizationSQL":
-                case "GetBindVars":
                 case "CheckScannedSQLExist":
                 case "CheckOptSQLExist":
                 case "IsTestRunDone": Answer(aReply, GetSQL(aCommand)); break;
+                case "GetBestOptimizationSQL": Answer(aReply, BestOnly(GetSQL(aCommand))); break;
+                case "GetBindVars": Answer(aReply, BindsOnly(GetSQL(aCommand))); break;
                 case "SetTaskStatus": Answer(aReply, SetTaskStatus(aCommand)); break;
                 case "SetScanStatus": Answer(aReply, SetScanStatus(aCommand)); break;
                 case "ModifyScanDesc":
@@ -247,26 +261,20 @@ namespace Quest.Tuning.Engine
                 EngineXml.Node("Name", aGroup.Name ?? string.Empty),
                 EngineXml.Node("Desc", aGroup.Desc ?? string.Empty),
                 EngineXml.Node("Status", GroupStatus(aGroup)),
-                EngineXml.Node("CreateDateTime", aGroup.Created.ToString(CultureInfo.CurrentCulture)),
-                EngineXml.Node("LastModifiedDateTime", aGroup.Modified.ToString(CultureInfo.CurrentCulture)),
+                EngineXml.Node("CreateTime", EngineXml.Date(aGroup.Created)),
+                EngineXml.Node("LastModified", EngineXml.Date(aGroup.Modified)),
                 EngineXml.Node("TotalJobs", aGroup.Jobs.Count),
                 EngineXml.Node("JobsWithImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => Improvement(s) > 1))),
-                EngineXml.Node("JobsWithNoImprovement", aGroup.Jobs.Count(j => j.SQL.Count > 0 && j.SQL.All(s => s.ElapsedSeconds.HasValue && Improvement(s) <= 1))),
+                EngineXml.Node("JobsOptimizedWithNoImprovement", aGroup.Jobs.Count(j => j.SQL.Any(s => s.Alts.Count > 0) && !j.SQL.Any(s => Improvement(s) > 1))),
                 EngineXml.Node("JobsNotOptimized", aGroup.Jobs.Count(j => j.SQL.All(s => s.Alts.Count == 0))));
+            group.Add(EngineXml.Node("Origin", aGroup.Origin));
+            AddGroupFigures(group, aGroup.Jobs.SelectMany(j => j.SQL).ToList());
             List<XElement> tasks = aTasks == null ? new List<XElement>() : aTasks.ToList();
             if (tasks.Count > 0)
                 group.Add(new XElement("Tasks", tasks));
             return group;
         }
 
-        private static string GroupStatus(GroupRec aGroup)
-        {
-            if (aGroup.Jobs.Any(j => j.Status == "Scanning" || j.SQL.Any(s => s.Status == "Optimizing" || s.Status == "Executing")))
-                return "SectionWorking";
-            if (aGroup.Jobs.Count > 0 && aGroup.Jobs.All(j => j.Status == "Completed"))
-                return "SectionCompletedAll";
-            return "Default";
-        }
 
         private static XElement TaskXml(JobRec aJob, IEnumerable<SqlRec> aSQL, bool aWithBuffer)
         {
@@ -277,41 +285,46 @@ namespace Quest.Tuning.Engine
                 if (task.Element(name) == null)
                     task.Add(EngineXml.Node(name, string.Empty));
             if (aWithBuffer)
-                task.Add(EngineXml.Node("BufferText", aJob.Buffer));
+                task.Add(EngineXml.Node("BufferText", aJob.BufferFile));
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));
+            AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
-                    task.Add(ScanSqlXml(sql));
+                    task.Add(ScanSqlXml(sql, EngineCommand.Value(aJob.Fields.FirstOrDefault(f => f.Name == "ParsingSchema"))));
             return task;
         }
 
-        private static XElement ScanSqlXml(SqlRec aSQL)
+        private static XElement ScanSqlXml(SqlRec aSQL, string aJobSchema)
         {
             XElement scan = new XElement("ScanSQL", new XAttribute("ID", aSQL.ID));
             scan.Add(new XAttribute("PlanCost", EngineXml.Number(aSQL.Cost)));
             if (aSQL.ElapsedSeconds.HasValue)
             {
                 scan.Add(new XAttribute("ElaspedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
-                scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
+                scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ResponseSeconds.Value / 86400.0)));
             }
+            scan.Add(EngineXml.Node("Name", "SQL " + aSQL.ID.ToString(CultureInfo.InvariantCulture)));
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
+            scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
+            scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
+            scan.Add(new XElement("Position", new XAttribute("OffSet", aSQL.Offset), new XAttribute("Line", aSQL.Line),
+                new XAttribute("Col", aSQL.Col), new XAttribute("SQLLength", aSQL.Text.Length)));
+            scan.Add(EngineXml.Node("BestOptCriterion", aSQL.Criterion ?? PreferredCriterion()));
             if (aSQL.Comment != null)
                 scan.Add(EngineXml.Node("Comment", aSQL.Comment));
             if (aSQL.ParsingSchema != null)
                 scan.Add(EngineXml.Node("ParsingSchema", aSQL.ParsingSchema));
-            AltRec best = aSQL.Alts.FirstOrDefault(a => a.ID == aSQL.BestAltID);
-            if (best != null)
-            {
-                XElement bestNode = EngineXml.Node("BestOptSQLIDElap", best.ID);
-                bestNode.Add(new XAttribute("PlanCost", EngineXml.Number(best.Cost)));
-                if (best.ElapsedSeconds.HasValue)
-                    bestNode.Add(new XAttribute("ElaspedTime", EngineXml.Number(best.ElapsedSeconds.Value / 86400.0)));
-                scan.Add(bestNode);
-                scan.Add(EngineXml.Node("ImprovementElap", EngineXml.Number(Improvement(aSQL))));
-                scan.Add(EngineXml.Node("ImprovementPlan", EngineXml.Number(Math.Round(aSQL.Cost / Math.Max(0.01, best.Cost), 2))));
-            }
+            AddBest(scan, aSQL);
             scan.Add(EngineXml.Node("ExecuteAfterOptimizing", aSQL.ExecAfterOpt ? "true" : "false"));
             scan.Add(EngineXml.Node("SQLText", aSQL.Text));
+            // the tables it reads, each under its owner (the parsing schema where the name has none)
+            foreach (string table in SqlText.Tables(aSQL.Text))
+            {
+                int dot = table.LastIndexOf('.');
+                scan.Add(new XElement("SQLRelatedDBObj",
+                    EngineXml.Node("Owner", (dot > 0 ? table.Substring(0, dot) : aSQL.ParsingSchema ?? aJobSchema ?? string.Empty).ToUpperInvariant()),
+                    EngineXml.Node("Name", (dot > 0 ? table.Substring(dot + 1) : table).ToUpperInvariant())));
+            }
             foreach (XElement bind in aSQL.BindVars)
                 scan.Add(new XElement(bind));
             foreach (AltRec alt in aSQL.Alts)
@@ -355,6 +368,10 @@ namespace Quest.Tuning.Engine
                     Name = sent == null ? null : EngineCommand.Value(sent.Element("Name")),
                     Desc = sent == null ? null : EngineCommand.Value(sent.Element("Desc")),
                 };
+                // the module that sent the batch; one made in the queue itself has none (0)
+                int origin;
+                group.Origin = sent != null && int.TryParse(EngineCommand.Value(sent.Element("Origin")), NumberStyles.Integer, CultureInfo.InvariantCulture, out origin) && origin >= 0
+                    ? origin.ToString(CultureInfo.InvariantCulture) : "0";
                 if (string.IsNullOrEmpty(group.Name))
                     group.Name = "Batch " + group.ID;
                 if (FGroups.Any(g => string.Equals(g.Name, group.Name, StringComparison.OrdinalIgnoreCase)))
@@ -426,6 +443,7 @@ namespace Quest.Tuning.Engine
                         job.Buffer = buffer;
                         if (scanJob != null)
                             TakeScanJob(scanJob, job);
+                        KeepText(job, scanJob == null ? null : scanJob.Parent);
                         group.Jobs.Add(job);
                         tasks.Add(TaskXml(job, job.SQL, false));
                     }
@@ -477,6 +495,24 @@ namespace Quest.Tuning.Engine
             aJob.Buffer = sql.Length > 0 ? sql : System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : string.Empty;
         }
 
+        /// <summary>
+        /// Keeps the job's text in a file of the queue's folder (the Path and SpoolFileExt of the
+        /// job group it was listed in; the temporary folder otherwise), named after the job.
+        /// </summary>
+        private static void KeepText(JobRec aJob, XElement aJobGroup)
+        {
+            string folder = aJobGroup == null ? null : (string)aJobGroup.Attribute("Path");
+            string ext = (aJobGroup == null ? null : (string)aJobGroup.Attribute("SpoolFileExt")) ?? ".spf";
+            if (aJob.BufferFile != null)
+                folder = System.IO.Path.GetDirectoryName(aJob.BufferFile);
+            else if (string.IsNullOrEmpty(folder))
+                folder = System.IO.Path.GetTempPath();
+            System.IO.Directory.CreateDirectory(folder);
+            if (aJob.BufferFile == null)
+                aJob.BufferFile = System.IO.Path.Combine(folder, "Job" + aJob.ID + "-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ext);
+            System.IO.File.WriteAllText(aJob.BufferFile, aJob.Buffer);
+        }
+
         private static void SetField(JobRec aJob, string aName, string aValue)
         {
             aJob.Fields.RemoveAll(f => f.Name == aName);
@@ -509,6 +545,7 @@ namespace Quest.Tuning.Engine
                     {
                         // A new text makes the scanned SQL out of date.
                         job.Buffer = buffer;
+                        KeepText(job, null);
                         job.SQL.Clear();
                         job.Status = "WaitForScan";
                     }
@@ -721,7 +758,7 @@ namespace Quest.Tuning.Engine
                 string status = EngineCommand.Value(sent.Element("ScannedSQLStatus"));
                 if (!string.IsNullOrEmpty(status))
                     sql.Status = status;
-            });
+            }, true);
         }
 
         private XElement ModifyScanSQL(EngineCommand aCommand)
@@ -732,8 +769,19 @@ namespace Quest.Tuning.Engine
                 string schema = EngineCommand.Value(sent.Element("ParsingSchema"));
                 if (comment != null)
                     sql.Comment = comment;
-                if (schema != null)
+                bool reparse = schema != null && aCommand.Name == "OptQUpdateSQLLevelSchema";
+                if (reparse && schema != sql.ParsingSchema)
+                {
+                    // parsed anew under the new schema: its alternatives and runs are out of date
                     sql.ParsingSchema = schema;
+                    sql.Alts.Clear();
+                    sql.BestAltID = sql.UserAltID = null;
+                    sql.ElapsedSeconds = null;
+                }
+                else if (schema != null)
+                    sql.ParsingSchema = schema;
+                if (reparse)
+                    sql.Status = ScannedStatus(sql.Text);
             });
         }
 
@@ -755,15 +803,28 @@ namespace Quest.Tuning.Engine
         {
             return ForEachSentSql(aCommand, (sql, sent) =>
             {
-                string best = EngineCommand.Value(sent.Element("UDBestOptSQLID")) ?? EngineCommand.Value(sent.Element("BestOptSQLIDElap"));
+                // the criterion the user chose (ChangeBestOptSQL), and the alternative named as the best
+                XElement option = sent.Element("BestOptOption");
+                int criterion;
+                if (option != null && int.TryParse((string)option.Attribute("Criterion"), NumberStyles.Integer, CultureInfo.InvariantCulture, out criterion) && criterion > 0)
+                    sql.Criterion = criterion;
+                XElement opt = sent.Elements("OptSQL").FirstOrDefault();
+                string best = (opt == null ? null : (string)opt.Attribute("ID") ?? EngineCommand.Value(opt.Element("ID"))) ?? EngineCommand.Value(sent.Element("UDBestOptSQLID")) ?? EngineCommand.Value(sent.Element("BestOptSQLIDElap"));
                 int id;
-                if (best != null && int.TryParse(best, NumberStyles.Integer, CultureInfo.InvariantCulture, out id) && sql.Alts.Any(a => a.ID == id))
+                if (best == null || !int.TryParse(best, NumberStyles.Integer, CultureInfo.InvariantCulture, out id) || !sql.Alts.Any(a => a.ID == id))
+                    return;
+                if (aCommand.Name == "SetBestOptSQL")
                     sql.BestAltID = id;
+                else if (aCommand.Name == "SetUDBestOptSQL" || sql.Criterion == 1)
+                {
+                    sql.UserAltID = id;
+                    sql.Criterion = 1;
+                }
             });
         }
 
         /// <summary>Applies aChange to each SQL the command names and answers with those SQL.</summary>
-        private XElement ForEachSentSql(EngineCommand aCommand, Action<SqlRec, XElement> aChange)
+        private XElement ForEachSentSql(EngineCommand aCommand, Action<SqlRec, XElement> aChange, bool aJobStatusFollows = false)
         {
             lock (FLock)
             {
@@ -782,6 +843,8 @@ namespace Quest.Tuning.Engine
                         aChange(sql, sentSql);
                         changed.Add(sql);
                     }
+                    if (aJobStatusFollows && changed.Count > 0)
+                        UpdateJobStatus(job);
                     tasks.Add(TaskXml(job, changed, false));
                 }
                 return GroupsXml(new[] { GroupXml(group, tasks) });
@@ -815,18 +878,27 @@ namespace Quest.Tuning.Engine
                 List<string> statements = SqlText.SplitStatements(job.Buffer);
                 List<SqlRec> found = new List<SqlRec>();
                 bool aborted = false;
+                int at = 0;
                 foreach (string statement in statements)
                 {
-                    if (aIsAborted())
+                    // each statement is parsed in turn (a time growing with its cost); a stop is seen between them
+                    if (aIsAborted() || Run(statement, SqlText.Cost(statement) / 4, aIsAborted) == null)
                     {
                         aborted = true;
                         break;
                     }
+                    int offset = Math.Max(0, job.Buffer.IndexOf(statement, at, StringComparison.Ordinal));
+                    at = offset + statement.Length;
+                    int lineStart = job.Buffer.LastIndexOf('\n', Math.Max(0, offset - 1)) + 1;
                     SqlRec sql = new SqlRec
                     {
                         Text = statement,
                         Cost = SqlText.Cost(statement),
-                        Status = SqlText.IsOptimizable(statement) ? "WaitForOpt" : "InvalidSQLNoOpt",
+                        Status = ScannedStatus(statement),
+                        ExecAfterOpt = ExecutesAfterOptimizing(statement),
+                        Offset = offset,
+                        Line = job.Buffer.Take(offset).Count(c => c == '\n') + 1,
+                        Col = offset - (offset == 0 ? 0 : lineStart) + 1,
                     };
                     // The statement's bind variables are listed without values, for the user to fill in.
                     List<string> binds = SqlText.BindVariables(statement);
@@ -852,8 +924,12 @@ namespace Quest.Tuning.Engine
                             sql.ID = job.NextSqlID++;
                             job.SQL.Add(sql);
                         }
-                        job.Status = found.Count == 0 ? "NoOptNeededNoScanedSQL" : "Working";
+                        if (found.Count == 0)
+                            job.Status = "NoOptNeededNoScanedSQL";
+                        else
+                            UpdateJobStatus(job);
                     }
+                    job.Modified = group.Modified = DateTime.Now;
                     answer = JobAnswer(group, job, job.SQL);
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
@@ -898,7 +974,8 @@ namespace Quest.Tuning.Engine
                 int id = 1;
                 foreach (string text in SqlText.Alternatives(sql.Text))
                 {
-                    if (aIsAborted())
+                    // each rewrite is made in turn (a time growing with its cost); a stop is seen between them
+                    if (aIsAborted() || Run(text, SqlText.Cost(text) / 4, aIsAborted) == null)
                     {
                         aborted = true;
                         break;
@@ -920,8 +997,8 @@ namespace Quest.Tuning.Engine
                         sql.BestAltID = sql.Alts.OrderBy(a => a.Cost).First().ID;
                         sql.Status = sql.ExecAfterOpt ? "WaitForExe" : "WaitForExeOptionFalse";
                     }
-                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                     UpdateJobStatus(item.Item2);
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
                 aReply(answer);
@@ -976,8 +1053,8 @@ namespace Quest.Tuning.Engine
                         sql.Status = "ExeAbort";
                     else
                         sql.Status = Improvement(sql) > 1 ? "Completed" : "CompletedWithNoImprovement";
-                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                     UpdateJobStatus(item.Item2);
+                    answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
                 aReply(answer);
@@ -1003,10 +1080,17 @@ namespace Quest.Tuning.Engine
 
         private static void UpdateJobStatus(JobRec aJob)
         {
-            if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
+            aJob.Modified = DateTime.Now;
+            if (aJob.SQL.Any(s => s.Status.Contains("Pause")))
+                aJob.Status = "Pause";
+            else if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
                 aJob.Status = "WaitForUserErrorAborted";
-            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"))
-                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed") ? "CompletedAll" : "NoImprovement";
+            else if (aJob.SQL.All(s => s.Status == "CompletedWithNotOptimized" || s.Status == "InvalidSQLNoOpt"))
+                aJob.Status = "NoOptNeededAll";
+            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"
+                    || s.Status == "WaitForExeOptionFalse"))
+                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed" || (s.Status == "WaitForExeOptionFalse" && Alt(s, s.BestAltID) != null && Alt(s, s.BestAltID).Cost < s.Cost))
+                    ? "CompletedAll" : "NoImprovement";
             else
                 aJob.Status = "Working";
         }

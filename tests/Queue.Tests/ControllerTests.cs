@@ -136,7 +136,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             QueueGroup job = AddJob(NewBatch(), TwoStatements);
 
             QueueGroup detail = (QueueGroup)Queue().ProcessUIRequest(Cmd(TQueueUIActions.Job_Get_Detail), job);
-            Assert.Equal(TwoStatements, detail.GroupJobs.AllJobInfos[0].ScanBuffer);
+            Assert.Equal(TwoStatements, System.IO.File.ReadAllText(detail.GroupJobs.AllJobInfos[0].ScanBuffer));
             Assert.Empty(SqlList(job).GroupJobs.AllJobInfos[0].ScanSQL);
         }
 

@@ -175,7 +175,7 @@ namespace Quest.Tuning.Engine
                     lock (FLock)
                         Answer(aReply, GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), null) }));
                     if (aCommand.Name == "GenerateQueueJobReport")
-                        Answer(aReply, GetSQL(aCommand));
+                        Answer(aReply, WithPlans(GetSQL(aCommand)));
                     break;
                 case "ReturnScriptRequest": Answer(aReply, GetSQL(aCommand)); break;
                 case "SendJobToBMF": Answer(aReply, SendToBMF(aCommand)); break;
@@ -345,6 +345,26 @@ namespace Quest.Tuning.Engine
             if (best == null || !best.ElapsedSeconds.HasValue || !aSQL.ElapsedSeconds.HasValue || best.ElapsedSeconds.Value <= 0)
                 return 1;
             return Math.Round(aSQL.ElapsedSeconds.Value / best.ElapsedSeconds.Value, 2);
+        }
+
+        /// <summary>
+        /// A job report's SQL with each statement's and alternative's plan (ExplainPlan, after its
+        /// text): the statement costed as a whole, over a full access of each table it names.
+        /// </summary>
+        private static XElement WithPlans(XElement aAnswer)
+        {
+            foreach (XElement text in aAnswer.Descendants("SQLText").Where(t => t.Parent.Name == "ScanSQL" || t.Parent.Name == "OptSQL").ToList())
+            {
+                string sql = EngineCommand.Value(text);
+                List<string> tables = SqlText.Tables(sql);
+                XElement statement = new XElement("Operation", new XAttribute("Name", SqlText.StatementType(sql) + " STATEMENT"),
+                    new XAttribute("Cost", EngineXml.Number(SqlText.Cost(sql))));
+                foreach (string table in tables)
+                    statement.Add(new XElement("Operation", new XAttribute("Name", "TABLE ACCESS FULL"), new XAttribute("Object", table.ToUpperInvariant()),
+                        new XAttribute("Cost", EngineXml.Number(Math.Round(SqlText.Cost(sql) / tables.Count, 2)))));
+                text.AddAfterSelf(new XElement("ExplainPlan", statement));
+            }
+            return aAnswer;
         }
 
         /// <summary>The answer about one job: its group with that job and the SQL given (all when null).</summary>

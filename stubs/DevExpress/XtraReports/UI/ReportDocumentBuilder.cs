@@ -26,6 +26,7 @@ namespace DevExpress.XtraReports.UI
 		private float FY, FPageStartY, FLimit, FLeft, FWidth;
 		private SizeF FPageSize;
 		private Margins FMargins;
+		private readonly HashSet<Band> FEntered = new HashSet<Band>();
 
 		internal ReportDocumentBuilder(XtraReport report)
 		{
@@ -175,7 +176,8 @@ namespace DevExpress.XtraReports.UI
 		{
 			if (!band.Visible) return;
 			if (!band.DoBeforePrint() || !band.Visible) return;
-			if (paged && (band.PageBreak == PageBreak.BeforeBand || band.PageBreak == PageBreak.BeforeBandExceptFirstEntry) && FY > FPageStartY)
+			bool first = FEntered.Add(band);
+			if (paged && (band.PageBreak == PageBreak.BeforeBand || band.PageBreak == PageBreak.BeforeBandExceptFirstEntry && !first) && FY > FPageStartY)
 				NewPage();
 			Laid l = LayoutBand(band, true);
 			float h = Math.Max(band.HeightF, l.Rect.Height);

@@ -171,11 +171,12 @@ namespace Quest.Tuning.Engine
                 case "ChangeBestOptSQL": Answer(aReply, SetBest(aCommand)); break;
                 case "GenerateQueueJobReport":
                 case "GenerateQueueSummaryReport":
-                    // the report's batch first (its heading), then for a job report the job with its SQL
+                    // the report's batch first (its heading), then for a job report the job with its SQL,
+                    // each with its best alternative (the one the report shows) and their plans
                     lock (FLock)
                         Answer(aReply, GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), null) }));
                     if (aCommand.Name == "GenerateQueueJobReport")
-                        Answer(aReply, WithPlans(GetSQL(aCommand)));
+                        Answer(aReply, WithPlans(BestOnly(GetSQL(aCommand))));
                     break;
                 case "ReturnScriptRequest": Answer(aReply, GetSQL(aCommand)); break;
                 case "SendJobToBMF": Answer(aReply, SendToBMF(aCommand)); break;

@@ -181,7 +181,7 @@ namespace DevExpress.XtraReports.UI
 				NewPage();
 			Laid l = LayoutBand(band, true);
 			float h = Math.Max(band.HeightF, l.Rect.Height);
-			if (paged && FY + h > FLimit && FY > FPageStartY && (band.KeepTogether || h <= FLimit - FPageStartY))
+			if (paged && FY + h > FLimit && FY > FPageStartY && band.KeepTogether)
 				NewPage();
 			if (paged && FY + h > FLimit)
 			{

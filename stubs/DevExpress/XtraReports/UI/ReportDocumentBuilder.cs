@@ -185,7 +185,7 @@ namespace DevExpress.XtraReports.UI
 				NewPage();
 			if (paged && FY + h > FLimit)
 			{
-				// Taller than what is left: its controls flow onto the next pages.
+				// Taller than what is left (and not kept together): its controls flow onto the next pages.
 				float shift = FY;
 				l.Children.Sort((a, b) => a.Rect.Top.CompareTo(b.Rect.Top));
 				foreach (Laid c in l.Children)

@@ -150,8 +150,9 @@ namespace DevExpress.XtraEditors
 				FDropDown.Close(ToolStripDropDownCloseReason.CloseCalled);
 			}
 			finally { FClosing = false; }
-			FinishClose(accept);
+			// the editor has the focus back before its value is taken, as the popup never took it from it
 			if (CanFocus) Focus();
+			FinishClose(accept);
 		}
 
 		protected override void PerformButtonPressed(EditorButton button)

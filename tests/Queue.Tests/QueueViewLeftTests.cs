@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.Queue;
+using Xunit;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>
+    /// What is left of the queue views' faults, through the queue container on the main window as the
+    /// program joins it; scans start just behind the licence check, as the job list does once a licence
+    /// is valid.
+    /// </summary>
+    public class QueueViewLeftTests
+    {
+        const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
+
+        static void WaitUntil(Func<bool> aCondition, int aSeconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(aSeconds);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static void Settle()
+        {
+            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        static T Field<T>(object aOwner, string aName)
+        {
+            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
+        }
+
+        static TQueueController Controller()
+        {
+            return (TQueueController)typeof(TQueueController).GetField("FQueueController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        static IEnumerable<Control> Within(Control aOwner)
+        {
+            return aOwner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
+        }
+
+        static void WaitIdle()
+        {
+            Settle();
+            WaitUntil(() => !Controller().IsAnyJobInProcessing);
+            Settle();
+        }
+
+        /// <summary>
+        /// The main window as the program opens it, with a batch made as the add-job wizard's finish
+        /// makes it (submitted by the optimizer) holding one job of two statements, scanned.
+        /// </summary>
+        static frmQueueMain OpenWithScannedJob(out BaseUserControl aQueue, out TreeList aTree, out string aBatchName)
+        {
+            if (Controller() != null)
+                WaitIdle();
+            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
+                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = new frmQueueMain();
+            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            main.Show();
+            Application.DoEvents();
+            aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
+            QueueGroup batch = new QueueGroup();
+            batch.GroupName = "Batch " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            batch.Origin = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
+            string batchID = ((QueueGroup)aQueue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
+            TreeList tree = aQueue.Controls.Find("trvQueueTree", true).OfType<TreeList>().Single();
+            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
+            string name = batch.GroupName;
+            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", name) != null);
+            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
+            Application.DoEvents();
+
+            JobInfo job = new JobInfo();
+            job.SubmittedBy = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
+            job.ScanBuffer = ListOfJobInfo.BuildCommandAddJobFromScanBuffer(TwoStatements, "SCOTT", "Two", string.Empty, "SCOTT");
+            job.ConnectionProfile = "scott/tiger@orcl";
+            job.ExeConnectionProfile = "scott/tiger@orcl";
+            aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(batchID, job));
+            GridView jobs = (GridView)aQueue.Controls.Find("grdJobList", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            WaitUntil(() => jobs.DataRowCount == 1);
+            WaitIdle();
+            ucQueueMidUI mid = Within(aQueue).OfType<ucQueueMidUI>().Single();
+            JobInfo added = (JobInfo)typeof(ucQueueMidUI).GetMethod("GetJobInfoFromRowHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mid, new object[] { 0 });
+            mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(batchID, added));
+            TOptQStatus[] running = { TOptQStatus.WaitForScan, TOptQStatus.Scanning, TOptQStatus.Working };
+            WaitUntil(() => !running.Contains((TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"]) && !Controller().IsAnyJobInProcessing);
+            Settle();
+            aTree = tree;
+            aBatchName = name;
+            return main;
+        }
+
+        /// <summary>Shows the job's SQL list as a click on the job's node in the tree does.</summary>
+        static ucJobMidUI ShowSQLList(BaseUserControl aQueue, TreeList aTree, string aBatchName)
+        {
+            var batchNode = aTree.FindNodeByFieldValue("colNodeDisplayMember", aBatchName);
+            batchNode.Expanded = true;
+            Settle();
+            aTree.FocusedNode = batchNode.Nodes[0];
+            Settle();
+            return Within(aQueue).OfType<ucJobMidUI>().Single();
+        }
+
+        static int RowOf(GridView aView, string aColumn, object aValue)
+        {
+            for (int r = 0; r < aView.DataRowCount; r++)
+                if (Equals(aView.GetDataRow(r)[aColumn], aValue))
+                    return r;
+            return -1;
+        }
+
+        [Fact]
+        public void BestAlternativeCriterion_PickedInTheSQLList_IsKept()
+        {
+            BaseUserControl queue;
+            TreeList tree;
+            string batchName;
+            using (frmQueueMain main = OpenWithScannedJob(out queue, out tree, out batchName))
+            {
+                ucJobMidUI jobMid = ShowSQLList(queue, tree, batchName);
+                GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
+                var column = Field<DevExpress.XtraGrid.Columns.GridColumn>(jobMid, "colgrdSQLBestAlternativeCriterion");
+                int join = RowOf(sqlList, "SQLID", 2);
+                int before = Convert.ToInt32(sqlList.GetDataRow(join)["BestAlternativeCriteria"]);
+                int wanted = before == (int)TBestAltCriteria.PlanCost ? (int)TBestAltCriteria.ElapseTime : (int)TBestAltCriteria.PlanCost;
+
+                // the column shown (the default layout hides it), a click in its cell, then on the criterion in its list
+                column.Visible = true;
+                Settle();
+                sqlList.GridControl.Focus();
+                sqlList.FocusedRowHandle = join;
+                sqlList.FocusedColumn = column;
+                sqlList.ShowEditor();
+                LookUpEdit editor = (LookUpEdit)sqlList.ActiveEditor;
+                editor.ShowPopup();
+                Settle();
+                ListView items = (ListView)typeof(PopupBaseEdit).GetProperty("PopupContent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                ListViewItem item = items.Items.Cast<ListViewItem>().Single(i => Convert.ToInt32(i.Tag is DataRowView ? ((DataRowView)i.Tag)["colBestAltCriteria_Value"] : ((DataRow)i.Tag)["colBestAltCriteria_Value"]) == wanted);
+                item.Selected = true;
+                editor.ClosePopup();
+                WaitIdle();
+
+                Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 2))["BestAlternativeCriteria"]));
+                // the engine keeps it: the SQL list read again shows it
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", batchName);
+                Settle();
+                sqlList = Field<GridView>(ShowSQLList(queue, tree, batchName), "gridViewSQList");
+                Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 2))["BestAlternativeCriteria"]));
+                main.Close();
+            }
+        }
+    }
+}

@@ -468,9 +468,9 @@ namespace Quest.Tuning.Oracle.Queue
                 // A module with empty display text gets neither icon nor text in this block.
                 if (productString != string.Empty)
                 {
-                    // A module not in the switch keeps index -1; the Images indexer will then not
-                    // find an image for it.
-                    e.Graphics.DrawImageUnscaled(iglSource.Images[productImageIdx], e.Bounds);
+                    // A module not in the switch keeps index -1 and has no icon; only its text is drawn.
+                    if (productImageIdx >= 0)
+                        e.Graphics.DrawImageUnscaled(iglSource.Images[productImageIdx], e.Bounds);
 
                     e.Appearance.GetTextOptions().HAlignment = HorzAlignment.Near;
                     e.Appearance.DrawString(e.Cache, productString, r);

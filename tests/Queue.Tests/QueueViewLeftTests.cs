@@ -169,5 +169,54 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 main.Close();
             }
         }
+
+        /// <summary>How many dark (text) pixels the grid shows in aColumn's cell of the row whose aKey column holds aValue.</summary>
+        static int InkInCell(DevExpress.XtraGrid.GridControl aGrid, string aColumn, int aRow)
+        {
+            DataGridView cells = aGrid.Controls.OfType<DataGridView>().Single();
+            Rectangle r = cells.GetCellDisplayRectangle(cells.Columns[aColumn].Index, aRow, false);
+            using (Bitmap shot = new Bitmap(cells.Width, cells.Height))
+            {
+                cells.DrawToBitmap(shot, new Rectangle(Point.Empty, cells.Size));
+                int ink = 0;
+                for (int x = r.Left + 18; x < r.Right - 1; x++)
+                    for (int y = r.Top + 1; y < r.Bottom - 1; y++)
+                        if (shot.GetPixel(x, y).GetBrightness() < 0.4f)
+                            ink++;
+                return ink;
+            }
+        }
+
+        [Fact]
+        public void BatchList_DrawsTheStatusAndTheSubmitter()
+        {
+            BaseUserControl queue;
+            TreeList tree;
+            string batchName;
+            List<Exception> thrown = new List<Exception>();
+            ThreadExceptionEventHandler onThrow = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += onThrow;
+            try
+            {
+                using (frmQueueMain main = OpenWithScannedJob(out queue, out tree, out batchName))
+                {
+                    tree.FocusedNode = tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString());
+                    Settle();
+                    ucQueueGroupMidUI groupMid = Within(queue).OfType<ucQueueGroupMidUI>().Single();
+                    GridView batches = Field<GridView>(groupMid, "gridViewGroupList");
+                    int row = RowOf(batches, "colGroupName", batchName);
+                    // the batch made as the wizard makes it: submitted by the optimizer, its work done
+                    Assert.Equal((int)Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer, batches.GetDataRow(row)["colSubmittedBy"]);
+                    Assert.True(InkInCell(batches.GridControl, "grdcolGroupStatus2", row) > 20, "no status text");
+                    Assert.True(InkInCell(batches.GridControl, "grdcolSubmittedBy2", row) > 20, "no submitter text");
+                    Assert.Empty(thrown);
+                    main.Close();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onThrow;
+            }
+        }
     }
 }

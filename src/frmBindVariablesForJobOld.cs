@@ -720,7 +720,7 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 return dr[colVarValue] == DBNull.Value || string.IsNullOrEmpty(dr[colVarValue] as string);
             }
-            return dr[colIsNull] == DBNull.Value;
+            return (bool)dr[colIsNull];
         }
 
         /// <summary>

@@ -218,5 +218,58 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 Application.ThreadException -= onThrow;
             }
         }
+
+        [Fact]
+        public void JobBindVariables_FocusingABindRowShowsItsStatement()
+        {
+            BaseUserControl queue;
+            TreeList tree;
+            string batchName;
+            List<Exception> thrown = new List<Exception>();
+            ThreadExceptionEventHandler onThrow = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += onThrow;
+            try
+            {
+                using (frmQueueMain main = OpenWithScannedJob(out queue, out tree, out batchName))
+                {
+                    GridView jobs = (GridView)queue.Controls.Find("grdJobList", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                    jobs.FocusedRowHandle = 0;
+                    jobs.SelectRow(0);
+                    Settle();
+                    List<string> shown = null;
+                    List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                    using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+                    {
+                        answer.Tick += (s, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
+                            if (dialog == null || shown != null) return;
+                            answer.Stop();
+                            // a click on each bind row in turn
+                            GridView binds = Within(dialog).OfType<DevExpress.XtraGrid.GridControl>().Select(g => (GridView)g.MainView).First(v => v.DataRowCount == 2);
+                            shown = new List<string>();
+                            for (int r = binds.DataRowCount - 1; r >= 0; r--)
+                            {
+                                binds.FocusedRowHandle = r;
+                                Settle();
+                                shown.Add(string.Join("\n", Within(dialog).Select(c => c.Text)));
+                            }
+                            dialog.DialogResult = DialogResult.Cancel;
+                        };
+                        answer.Start();
+                        Field<DevExpress.XtraBars.BarItem>(Within(queue).OfType<ucQueueMidUI>().Single(), "mnJobInputVar_Current").PerformClick();
+                        WaitUntil(() => shown != null);
+                    }
+                    Assert.Empty(thrown);
+                    Assert.Contains(shown, t => t.Contains("e.sal > :minsal"));
+                    Assert.Contains(shown, t => t.Contains("deptno = :dno"));
+                    main.Close();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= onThrow;
+            }
+        }
     }
 }

@@ -692,7 +692,7 @@ namespace Quest.Tuning.Oracle.Queue
                                 if (TDBAccessHelper.DBObjConvert(currbindvar.Name) == dr[colBindVarID].ToString())
                                 {
                                     currbindvar.IsNull = IsBindVarValueNull(dr);
-                                    currbindvar.Value = currbindvar.IsNull ? string.Empty : (string)dr[colVarValue];
+                                    currbindvar.Value = currbindvar.IsNull ? string.Empty : dr[colVarValue].ToString();
                                     // A DBNull data type or previous value leaves the existing
                                     // value in place.
                                     if (dr[colDataType] != DBNull.Value)
@@ -720,7 +720,7 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 return dr[colVarValue] == DBNull.Value || string.IsNullOrEmpty(dr[colVarValue] as string);
             }
-            return (bool)dr[colIsNull];
+            return dr[colIsNull] == DBNull.Value;
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
@@ -68,17 +69,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         static bool UIGot(TQueueControllerActions aAction, Func<object, bool> aData)
         {
             return ToUI.Any(c => c.Item1 is TCommandWithCallerID && Equals(((TCommandWithCallerID)c.Item1).ActionCommand, aAction) && aData(c.Item2));
-        }
-
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         static void WaitIdle()

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
@@ -82,15 +83,5 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             }
         }
 
-        static void WaitUntil(Func<bool> aCondition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
     }
 }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
@@ -17,34 +18,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             if (FLab != null)
                 FLab.FindForm().Close();
             FLab = null;
-        }
-
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            for (Type t = aOwner.GetType(); t != null; t = t.BaseType)
-            {
-                System.Reflection.FieldInfo f = t.GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
-                if (f != null)
-                    return (T)f.GetValue(aOwner);
-            }
-            throw new MissingFieldException(aOwner.GetType().Name, aName);
-        }
-
-        static void Click(object aOwner, string aHandler)
-        {
-            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
         }
 
         static ucLabBaseUI FLab;

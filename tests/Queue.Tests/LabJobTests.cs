@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
@@ -15,22 +16,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         {
             if (FLab != null)
                 FLab.FindForm().Hide();
-        }
-
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(aOwner);
         }
 
         // The lab controller is one for the program (getSingleSQLabController), joined to the lab
@@ -72,12 +57,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             // The SQL text page shows it: its navigator holds the original scenario, selected.
             Assert.Equal(0, main.CurrentLabSession.OriginalScenario.ScenarioID);
             Assert.Equal(0, Text(main).SelectedScenario.ScenarioID);
-        }
-
-        static void Click(object aOwner, string aHandler)
-        {
-            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
         }
 
         /// <summary>A new session whose original SQL is typed in and whose connection is the database's (scott/tiger@orcl, SCOTT).</summary>

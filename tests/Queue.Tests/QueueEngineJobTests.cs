@@ -11,6 +11,7 @@ using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
@@ -24,30 +25,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
         const string ThreeStatements = "select ename from emp where sal > 1000;\nselect d.dname, count(*) from emp e join dept d on e.deptno = d.deptno group by d.dname;\nselect * from dept where loc like 'N%' order by dname;";
 
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 60)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         static T Find<T>(Control aOwner, string aName) where T : class
         {
             return aOwner.Controls.Find(aName, true).Single() as T;
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
-        }
-
-        static void Settle()
-        {
-            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
         static TQueueController Controller()
@@ -102,11 +82,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         static ucQueueMidUI QueueMid(BaseUserControl aQueue)
         {
             return Within(aQueue).OfType<ucQueueMidUI>().Single();
-        }
-
-        static IEnumerable<Control> Within(Control aOwner)
-        {
-            return aOwner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
         }
 
         static JobInfo JobOfRow(ucQueueMidUI aMid, int aRow)

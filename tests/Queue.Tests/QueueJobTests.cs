@@ -12,31 +12,16 @@ using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
     /// <summary>The optimization queue's jobs through its views on the main window, as the program joins them.</summary>
     public class QueueJobTests
     {
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         static T Find<T>(Control aOwner, string aName) where T : class
         {
             return aOwner.Controls.Find(aName, true).Single() as T;
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
         }
 
         /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
@@ -72,16 +57,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             job.ConnectionProfile = "scott/tiger@orcl";
             job.ExeConnectionProfile = "scott/tiger@orcl";
             aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(aBatchID, job));
-        }
-
-        static IEnumerable<Control> Within(Control aOwner)
-        {
-            return aOwner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
-        }
-
-        static void Settle()
-        {
-            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
         [Fact]

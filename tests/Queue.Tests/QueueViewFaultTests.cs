@@ -11,33 +11,13 @@ using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
     /// <summary>Queue jobs on a scanned job's SQL list, through the views on the main window.</summary>
     public class QueueViewFaultTests
     {
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static void Settle()
-        {
-            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
-        }
-
         static void NewControllers()
         {
             foreach (string field in new[] { "FQueueController", "FSingleLabController" })

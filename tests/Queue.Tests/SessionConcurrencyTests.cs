@@ -10,37 +10,13 @@ using Quest.Tuning.Common.TabComponent;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue.TuningLab;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
     /// <summary>The lab's session tab and the batch list, with the concurrency answers their views read.</summary>
     public class SessionConcurrencyTests
     {
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aOwner);
-        }
-
-        static IEnumerable<Control> Within(Control aOwner)
-        {
-            foreach (Control c in aOwner.Controls)
-            {
-                yield return c;
-                foreach (Control d in Within(c)) yield return d;
-            }
-        }
-
         /// <summary>The main window as the program opens it, with its lab's session tab.</summary>
         static frmQueueMain Open(out ucSQLLabSessionTabMidUI aTabs)
         {

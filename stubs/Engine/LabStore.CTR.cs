@@ -1,6 +1,8 @@
 // Stand-in for the custom-test-run part of the lab engine (behind TOptimizerEng): the bind
 // variables the engine finds in a scenario's SQL, and the custom test run each session keeps (its
-// stage, the alternatives chosen, the bind variables they share with their sets of values).
+// stage, the alternatives chosen, the bind variables they share with their sets of values), and its
+// run: each alternative run on the database once with each bind set, timed.
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -89,6 +91,117 @@ namespace Quest.Tuning.Engine
                     new XAttribute("refcount", uses[n].ToString(CultureInfo.InvariantCulture)), EngineXml.Node("Name", n), EngineXml.Node("Datatype", "VARCHAR2")))),
                 new XElement("ValueSets", new XAttribute("LastSetIndex", "0")),
                 scenarios);
+        }
+
+        /// <summary>
+        /// Runs each scenario the command names with each of its bind sets (the custom test run's
+        /// Scenarios): the statement on the session's database with the set's values, timed. After
+        /// each run the session is answered with the scenario and its results: the bind set's run
+        /// time, and the average over the sets run.
+        /// </summary>
+        private void RunBindSets(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped)
+        {
+            foreach (XElement sent in SentSessions(aCommand))
+            {
+                HashSet<string> named = new HashSet<string>(sent.Elements("Scenarios").Elements("Scenario").Select(x => (string)x.Attribute("id")));
+                foreach (XElement wanted in sent.Elements("CustomTestRun").Elements("Scenarios").Elements("Scenario")
+                    .Where(x => named.Count == 0 || named.Contains((string)x.Attribute("id"))).ToList())
+                {
+                    string id = (string)wanted.Attribute("id");
+                    XElement session, scenario, result;
+                    string sql;
+                    lock (FLock)
+                    {
+                        session = Find(sent);
+                        scenario = session.Descendants("Scenario").FirstOrDefault(x => (string)x.Attribute("id") == id && x.Parent.Parent == session);
+                        sql = scenario == null ? null : SqlOf(scenario);
+                        XElement ctr = session.Element("CustomTestRun") ?? new XElement("CustomTestRun");
+                        if (ctr.Parent == null)
+                            session.Add(ctr);
+                        XElement results = ctr.Element("Scenarios") ?? new XElement("Scenarios");
+                        if (results.Parent == null)
+                            ctr.Add(results);
+                        result = results.Elements("Scenario").FirstOrDefault(x => (string)x.Attribute("id") == id);
+                        if (result == null)
+                            results.Add(result = new XElement("Scenario", new XAttribute("id", id), new XElement("ValueSets")));
+                        result.SetAttributeValue("status", "Executing");
+                    }
+                    if (sql == null)
+                        continue;
+                    foreach (string bsid in wanted.Elements("ValueSets").Elements("ValueSet").Select(x => (string)x.Attribute("bsid")).ToList())
+                    {
+                        if (aIsStopped())
+                            return;
+                        XElement run = RunBindSet(session, sql, bsid);
+                        XElement answer;
+                        lock (FLock)
+                        {
+                            result.Element("ValueSets").Elements("ValueSet").Where(x => (string)x.Attribute("bsid") == bsid).Remove();
+                            result.Element("ValueSets").Add(run);
+                            result.Elements("Average").Remove();
+                            List<XElement> stats = result.Element("ValueSets").Elements("ValueSet").Elements("RunTime").Elements("SessionStat").ToList();
+                            Func<string, double> average = name => stats.Average(x => double.Parse((string)x.Element(name) ?? "0", CultureInfo.InvariantCulture));
+                            if (stats.Count > 0)
+                                result.Add(new XElement("Average",
+                                    EngineXml.Node("ElapsedTime", EngineXml.Number(stats.Average(x => TimeSpan.Parse((string)x.Element("ElapsedTime"), CultureInfo.InvariantCulture).TotalDays))),
+                                    EngineXml.Node("ResponseTime", EngineXml.Number(stats.Average(x => TimeSpan.Parse((string)x.Element("ResponseTime"), CultureInfo.InvariantCulture).TotalDays))),
+                                    EngineXml.Node("CPUTotal", EngineXml.Number(average("CPUTotal"))),
+                                    EngineXml.Node("LogicalReads", EngineXml.Number(average("LogicalReads"))),
+                                    EngineXml.Node("PhysicalReads", EngineXml.Number(average("PhysicalReads")))));
+                            bool done = wanted.Elements("ValueSets").Elements("ValueSet").All(w => result.Element("ValueSets").Elements("ValueSet")
+                                .Any(x => (string)x.Attribute("bsid") == (string)w.Attribute("bsid")));
+                            result.SetAttributeValue("status", done ? "Complete" : "Executing");
+                            answer = new XElement(session);
+                            answer.Element("Scenarios")?.Elements("Scenario").Where(s => (string)s.Attribute("id") != id).Remove();
+                        }
+                        aAnswer(Sessions(new[] { answer }));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// One run of a statement with a bind set's values (a number given as text is taken as a
+        /// number, as the database converts it): its rows fetched, timed; a database error ends it in error.
+        /// </summary>
+        private XElement RunBindSet(XElement aSession, string aSQL, string aBsid)
+        {
+            List<object> parameters = new List<object>();
+            lock (FLock)
+            {
+                XElement sets = aSession.Element("CustomTestRun")?.Element("MultiBindVarSets");
+                XElement values = sets?.Element("ValueSets")?.Elements("ValueSet").FirstOrDefault(x => (string)x.Attribute("bsid") == aBsid);
+                foreach (XElement bind in sets == null ? Enumerable.Empty<XElement>() : sets.Element("Binds").Elements("Bind"))
+                {
+                    XElement value = values?.Descendants("BindValue").FirstOrDefault(x => (string)x.Attribute("bid") == (string)bind.Attribute("bid"));
+                    string text = value == null ? null : EngineCommand.Value(value);
+                    decimal number;
+                    parameters.Add(EngineCommand.Value(bind.Element("Name")).TrimStart(':'));
+                    parameters.Add(text != null && decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ? (object)number : text);
+                }
+            }
+            XElement run = new XElement("ValueSet", new XAttribute("bsid", aBsid));
+            try
+            {
+                System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+                int rows = OnDatabase(aSession, c => Query(c, aSQL, parameters.ToArray()).Count);
+                watch.Stop();
+                double cost = SqlText.Cost(aSQL);
+                run.SetAttributeValue("status", "ExecEnd");
+                run.Add(new XElement("RunTime", new XElement("SessionStat", new XAttribute("status", "OK"),
+                    EngineXml.Node("ElapsedTime", RunTime(watch.Elapsed)),
+                    EngineXml.Node("ResponseTime", RunTime(watch.Elapsed)),
+                    EngineXml.Node("CPUTotal", EngineXml.Number(watch.Elapsed.TotalSeconds * 0.8)),
+                    EngineXml.Node("LogicalReads", Math.Round(cost * 10 + rows).ToString(CultureInfo.InvariantCulture)),
+                    EngineXml.Node("PhysicalReads", Math.Round(cost).ToString(CultureInfo.InvariantCulture)),
+                    EngineXml.Node("RowCount", rows.ToString(CultureInfo.InvariantCulture)))));
+            }
+            catch (EngineException ex)
+            {
+                run.SetAttributeValue("status", "ExecError");
+                run.Add(new XElement("ErrorDetails", EngineXml.Node("Message", ex.Message)));
+            }
+            return run;
         }
     }
 }

@@ -38,7 +38,11 @@ namespace Quest.Tuning.Engine
                 case "LabGaussianMultiBindSetExeOrder":
                 case "LabMultiBindSetExecutScenarios":
                 case "LabMultiBindSetExecutSpecialScenarios":
-                    RunScenarios(aCommand, aAnswer, aIsStopped);
+                case "LabMultiBindSetExeScenario":
+                    if (SentSessions(aCommand).Any(s => s.Elements("CustomTestRun").Elements("Scenarios").Any()))
+                        RunBindSets(aCommand, aAnswer, aIsStopped);
+                    else
+                        RunScenarios(aCommand, aAnswer, aIsStopped);
                     return;
             }
             XElement answer;

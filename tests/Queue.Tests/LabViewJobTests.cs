@@ -142,6 +142,124 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     }
 
     /// <summary>
+    /// L19: a custom test run of two alternatives over two bind sets, on a lab container of its own
+    /// (as the program joins it) whose session's SQL takes a bind variable.
+    /// </summary>
+    public class LabCustomTestRunJobTests : IDisposable
+    {
+        Form FForm;
+
+        public void Dispose()
+        {
+            if (FForm != null)
+                FForm.Hide();
+        }
+
+        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(aSeconds);
+            while (!aCondition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        static T Field<T>(object aOwner, string aName)
+        {
+            System.Reflection.FieldInfo field = null;
+            for (Type t = aOwner.GetType(); field == null && t != null; t = t.BaseType)
+                field = t.GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return (T)field.GetValue(aOwner);
+        }
+
+        static void Click(object aOwner, string aHandler)
+        {
+            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
+        }
+
+        /// <summary>The page the custom test run shows.</summary>
+        static object Page(ucCTRMain aCTR)
+        {
+            return typeof(ucCTRMain).GetProperty("CurrPage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(aCTR);
+        }
+
+        [Fact]
+        public void CustomTestRun_TwoAlternativesOverTwoBindSets_ResultsReachTheView()
+        {
+            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            FForm = new Form { ClientSize = new System.Drawing.Size(1024, 720) };
+            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
+            FForm.Controls.Add(lab);
+            FForm.Show();
+            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
+            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+            WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.ScenarioList.Count == 1 && text.SelectedScenario != null
+                && text.SelectedScenario.ScenarioID == 0 && text.CurrentSession == main.CurrentLabSession);
+            text.IsSQLChangeByProgram = false;
+            text.MainSQLEditor.SQLText = "select * from emp where deptno = :dno";
+            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
+            main.CurrentLabSession.ParsingSchema = "SCOTT";
+            Click(details, "btnOptimize_ItemClick");
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0
+                && Field<ucScenarioExplorerMode>(details, "ucScenarioMode").OptimizeState >= SEOptimizeState.JustComplete);
+            Scenario alternative = System.Linq.Enumerable.First(main.CurrentLabSession.ScenarioList, x => x.GeneratedType == TScenarioType.EngGenerated);
+
+            // The page, the original and an alternative ticked, two bind sets with their values.
+            Field<XtraTabControl>(main, "tabHeaderControl").SelectedTabPage = Field<XtraTabPage>(main, "tabHeaderCTR");
+            Application.DoEvents();
+            ucCTRMain ctr = Field<ucCTRMain>(main, "ucCTRMain");
+            main.CurrentLabSession.OriginalScenario.CTRSelected = true;
+            alternative.CTRSelected = true;
+            Click(ctr, "btnGoSetupBind_Click");
+            WaitUntil(() => Page(ctr) == ctr.SetupBindPage);
+            ucCTRSetupBind bind = ctr.SetupBindPage;
+            DataGridView sets = Field<DataGridView>(bind, "grdBindSets");
+            WaitUntil(() => Field<Control>(bind, "btnAdd").Enabled);
+            Click(bind, "btnAdd_Click");
+            Click(bind, "btnAdd_Click");
+            sets.Rows[0].Cells[1].Value = "10";
+            sets.Rows[1].Cells[1].Value = "20";
+            Click(ctr, "btnGoSetupWizard_Click");
+            WaitUntil(() => Page(ctr) is ucCTRSetupWizard);
+            // The test run settings are answered with OK, as the other windows it opens.
+            System.Collections.Generic.List<string> opened = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<Form> before = new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms));
+            using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), f => !before.Contains(f) && f.Visible)))
+                    {
+                        before.Add(f);
+                        opened.Add(f.GetType().Name + ":" + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f));
+                        if (f.Modal) f.DialogResult = DialogResult.OK; else f.Close();
+                    }
+                };
+                answer.Start();
+                Click(ctr, "btnGoResult_Click");
+                WaitUntil(() => Page(ctr) == ctr.ResultPage, 60);
+                WaitUntil(() =>
+                {
+                    CTRResultScenarios results = main.CurrentLabSession.CustomTestRun.ResultScenarios;
+                    return results != null && results.Count == 2 && System.Linq.Enumerable.All(results, r => r.ResultBindSets != null && r.ResultBindSets.Count == 2
+                        && System.Linq.Enumerable.All(r.ResultBindSets, b => b.Stat != null));
+                }, 60);
+            }
+            // No message on the way (as "This cannot start while another operation is running"),
+            // and the results grid shows the two alternatives run.
+            Assert.Equal(new[] { "frmTestingRunSettings:" }, opened);
+            object summary = Field<object>(ctr.ResultPage, "ucCTRResultSummary1");
+            DevExpress.XtraGrid.GridControl grid = Field<DevExpress.XtraGrid.GridControl>(Field<object>(summary, "ucResultGrid1"), "gridControl1");
+            WaitUntil(() => grid.DataSource == main.CurrentLabSession.CustomTestRun.ResultScenarios);
+        }
+    }
+
+    /// <summary>
     /// L15: a queue statement sent to the lab, optimized there and an alternative set as its best,
     /// on a lab container of its own (as the program joins it) whose only session is the one sent.
     /// </summary>

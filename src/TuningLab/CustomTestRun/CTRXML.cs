@@ -47,6 +47,13 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                 WriteWizardSettings(_Writer, sd);
             }
 
+            // A run and a change of bind set status name the scenarios and the bind sets of each.
+            if (sd.HasTestRunArguments() && (aCommand == TLabUIActions.LabCTRTestRun || aCommand == TLabUIActions.LabMultiBindSetExecuteScenarios
+                || aCommand == TLabUIActions.LabMultiBindSetExecuteSpecialScenarios || aCommand == TLabUIActions.LabCTRChangeBindSetStatus))
+            {
+                ToXML(_Writer, sd.CommandArguments.IDList, sd.CommandArguments.BindSetStatus);
+            }
+
             if (TLabUIActions.LabCTRSaveUserData == aCommand)
             {
                 _Writer.WriteStartElement("UserData");
@@ -885,6 +892,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                         }
                     }
 
+                    reader.MoveToElement();
                     string bindvalue = TXMLOperator.readNodeValue(reader);
                     CTRBindVar bindvar = bvs.BindVars[offset];
                     // Bind-value slots are looked up by bind ID, not by element order, so values

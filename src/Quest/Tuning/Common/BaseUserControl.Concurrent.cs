@@ -199,7 +199,7 @@ namespace Quest.Tuning.Common
                 case ConcurrentAction.ShouldNotExist:
                 case ConcurrentAction.Detect:
                     foreach (TConcurrentObj o in FRunning)
-                        if (IsHeadOf(aObj.Keys, o.Keys) && SameActionOrStatus(o, aObj))
+                        if (IsHeadOf(aObj.Keys, o.Keys) && (SameActionOrStatus(o, aObj) || ProbeCovers(aObj.Action, o.Action)))
                             return ConcurrentSearchingRtn.Found;
                     return ConcurrentSearchingRtn.NotFound;
                 case ConcurrentAction.WriteLog:
@@ -360,6 +360,20 @@ namespace Quest.Tuning.Common
             foreach (object r in ActionsOf(aRunning))
                 foreach (object w in ActionsOf(aWanted))
                     if (object.Equals(r, w)) return true;
+            return false;
+        }
+
+        /// <summary>
+        /// Whether a probe of the custom test run (CheckCTRTestRun) asks after the running action:
+        /// its rule names the work it asks after.
+        /// </summary>
+        private bool ProbeCovers(object aProbe, object aRunning)
+        {
+            if (aProbe == null || aRunning == null || aProbe.ToString() != "CheckCTRTestRun") return false;
+            foreach (TConcurrentRule rule in FConcurrentRules)
+                if (ActionMatches(aProbe, rule.Action))
+                    foreach (object running in ActionsOf(aRunning))
+                        if (rule.DetailActions.Contains(running)) return true;
             return false;
         }
 

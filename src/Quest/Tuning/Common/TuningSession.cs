@@ -216,7 +216,8 @@ namespace Quest.Tuning.Common
             if (aSession.OriginalClassification != null) OriginalClassification = aSession.OriginalClassification;
             if (aSession.AvailableIndex.Count > 0) AvailableIndex = new List<TIndexObject>(aSession.AvailableIndex);
             if (aSession.Tablespaces.Count > 0) Tablespaces = new List<string>(aSession.Tablespaces);
-            if (aSession.CustomTestRun != null)
+            // A clone shares its custom test run with this session: there is nothing to take then.
+            if (aSession.CustomTestRun != null && !ReferenceEquals(aSession.CustomTestRun, CustomTestRun))
             {
                 if (CustomTestRun == null) CustomTestRun = aSession.CustomTestRun;
                 else CustomTestRun.Assign(aSession.CustomTestRun);

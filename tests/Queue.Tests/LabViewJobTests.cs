@@ -6,6 +6,7 @@ using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 using Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun;
 using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
@@ -16,30 +17,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         {
             if (FLab != null)
                 FLab.FindForm().Hide();
-        }
-
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            System.Reflection.FieldInfo field = aOwner.GetType().GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            Assert.True(field != null, aOwner.GetType().Name + " has no field " + aName);
-            return (T)field.GetValue(aOwner);
-        }
-
-        static void Click(object aOwner, string aHandler)
-        {
-            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
         }
 
         static ucLabBaseUI FLab;
@@ -155,31 +132,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 FForm.Hide();
         }
 
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            System.Reflection.FieldInfo field = null;
-            for (Type t = aOwner.GetType(); field == null && t != null; t = t.BaseType)
-                field = t.GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            return (T)field.GetValue(aOwner);
-        }
-
-        static void Click(object aOwner, string aHandler)
-        {
-            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
-        }
-
         /// <summary>The page the custom test run shows.</summary>
         static object Page(ucCTRMain aCTR)
         {
@@ -271,28 +223,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         {
             if (FForm != null)
                 FForm.Hide();
-        }
-
-        static void WaitUntil(Func<bool> aCondition, int aSeconds = 30)
-        {
-            DateTime end = DateTime.Now.AddSeconds(aSeconds);
-            while (!aCondition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(aOwner);
-        }
-
-        static void Click(object aOwner, string aHandler)
-        {
-            System.Reflection.MethodInfo method = aOwner.GetType().GetMethod(aHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            method.Invoke(aOwner, method.GetParameters().Length == 0 ? new object[0] : new object[] { null, null });
         }
 
         static readonly System.Collections.Concurrent.ConcurrentQueue<object> FJobsAdded = new System.Collections.Concurrent.ConcurrentQueue<object>();

@@ -25,49 +25,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
         const string ThreeStatements = "select ename from emp where sal > 1000;\nselect d.dname, count(*) from emp e join dept d on e.deptno = d.deptno group by d.dname;\nselect * from dept where loc like 'N%' order by dname;";
 
-        static T Find<T>(Control aOwner, string aName) where T : class
-        {
-            return aOwner.Controls.Find(aName, true).Single() as T;
-        }
-
-        static TQueueController Controller()
-        {
-            return (TQueueController)typeof(TQueueController).GetField("FQueueController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
-        static void WaitIdle()
-        {
-            Settle();
-            WaitUntil(() => !Controller().IsAnyJobInProcessing);
-            Settle();
-        }
-
-        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
-        static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
-        {
-            // what an earlier window left running ends first
-            if (Controller() != null)
-                WaitIdle();
-            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
-                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
-            main.Show();
-            Application.DoEvents();
-            aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
-            QueueGroup batch = new QueueGroup();
-            batch.GroupName = "Batch " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            aBatchID = ((QueueGroup)aQueue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
-            TreeList tree = Find<TreeList>(aQueue, "trvQueueTree");
-            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
-            string name = batch.GroupName;
-            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", name) != null);
-            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
-            Application.DoEvents();
-            return main;
-        }
-
         /// <summary>Adds a job of SQL text to the batch, as the add-job wizard's finish does.</summary>
         static void AddJob(BaseUserControl aQueue, string aBatchID, string aName, string aSQL)
         {
@@ -114,7 +71,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             {
                 mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(aBatchID, JobOfRow(mid, row)));
                 int scanned = row;
-                WaitUntil(() => !running.Contains((TOptQStatus)(int)jobs.GetDataRow(scanned)["Job Status"]) && !Controller().IsAnyJobInProcessing);
+                WaitUntil(() => !running.Contains((TOptQStatus)(int)jobs.GetDataRow(scanned)["Job Status"]) && !QueueController().IsAnyJobInProcessing);
             }
             Settle();
             aJobs = jobs;
@@ -302,7 +259,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 Settle();
                 jobs.FocusedRowHandle = 0;
                 Field<DevExpress.XtraBars.BarItem>(mid, "btnPauseAndResume").PerformClick();
-                WaitUntil(() => (TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"] == TOptQStatus.JobPause && !Controller().IsAnyJobInProcessing);
+                WaitUntil(() => (TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"] == TOptQStatus.JobPause && !QueueController().IsAnyJobInProcessing);
                 Assert.Contains(ScannedSQL(queue).Rows.Cast<DataRow>(), r => ((TOptQStatus)Convert.ToInt32(r["SQLStatus"])).ToString().Contains("Pause"));
 
                 Settle();

@@ -19,35 +19,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     /// <summary>The optimization queue's jobs through its views on the main window, as the program joins them.</summary>
     public class QueueJobTests
     {
-        static T Find<T>(Control aOwner, string aName) where T : class
-        {
-            return aOwner.Controls.Find(aName, true).Single() as T;
-        }
-
-        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
-        static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
-        {
-            // One program has one queue: its controllers and its tree's loaded batch list start anew with the window.
-            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
-                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
-            main.Show();
-            Application.DoEvents();
-            aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
-            QueueGroup batch = new QueueGroup();
-            batch.GroupName = "Batch " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            aBatchID = ((QueueGroup)aQueue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
-            TreeList tree = Find<TreeList>(aQueue, "trvQueueTree");
-            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
-            string name = batch.GroupName;
-            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", name) != null);
-            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
-            Application.DoEvents();
-            return main;
-        }
-
         /// <summary>Adds a job of SQL text to the batch, as the add-job wizard's finish does.</summary>
         static void AddJob(BaseUserControl aQueue, string aBatchID, string aSQL)
         {

@@ -23,18 +23,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
         const string ThreeStatements = "select ename from emp where sal > 1000;\nselect d.dname, count(*) from emp e join dept d on e.deptno = d.deptno group by d.dname;\nselect * from dept where loc like 'N%' order by dname;";
 
-        static TQueueController Controller()
-        {
-            return (TQueueController)typeof(TQueueController).GetField("FQueueController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
-        static void WaitIdle()
-        {
-            Settle();
-            WaitUntil(() => !Controller().IsAnyJobInProcessing);
-            Settle();
-        }
-
         static void AddJob(BaseUserControl aQueue, string aBatchID, string aName, string aSQL)
         {
             JobInfo job = new JobInfo();
@@ -51,7 +39,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// </summary>
         static frmQueueMain OpenWithScannedJobs(out ucQueueMidUI aMid, out GridView aJobs, out string aBatchName)
         {
-            if (Controller() != null)
+            if (QueueController() != null)
                 WaitIdle();
             foreach (string field in new[] { "FQueueController", "FSingleLabController" })
                 typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

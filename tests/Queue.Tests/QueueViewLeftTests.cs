@@ -26,25 +26,13 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     {
         const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
 
-        static TQueueController Controller()
-        {
-            return (TQueueController)typeof(TQueueController).GetField("FQueueController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
-        static void WaitIdle()
-        {
-            Settle();
-            WaitUntil(() => !Controller().IsAnyJobInProcessing);
-            Settle();
-        }
-
         /// <summary>
         /// The main window as the program opens it, with a batch made as the add-job wizard's finish
         /// makes it (submitted by the optimizer) holding one job of two statements, scanned.
         /// </summary>
         static frmQueueMain OpenWithScannedJob(out BaseUserControl aQueue, out TreeList aTree, out string aBatchName)
         {
-            if (Controller() != null)
+            if (QueueController() != null)
                 WaitIdle();
             foreach (string field in new[] { "FQueueController", "FSingleLabController" })
                 typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -78,7 +66,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             JobInfo added = (JobInfo)typeof(ucQueueMidUI).GetMethod("GetJobInfoFromRowHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mid, new object[] { 0 });
             mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(batchID, added));
             TOptQStatus[] running = { TOptQStatus.WaitForScan, TOptQStatus.Scanning, TOptQStatus.Working };
-            WaitUntil(() => !running.Contains((TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"]) && !Controller().IsAnyJobInProcessing);
+            WaitUntil(() => !running.Contains((TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"]) && !QueueController().IsAnyJobInProcessing);
             Settle();
             aTree = tree;
             aBatchName = name;

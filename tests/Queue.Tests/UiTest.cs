@@ -4,11 +4,14 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
 using Xunit;
 
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
-    /// <summary>What the UI tests share: waiting on the message loop, a control's fields and handlers, the controls within one.</summary>
+    /// <summary>What the UI tests share: waiting on the message loop and the queue, a control's fields, handlers and controls, the main window with a new batch.</summary>
     static class UiTest
     {
         public static void WaitUntil(Func<bool> aCondition, int aSeconds = 60)
@@ -49,6 +52,49 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         public static IEnumerable<Control> Within(Control aOwner)
         {
             return aOwner.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Within(c)));
+        }
+
+        public static T Find<T>(Control aOwner, string aName) where T : class
+        {
+            return aOwner.Controls.Find(aName, true).Single() as T;
+        }
+
+        public static TQueueController QueueController()
+        {
+            return (TQueueController)typeof(TQueueController).GetField("FQueueController", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        public static void WaitIdle()
+        {
+            Settle();
+            WaitUntil(() => !QueueController().IsAnyJobInProcessing);
+            Settle();
+        }
+
+        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
+        public static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
+        {
+            // what an earlier window left running ends first
+            if (QueueController() != null)
+                WaitIdle();
+            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
+                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = new frmQueueMain();
+            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            main.Show();
+            Application.DoEvents();
+            aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
+            QueueGroup batch = new QueueGroup();
+            batch.GroupName = "Batch " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            aBatchID = ((QueueGroup)aQueue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
+            TreeList tree = Find<TreeList>(aQueue, "trvQueueTree");
+            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
+            string name = batch.GroupName;
+            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", name) != null);
+            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
+            Application.DoEvents();
+            return main;
         }
     }
 }

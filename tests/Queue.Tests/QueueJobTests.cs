@@ -19,17 +19,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     /// <summary>The optimization queue's jobs through its views on the main window, as the program joins them.</summary>
     public class QueueJobTests
     {
-        /// <summary>Adds a job of SQL text to the batch, as the add-job wizard's finish does.</summary>
-        static void AddJob(BaseUserControl aQueue, string aBatchID, string aSQL)
-        {
-            JobInfo job = new JobInfo();
-            job.SubmittedBy = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
-            job.ScanBuffer = ListOfJobInfo.BuildCommandAddJobFromScanBuffer(aSQL, "SCOTT", "SQL text", string.Empty, "SCOTT");
-            job.ConnectionProfile = "scott/tiger@orcl";
-            job.ExeConnectionProfile = "scott/tiger@orcl";
-            aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(aBatchID, job));
-        }
-
         [Fact]
         public void AddJob_ListsItOnceWithItsValues()
         {
@@ -38,7 +27,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
             {
                 // As the wizard's finish: the new batch was just focused (its job list is asked for) when the job is added.
-                AddJob(queue, batchID, "select * from emp where deptno = 10");
+                AddJob(queue, batchID, "SQL text", "select * from emp where deptno = 10");
                 GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList").MainView;
                 WaitUntil(() => jobs.DataRowCount == 1);
                 Settle();
@@ -71,7 +60,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
             {
                 List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                AddJob(queue, batchID, "select * from emp where deptno = 10");
+                AddJob(queue, batchID, "SQL text", "select * from emp where deptno = 10");
                 Control mid = Find<Control>(queue, "grdJobList");
                 GridView jobs = (GridView)((DevExpress.XtraGrid.GridControl)mid).MainView;
                 WaitUntil(() => jobs.DataRowCount == 1);

@@ -20,19 +20,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     /// </summary>
     public class QueueReportTests
     {
-        const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
-        const string ThreeStatements = "select ename from emp where sal > 1000;\nselect d.dname, count(*) from emp e join dept d on e.deptno = d.deptno group by d.dname;\nselect * from dept where loc like 'N%' order by dname;";
-
-        static void AddJob(BaseUserControl aQueue, string aBatchID, string aName, string aSQL)
-        {
-            JobInfo job = new JobInfo();
-            job.SubmittedBy = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
-            job.ScanBuffer = ListOfJobInfo.BuildCommandAddJobFromScanBuffer(aSQL, "SCOTT", aName, string.Empty, "SCOTT");
-            job.ConnectionProfile = "scott/tiger@orcl";
-            job.ExeConnectionProfile = "scott/tiger@orcl";
-            aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(aBatchID, job));
-        }
-
         /// <summary>
         /// The main window with a new batch holding two jobs (two and three statements), each scanned
         /// (and so optimized) behind the licence check, as the job list starts the scan.

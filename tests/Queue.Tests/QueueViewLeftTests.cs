@@ -24,8 +24,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     /// </summary>
     public class QueueViewLeftTests
     {
-        const string TwoStatements = "select * from emp where deptno = :dno;\nselect e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > :minsal order by e.ename;";
-
         /// <summary>
         /// The main window as the program opens it, with a batch made as the add-job wizard's finish
         /// makes it (submitted by the optimizer) holding one job of two statements, scanned.
@@ -53,12 +51,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", name);
             Application.DoEvents();
 
-            JobInfo job = new JobInfo();
-            job.SubmittedBy = Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer;
-            job.ScanBuffer = ListOfJobInfo.BuildCommandAddJobFromScanBuffer(TwoStatements, "SCOTT", "Two", string.Empty, "SCOTT");
-            job.ConnectionProfile = "scott/tiger@orcl";
-            job.ExeConnectionProfile = "scott/tiger@orcl";
-            aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(batchID, job));
+            AddJob(aQueue, batchID, "Two", TwoStatements);
             GridView jobs = (GridView)aQueue.Controls.Find("grdJobList", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
             WaitUntil(() => jobs.DataRowCount == 1);
             WaitIdle();

@@ -212,14 +212,12 @@ namespace Quest.Tuning.Engine
 
         /// <summary>
         /// Makes the scenario the command chooses (the session's user-defined best alternative, else
-        /// the first scenario sent other than the original) the best alternative of the queue SQL
-        /// the session was imported from.
+        /// the first scenario sent other than the original) the session's best alternative and,
+        /// for a session imported from the queue, the best alternative of the queue SQL it was
+        /// made from. A session the lab made itself has no queue SQL: its choice stays its own.
         /// </summary>
         private XElement SetBestForQueue(XElement aStored, XElement aSent)
         {
-            Tuple<string, string, int> from;
-            if (!FImportedFrom.TryGetValue(IdOf(aStored), out from))
-                throw new EngineException("NotFromQueue", "Lab session " + IdOf(aStored) + " was not made from a queue job.");
             string chosen = EngineCommand.Value(aStored.Element("UserDefinedBestAlt"));
             if (string.IsNullOrEmpty(chosen) || chosen == "-1")
                 chosen = aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).FirstOrDefault(i => i != null && i != "0");
@@ -227,7 +225,11 @@ namespace Quest.Tuning.Engine
             string sql = scenario == null ? null : SqlOf(scenario);
             if (sql == null)
                 throw new EngineException("NoScenario", "Lab session " + IdOf(aStored) + " names no alternative to use.");
-            FQueue.SetBestFromLab(from.Item1, from.Item2, from.Item3, sql);
+            aStored.Elements("UserDefinedBestAlt").Remove();
+            aStored.Add(EngineXml.Node("UserDefinedBestAlt", chosen));
+            Tuple<string, string, int> from;
+            if (FImportedFrom.TryGetValue(IdOf(aStored), out from))
+                FQueue.SetBestFromLab(from.Item1, from.Item2, from.Item3, sql);
             return aStored;
         }
 

@@ -957,8 +957,7 @@ namespace Quest.Tuning.Oracle.Queue
 
                             // A session is queued for re-optimization only when its validation
                             // info says alternatives were cleared because the data dictionary
-                            // changed. Contains is checked against the stored copies, so a payload
-                            // that is a different instance may still be added twice.
+                            // changed, and is not queued yet (a stored copy has its session ID).
                             if (_updatedSession != null
                                 && _updatedSession.ValidateInfo != null
                                 && _updatedSession.ValidateInfo.ClearAlt_DatadictChanged

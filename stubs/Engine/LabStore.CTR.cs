@@ -143,14 +143,16 @@ namespace Quest.Tuning.Engine
                             Func<string, double> average = name => stats.Average(x => double.Parse((string)x.Element(name) ?? "0", CultureInfo.InvariantCulture));
                             if (stats.Count > 0)
                                 result.Add(new XElement("Average",
-                                    EngineXml.Node("ElapsedTime", EngineXml.Number(stats.Average(x => TimeSpan.Parse((string)x.Element("ElapsedTime"), CultureInfo.InvariantCulture).TotalDays))),
-                                    EngineXml.Node("ResponseTime", EngineXml.Number(stats.Average(x => TimeSpan.Parse((string)x.Element("ResponseTime"), CultureInfo.InvariantCulture).TotalDays))),
+                                    EngineXml.Node("ElapsedTime", Days(stats.Average(x => TimeSpan.Parse((string)x.Element("ElapsedTime"), CultureInfo.InvariantCulture).TotalDays))),
+                                    EngineXml.Node("ResponseTime", Days(stats.Average(x => TimeSpan.Parse((string)x.Element("ResponseTime"), CultureInfo.InvariantCulture).TotalDays))),
                                     EngineXml.Node("CPUTotal", EngineXml.Number(average("CPUTotal"))),
                                     EngineXml.Node("LogicalReads", EngineXml.Number(average("LogicalReads"))),
                                     EngineXml.Node("PhysicalReads", EngineXml.Number(average("PhysicalReads")))));
                             bool done = wanted.Elements("ValueSets").Elements("ValueSet").All(w => result.Element("ValueSets").Elements("ValueSet")
                                 .Any(x => (string)x.Attribute("bsid") == (string)w.Attribute("bsid")));
                             result.SetAttributeValue("status", done ? "Complete" : "Executing");
+                            result.Parent.Parent.Elements("OptimizationGoal").Remove();
+                            result.Parent.Parent.Add(BestByGoal(result.Parent));
                             answer = new XElement(session);
                             answer.Element("Scenarios")?.Elements("Scenario").Where(s => (string)s.Attribute("id") != id).Remove();
                         }
@@ -158,6 +160,39 @@ namespace Quest.Tuning.Engine
                     }
                 }
             }
+        }
+
+        /// <summary>A time in days, to the tick (a run of a few milliseconds is a few 1e-8 days).</summary>
+        private static string Days(double aDays)
+        {
+            return aDays.ToString("0.################", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// For each goal (the Average figure it is judged by), the scenario run with the lowest
+        /// average, the original, and how much lower the best is than the original, in percent.
+        /// </summary>
+        private static XElement BestByGoal(XElement aResults)
+        {
+            XElement goals = new XElement("OptimizationGoal");
+            foreach (string[] goal in new[] { new[] { "TotalElaps", "ElapsedTime" }, new[] { "FirstRowElaps", "ResponseTime" },
+                new[] { "CPUTime", "CPUTotal" }, new[] { "LogRead", "LogicalReads" }, new[] { "PhyRead", "PhysicalReads" } })
+            {
+                var figures = aResults.Elements("Scenario").Where(x => x.Element("Average") != null)
+                    .Select(x => new { id = (string)x.Attribute("id"), value = double.Parse((string)x.Element("Average").Element(goal[1]), CultureInfo.InvariantCulture) }).ToList();
+                if (figures.Count == 0)
+                    continue;
+                var best = figures.OrderBy(x => x.value).First();
+                var original = figures.FirstOrDefault(x => x.id == "0");
+                XElement figure = new XElement(goal[0], new XAttribute("BestAlt", best.id));
+                if (original != null)
+                {
+                    figure.Add(new XAttribute("OrigAlt", original.id));
+                    figure.Add(new XAttribute("Improvment", EngineXml.Number(original.value > 0 ? (original.value - best.value) / original.value * 100 : 0)));
+                }
+                goals.Add(figure);
+            }
+            return goals;
         }
 
         /// <summary>

@@ -385,8 +385,9 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
 
         internal bool IsValid()
         {
+            // No bind set at all is not ready either, as the base page's RecheckBindSet has it.
             CTRBindVarSets sets = BindVarSets;
-            if (sets == null)
+            if (sets == null || sets.BindSets.Count == 0)
                 return false;
             BindSetValidation validation = new BindSetValidation(sets);
             validation.ValidateAll();
@@ -404,7 +405,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             }
             else if (sets.BindSets.Count == 0)
             {
-                text = "Add at least one bind set.";
+                text = string.Format(rcCTR.Msg_NoBindValuesDefinedClick0ToStartEnteringBindValues, btnAdd.Text);
             }
             else
             {
@@ -414,6 +415,28 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             }
             if (!string.IsNullOrEmpty(text))
                 ShowMessage.Warning(text, "Bind Sets", MessageBoxButtons.OK);
+        }
+
+        /// <summary>With bind variables but no bind set yet, the warning bar says so, its link adding one.</summary>
+        internal override void GetWarning(DevExpressRichTextEdit rch)
+        {
+            CTRBindVarSets sets = BindVarSets;
+            if (sets == null || sets.BindVars.Count == 0 || sets.BindSets.Count > 0)
+            {
+                rch.Text = string.Empty;
+                rch.Tag = null;
+            }
+            else if (rch.Tag as string != rcCTR.Msg_NoBindValuesDefinedClick0ToStartEnteringBindValues)
+            {
+                rch.Clear();
+                rch.RtfFormatWithLink(RTF.WrapInHeader(rcCTR.Msg_NoBindValuesDefinedClick0ToStartEnteringBindValues), new RichEditLink(btnAdd.Text, string.Empty));
+                rch.Tag = rcCTR.Msg_NoBindValuesDefinedClick0ToStartEnteringBindValues;
+            }
+        }
+
+        internal override void WarningClicked()
+        {
+            btnAdd_Click(this, EventArgs.Empty);
         }
 
         #endregion

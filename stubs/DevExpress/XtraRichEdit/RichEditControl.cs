@@ -8,6 +8,13 @@ namespace DevExpress.XtraRichEdit
 {
 	public partial class RichEditControl : RichTextBox
 	{
+		/// <summary>The document as RTF; setting null or nothing empties it (Windows Forms takes that, Mono throws).</summary>
+		public new string Rtf
+		{
+			get { return base.Rtf; }
+			set { if (string.IsNullOrEmpty(value)) Clear(); else base.Rtf = value; }
+		}
+
 		/// <summary>The document as RTF.</summary>
 		public string RtfText
 		{

@@ -122,6 +122,9 @@ namespace Quest.Tuning.Common
         }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); AdjustAutoSize(); Invalidate(); }
+
+        /// <summary>A link sized to its text takes the size of a new value and has its parent lay it out again, as a Windows Forms label does.</summary>
+        protected override void UpdateDisplay() { base.UpdateDisplay(); AdjustAutoSize(); if (AutoSize && Parent != null) Parent.PerformLayout(this, "Text"); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); AdjustAutoSize(); }
 
         private Color BackgroundColor()

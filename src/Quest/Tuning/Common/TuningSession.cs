@@ -67,6 +67,21 @@ namespace Quest.Tuning.Common
             FillDataFromXML(aXML);
         }
 
+        /// <summary>
+        /// A session is the same session as one with its ID (the copy sent with a command and the
+        /// one its answer comes back as); a session without an ID is only itself.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            TuningSession other = obj as TuningSession;
+            return ReferenceEquals(other, this) || other != null && !string.IsNullOrEmpty(SessionID) && string.Equals(SessionID, other.SessionID, StringComparison.Ordinal);
+        }
+
+        public override int GetHashCode()
+        {
+            return string.IsNullOrEmpty(SessionID) ? base.GetHashCode() : SessionID.GetHashCode();
+        }
+
         #region Data
         public string SessionID { get; set; }
         /// <summary>The session's ID under the name of its XML element (a session is a Group): the same value as SessionID.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for the lab engine's (TOptimizerEng) description of a statement's objects and its index
 // advice: the tables and views a scenario's SQL names, looked up in the session's database
-// (DescDetail), and index alternatives on the columns the statement filters and joins on.
+// (DescDetail), index alternatives on the columns the statement filters and joins on, and the
+// user-defined alternative whose indexes the user edits by hand.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -156,6 +157,24 @@ namespace Quest.Tuning.Engine
             }
             NumberScenarios(aSession);
             return aSession;
+        }
+
+        /// <summary>
+        /// A user-defined alternative made from the scenario aSent names (its SQL, its objects read
+        /// from the database); the answer carries the new scenario alone.
+        /// </summary>
+        private static XElement CreateUserDefined(XElement aStored, XElement aSent)
+        {
+            XElement reference = SentScenario(aStored, aSent);
+            XElement scenarios = aStored.Element("Scenarios");
+            int number = scenarios.Elements("Scenario").Count(s => (string)s.Attribute("type") == "UserDefined");
+            XElement scenario = new XElement("Scenario", new XAttribute("type", "UserDefined"),
+                EngineXml.Node("Name", "User Alt " + (number + 1).ToString(CultureInfo.InvariantCulture)),
+                EngineXml.Node("NonFormatted_SQL_Disp", SqlOf(reference)));
+            scenarios.Add(scenario);
+            NumberScenarios(aStored);
+            XElement created = new XElement("Group", new XElement("Scenario", new XAttribute("id", (string)scenario.Attribute("id"))));
+            return OriginalAndSent(Describe(aStored, created), created, false);
         }
 
         /// <summary>An index as "OWNER.TABLE(COL,...)".</summary>

@@ -44,6 +44,9 @@ namespace Quest.Tuning.Engine
                     case "LabIndexAdvice":
                         answer = Sessions(SentSessions(aCommand).Select(s => AdviseIndexes(Find(s))).ToList());
                         break;
+                    case "LabCreateUserDefinedAlternative":
+                        answer = Sessions(SentSessions(aCommand).Select(s => CreateUserDefined(Find(s), s)).ToList());
+                        break;
                     case "LabRefreshDescDetail":
                         answer = Sessions(SentSessions(aCommand).Select(s => Describe(Find(s), s)).ToList());
                         break;

@@ -10,7 +10,7 @@ namespace Quest.Tuning.Oracle.Common
     /// Runs statements on a database and shows what they give: one page per statement, with the
     /// rows of a query in a grid or the count of rows a statement changed, or the error. Opened
     /// by the tuning lab (run a scenario's SQL with its bind variables) and by the schema pages
-    /// (analyze or reorganize scripts, then the queries that show the outcome).
+    /// (analyze or reorganize scripts: the script shown on a page of its own, then each statement run).
     /// </summary>
     public partial class frmRetrieveResult : Form
     {
@@ -28,7 +28,7 @@ namespace Quest.Tuning.Oracle.Common
         public event DelegatePromptBindVar OnPromptBindVar;
 
         private List<string> FSQLs;
-        private readonly List<string> FResultSQLs;
+        private readonly List<string> FDisplayScript;
         private readonly TDBAccessHelper FDBAccessHelper;
         private List<TBindVar> FBindVars;
         private readonly object FSessionObject;
@@ -48,11 +48,11 @@ namespace Quest.Tuning.Oracle.Common
             FOriginalSQLText = aOriginalSQLText;
         }
 
-        /// <summary>Runs aScripts, then the queries aResultSQLs that show their outcome.</summary>
-        public frmRetrieveResult(string aCaption, List<string> aScripts, List<string> aResultSQLs, TDBAccessHelper aDBAccessHelper)
+        /// <summary>Shows the script aDisplayScript (the statements with their comments), then runs aScripts.</summary>
+        public frmRetrieveResult(string aCaption, List<string> aScripts, List<string> aDisplayScript, TDBAccessHelper aDBAccessHelper)
         {
             FSQLs = aScripts ?? new List<string>();
-            FResultSQLs = aResultSQLs ?? new List<string>();
+            FDisplayScript = aDisplayScript ?? new List<string>();
             FDBAccessHelper = aDBAccessHelper;
             CurrentUIMode = TUIMode.Others;
 
@@ -120,7 +120,7 @@ namespace Quest.Tuning.Oracle.Common
             }
         }
 
-        /// <summary>Runs every statement, then every result query, each on a page of its own.</summary>
+        /// <summary>Shows the script, then runs every statement, each on a page of its own.</summary>
         private void RunAll()
         {
             Cursor = Cursors.WaitCursor;
@@ -129,11 +129,16 @@ namespace Quest.Tuning.Oracle.Common
             {
                 foreach (TabPage p in FPages.TabPages) p.Dispose();
                 FPages.TabPages.Clear();
+                if (FDisplayScript.Count > 0)
+                {
+                    TabPage script = new TabPage("Script");
+                    script.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
+                        Font = new Font(FontFamily.GenericMonospace, 9f), Text = string.Concat(FDisplayScript).Replace("\n", Environment.NewLine) });
+                    FPages.TabPages.Add(script);
+                }
                 int n = 1;
                 foreach (string sql in FSQLs)
                     FPages.TabPages.Add(Run(sql, FBindVars, n++));
-                foreach (string sql in FResultSQLs)
-                    FPages.TabPages.Add(Run(sql, null, n++));
             }
             finally
             {

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>The lab's schema view and manual index editor, fed by the objects the engine describes, through the lab container as the program joins it.</summary>
+    public class LabSchemaIndexJobTests : IDisposable
+    {
+        const string Join = "select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno";
+
+        Form FForm;
+
+        public void Dispose()
+        {
+            if (FForm != null)
+                FForm.Close();
+        }
+
+        /// <summary>A new SQL-rewrite session on a new lab container, aSQL typed in, on scott/tiger@orcl; Get plan clicked.</summary>
+        ucSQLLabSQLDetails NewSessionWithPlan(string aSQL, out ucSQLLabMainMidUI aMain)
+        {
+            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            FForm = new Form();
+            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
+            FForm.Controls.Add(lab);
+            FForm.Show();
+            ucSQLLabMainMidUI main = aMain = lab.SQLLabMainMidUI;
+            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+            WaitUntil(() => main.CurrentLabSession != null && text.SelectedScenario != null && text.CurrentSession == main.CurrentLabSession);
+            text.IsSQLChangeByProgram = false;
+            text.MainSQLEditor.SQLText = aSQL;
+            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
+            main.CurrentLabSession.ParsingSchema = "SCOTT";
+            Click(details, "btnGetPlan_ItemClick");
+            Scenario original = main.CurrentLabSession.OriginalScenario;
+            WaitUntil(() => !string.IsNullOrEmpty(original.ExplainPlan) && !string.IsNullOrEmpty(original.DescDetail));
+            return details;
+        }
+
+        [Fact]
+        public void SchemaView_AnalyzeOfATableShowsItsScript()
+        {
+            ucSQLLabMainMidUI main;
+            ucSQLLabSQLDetails details = NewSessionWithPlan(Join, out main);
+            Field<ActiproSoftware.UIStudio.Dock.ToolWindow>(details, "tlwDescribleDetails").Activate();   // the Describe details tab
+            ucSchemaInfo schema = Field<ucSchemaInfo>(details, "ucSchema");
+            ucPopupTreeEdit objects = Field<ucPopupTreeEdit>(schema, "ucPopupTreeEdit1");
+            WaitUntil(() => objects.InnerTree.Nodes.Count == 2);
+            objects.InnerTree.FocusedNode = objects.InnerTree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>()
+                .Single(n => objects.InnerTree.GetDataRecordByNode(n).ToString() == "SCOTT.EMP");   // picked in the object drop-down
+            string script = null;
+            using (var answer = new Timer { Interval = 300 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (frmRetrieveResult f in Application.OpenForms.OfType<frmRetrieveResult>().Where(f => f.Visible).ToList())
+                    {
+                        script = string.Join("|", Within(f).OfType<TextBox>().Select(t => t.Text));
+                        f.Close();
+                    }
+                };
+                answer.Start();
+                Click(schema, "btnAnalyze_Click");
+            }
+
+            Assert.Contains("ANALYZE TABLE SCOTT.EMP COMPUTE STATISTICS;", script);
+        }
+
+        [Fact]
+        public void IndexEditor_ListsTheColumnsOfTheStatementsTables()
+        {
+            ucSQLLabMainMidUI main;
+            ucSQLLabSQLDetails details = NewSessionWithPlan(Join, out main);
+
+            Click(details, "btnPopUserIndex_ItemClick");   // Create user defined, with an index
+
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.UserDefined) == 1);
+            ucVirtualIndex editor = Field<ucVirtualIndex>(Field<Control>(Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario"), "ucSQLLabIndex1"), "ucVirtualIndex1");
+            CheckedListBox columns = Field<CheckedListBox>(editor, "FColumns");
+            WaitUntil(() => columns.Items.Count > 0);
+            Assert.Equal(new[] { "SCOTT.EMP", "SCOTT.DEPT" }, Field<ComboBox>(editor, "FTables").Items.Cast<string>());
+            Assert.Equal(new[] { "EMPNO", "ENAME", "JOB", "MGR", "HIREDATE", "SAL", "COMM", "DEPTNO" }, columns.Items.Cast<string>());
+        }
+    }
+}

@@ -75,10 +75,12 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
-        public void IndexEditor_ListsTheColumnsOfTheStatementsTables()
+        public void IndexEditor_ListsTheColumnsOfTheStatementsTablesAndTheSessionsIndexes()
         {
             ucSQLLabMainMidUI main;
             ucSQLLabSQLDetails details = NewSessionWithPlan(Join, out main);
+            Click(details, "btnGenerateVirtualIndex_ItemClick");
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0);
 
             Click(details, "btnPopUserIndex_ItemClick");   // Create user defined, with an index
 
@@ -88,6 +90,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             WaitUntil(() => columns.Items.Count > 0);
             Assert.Equal(new[] { "SCOTT.EMP", "SCOTT.DEPT" }, Field<ComboBox>(editor, "FTables").Items.Cast<string>());
             Assert.Equal(new[] { "EMPNO", "ENAME", "JOB", "MGR", "HIREDATE", "SAL", "COMM", "DEPTNO" }, columns.Items.Cast<string>());
+            Assert.Equal(main.CurrentLabSession.AvailableIndex.Count, Field<ListView>(editor, "FIndexes").Items.Count);
         }
     }
 }

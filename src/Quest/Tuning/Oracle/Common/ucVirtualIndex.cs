@@ -634,13 +634,12 @@ namespace Quest.Tuning.Oracle.Common
             }
         }
 
-        /// <summary>Empties the editor: no tables, columns, indexes or references.</summary>
+        /// <summary>Empties the editor: no tables, columns or references; the session's indexes stay (ClearAvailableIndex drops them).</summary>
         public void Clear()
         {
             FRelatedTables = new List<TTableObject>();
             FTables.Items.Clear();
             FColumns.Items.Clear();
-            FAvailable = new List<TIndexObject>();
             FReferences = new List<TIndexReference>();
             FIndexName.Text = string.Empty;
             FillIndexes();

@@ -133,7 +133,7 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     TabPage script = new TabPage("Script");
                     script.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
-                        Font = new Font(FontFamily.GenericMonospace, 9f), Text = string.Concat(FDisplayScript).Replace("\n", Environment.NewLine) });
+                        Font = new Font(FontFamily.GenericMonospace, 9f), Text = string.Join("\n", FDisplayScript.ConvertAll(l => l.TrimEnd('\n'))).Replace("\n", Environment.NewLine) });
                     FPages.TabPages.Add(script);
                 }
                 int n = 1;

@@ -160,17 +160,23 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>
-        /// A user-defined alternative made from the scenario aSent names (its SQL, its objects read
-        /// from the database); the answer carries the new scenario alone.
+        /// A user-defined alternative with the SQL the user wrote, else that of the scenario aSent
+        /// refers to (or names); its objects read from the database. The answer carries it alone.
         /// </summary>
         private static XElement CreateUserDefined(XElement aStored, XElement aSent)
         {
-            XElement reference = SentScenario(aStored, aSent);
+            XElement argument = aSent.Element("CreateUserDefined");
+            string sql = EngineCommand.Value(argument?.Element("SQL"));
+            if (string.IsNullOrWhiteSpace(sql))
+            {
+                string reference = (string)argument?.Attribute("ReferenceScenarioID");
+                sql = SqlOf(SentScenario(aStored, reference == null || reference == "-1" ? aSent : new XElement("Group", new XElement("Scenario", new XAttribute("id", reference)))));
+            }
             XElement scenarios = aStored.Element("Scenarios");
             int number = scenarios.Elements("Scenario").Count(s => (string)s.Attribute("type") == "UserDefined");
             XElement scenario = new XElement("Scenario", new XAttribute("type", "UserDefined"),
                 EngineXml.Node("Name", "User Alt " + (number + 1).ToString(CultureInfo.InvariantCulture)),
-                EngineXml.Node("NonFormatted_SQL_Disp", SqlOf(reference)));
+                EngineXml.Node("NonFormatted_SQL_Disp", sql));
             scenarios.Add(scenario);
             NumberScenarios(aStored);
             XElement created = new XElement("Group", new XElement("Scenario", new XAttribute("id", (string)scenario.Attribute("id"))));

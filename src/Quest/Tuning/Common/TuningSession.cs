@@ -514,6 +514,14 @@ namespace Quest.Tuning.Common
                     w.WriteElementString(LabXML.C_XMLTAG_ClearScenarioType, t.Trim());
                 w.WriteEndElement();
             }
+            if (CreateUserDefinedArgument != null && aCommand == TLabUIActions.LabCreateUserDefinedAlternative)
+            {
+                // The scenario the user-defined alternative is made from, and the SQL it is given when the user wrote one.
+                w.WriteStartElement("CreateUserDefined");
+                w.WriteAttributeString("ReferenceScenarioID", CreateUserDefinedArgument.ReferenceScenarioID.ToString(CultureInfo.InvariantCulture));
+                LabXML.WriteAsCDataWithHTMLEncodeInElementIfExist(w, "SQL", CreateUserDefinedArgument.UDUnformattedSQLText);
+                w.WriteEndElement();
+            }
             if (UserData != null && aCommand == TLabUIActions.LabCTRSaveUserData)
                 LabXML.WriteAsCDataWithHTMLEncodeInElement(w, LabXML.C_XMLTAG_UserData, UserDataToXML(UserData));
             if (AvailableIndex.Count > 0 && (aCommand == TLabUIActions.LabNewIndex || aCommand == TLabUIActions.LabModifyIndex

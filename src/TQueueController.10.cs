@@ -489,18 +489,22 @@ namespace Quest.Tuning.Oracle.Queue
                 QueueGroup groupQ = new QueueGroup();
                 if (action == TQueueUIActions.Job_ScanBuffer || action == TQueueUIActions.ScanningResume)
                 {
-                    if (DispatcherAction == TActionInDispatcher.OnCompleted)
+                    // Each job's scan is followed up as the engine answers it, while the command
+                    // runs: a merged scan answers job by job, and its end (OnCompleted) only
+                    // repeats the last answer, which was followed up already.
+                    if (DispatcherAction == TActionInDispatcher.None)
                     {
                         QueueGroup grp = (QueueGroup)aMessage;
                         // The returned group is parsed from the worker's XML. Its first job is the
-                        // one the merged scan produced.
+                        // one this answer is about.
                         group = new QueueGroup(aXMLReturn);
                         if (group.GroupJobs.AllJobInfos.Count > 0)
                         {
+                            JobInfo sent = grp.GroupJobs.AllJobInfos.Find(j => j.JobID == group.GroupJobs.AllJobInfos[0].JobID) ?? grp.GroupJobs.AllJobInfos[0];
                             //the job information copied from previous group as job status update return does not have profile.
-                            group.GroupJobs.AllJobInfos[0].ConnectionProfile = grp.GroupJobs.AllJobInfos[0].ConnectionProfile;
-                            group.GroupJobs.AllJobInfos[0].OptConnectionProfile = grp.GroupJobs.AllJobInfos[0].OptConnectionProfile;
-                            group.GroupJobs.AllJobInfos[0].ExeConnectionProfile = grp.GroupJobs.AllJobInfos[0].ExeConnectionProfile;
+                            group.GroupJobs.AllJobInfos[0].ConnectionProfile = sent.ConnectionProfile;
+                            group.GroupJobs.AllJobInfos[0].OptConnectionProfile = sent.OptConnectionProfile;
+                            group.GroupJobs.AllJobInfos[0].ExeConnectionProfile = sent.ExeConnectionProfile;
 
                             // The job is split into one job per scanned SQL, so each SQL gets its
                             // own optimize dispatcher. A job with 3 scanned SQL, 2 of them waiting

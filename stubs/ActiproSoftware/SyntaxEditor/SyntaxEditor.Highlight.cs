@@ -29,7 +29,8 @@ namespace ActiproSoftware.SyntaxEditor
             highlight.Length = length;
             highlight.BackColor = backColor;
             FHighlights.Add(highlight);
-            Colorize();
+            // coloured once after the marks of a comparison are all given, not once for each mark
+            ScheduleColorize();
         }
 
         /// <summary>Removes every background mark.</summary>

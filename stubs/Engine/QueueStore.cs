@@ -164,8 +164,8 @@ namespace Quest.Tuning.Engine
                 case "OptQUpdateSQLLevelSchema": Answer(aReply, ModifyScanSQL(aCommand)); break;
                 case "UpdateBindVars":
                 case "UpdateBindVarsExe":
-                case "UpdateBindVarsPreExe":
-                case "CaptureBindVars": Answer(aReply, UpdateBindVars(aCommand)); break;
+                case "UpdateBindVarsPreExe": Answer(aReply, UpdateBindVars(aCommand)); break;
+                case "CaptureBindVars": Answer(aReply, CaptureBindVars(aCommand)); break;
                 case "SetBestOptSQL":
                 case "SetUDBestOptSQL":
                 case "ChangeBestOptSQL": Answer(aReply, SetBest(aCommand)); break;

@@ -5,6 +5,9 @@
 // column holds most often, read through the Oracle client with the job's connection. A bind
 // variable compared with no column, or whose column holds no value, is answered without a data
 // type: no value found.
+// It also stands in for the engine's part in returning a job's optimized script to the program that
+// sent the job: a job sent with the key GenKey is given a key of its own, which its caller waits
+// under, and the script's request is answered with each statement that has a best alternative.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -51,6 +54,38 @@ namespace Quest.Tuning.Engine
             }
             lock (FLock)
                 return GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), tasks) });
+        }
+
+        /// <summary>Gives each new job of the answer that asks for a key (GenKey) a key of its own, in the job and the answer.</summary>
+        private XElement GiveCallerKeys(XElement aAnswer)
+        {
+            lock (FLock)
+            {
+                foreach (XElement task in aAnswer.Descendants("Task").Where(t => EngineCommand.Value(t.Element("QAITKey")) == "GenKey"))
+                {
+                    string id = EngineCommand.Value(task.Element("ID"));
+                    JobRec job = FGroups.SelectMany(g => g.Jobs).First(j => j.ID == id);
+                    SetField(job, "QAITKey", "Job" + id + "-" + Guid.NewGuid().ToString("N").Substring(0, 12));
+                    task.Element("QAITKey").ReplaceWith(new XElement(job.Fields.Last()));
+                }
+                return aAnswer;
+            }
+        }
+
+        /// <summary>
+        /// Answers a request for a job's optimized script with a message for each statement of the
+        /// asked jobs that has a best alternative: that statement with only its best alternative,
+        /// which takes its place in the script.
+        /// </summary>
+        private void ReturnScript(EngineCommand aCommand, Action<XElement> aReply)
+        {
+            List<XElement> answers = new List<XElement>();
+            lock (FLock)
+                foreach (var item in SentSql(aCommand).Where(i => Chosen(i.Item3) != null))
+                    answers.Add(JobAnswer(item.Item1, item.Item2, new[] { item.Item3 }));
+            // answered outside the lock: the answer may wait for the UI, which may be asking the engine
+            foreach (XElement answer in answers)
+                aReply(BestOnly(answer));
         }
 
         /// <summary>Fills aBind with the value its column holds most often; without a data type when none is found.</summary>

@@ -143,7 +143,7 @@ namespace Quest.Tuning.Engine
                     break;
                 case "ModifySection": Answer(aReply, ModifySection(aCommand)); break;
                 case "DeleteSection": Answer(aReply, DeleteSection(aCommand)); break;
-                case "CreateTask": Answer(aReply, CreateTask(aCommand)); break;
+                case "CreateTask": Answer(aReply, GiveCallerKeys(CreateTask(aCommand))); break;
                 case "ModifyTask": Answer(aReply, ModifyTask(aCommand)); break;
                 case "DeleteTask": Answer(aReply, DeleteTasks(aCommand, false)); break;
                 case "DeleteAllTask": Answer(aReply, DeleteTasks(aCommand, true)); break;
@@ -178,7 +178,7 @@ namespace Quest.Tuning.Engine
                     if (aCommand.Name == "GenerateQueueJobReport")
                         Answer(aReply, WithPlans(BestOnly(GetSQL(aCommand))));
                     break;
-                case "ReturnScriptRequest": Answer(aReply, GetSQL(aCommand)); break;
+                case "ReturnScriptRequest": ReturnScript(aCommand, aReply); break;
                 case "SendJobToBMF": Answer(aReply, SendToBMF(aCommand)); break;
                 case "RequestBMFVersion": Answer(aReply, BMFVersion(aCommand)); break;
                 case "DoSendReturnScript": Answer(aReply, MarkReturned(aCommand)); break;
@@ -308,7 +308,8 @@ namespace Quest.Tuning.Engine
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
             scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
             scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
-            scan.Add(new XElement("Position", new XAttribute("OffSet", aSQL.Offset), new XAttribute("Line", aSQL.Line),
+            // the offset counted from 1, as the optimized script's confirmation reads it
+            scan.Add(new XElement("Position", new XAttribute("OffSet", aSQL.Offset + 1), new XAttribute("Line", aSQL.Line),
                 new XAttribute("Col", aSQL.Col), new XAttribute("SQLLength", aSQL.Text.Length)));
             scan.Add(EngineXml.Node("BestOptCriterion", aSQL.Criterion ?? PreferredCriterion()));
             if (aSQL.Comment != null)

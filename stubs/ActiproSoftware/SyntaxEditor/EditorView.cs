@@ -37,8 +37,8 @@ namespace ActiproSoftware.SyntaxEditor
             get { return FEditor.Document.GetSubstring(FSelection.StartOffset, FSelection.Length); }
         }
 
-        /// <summary>Replaces the selection with text (an edit: DocumentPreTextChanging may cancel it);
-        /// the new text is left selected. False when the document is read-only or the change was cancelled.</summary>
+        /// <summary>Replaces the selection with text (an edit: DocumentPreTextChanging may cancel it), also
+        /// in a document read-only to the user; the new text is left selected. False when the change was cancelled.</summary>
         public bool ReplaceSelectedText(DocumentModificationType type, string text)
         {
             return FEditor.ReplaceSelection(type, text ?? string.Empty, true);

@@ -1834,7 +1834,9 @@ namespace Quest.Tuning.Oracle.Queue
             // 
             resources.ApplyResources(this.butSendBack, "butSendBack");
             this.butSendBack.AutosizeGroupID = "frmOptConfirmation";
-            this.butSendBack.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // its click sets the dialog's result (Yes, or None to stay open when the caller is gone): a
+            // result of the button's own would end the dialog on Mono even when the click sets None
+            this.butSendBack.DialogResult = System.Windows.Forms.DialogResult.None;
             this.butSendBack.Name = "butSendBack";
             this.hpQueue.SetShowHelp(this.butSendBack, ((bool)(resources.GetObject("butSendBack.ShowHelp"))));
             this.butSendBack.Click += new System.EventHandler(this.butSendBack_Click);

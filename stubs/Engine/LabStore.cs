@@ -244,6 +244,9 @@ namespace Quest.Tuning.Engine
                     scenario.SetAttributeValue("id", (next++).ToString(CultureInfo.InvariantCulture));
                 if (scenario.Attribute("type") == null)
                     scenario.SetAttributeValue("type", ParseId((string)scenario.Attribute("id")) == 0 ? "Original" : "UserDefined");
+                // The original is named as the lab's views name it; alternatives are "Alt N"
+                if ((string)scenario.Attribute("type") == "Original" && string.IsNullOrEmpty(EngineCommand.Value(scenario.Element("Name"))))
+                    scenario.SetElementValue("Name", "Original SQL");
                 Analyse(scenario);
             }
         }

@@ -74,6 +74,8 @@ namespace DevExpress.XtraGrid
 			FGrid.CellMouseClick += OnCellMouseClick;
 			FGrid.CellBeginEdit += OnCellBeginEdit;
 			FGrid.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
+			// Mono's check box cell toggles on a click without marking itself dirty: the click ends the edit on its own row
+			FGrid.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && FGrid.IsCurrentCellInEditMode) FGrid.EndEdit(); };
 			FGrid.EditingControlShowing += OnEditingControlShowing;
 			FGrid.CellEndEdit += OnCellEndEdit;
 			FGrid.ColumnWidthChanged += OnColumnWidthChanged;

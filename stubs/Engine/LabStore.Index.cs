@@ -183,6 +183,40 @@ namespace Quest.Tuning.Engine
             return OriginalAndSent(Describe(aStored, created), created, false);
         }
 
+        /// <summary>
+        /// The index the user put together in the index editor (aSent's NewIndex) added to the
+        /// session's indexes and used by the scenarios aSent names. The answer carries the new index
+        /// first, marked Add, then the session's other indexes, and those scenarios marked Add with
+        /// the new index their first.
+        /// </summary>
+        private static XElement NewIndex(XElement aStored, XElement aSent)
+        {
+            XElement made = aSent.Element("NewIndex")?.Element("IndexObj");
+            if (made == null || !made.Descendants("Column").Any())
+                throw new EngineException("NoIndex", "The command sends no index with a column.");
+            XElement indexes = aStored.Element("AvaiableIdxList_Disp");
+            if (indexes == null)
+                aStored.Add(indexes = new XElement("AvaiableIdxList_Disp"));
+            string id = (indexes.Elements("IndexObj").Select(i => ParseId((string)i.Attribute("idx_id"))).DefaultIfEmpty(0).Max() + 1).ToString(CultureInfo.InvariantCulture);
+            HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")).Where(i => i != null));
+            List<XElement> users = aStored.Descendants("Scenario").Where(x => ids.Contains((string)x.Attribute("id"))).ToList();
+            XElement index = new XElement(made);
+            index.SetAttributeValue("idx_id", id);
+            index.SetAttributeValue("ref_count", users.Count.ToString(CultureInfo.InvariantCulture));
+            indexes.Add(index);
+            foreach (XElement scenario in users)
+                scenario.Add(new XElement("IndexObj", new XAttribute("idx_id", id)));
+            XElement answer = OriginalAndSent(aStored, aSent, false);
+            foreach (XElement list in new[] { answer.Element("AvaiableIdxList_Disp") }.Concat(answer.Descendants("Scenario")))
+            {
+                XElement added = list.Elements("IndexObj").Last(i => (string)i.Attribute("idx_id") == id);
+                added.Remove();
+                list.AddFirst(added);
+                (list.Name == "Scenario" ? list : added).SetAttributeValue("UIaction", "Add");
+            }
+            return answer;
+        }
+
         /// <summary>An index as "OWNER.TABLE(COL,...)".</summary>
         private static string IndexKey(XElement aIndex)
         {

@@ -47,6 +47,9 @@ namespace Quest.Tuning.Engine
                     case "LabCreateUserDefinedAlternative":
                         answer = Sessions(SentSessions(aCommand).Select(s => CreateUserDefined(Find(s), s)).ToList());
                         break;
+                    case "LabNewIndex":
+                        answer = Sessions(SentSessions(aCommand).Select(s => NewIndex(Find(s), s)).ToList());
+                        break;
                     case "LabRefreshDescDetail":
                         answer = Sessions(SentSessions(aCommand).Select(s => Describe(Find(s), s)).ToList());
                         break;

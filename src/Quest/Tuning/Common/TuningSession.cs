@@ -546,6 +546,13 @@ namespace Quest.Tuning.Common
                 foreach (TIndexObject io in AvailableIndex) io.ToXML(w);
                 w.WriteEndElement();
             }
+            if (aCommand == TLabUIActions.LabNewIndex && SessionUIData != null && SessionUIData.NewIndex != null)
+            {
+                // The index the user put together in the index editor, for the engine to add.
+                w.WriteStartElement("NewIndex");
+                SessionUIData.NewIndex.ToXML(w);
+                w.WriteEndElement();
+            }
             if (!OmitScenarioInXML && ScenarioList.Count > 0)
             {
                 w.WriteStartElement(LabXML.C_XMLTAG_Scenarios);

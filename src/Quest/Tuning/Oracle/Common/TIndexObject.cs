@@ -73,6 +73,7 @@ namespace Quest.Tuning.Oracle.Common
             bool b;
             if (TOracleCommon.VagueParseBool(aReader.GetAttribute("isFunction"), out b)) o.IsFunction = b;
             if (TOracleCommon.VagueParseBool(aReader.GetAttribute("REVERSE"), out b)) o.Reverse = b;
+            o.UIAction = Queue.LabXML.ToTLabSessionAndScenarioUIAction(aReader.GetAttribute("UIaction") ?? string.Empty);
             if (aReader.IsEmptyElement) return o;
             int depth = aReader.Depth;
             bool inTable = false;

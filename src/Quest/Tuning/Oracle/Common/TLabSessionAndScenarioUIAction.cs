@@ -3,6 +3,7 @@ namespace Quest.Tuning.Oracle.Common
     /// <summary>
     /// What the engine or a screen did to a session or scenario ("UIaction" in the lab XML:
     /// Add, Clear, Delete, Modify, None, Load, StopProcessRequest), and the screens' own marks.
+    /// The engine's "Add" is what the index screens read as Added.
     /// </summary>
     public enum TLabSessionAndScenarioUIAction
     {
@@ -13,7 +14,6 @@ namespace Quest.Tuning.Oracle.Common
         Modify,
         Load,
         StopProcessRequest,
-        Added,
         Updated,
         Deleted,
         Modified,
@@ -29,5 +29,6 @@ namespace Quest.Tuning.Oracle.Common
         PlanTracePlan,
         RetriveExecutionPlanOfSQLAfterExecution,
         LookupClassfication,
+        Added = Add,
     }
 }

@@ -553,6 +553,9 @@ namespace Quest.Tuning.Oracle.Common
             FSessionData.NewIndex = null;
             if (!done)
                 return;
+            // The owner hands the session's indexes back with the new one first; the scenario uses it.
+            if (FAvailable.Count > 0 && !IsReferenced(FAvailable[0]))
+                FReferences.Add(new TIndexReference(FAvailable[0].ID, FAvailable[0].Tablespace));
             FIndexName.Text = string.Empty;
             AfterAction(TIdxAction.create);
         }

@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Common;
+using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>The manual index editor's Create Index, through the lab container as the program joins it.</summary>
+    public class LabIndexCreateJobTests : IDisposable
+    {
+        Form FForm;
+
+        public void Dispose()
+        {
+            if (FForm != null)
+                FForm.Close();
+        }
+
+        [Fact]
+        public void IndexEditor_AnIndexMadeWithAColumnReachesTheUserDefinedAlternative()
+        {
+            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            FForm = new Form();
+            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
+            FForm.Controls.Add(lab);
+            FForm.Show();
+            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
+            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+            WaitUntil(() => main.CurrentLabSession != null && text.SelectedScenario != null && text.CurrentSession == main.CurrentLabSession);
+            text.IsSQLChangeByProgram = false;
+            text.MainSQLEditor.SQLText = "select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno";
+            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
+            main.CurrentLabSession.ParsingSchema = "SCOTT";
+            Click(details, "btnGetPlan_ItemClick");
+            WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.OriginalScenario.DescDetail));
+            Click(details, "btnPopUserIndex_ItemClick");   // Create user defined, with an index
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.UserDefined) == 1);
+            ucVirtualIndex editor = Field<ucVirtualIndex>(Field<Control>(text, "ucSQLLabIndex1"), "ucVirtualIndex1");
+            CheckedListBox columns = Field<CheckedListBox>(editor, "FColumns");
+            WaitUntil(() => columns.Items.Count > 0);
+
+            columns.SetItemChecked(columns.Items.IndexOf("DEPTNO"), true);   // on SCOTT.EMP, the first table
+            Settle();
+            using (Timer ok = new Timer { Interval = 300 })
+            {
+                // the lab's warning before an index change is answered OK, as the user does
+                ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+                ok.Start();
+                Field<Button>(editor, "FCreate").PerformClick();
+            }
+            Settle();
+
+            Scenario user = main.CurrentLabSession.ScenarioList.Single(s => s.GeneratedType == TScenarioType.UserDefined);
+            TIndexObject made = main.CurrentLabSession.AvailableIndex.Single(i => user.IndexReferences.Any(r => r.ID == i.ID));
+            Assert.Equal("EMP", made.TableName);
+            Assert.Equal(new[] { "DEPTNO" }, made.Columns.Select(c => c.Name));
+            Assert.Equal(1, Field<ListView>(editor, "FIndexes").Items.Cast<ListViewItem>().Count(i => i.Checked));
+        }
+    }
+}

@@ -168,6 +168,9 @@ namespace Quest.Tuning.Engine
             string id = IdOf(session);
             if (string.IsNullOrEmpty(id) || id == "-1" || FSessions.Any(s => IdOf(s) == id))
                 session.SetAttributeValue("id", (FNextSessionID++).ToString(CultureInfo.InvariantCulture));
+            // A session sent without a kind is made of the default kind, a rewrite session.
+            if (string.IsNullOrEmpty((string)session.Attribute("mode")))
+                session.SetAttributeValue("mode", "Rewrite");
             // A new session starts with its original scenario (0), which the SQL is then given to.
             XElement scenarios = session.Element("Scenarios");
             if (scenarios == null)

@@ -29,7 +29,7 @@ namespace ActiproSoftware.SyntaxEditor
             highlight.Length = length;
             highlight.BackColor = backColor;
             FHighlights.Add(highlight);
-            Colorize();
+            ScheduleColorize();
         }
 
         /// <summary>Removes every background mark.</summary>
@@ -40,7 +40,7 @@ namespace ActiproSoftware.SyntaxEditor
                 return;
             }
             FHighlights.Clear();
-            Colorize();
+            ScheduleColorize();
         }
 
         /// <summary>Paints the marks; called while colouring, with the selection saved.</summary>

@@ -31,13 +31,9 @@ namespace Quest.Tuning.Common.Business
         Miner,
         MinerLiveGraph,
         ObjectScanner,
-        OptQ,
         OptiCTRLab,
-        OptimizationAdvisor,
         OptimizationQueue,
-        OptimizeQueue,
         Optimizer,
-        OptqLab,
         PerfAdvisor,
         PerformanceAnalysis,
         PerformanceHealthTuner,
@@ -53,7 +49,6 @@ namespace Quest.Tuning.Common.Business
         SPA,
         SPARadvisor,
         SQL,
-        SQLAdvisor,
         SQLInspector,
         SQLLab,
         SQLLabTest,
@@ -84,6 +79,14 @@ namespace Quest.Tuning.Common.Business
         WorkloadTuner,
 
         pmInvalid = Default,
+
+        // The optimization queue. A lab session sent from a queue job is marked with it, and the
+        // lab's screens ask for it under these names too.
+        OptimizeQueue = OptimizationQueue,
+        OptQ = OptimizationQueue,
+        OptqLab = OptimizationQueue,
+        SQLAdvisor = OptimizationQueue,
+        OptimizationAdvisor = OptimizationQueue,
         }
     }
 }

@@ -18,8 +18,8 @@ namespace Quest.Tuning.Oracle.Queue
             { TBaseCommon.ProductModule.TOAD, "TOAD" },
             { TBaseCommon.ProductModule.QAIT, "QAIT" },
             { TBaseCommon.ProductModule.DBe, "DBe" },
-            { TBaseCommon.ProductModule.OptQ, "Optimization Queue" },
-            { TBaseCommon.ProductModule.OptqLab, "Optimization Queue Lab" },
+            // OptQ, OptqLab and the other names of the queue are the same key.
+            { TBaseCommon.ProductModule.OptimizationQueue, "Optimization Queue" },
             { TBaseCommon.ProductModule.OptiCTRLab, "Custom Test Run Lab" },
         };
 

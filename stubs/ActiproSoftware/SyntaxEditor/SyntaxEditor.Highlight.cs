@@ -41,7 +41,7 @@ namespace ActiproSoftware.SyntaxEditor
                 return;
             }
             FHighlights.Clear();
-            Colorize();
+            ScheduleColorize();
         }
 
         /// <summary>Paints the marks; called while colouring, with the selection saved.</summary>

@@ -29,21 +29,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// <summary>A new session of the statement, optimized, its custom test run page shown.</summary>
         ucSQLLabMainMidUI Optimized(string aSQL)
         {
-            typeof(TQueueController).GetField("FSingleLabController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             FForm = new Form { ClientSize = new Size(1024, 720) };
-            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
-            FForm.Controls.Add(lab);
-            FForm.Show();
-            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
-            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabMainMidUI main = NewLabSession(FForm, aSQL);
             ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
-            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
-            WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.ScenarioList.Count == 1 && text.SelectedScenario != null
-                && text.SelectedScenario.ScenarioID == 0 && text.CurrentSession == main.CurrentLabSession);
-            text.IsSQLChangeByProgram = false;
-            text.MainSQLEditor.SQLText = aSQL;
-            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
-            main.CurrentLabSession.ParsingSchema = "SCOTT";
             Click(details, "btnOptimize_ItemClick");
             WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 1
                 && Field<ucScenarioExplorerMode>(details, "ucScenarioMode").OptimizeState >= SEOptimizeState.JustComplete);

@@ -22,25 +22,14 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void IndexEditor_AnIndexMadeWithAColumnReachesTheUserDefinedAlternative()
         {
-            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             FForm = new Form();
-            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
-            FForm.Controls.Add(lab);
-            FForm.Show();
-            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
-            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabMainMidUI main = NewLabSession(FForm, "select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno");
             ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
-            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
-            WaitUntil(() => main.CurrentLabSession != null && text.SelectedScenario != null && text.CurrentSession == main.CurrentLabSession);
-            text.IsSQLChangeByProgram = false;
-            text.MainSQLEditor.SQLText = "select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno";
-            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
-            main.CurrentLabSession.ParsingSchema = "SCOTT";
             Click(details, "btnGetPlan_ItemClick");
             WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.OriginalScenario.DescDetail));
             Click(details, "btnPopUserIndex_ItemClick");   // Create user defined, with an index
             WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.UserDefined) == 1);
-            ucVirtualIndex editor = Field<ucVirtualIndex>(Field<Control>(text, "ucSQLLabIndex1"), "ucVirtualIndex1");
+            ucVirtualIndex editor = Field<ucVirtualIndex>(Field<Control>(Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario"), "ucSQLLabIndex1"), "ucVirtualIndex1");
             CheckedListBox columns = Field<CheckedListBox>(editor, "FColumns");
             WaitUntil(() => columns.Items.Count > 0);
 

@@ -25,20 +25,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// <summary>A new SQL-rewrite session on a new lab container, aSQL typed in, on scott/tiger@orcl; Get plan clicked.</summary>
         ucSQLLabSQLDetails NewSessionWithPlan(string aSQL, out ucSQLLabMainMidUI aMain)
         {
-            typeof(TQueueController).GetField("FSingleLabController", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             FForm = new Form();
-            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
-            FForm.Controls.Add(lab);
-            FForm.Show();
-            ucSQLLabMainMidUI main = aMain = lab.SQLLabMainMidUI;
-            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabMainMidUI main = aMain = NewLabSession(FForm, aSQL);
             ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
-            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
-            WaitUntil(() => main.CurrentLabSession != null && text.SelectedScenario != null && text.CurrentSession == main.CurrentLabSession);
-            text.IsSQLChangeByProgram = false;
-            text.MainSQLEditor.SQLText = aSQL;
-            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
-            main.CurrentLabSession.ParsingSchema = "SCOTT";
             Click(details, "btnGetPlan_ItemClick");
             Scenario original = main.CurrentLabSession.OriginalScenario;
             WaitUntil(() => !string.IsNullOrEmpty(original.ExplainPlan) && !string.IsNullOrEmpty(original.DescDetail));

@@ -26,20 +26,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void SetBestForTheQueue_OnALabMadeSession_TheSessionTakesTheAlternative()
         {
-            typeof(TQueueController).GetField("FSingleLabController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             FForm = new Form { ClientSize = new System.Drawing.Size(1024, 720) };
-            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
-            FForm.Controls.Add(lab);
-            FForm.Show();
-            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
-            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabMainMidUI main = NewLabSession(FForm, "select * from emp where deptno = 30");
             ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
-            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
-            WaitUntil(() => main.CurrentLabSession != null && text.SelectedScenario != null && text.CurrentSession == main.CurrentLabSession);
-            text.IsSQLChangeByProgram = false;
-            text.MainSQLEditor.SQLText = "select * from emp where deptno = 30";
-            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
-            main.CurrentLabSession.ParsingSchema = "SCOTT";
             Click(details, "btnOptimize_ItemClick");
             WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 1
                 && Field<ucScenarioExplorerMode>(details, "ucScenarioMode").OptimizeState >= SEOptimizeState.JustComplete);

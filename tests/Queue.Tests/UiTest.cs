@@ -85,6 +85,28 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             aQueue.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), new QueueGroup(aBatchID, job));
         }
 
+        /// <summary>
+        /// The tuning lab in aForm, with a new SQL-rewrite session holding aSQL on scott/tiger@orcl
+        /// (as the connection picker sets it), its original scenario in the editor.
+        /// </summary>
+        public static ucSQLLabMainMidUI NewLabSession(Form aForm, string aSQL)
+        {
+            typeof(TQueueController).GetField("FSingleLabController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            ucLabBaseUI lab = new ucLabBaseUI { Dock = DockStyle.Fill };
+            aForm.Controls.Add(lab);
+            aForm.Show();
+            ucSQLLabMainMidUI main = lab.SQLLabMainMidUI;
+            main.SQLLabSessionTabMideUI.CreateNewSessionWithTabAdd(LabMode.SQLRewrite);
+            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(Field<ucSQLLabSQLDetails>(main, "ucSQLDetails"), "ucSQLTextScenario");
+            WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.ScenarioList.Count == 1 && text.SelectedScenario != null
+                && text.SelectedScenario.ScenarioID == 0 && text.CurrentSession == main.CurrentLabSession);
+            text.IsSQLChangeByProgram = false;
+            text.MainSQLEditor.SQLText = aSQL;
+            main.CurrentLabSession.ConnectionProfile = "scott/tiger@orcl";
+            main.CurrentLabSession.ParsingSchema = "SCOTT";
+            return main;
+        }
+
         /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
         public static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
         {

@@ -34,21 +34,7 @@ namespace Quest.Tuning.Engine
             string profile = ProfileOf(aSession);
             if (profile == null)
                 throw new EngineException("NoConnection", "Lab session " + IdOf(aSession) + " has no connection.");
-            Match m = Regex.Match(profile, @"^([^/@]+)/([^@]*)@(.+)$");
-            if (!m.Success)
-                throw new EngineException("BadConnection", "The connection profile " + profile + " is not user/password@database.");
-            try
-            {
-                using (OracleConnection connection = new OracleConnection("User Id=" + m.Groups[1].Value + ";Password=" + m.Groups[2].Value + ";Server=" + m.Groups[3].Value))
-                {
-                    connection.Open();
-                    return aWork(connection);
-                }
-            }
-            catch (DbException ex)
-            {
-                throw new EngineException("Database", ex.Message);
-            }
+            return QueueStore.OnDatabase(profile, aWork);
         }
 
         /// <summary>The rows of a query whose :name parameters take the values given in pairs (name, value).</summary>

@@ -153,12 +153,12 @@ namespace Quest.Tuning.Engine
             }
         }
 
-        /// <summary>Runs aWork on a connection opened with a job's profile (user/password@database); database errors become engine errors.</summary>
-        private static T OnDatabase<T>(string aProfile, Func<DbConnection, T> aWork)
+        /// <summary>Runs aWork on a connection opened with a job's or a lab session's profile (user/password@database); database errors become engine errors.</summary>
+        internal static T OnDatabase<T>(string aProfile, Func<DbConnection, T> aWork)
         {
             Match m = Regex.Match(aProfile ?? string.Empty, @"^([^/@]+)/([^@]*)@(.+)$");
             if (!m.Success)
-                throw new EngineException("BadConnection", "The job's connection profile " + aProfile + " is not user/password@database.");
+                throw new EngineException("BadConnection", "The connection profile " + aProfile + " is not user/password@database.");
             try
             {
                 using (OracleConnection connection = new OracleConnection("User Id=" + m.Groups[1].Value + ";Password=" + m.Groups[2].Value + ";Server=" + m.Groups[3].Value))

@@ -57,7 +57,7 @@ namespace Quest.Tuning.Oracle.Queue
             statusMain.Name = "statusMain";
             statusMain.Items.Add(lblStatus);
             Name = "frmQueueMain";
-            Text = "SQL Optimizer - Optimization Queue and Tuning Lab";
+            Text = "Optimization Queue and Tuning Lab";
             ClientSize = new System.Drawing.Size(1024, 720);
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(tabMain);

@@ -26,24 +26,10 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// </summary>
         static frmQueueMain OpenWithScannedJobs(out ucQueueMidUI aMid, out GridView aJobs, out string aBatchName)
         {
-            if (QueueController() != null)
-                WaitIdle();
-            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
-                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
-            main.Show();
-            Application.DoEvents();
-            BaseUserControl queue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
-            QueueGroup batch = new QueueGroup();
-            batch.GroupName = "Report " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string batchID = ((QueueGroup)queue.ExecuteInController(TQueueUIActions.Queue_AddGroup, batch)).GroupID;
-            TreeList tree = (TreeList)queue.Controls.Find("trvQueueTree", true).Single();
-            tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString()).Expanded = true;
-            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", batch.GroupName) != null);
-            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", batch.GroupName);
-            Application.DoEvents();
+            BaseUserControl queue;
+            string batchID;
+            frmQueueMain main = OpenWithBatch(out queue, out batchID);
+            aBatchName = Find<TreeList>(queue, "trvQueueTree").FocusedNode.GetValue("colNodeDisplayMember").ToString();
 
             AddJob(queue, batchID, "Two", TwoStatements);
             GridView jobs = (GridView)((DevExpress.XtraGrid.GridControl)queue.Controls.Find("grdJobList", true).Single()).MainView;
@@ -60,7 +46,6 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             }
             aMid = mid;
             aJobs = jobs;
-            aBatchName = batch.GroupName;
             return main;
         }
 

@@ -58,7 +58,7 @@ namespace Quest.Tuning.Oracle.Queue
             statusMain.Items.Add(lblStatus);
             Name = "frmQueueMain";
             Text = "Optimization Queue and Tuning Lab";
-            ClientSize = new System.Drawing.Size(1024, 720);
+            ClientSize = new System.Drawing.Size(1440, 900);
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(tabMain);
             Controls.Add(statusMain);

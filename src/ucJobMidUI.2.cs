@@ -305,7 +305,7 @@ namespace Quest.Tuning.Oracle.Queue
                         _DataRow[colSQLParsingSchemaExe] = _ScanedSQL.ExeParsingSchema;
                 }
                 else
-                    _DataRow[colSQLParsingSchema] = string.Empty;
+                    _DataRow[colSQLParsingSchemaExe] = string.Empty;
                 if (_ScanedSQL.IntelligeceLevel != null)
                     _DataRow[colSQLIntelligenceLevel] = _ScanedSQL.IntelligeceLevel;
                 else

@@ -697,9 +697,6 @@ namespace Quest.Tuning.Oracle.Queue
                             
                             UpdateOriPlan(lOriSQL);
 
-                            // Plan cost has no case here, so the best SQL pane stays empty for
-                            // that criterion, while the request above does include its
-                            // alternative.
                             switch (lJob.GetFirst.BestOptCriterion)
                             {
                                 case TBestAltCriteria.ElapseTime:
@@ -710,6 +707,9 @@ namespace Quest.Tuning.Oracle.Queue
                                     break;
                                 case TBestAltCriteria.UserSelected:
                                     lSQLID = lJob.GetFirst.UserDefinedAlt;
+                                    break;
+                                case TBestAltCriteria.PlanCost:
+                                    lSQLID = lJob.GetFirst.BestOptAltPlan;
                                     break;
                             }
 

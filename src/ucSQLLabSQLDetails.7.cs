@@ -196,6 +196,23 @@ namespace Quest.Tuning.Oracle.Queue
                     rtn = Concurrent(Keys, TLabProcessing.CreateUserDefined, null,
                         ConcurrentAction.CheckAllOperationsAllowed, ref aSearchingObjList);
                     break;
+                case TAction.ModifyIndex:
+                case TAction.ModifyIndexStatus:
+                case TAction.NewIndex:
+                case TAction.AddIndex:
+                case TAction.DeleteIndex:
+                case TAction.UnlinkIndex:
+                case TAction.RunResult:
+                case TAction.ResumeSession:
+                    // These run only when nothing else runs on their keys: OK then; otherwise the
+                    // warning is shown and AbortInvoke stops them.
+                    rtn = Concurrent(Keys, TLabProcessing.EditScenario, null,
+                        ConcurrentAction.CheckAllOperationsAllowed, ref aSearchingObjList);
+                    if (rtn == ConcurrentSearchingRtn.AbortInvoke)
+                    {
+                        ShowMessage.Warning(rcTuningLab.CheckConcurrentError_Content, rcTuningLab.CheckConcurrentError_Head, MessageBoxButtons.OK);
+                    }
+                    break;
                     #endregion
             }
 
@@ -207,8 +224,7 @@ namespace Quest.Tuning.Oracle.Queue
             }
 
             // A NoHit for an action missing from the list below, or missing from the switch above
-            // so that rtn stays None, still shows the concurrent warning; a new action added to
-            // the switch also has to be added here to run silently.
+            // so that rtn stays None, shows the concurrent warning.
             if (rtn == ConcurrentSearchingRtn.NoHit)
             {
                 switch (aActionWantToPerform)

@@ -200,7 +200,7 @@ namespace Quest.Tuning.Engine
                 EngineXml.Node("Title_h", aTitle), EngineXml.Node("Description_h", aDescription));
             if (aScript != null)
                 advice.Add(new XElement("Scripts",
-                    new XElement("ExecuteScripts", EngineXml.Node("Execute", aScript), EngineXml.Node("Comment", aTitle)),
+                    new XElement("ExecuteScripts", EngineXml.Node("Execute", aScript), EngineXml.Node("Comment", "-- " + aTitle)),
                     new XElement("UndoScripts", aUndo == null ? null : EngineXml.Node("Execute", aUndo))));
             return advice;
         }

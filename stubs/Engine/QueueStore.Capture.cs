@@ -40,6 +40,9 @@ namespace Quest.Tuning.Engine
                         ?? item.Item2.Fields.FirstOrDefault(f => f.Name.LocalName == "ConnectionProfile");
                     profile = EngineCommand.Value(exe);
                     schema = item.Item3.ParsingSchema ?? EngineCommand.Value(item.Item2.Fields.FirstOrDefault(f => f.Name.LocalName == "ParsingSchema"));
+                    // with no parsing schema, an unqualified table is the connected user's
+                    if (string.IsNullOrEmpty(schema) && profile != null)
+                        schema = profile.Split('/', '@')[0];
                 }
                 if (binds.Count > 0)
                     OnDatabase(profile, connection => { foreach (XElement bind in binds) Capture(connection, text, schema, bind); return 0; });

@@ -145,9 +145,9 @@ namespace Quest.Tuning.Engine
                 case "DeleteSection": Answer(aReply, DeleteSection(aCommand)); break;
                 case "CreateTask": Answer(aReply, GiveCallerKeys(CreateTask(aCommand))); break;
                 case "ModifyTask": Answer(aReply, ModifyTask(aCommand)); break;
-                case "DeleteTask": Answer(aReply, DeleteTasks(aCommand, false)); break;
+                case "DeleteTask": AnswerByJob(aReply, DeleteTasks(aCommand, false), aCommand.IsDispatched); break;
                 case "DeleteAllTask": Answer(aReply, DeleteTasks(aCommand, true)); break;
-                case "GetTasks":
+                case "GetTasks": AnswerByJob(aReply, GetTasks(aCommand, false), aCommand.IsDispatched); break;
                 case "GetTasksHeader": Answer(aReply, GetTasks(aCommand, false)); break;
                 case "OptQGetBufferText": Answer(aReply, GetTasks(aCommand, true)); break;
                 case "GetSQLList":
@@ -205,6 +205,23 @@ namespace Quest.Tuning.Engine
         private static void Answer(Action<XElement> aReply, XElement aGroups)
         {
             aReply(aGroups);
+        }
+
+        /// <summary>A queued request's jobs a message a job (the queue's views read the first job of each message); a waiting one's in one.</summary>
+        private static void AnswerByJob(Action<XElement> aReply, XElement aGroups, bool aByJob)
+        {
+            XElement tasks = aGroups.Element("Group") == null ? null : aGroups.Element("Group").Element("Tasks");
+            if (!aByJob || tasks == null || tasks.Elements("Task").Count() <= 1)
+            {
+                aReply(aGroups);
+                return;
+            }
+            foreach (XElement task in tasks.Elements("Task").ToList())
+            {
+                XElement one = new XElement(aGroups);
+                one.Element("Group").Element("Tasks").ReplaceNodes(new XElement(task));
+                aReply(one);
+            }
         }
 
         #region reading a command

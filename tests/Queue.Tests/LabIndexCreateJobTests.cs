@@ -35,10 +35,11 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 
             columns.SetItemChecked(columns.Items.IndexOf("DEPTNO"), true);   // on SCOTT.EMP, the first table
             Settle();
+            int warnings = 0;
             using (Timer ok = new Timer { Interval = 300 })
             {
-                // the lab's warning before an index change is answered OK, as the user does
-                ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+                // a warning would be answered OK, as the user does; with nothing else running there is none
+                ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { warnings++; f.Close(); } };
                 ok.Start();
                 Field<Button>(editor, "FCreate").PerformClick();
             }
@@ -49,6 +50,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             Assert.Equal("EMP", made.TableName);
             Assert.Equal(new[] { "DEPTNO" }, made.Columns.Select(c => c.Name));
             Assert.Equal(1, Field<ListView>(editor, "FIndexes").Items.Cast<ListViewItem>().Count(i => i.Checked));
+            Assert.Equal(0, warnings);
         }
     }
 }

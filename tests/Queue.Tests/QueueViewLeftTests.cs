@@ -117,6 +117,12 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 WaitIdle();
 
                 Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 2))["BestAlternativeCriteria"]));
+                // the best SQL pane shows the alternative of the criterion picked
+                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 1);
+                Settle();
+                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 2);
+                WaitIdle();
+                Assert.NotEmpty(Field<Quest.Tuning.Common.SQLTextEditorCtrl>(jobMid, "ucBestSQLEditor").syeSQLText.Text.Trim());
                 // the engine keeps it: the SQL list read again shows it
                 tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", batchName);
                 Settle();

@@ -484,7 +484,8 @@ namespace DevExpress.XtraGrid
 				if (FGridView != null) FGridView.RaiseCustomDrawCell(args);
 				if (!args.Handled)
 				{
-					if (args.Appearance.BackColor != back) args.Appearance.FillRectangle(cache, bounds);
+					// a handler that drew the cell itself clears its display text: its drawing stays
+					if (args.Appearance.BackColor != back && !string.IsNullOrEmpty(args.DisplayText)) args.Appearance.FillRectangle(cache, bounds);
 					var inner = Rectangle.Inflate(bounds, -2, 0);
 					if (e.Value is bool && FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
 					{
@@ -728,6 +729,9 @@ namespace DevExpress.XtraGrid
 			try
 			{
 				FView.FocusedColumn = ColumnAt(FGrid.CurrentCell.ColumnIndex);
+				// a plain click or key selects the row it moves to before the focus moves, as DevExpress does
+				if (FView.IsMultiSelect && (Control.ModifierKeys & (Keys.Control | Keys.Shift)) == 0)
+					FView.SetSelectionFromGrid(new[] { HandleAt(FGrid.CurrentCell.RowIndex) });
 				FView.FocusedRowHandle = HandleAt(FGrid.CurrentCell.RowIndex);
 			}
 			finally { FSyncing = false; }
@@ -827,7 +831,8 @@ namespace DevExpress.XtraGrid
 
 		private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
 		{
-			if (FSyncing) return;
+			// where the columns fill the grid, only the user's drag sets a width: a resize of the grid keeps their weights
+			if (FSyncing || (FGrid.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill && Control.MouseButtons != MouseButtons.Left)) return;
 			var c = e.Column.Tag as GridColumn;
 			if (c != null) c.SetWidthNoLimits(e.Column.Width);
 		}

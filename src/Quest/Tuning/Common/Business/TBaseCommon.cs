@@ -53,7 +53,6 @@ namespace Quest.Tuning.Common.Business
         SQLLab,
         SQLLabTest,
         SQLNavigator,
-        SQLOptimizer,
         SQLQueue,
         SQLScanner,
         SQLTune,
@@ -87,6 +86,9 @@ namespace Quest.Tuning.Common.Business
         OptqLab = OptimizationQueue,
         SQLAdvisor = OptimizationQueue,
         OptimizationAdvisor = OptimizationQueue,
+
+        // The optimizer: the queue's own batches and jobs name it so, the job list as Optimizer.
+        SQLOptimizer = Optimizer,
         }
     }
 }

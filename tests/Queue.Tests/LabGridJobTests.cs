@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Columns;
+using Quest.Tuning.Oracle.Common;
+using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>The lab's alternatives grid after Get plan and Optimize, through the lab container as the program joins it.</summary>
+    public class LabGridJobTests : IDisposable
+    {
+        Form FForm;
+
+        public void Dispose()
+        {
+            if (FForm != null)
+                FForm.Close();
+        }
+
+        ucSQLLabSQLDetails Optimized(out ucSQLLabMainMidUI aMain)
+        {
+            FForm = new Form { ClientSize = new System.Drawing.Size(1440, 900) };
+            aMain = NewLabSession(FForm, "select ename, sal from emp where sal > 1000 order by ename");
+            ucSQLLabMainMidUI main = aMain;
+            ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+            Click(details, "btnGetPlan_ItemClick");
+            WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.OriginalScenario.ExplainPlan));
+            Click(details, "btnOptimize_ItemClick");
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 1);
+            Settle();
+            return details;
+        }
+
+        [Fact]
+        public void Alternatives_ShowEachScenariosNameStatusAndCost()
+        {
+            ucSQLLabMainMidUI main;
+            ucScenarioExplorerGrid grid = Optimized(out main).ScenarioExplorerGrid;
+
+            GridColumn[] shown = grid.ScenarioExplorerGridView.VisibleColumns.Cast<GridColumn>().ToArray();
+            Assert.Equal(new[] { "ScenarioName", "StatusRedraw", "TotalElapsedTime", "PlanCost" }, shown.Take(4).Select(c => c.FieldName));
+        }
+
+        [Fact]
+        public void ClickOnAnAlternativesRow_ShowsItsSQLAndKeepsItsActions()
+        {
+            ucSQLLabMainMidUI main;
+            ucSQLLabSQLDetails details = Optimized(out main);
+            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+            DataGridView rows = Within(details.ScenarioExplorerGrid).OfType<DataGridView>().First();
+
+            foreach (int row in new[] { 2, 1, 0 })
+            {
+                // a click on the row's name cell
+                rows.Focus();
+                rows.CurrentCell = rows.Rows[row].Cells[0];
+                Settle();
+                int id = text.SelectedScenarioID;
+                Assert.Equal(main.CurrentLabSession.GetScenarioById(id).UnformattedSQLText, text.MainSQLEditor.SQLText);
+                Assert.NotEmpty(text.MainSQLEditor.SQLText);
+                Assert.True(Field<BarItem>(details, "btnGetPlan").Enabled);
+                Assert.True(Field<BarItem>(details, "btnExecute").Enabled);
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Quest.Tuning.Common;
+using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>A batch's job list, through the queue container on the main window as the program joins it.</summary>
+    public class QueueJobListTests
+    {
+        [Fact]
+        public void ABatchOfFourJobs_ListsFourAfterReselecting()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                GridView jobs = (GridView)queue.Controls.Find("grdJobList", true).OfType<GridControl>().Single().MainView;
+                TreeList tree = Find<TreeList>(queue, "trvQueueTree");
+                var batch = tree.FocusedNode;
+                for (int i = 1; i <= 4; i++)
+                {
+                    AddJob(queue, batchID, "Job " + i, "select * from emp where empno = " + i);
+                    int count = i;
+                    WaitUntil(() => jobs.DataRowCount == count);
+                }
+                WaitIdle();
+
+                // another batch (the root), then this one again, as clicks on the tree do
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString());
+                Settle();
+                tree.FocusedNode = batch;
+                WaitIdle();
+
+                Assert.Equal(4, jobs.DataRowCount);
+                main.Close();
+            }
+        }
+    }
+}

@@ -104,6 +104,13 @@ namespace Quest.Tuning.Engine
                     case "LabGetAllScenariosInfo":
                         answer = Sessions(SentSessions(aCommand).Select(Find).ToList());
                         break;
+                    case "LabRebarDataIntegration":
+                        answer = Sessions(Integrate(aCommand));
+                        break;
+                    case "LabGetBindVarDataTypes":
+                        // The data types a bind variable may be given, for no session in particular.
+                        answer = new XElement("Groups", new XElement("Group", QueueStore.FBindDataTypes.Select(t => new XElement("DataType", t))));
+                        break;
                     case "LabLoadScenarioDetail":
                         // The detail of the scenarios the command names (of all when it names none).
                         answer = Sessions(SentSessions(aCommand).Select(s => s.Descendants("Scenario").Any() ? OriginalAndSent(Find(s), s, false) : Find(s)).ToList());

@@ -14,7 +14,7 @@ namespace Quest.Tuning.Engine
     internal sealed partial class QueueStore
     {
         /// <summary>The data types a bind variable of a queue job can be given.</summary>
-        private static readonly string[] FBindDataTypes = { "VARCHAR2", "CHAR", "NUMBER", "DATE", "DateTime (DD-MM-YYYY HH24:MI:SS)", "TIMESTAMP", "CLOB" };
+        internal static readonly string[] FBindDataTypes = { "VARCHAR2", "CHAR", "NUMBER", "DATE", "DateTime (DD-MM-YYYY HH24:MI:SS)", "TIMESTAMP", "CLOB" };
 
         /// <summary>A queue preference as the program stores it; aDefault when never stored.</summary>
         private static string Preference(string aName, string aDefault)

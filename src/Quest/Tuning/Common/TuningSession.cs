@@ -374,6 +374,9 @@ namespace Quest.Tuning.Common
                             UserDefinedBestAltID = int.TryParse(TXMLOperator.readNodeValue(reader), NumberStyles.Integer, CultureInfo.InvariantCulture, out id) ? id : -1;
                         }
                         break;
+                    case LabXML.C_XMLTAG_DataType:
+                        DataTypes.Add(TXMLOperator.readNodeValue(reader));
+                        break;
                     case LabXML.C_XMLTAG_Messages:
                         Message = TXMLOperator.readNodeValue(reader);
                         break;

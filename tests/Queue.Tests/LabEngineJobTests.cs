@@ -289,13 +289,22 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void DeployBaseline_ShowsItsScriptAndLeavesTheBaselineInTheDatabase()
         {
-            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10", LabMode.PlanControl);
+            // a statement of its own, that no earlier run has a baseline for
+            ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10 and empno <> " + (Environment.TickCount & 0xFFFFF), LabMode.PlanControl);
             Click(Details(main), "btnGenerateBaseline_ItemClick");
             WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Baseline) > 0);
             Scenario plan = main.CurrentLabSession.GetScenarioByType(TScenarioType.Baseline)[0];
+            // a plan is deployed once it has been explained
+            Click(Details(main), "btnGetPlanAll_ItemClick");
+            WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.GetScenario(plan).ExplainPlan));
             ShowPage(main, "tabHeaderDeploy");
             Control deploy = Field<Control>(Field<Control>(main, "ucSQLLabDeployPage1"), "ucSQLLabDeployUI1");
-            Field<DevExpress.XtraEditors.ComboBoxEdit>(deploy, "cbePlan").EditValue = plan;
+            // the plan is picked from the page's plan list
+            DevExpress.XtraEditors.ComboBoxEdit plans = Field<DevExpress.XtraEditors.ComboBoxEdit>(deploy, "cbePlan");
+            Assert.Contains(plan, plans.Properties.Items.Cast<object>());
+            plans.EditValue = plan;
+            Settle();
+
             string planName = "SQL_PLAN_LAB_T" + main.CurrentLabSession.SessionID;
             Field<Control>(deploy, "edtPlanName").Text = planName;
             string script = null;

@@ -38,6 +38,7 @@ namespace Quest.Tuning.Oracle.Common
         LabMode_TuningBaseline = baseline_generation,
         CaptureBaseline = baseline_generation,
         SPM = baseline_generation,
+        QueueTuning = baseline_generation,
 
         /// <summary>Plan explorer: the plans of the SQL are explored and analysed.</summary>
         plan_explorer = 3,
@@ -79,7 +80,6 @@ namespace Quest.Tuning.Oracle.Common
         PlanControlMulti = 129,
         QueryWorkSpace = 130,
         Queue = 131,
-        QueueTuning = 132,
         Queue_Monitor_Lab = 133,
         Queue_Monitor_Recent_Lab = 134,
         Queue_Tuning_Lab = 135,

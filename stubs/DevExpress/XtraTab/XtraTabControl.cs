@@ -306,7 +306,7 @@ namespace DevExpress.XtraTab
 				if (other != null) SelectPage(other);
 			}
 			else if (page.PageVisible && FSelectedPage == null)
-				SelectPage(page);
+				SelectPage(FindOtherVisiblePage(null)); // the first page shown
 			OnHeadersChanged();
 		}
 

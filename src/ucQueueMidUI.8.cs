@@ -328,6 +328,7 @@ namespace Quest.Tuning.Oracle.Queue
 					e.Graphics.DrawImageUnscaled(iglActions.Images[30], e.Bounds);
 					e.Appearance.GetTextOptions().HAlignment = DevExpress.Utils.HorzAlignment.Near;
 					e.Appearance.DrawString(e.Cache, TUserAction_ToString.Text(uaction), rect);
+	e.DisplayText = string.Empty;
 				}
 			}
 			else if (e.Column.Name == grdcolJobParsingSchema.Name)

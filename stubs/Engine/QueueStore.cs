@@ -562,7 +562,8 @@ namespace Quest.Tuning.Engine
         {
             foreach (XElement field in aSent.Elements())
             {
-                if (FJobOwnFields.Contains(field.Name.LocalName) || field.HasElements)
+                // a job sent with its submitter unset (-1) keeps the submitter it has
+                if (FJobOwnFields.Contains(field.Name.LocalName) || field.HasElements || (field.Name.LocalName == "RequestBy" && field.Value == "-1"))
                     continue;
                 aJob.Fields.RemoveAll(f => f.Name == field.Name);
                 aJob.Fields.Add(new XElement(field));

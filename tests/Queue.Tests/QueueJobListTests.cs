@@ -41,5 +41,36 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 main.Close();
             }
         }
+
+        [Fact]
+        public void AConnectionEdit_KeepsTheJobsSubmitter()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                GridView jobs = (GridView)queue.Controls.Find("grdJobList", true).OfType<GridControl>().Single().MainView;
+                AddJob(queue, batchID, "Job", "select * from emp where empno = 1");
+                WaitUntil(() => jobs.DataRowCount == 1);
+                WaitIdle();
+
+                // the job's connection picked in its cell, as the editor's change does
+                jobs.FocusedRowHandle = 0;
+                jobs.FocusedColumn = jobs.Columns["Connection"];
+                jobs.ShowEditor();
+                // Yes to the warning that the connection changes
+                var yes = new Timer { Interval = 200 };
+                yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.DialogResult = DialogResult.Yes; };
+                yes.Start();
+                jobs.ActiveEditor.EditValue = "scott/tiger@localhost";
+                yes.Stop();
+                jobs.CloseEditor();
+                WaitIdle();
+
+                Assert.Equal("scott/tiger@localhost", jobs.GetDataRow(0)["Connection"]);
+                Assert.Equal((int)Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer, jobs.GetDataRow(0)["Submitted By"]);
+                main.Close();
+            }
+        }
     }
 }

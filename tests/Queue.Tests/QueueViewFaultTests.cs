@@ -114,6 +114,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 sql.FocusedRowHandle = Enumerable.Range(0, sql.DataRowCount).Single(r => sql.GetDataRow(r)[id].ToString() == "2");
                 sql.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(jobMid, "colgrdSQLUserComments");
                 sql.ShowEditor();
+                // the editor stays open once the cell's value is loaded into it
+                Settle();
+                Assert.NotNull(sql.ActiveEditor);
                 sql.ActiveEditor.EditValue = "check the plan";
                 sql.CloseEditor();
                 Settle();

@@ -341,7 +341,10 @@ namespace DevExpress.XtraGrid
 		{
 			CloseEditor(true);
 			var editor = item.CreateEditor();
+			// the cell's value is loaded, not entered: no EditValueChanging for it
+			editor.BeginInit();
 			editor.EditValue = FView.GetRowCellValue(row, column);
+			editor.EndInit();
 			editor.Bounds = FGrid.GetCellDisplayRectangle(columnIndex, gridRow, false);
 			FEditor = editor;
 			FEditRow = row;

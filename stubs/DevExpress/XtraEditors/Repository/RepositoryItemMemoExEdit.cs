@@ -2,11 +2,15 @@
 // opens a multi-line memo in its popup.
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
 	public partial class RepositoryItemMemoExEdit : RepositoryItemPopupBase
 	{
+		/// <summary>The text is edited in the popup memo, not in the edit box (in a grid's cell too).</summary>
+		public RepositoryItemMemoExEdit() { TextEditStyle = TextEditStyles.DisableTextEditor; }
+
 		public override string EditorTypeName { get { return "MemoExEdit"; } }
 		protected override Type EditorType { get { return typeof(MemoExEdit); } }
 

@@ -386,6 +386,12 @@ namespace Quest.Tuning.Engine
             return aAnswer;
         }
 
+        /// <summary>The batch alone, as the engine tells its new state when a statement's run ends (the batch list reads it).</summary>
+        private XElement GroupAnswer(GroupRec aGroup)
+        {
+            return GroupsXml(new[] { GroupXml(aGroup, null) });
+        }
+
         /// <summary>The answer about one job: its group with that job and the SQL given (all when null).</summary>
         private XElement JobAnswer(GroupRec aGroup, JobRec aJob, IEnumerable<SqlRec> aSQL)
         {
@@ -1000,7 +1006,7 @@ namespace Quest.Tuning.Engine
             foreach (var item in SentSql(aCommand))
             {
                 SqlRec sql = item.Item3;
-                XElement answer;
+                XElement answer, groupAnswer;
                 lock (FLock)
                 {
                     sql.Status = "Optimizing";
@@ -1038,9 +1044,12 @@ namespace Quest.Tuning.Engine
                         sql.Status = sql.ExecAfterOpt ? "WaitForExe" : "WaitForExeOptionFalse";
                     }
                     UpdateJobStatus(item.Item2);
+                    groupAnswer = aborted ? null : GroupAnswer(item.Item1);
                     answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                if (groupAnswer != null)
+                    aReply(groupAnswer);
                 aReply(answer);
             }
         }
@@ -1051,7 +1060,7 @@ namespace Quest.Tuning.Engine
             {
                 SqlRec sql = item.Item3;
                 List<AltRec> alts;
-                XElement answer;
+                XElement answer, groupAnswer;
                 lock (FLock)
                 {
                     sql.Status = "Executing";
@@ -1094,9 +1103,12 @@ namespace Quest.Tuning.Engine
                     else
                         sql.Status = Improvement(sql) > 1 ? "Completed" : "CompletedWithNoImprovement";
                     UpdateJobStatus(item.Item2);
+                    groupAnswer = aborted ? null : GroupAnswer(item.Item1);
                     answer = JobAnswer(item.Item1, item.Item2, new[] { sql });
                 }
                 // Answered outside the lock: the answer may wait for the UI, which may be asking the engine.
+                if (groupAnswer != null)
+                    aReply(groupAnswer);
                 aReply(answer);
             }
         }

@@ -43,6 +43,37 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void AJobRunToItsEnd_ShowsItsBatchCompletedInTheBatchList()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                // the batch list shown once (the root of the tree), then the batch
+                TreeList tree = Find<TreeList>(queue, "trvQueueTree");
+                var batch = tree.FocusedNode;
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString());
+                Settle();
+                tree.FocusedNode = batch;
+                Settle();
+                GridView jobs = (GridView)queue.Controls.Find("grdJobList", true).OfType<GridControl>().Single().MainView;
+                AddJob(queue, batchID, "Job", "select e.ename, d.dname from emp e join dept d on e.deptno = d.deptno order by e.ename");
+                WaitUntil(() => jobs.DataRowCount == 1);
+                WaitIdle();
+                // the scan starts behind the licence check, as the job list starts it; optimizing and running follow
+                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
+                mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(batchID, new JobInfo { JobID = jobs.GetDataRow(0)["JobID"].ToString() }));
+                WaitIdle();
+
+                Control batchList = Within(queue).Single(c => c is ucQueueGroupMidUI);
+                GridView batches = (GridView)Within(batchList).OfType<GridControl>().First().MainView;
+                System.Data.DataRow row = Enumerable.Range(0, batches.DataRowCount).Select(r => batches.GetDataRow(r)).Single(r => (string)r["colGroupID"] == batchID);
+                Assert.Equal(TOptQStatus.GroupCompletedAll, (TOptQStatus)(int)row["colGroupStatus"]);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void AConnectionEdit_KeepsTheJobsSubmitter()
         {
             BaseUserControl queue;

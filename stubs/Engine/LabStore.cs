@@ -284,6 +284,16 @@ namespace Quest.Tuning.Engine
             aScenario.Add(run);
             aScenario.Add(EngineXml.Node("PlanCost", Math.Round(SqlText.Cost(sql)).ToString(CultureInfo.InvariantCulture)));
             FindBinds(aScenario, sql);
+            // the original statement's class, by the queue's rule, with the reason for it
+            if ((string)aScenario.Attribute("id") == "0")
+            {
+                string kind = QueueStore.Classification(sql);
+                aScenario.Elements("SQLClassification").Remove();
+                aScenario.Add(new XElement("SQLClassification", new XAttribute("type", kind == "NoPlan" ? "NotOptimizable" : kind),
+                    new XElement("Reason", kind == "Problematic" ? "The statement reads three tables or more, or holds a subquery."
+                        : kind == "Complex" ? "The statement joins two tables, or sorts, groups or removes duplicates."
+                        : kind == "Simple" ? "The statement reads one table, with no join or sort." : "The statement is not one the optimizer rewrites.")));
+            }
         }
 
         /// <summary>Adds a scenario of aType (a rewrite, a plan baseline, a plan-explorer plan) for each alternative of the original SQL not yet in the session.</summary>
@@ -297,7 +307,14 @@ namespace Quest.Tuning.Engine
                 throw new EngineException("NoSQL", "The session has no original SQL to optimize.");
             HashSet<string> known = new HashSet<string>(scenarios.Elements("Scenario").Select(SqlOf).Where(t => t != null));
             int number = scenarios.Elements("Scenario").Count(s => (string)s.Attribute("type") == aType);
-            foreach (string alternative in SqlText.Alternatives(sql).Where(a => !known.Contains(a)))
+            DateTime start = DateTime.Now;
+            List<string> generated = SqlText.Alternatives(sql);
+            // what the optimization did: the alternatives made, and those kept (the ones not in the session already)
+            aSession.Elements("OptimizationDetail").Remove();
+            aSession.Add(new XElement("OptimizationDetail", new XAttribute("Start", EngineXml.Date(start)), new XAttribute("End", EngineXml.Date(DateTime.Now)),
+                new XAttribute("Accumulated", (DateTime.Now - start).Ticks), new XAttribute("SQLGenerated", generated.Count),
+                new XAttribute("SQLRemained", generated.Count(a => !known.Contains(a)))));
+            foreach (string alternative in generated.Where(a => !known.Contains(a)))
             {
                 XElement scenario = new XElement("Scenario", new XAttribute("type", aType),
                     EngineXml.Node("Name", "Alt " + (++number).ToString(CultureInfo.InvariantCulture)),

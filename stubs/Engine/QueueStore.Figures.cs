@@ -49,7 +49,7 @@ namespace Quest.Tuning.Engine
         /// The statement's class: NoPlan for one the optimizer does not rewrite, Problematic for
         /// three tables or more or a subquery, Complex for a join or a sort, Simple otherwise.
         /// </summary>
-        private static string Classification(string aSQL)
+        internal static string Classification(string aSQL)
         {
             if (!SqlText.IsOptimizable(aSQL))
                 return "NoPlan";

@@ -69,6 +69,19 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void LabInformation_ShowsTheStatementsClassAndTheOptimizationsFigures()
+        {
+            ucSQLLabMainMidUI main = Optimized();
+            Settle();
+            TabControl pages = Field<TabControl>(Field<ucHtmlLabInfo>(Details(main), "ucHtmlLabInfo1"), "FTabs");
+            string text = string.Join("\n", System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<TabPage>(pages.TabPages), p => p.Controls[0].Text));
+            int made = main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated);
+            Assert.Contains("Type: Simple", text);
+            Assert.Contains("total SQL Remain: " + made, text);
+            Assert.DoesNotContain("Optimization summary", text);
+        }
+
+        [Fact]
         public void CustomTestRunPage_Opens()
         {
             ucSQLLabMainMidUI main = Optimized();

@@ -229,6 +229,7 @@ namespace Quest.Tuning.Common
             if (aSession.ModifyDT != default(DateTime)) ModifyDT = aSession.ModifyDT;
             if (aSession.UserDefinedBestAltID != -1) UserDefinedBestAltID = aSession.UserDefinedBestAltID;
             if (aSession.OriginalClassification != null) OriginalClassification = aSession.OriginalClassification;
+            if (aSession.OptimizationDetail != null) OptimizationDetail = aSession.OptimizationDetail;
             if (aSession.AvailableIndex.Count > 0) AvailableIndex = new List<TIndexObject>(aSession.AvailableIndex);
             if (aSession.Tablespaces.Count > 0) Tablespaces = new List<string>(aSession.Tablespaces);
             // A clone shares its custom test run with this session: there is nothing to take then.
@@ -391,6 +392,10 @@ namespace Quest.Tuning.Common
                         break;
                     case LabXML.C_XMLTAG_AvaiableIdxList_Disp:
                         ReadIndexes(reader);
+                        break;
+                    case LabXML.C_XMLTAG_OptimizationDetail:
+                        using (XmlReader r = XmlReader.Create(new StringReader(LabXML.ReadOuterNodeAsXML(reader)), LabXML.ReaderSettings))
+                            OptimizationDetail = new TOptimizationDetail(r);
                         break;
                     case "TestRunSettings":
                         TestRunCriteriaXML = LabXML.ReadOuterNodeAsXML(reader);

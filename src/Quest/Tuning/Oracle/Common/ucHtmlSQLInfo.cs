@@ -79,8 +79,13 @@ namespace Quest.Tuning.Oracle.Common
             tab.Dispose();
         }
 
-        /// <summary>The text of a page's XML: the text of each element on a line of its own; text that is not XML is shown as it is.</summary>
-        private static string PageText(string aXml)
+        /// <summary>
+        /// The text of a page's XML, as its stylesheet would lay it out plainly: each value (an
+        /// element's attribute, as "name: value" with the name in words) and each text on a line of
+        /// its own; the stylesheet's own labels (the XSL_ elements) are left out. Text that is not
+        /// XML is shown as it is.
+        /// </summary>
+        internal static string PageText(string aXml)
         {
             if (string.IsNullOrEmpty(aXml)) return string.Empty;
             StringBuilder sb = new StringBuilder();
@@ -88,13 +93,27 @@ namespace Quest.Tuning.Oracle.Common
             {
                 using (XmlReader r = XmlReader.Create(new StringReader(aXml), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
                 {
-                    while (r.Read())
+                    bool more = r.Read();
+                    while (more)
                     {
-                        if (r.NodeType == XmlNodeType.Text || r.NodeType == XmlNodeType.CDATA)
+                        if (r.NodeType == XmlNodeType.Element && r.Name.StartsWith("XSL_", StringComparison.Ordinal))
+                        {
+                            // Skip leaves the reader on the node after the labels, taken next
+                            r.Skip();
+                            more = !r.EOF;
+                            continue;
+                        }
+                        if (r.NodeType == XmlNodeType.Element)
+                        {
+                            while (r.MoveToNextAttribute())
+                                sb.AppendLine(System.Text.RegularExpressions.Regex.Replace(r.Name, "(?<=[a-z])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", " ") + ": " + r.Value);
+                        }
+                        else if (r.NodeType == XmlNodeType.Text || r.NodeType == XmlNodeType.CDATA)
                         {
                             string t = r.Value.Trim();
                             if (t.Length > 0) sb.AppendLine(t);
                         }
+                        more = r.Read();
                     }
                 }
             }

@@ -139,30 +139,10 @@ namespace Quest.Tuning.Oracle.Queue
             tab.Dispose();
         }
 
-        /// <summary>The text of a page's XML: the text of each element on a line of its own; text that is not XML is shown as it is.</summary>
+        /// <summary>The text of a page's XML, laid out as the SQL information view lays it out.</summary>
         private static string PageText(string aXml)
         {
-            if (string.IsNullOrEmpty(aXml)) return string.Empty;
-            StringBuilder sb = new StringBuilder();
-            try
-            {
-                using (XmlReader r = XmlReader.Create(new StringReader(aXml), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
-                {
-                    while (r.Read())
-                    {
-                        if (r.NodeType == XmlNodeType.Text || r.NodeType == XmlNodeType.CDATA)
-                        {
-                            string t = r.Value.Trim();
-                            if (t.Length > 0) sb.AppendLine(t);
-                        }
-                    }
-                }
-            }
-            catch (XmlException)
-            {
-                return aXml;
-            }
-            return sb.ToString();
+            return ucHtmlSQLInfo.PageText(aXml);
         }
     }
 }

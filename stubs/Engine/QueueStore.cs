@@ -158,8 +158,13 @@ namespace Quest.Tuning.Engine
                 case "IsTestRunDone": Answer(aReply, GetSQL(aCommand)); break;
                 case "GetBestOptimizationSQL": Answer(aReply, BestOnly(GetSQL(aCommand))); break;
                 case "GetBindVars": Answer(aReply, BindsOnly(GetSQL(aCommand))); break;
-                case "SetTaskStatus": Answer(aReply, SetTaskStatus(aCommand)); break;
-                case "SetScanStatus": Answer(aReply, SetScanStatus(aCommand)); break;
+                case "SetTaskStatus":
+                case "SetScanStatus":
+                    // the jobs' new state, then the batch's (a pause or a wait shows in the batch list)
+                    Answer(aReply, aCommand.Name == "SetTaskStatus" ? SetTaskStatus(aCommand) : SetScanStatus(aCommand));
+                    lock (FLock)
+                        aReply(GroupAnswer(FindGroup(GroupIdOf(aCommand))));
+                    break;
                 case "ModifyScanDesc":
                 case "OptQUpdateSQLLevelSchema": Answer(aReply, ModifyScanSQL(aCommand)); break;
                 case "UpdateBindVars":

@@ -74,6 +74,47 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void PauseAllOnARunningBatch_ShowsItPausedAndResumeAllTakesItOn()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                TreeList tree = Find<TreeList>(queue, "trvQueueTree");
+                GridView jobs = (GridView)queue.Controls.Find("grdJobList", true).OfType<GridControl>().Single().MainView;
+                string statements = string.Join(";\n", Enumerable.Range(1, 4).Select(i => "select e.ename, d.dname, m.ename from emp e join dept d on e.deptno = d.deptno join emp m on m.empno = e.mgr where e.sal > " + i * 500));
+                AddJob(queue, batchID, "Job", statements);
+                WaitUntil(() => jobs.DataRowCount == 1);
+                WaitIdle();
+                Within(queue).OfType<ucQueueMidUI>().Single().ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(batchID, new JobInfo { JobID = jobs.GetDataRow(0)["JobID"].ToString() }));
+                // the batch list, while the batch works
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeValueMember", TNodeType.QueueRootNode.ToString());
+                Control batchList = Within(queue).Single(c => c is ucQueueGroupMidUI);
+                GridView batches = (GridView)Within(batchList).OfType<GridControl>().First().MainView;
+                Func<System.Data.DataRow> row = () => Enumerable.Range(0, batches.DataRowCount).Select(r => batches.GetDataRow(r)).SingleOrDefault(r => (string)r["colGroupID"] == batchID);
+                Func<TOptQStatus> status = () => (TOptQStatus)(int)row()["colGroupStatus"];
+                WaitUntil(() => row() != null);
+                Assert.Equal(TOptQStatus.GroupWorking, status());
+                // paused while its statements are optimized (the scan is over)
+                string jobID = jobs.GetDataRow(0)["JobID"].ToString();
+                WaitUntil(() => ((QueueGroup)queue.ExecuteInController(TQueueUIActions.ScanSQL_Refresh, new QueueGroup(batchID, new JobInfo { JobID = jobID })))
+                    .GroupJobs.AllJobInfos[0].ScanSQL.Values.Any(q => q.ScanSQLStatus == TOptQStatus.Optimizing));
+
+                Click(batchList, "btnPauseAll_ItemClick");
+                WaitUntil(() => status() == TOptQStatus.GroupPause, 20);
+                Assert.Equal(TOptQStatus.GroupPause, status());
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(batchList, "btnResumeAll").Enabled);
+
+                // once the pause has ended
+                WaitIdle();
+                Click(batchList, "btnResumeAll_ItemClick");
+                WaitIdle();
+                Assert.Equal(TOptQStatus.GroupCompletedAll, status());
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void AConnectionEdit_KeepsTheJobsSubmitter()
         {
             BaseUserControl queue;

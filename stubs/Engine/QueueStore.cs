@@ -391,7 +391,7 @@ namespace Quest.Tuning.Engine
             return aAnswer;
         }
 
-        /// <summary>The batch alone, as the engine tells its new state when a statement's run ends (the batch list reads it).</summary>
+        /// <summary>The batch alone, as the engine tells its new state after a status change or a statement's last answer (the batch list reads it).</summary>
         private XElement GroupAnswer(GroupRec aGroup)
         {
             return GroupsXml(new[] { GroupXml(aGroup, null) });

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
 
@@ -12,7 +9,7 @@ namespace Quest.Tuning.Oracle.Queue
     /// <summary>
     /// The tuning lab's information view: one tab per page (alerts, optimization, index and
     /// baseline details) that HTMLInformation builds from the session's data. Each page's XML is
-    /// shown as its text, one line per element that carries text.
+    /// shown as text, as the SQL information view shows it.
     /// </summary>
     public partial class ucHtmlLabInfo : UserControl
     {
@@ -107,7 +104,7 @@ namespace Quest.Tuning.Oracle.Queue
                     ? page.PageId.Substring((aPageFilenamePrefix ?? string.Empty).Length) : page.PageId;
                 if (Enum.TryParse(name, out id) && !PageApplies(id))
                     continue;
-                ShowPage(page.PageId, name, PageText(page.XmlDoc));
+                ShowPage(page.PageId, name, ucHtmlSQLInfo.PageText(page.XmlDoc));
             }
         }
 
@@ -137,12 +134,6 @@ namespace Quest.Tuning.Oracle.Queue
             FPages.Remove(aPageId);
             FTabs.TabPages.Remove(tab);
             tab.Dispose();
-        }
-
-        /// <summary>The text of a page's XML, laid out as the SQL information view lays it out.</summary>
-        private static string PageText(string aXml)
-        {
-            return ucHtmlSQLInfo.PageText(aXml);
         }
     }
 }

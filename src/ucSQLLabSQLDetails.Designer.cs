@@ -832,7 +832,7 @@ namespace Quest.Tuning.Oracle.Queue
             this.tlwScenarioExplorer.CanFloat = ActiproSoftware.ComponentModel.DefaultableBoolean.False;
             this.tlwScenarioExplorer.Controls.Add(this.ucScenarioMode);
             resources.ApplyResources(this.tlwScenarioExplorer, "tlwScenarioExplorer");
-            this.tlwScenarioExplorer.DockedSize = new System.Drawing.Size(200, 235);
+            this.tlwScenarioExplorer.DockedSize = new System.Drawing.Size(480, 235);
             this.tlwScenarioExplorer.DockManager = this.dockManager1;
             this.tlwScenarioExplorer.Key = "tlwScenarioExplorer";
             this.tlwScenarioExplorer.Name = "tlwScenarioExplorer";

@@ -180,6 +180,22 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void OptimizeAndIndex_GivesRewritesThenIndexAlternativesAndFreesTheSession()
+        {
+            ucSQLLabMainMidUI main = NewSession("select ename, sal from emp where sal > 1000 order by ename");
+            GetPlan(main);
+
+            Func<bool> busy = () => (bool)typeof(ucSQLLabSQLDetails).GetMethod("IsRewritingAndIndexing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Details(main), null);
+
+            Click(Details(main), "btnOptimizeAndIndex_ItemClick");
+
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0 && !busy());
+            Assert.True(main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0);
+            Assert.True(main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0);
+            Assert.False(busy());
+        }
+
+        [Fact]
         public void AutoOptimize_RunsTheRewritesItMakes()
         {
             ucSQLLabMainMidUI main = NewSession("select * from emp where deptno = 10");

@@ -364,12 +364,12 @@ namespace Quest.Tuning.Common
         }
 
         /// <summary>
-        /// Whether a probe of the custom test run (CheckCTRTestRun) asks after the running action:
-        /// its rule names the work it asks after.
+        /// Whether a probe of the custom test run (CheckCTRTestRun) or of optimize-and-index
+        /// (CheckRewritingAndIndexing) asks after the running action: its rule names the work it asks after.
         /// </summary>
         private bool ProbeCovers(object aProbe, object aRunning)
         {
-            if (aProbe == null || aRunning == null || aProbe.ToString() != "CheckCTRTestRun") return false;
+            if (aProbe == null || aRunning == null || (aProbe.ToString() != "CheckCTRTestRun" && aProbe.ToString() != "CheckRewritingAndIndexing")) return false;
             foreach (TConcurrentRule rule in FConcurrentRules)
                 if (ActionMatches(aProbe, rule.Action))
                     foreach (object running in ActionsOf(aRunning))

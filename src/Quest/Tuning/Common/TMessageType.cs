@@ -41,9 +41,9 @@ namespace Quest.Tuning.Common
         ResultForPumpingComplete = Complete,
         mtFinished = Complete,
         ExecutionCompletedSuccessfully = Complete,
+        Post = Complete,
 
         // Kinds of their own.
-        Post = 4,
         Cancelled = 5,
         Abort = 6,
         mtException = 7,

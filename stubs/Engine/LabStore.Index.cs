@@ -217,6 +217,60 @@ namespace Quest.Tuning.Engine
             return answer;
         }
 
+        /// <summary>
+        /// The indexes of aScenario that PostgreSQL reads through for aSQL, and how its cost changes
+        /// with them (with / without): the statement is explained, the indexes made in a transaction,
+        /// the statement explained again and the transaction rolled back. A scenario with no index, a
+        /// session with no connection or a statement the database refuses gives none and 1.
+        /// </summary>
+        private static Tuple<List<XElement>, double> IndexesUsed(XElement aSession, XElement aScenario, string aSQL)
+        {
+            HashSet<string> ids = new HashSet<string>(aScenario.Elements("IndexObj").Select(i => (string)i.Attribute("idx_id")));
+            List<XElement> indexes = (aSession.Element("AvaiableIdxList_Disp")?.Elements("IndexObj") ?? Enumerable.Empty<XElement>())
+                .Where(i => ids.Contains((string)i.Attribute("idx_id")) && i.Element("TableObj") != null).ToList();
+            Tuple<List<XElement>, double> none = Tuple.Create(new List<XElement>(), 1.0);
+            if (indexes.Count == 0 || ProfileOf(aSession) == null)
+                return none;
+            try
+            {
+                return OnDatabase(aSession, connection =>
+                {
+                    using (DbTransaction transaction = connection.BeginTransaction())
+                    {
+                        double without = PlanCost(connection, aSQL);
+                        foreach (XElement index in indexes)
+                        {
+                            XElement table = index.Element("TableObj");
+                            Run(connection, "CREATE INDEX " + IndexName(index) + " ON " + EngineCommand.Value(table.Element("Schema")) + "." + EngineCommand.Value(table.Element("Name"))
+                                + " (" + string.Join(", ", index.Descendants("Column").Select(c => EngineCommand.Value(c))) + ")");
+                        }
+                        string plan = string.Join("\n", Query(connection, "EXPLAIN " + aSQL).Select(r => Convert.ToString(r[0], CultureInfo.InvariantCulture)));
+                        double with = PlanCost(connection, aSQL);
+                        transaction.Rollback();
+                        return Tuple.Create(indexes.Where(i => plan.IndexOf(" " + IndexName(i) + " ", StringComparison.OrdinalIgnoreCase) >= 0).ToList(), without > 0 ? with / without : 1.0);
+                    }
+                });
+            }
+            catch (EngineException)
+            {
+                return none;
+            }
+        }
+
+        /// <summary>The name an index is made under to explain with it: its own, else one from its id.</summary>
+        private static string IndexName(XElement aIndex)
+        {
+            return EngineCommand.Value(aIndex.Element("Name")) ?? "LAB_IX" + (string)aIndex.Attribute("idx_id");
+        }
+
+        /// <summary>The total cost PostgreSQL estimates for aSQL (the first line of its plan).</summary>
+        private static double PlanCost(DbConnection aConnection, string aSQL)
+        {
+            string first = Convert.ToString(Query(aConnection, "EXPLAIN " + aSQL)[0][0], CultureInfo.InvariantCulture);
+            Match cost = Regex.Match(first, @"cost=[\d.]+\.\.([\d.]+)");
+            return cost.Success ? double.Parse(cost.Groups[1].Value, CultureInfo.InvariantCulture) : 0;
+        }
+
         /// <summary>An index as "OWNER.TABLE(COL,...)".</summary>
         private static string IndexKey(XElement aIndex)
         {

@@ -378,7 +378,9 @@ namespace Quest.Tuning.Engine
 
         /// <summary>
         /// Explains the scenarios the command names (all of them when it names none) into aPlanElement:
-        /// the statement costed as a whole, over a full access of each table it names.
+        /// the statement costed as a whole, over a full access of each table it names, or an access
+        /// through the scenario's index where PostgreSQL reads through it (its cost then changed as
+        /// PostgreSQL's changes with the indexes).
         /// </summary>
         private static XElement Explain(XElement aStored, XElement aSent, string aPlanElement)
         {
@@ -388,16 +390,26 @@ namespace Quest.Tuning.Engine
                 string sql = SqlOf(scenario);
                 if (sql == null)
                     continue;
-                double cost = SqlText.Cost(sql);
+                Tuple<List<XElement>, double> used = IndexesUsed(aStored, scenario, sql);
+                double cost = SqlText.Cost(sql) * used.Item2;
                 List<string> tables = SqlText.Tables(sql);
                 XElement statement = new XElement("Operation", new XAttribute("Name", SqlText.StatementType(sql) + " STATEMENT"),
                     new XAttribute("Cost", Math.Round(cost).ToString(CultureInfo.InvariantCulture)));
                 foreach (string table in tables)
-                    statement.Add(new XElement("Operation", new XAttribute("Name", "TABLE ACCESS FULL"), new XAttribute("Object", table.ToUpperInvariant()),
-                        new XAttribute("Cost", Math.Round(cost / tables.Count).ToString(CultureInfo.InvariantCulture))));
+                {
+                    string part = Math.Round(cost / tables.Count).ToString(CultureInfo.InvariantCulture);
+                    XElement index = used.Item1.FirstOrDefault(i => string.Equals(EngineCommand.Value(i.Element("TableObj").Element("Name")),
+                        table.Substring(table.LastIndexOf('.') + 1), StringComparison.OrdinalIgnoreCase));
+                    statement.Add(index == null
+                        ? new XElement("Operation", new XAttribute("Name", "TABLE ACCESS FULL"), new XAttribute("Object", table.ToUpperInvariant()), new XAttribute("Cost", part))
+                        : new XElement("Operation", new XAttribute("Name", "TABLE ACCESS BY INDEX ROWID"), new XAttribute("Object", table.ToUpperInvariant()), new XAttribute("Cost", part),
+                            new XElement("Operation", new XAttribute("Name", "INDEX RANGE SCAN"), new XAttribute("Object", IndexName(index).ToUpperInvariant()), new XAttribute("Cost", part))));
+                }
                 scenario.Elements(aPlanElement).Remove();
                 scenario.Elements(aPlanElement + "Flag").Remove();
                 scenario.Add(new XElement(aPlanElement, new XElement("ExplainPlan", statement)));
+                scenario.Elements("PlanCost").Remove();
+                scenario.Add(EngineXml.Node("PlanCost", Math.Round(cost).ToString(CultureInfo.InvariantCulture)));
                 scenario.SetAttributeValue("status", "GetPlanDone");
             }
             return aStored;

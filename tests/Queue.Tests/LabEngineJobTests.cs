@@ -180,6 +180,25 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void IndexAlternative_IsPlannedThroughItsIndexWhereTheDatabaseReadsThroughIt()
+        {
+            Rows("CREATE TABLE IF NOT EXISTS lab_grades AS SELECT g AS id, g % 5000 AS grade FROM generate_series(1, 100000) g");
+            Rows("ANALYZE lab_grades");
+            ucSQLLabMainMidUI main = NewSession("select id from lab_grades where grade = 42");
+            Scenario original = GetPlan(main);
+            Click(Details(main), "btnGenerateVirtualIndex_ItemClick");
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0);
+            Scenario index = main.CurrentLabSession.GetScenarioByType(TScenarioType.Index)[0];
+
+            // the indexes' tablespaces are answered OK
+            ClickAndAnswer(main, "btnGetPlanforScenarioWithouPlan_ItemClick", () => !string.IsNullOrEmpty(main.CurrentLabSession.GetScenario(index).ExplainPlan));
+
+            Assert.Contains("INDEX RANGE SCAN", main.CurrentLabSession.GetScenario(index).ExplainPlan);
+            Assert.DoesNotContain("INDEX", original.ExplainPlan);
+            Assert.Empty(Rows("SELECT 1 FROM all_indexes WHERE table_name = 'LAB_GRADES'"));
+        }
+
+        [Fact]
         public void OptimizeAndIndex_GivesRewritesThenIndexAlternativesAndFreesTheSession()
         {
             ucSQLLabMainMidUI main = NewSession("select ename, sal from emp where sal > 1000 order by ename");

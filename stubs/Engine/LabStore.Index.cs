@@ -237,15 +237,16 @@ namespace Quest.Tuning.Engine
                 {
                     using (DbTransaction transaction = connection.BeginTransaction())
                     {
-                        double without = PlanCost(connection, aSQL);
+                        double without = PlanCost(Plan(connection, aSQL)[0]);
                         foreach (XElement index in indexes)
                         {
                             XElement table = index.Element("TableObj");
                             Run(connection, "CREATE INDEX " + IndexName(index) + " ON " + EngineCommand.Value(table.Element("Schema")) + "." + EngineCommand.Value(table.Element("Name"))
                                 + " (" + string.Join(", ", index.Descendants("Column").Select(c => EngineCommand.Value(c))) + ")");
                         }
-                        string plan = string.Join("\n", Query(connection, "EXPLAIN " + aSQL).Select(r => Convert.ToString(r[0], CultureInfo.InvariantCulture)));
-                        double with = PlanCost(connection, aSQL);
+                        List<string> lines = Plan(connection, aSQL);
+                        string plan = string.Join("\n", lines);
+                        double with = PlanCost(lines[0]);
                         transaction.Rollback();
                         return Tuple.Create(indexes.Where(i => plan.IndexOf(" " + IndexName(i) + " ", StringComparison.OrdinalIgnoreCase) >= 0).ToList(), without > 0 ? with / without : 1.0);
                     }
@@ -263,11 +264,16 @@ namespace Quest.Tuning.Engine
             return EngineCommand.Value(aIndex.Element("Name")) ?? "LAB_IX" + (string)aIndex.Attribute("idx_id");
         }
 
-        /// <summary>The total cost PostgreSQL estimates for aSQL (the first line of its plan).</summary>
-        private static double PlanCost(DbConnection aConnection, string aSQL)
+        /// <summary>PostgreSQL's plan of aSQL, a line a row.</summary>
+        private static List<string> Plan(DbConnection aConnection, string aSQL)
         {
-            string first = Convert.ToString(Query(aConnection, "EXPLAIN " + aSQL)[0][0], CultureInfo.InvariantCulture);
-            Match cost = Regex.Match(first, @"cost=[\d.]+\.\.([\d.]+)");
+            return Query(aConnection, "EXPLAIN " + aSQL).Select(r => Convert.ToString(r[0], CultureInfo.InvariantCulture)).ToList();
+        }
+
+        /// <summary>The total cost of a plan's first line.</summary>
+        private static double PlanCost(string aFirstLine)
+        {
+            Match cost = Regex.Match(aFirstLine, @"cost=[\d.]+\.\.([\d.]+)");
             return cost.Success ? double.Parse(cost.Groups[1].Value, CultureInfo.InvariantCulture) : 0;
         }
 

@@ -203,7 +203,9 @@ namespace Quest.Tuning.Engine
                 case "ExecuteResume":
                 case "OptToExecResume": ExecuteSQL(aCommand, aReply, aIsAborted); break;
                 default:
-                    throw new EngineException("UnknownCommand", "The queue engine has no command " + aCommand.Name + ".");
+                    if (!AnswerSources(aCommand, aReply))
+                        throw new EngineException("UnknownCommand", "The queue engine has no command " + aCommand.Name + ".");
+                    break;
             }
         }
 

@@ -633,7 +633,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             // tlwDeployUI
             this.tlwDeployUI.Controls.Add(this.ucSQLLabDeployUI1);
             resources.ApplyResources(this.tlwDeployUI, "tlwDeployUI");
-            this.tlwDeployUI.DockedSize = new System.Drawing.Size(537, 35);
+            this.tlwDeployUI.DockedSize = new System.Drawing.Size(537, 420);
             this.tlwDeployUI.DockManager = this.dockManager1;
             this.tlwDeployUI.Key = "tlwDeployUI";
             this.tlwDeployUI.Name = "tlwDeployUI";
@@ -650,7 +650,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             // tlwSQLText
             this.tlwSQLText.Controls.Add(this.sqlTextEditorCtrl1);
             resources.ApplyResources(this.tlwSQLText, "tlwSQLText");
-            this.tlwSQLText.DockedSize = new System.Drawing.Size(537, 561);
+            this.tlwSQLText.DockedSize = new System.Drawing.Size(537, 300);
             this.tlwSQLText.DockManager = this.dockManager1;
             this.tlwSQLText.Key = "tlwSQLText";
             this.tlwSQLText.Name = "tlwSQLText";
@@ -672,7 +672,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             // tlwPlan
             this.tlwPlan.Controls.Add(this.ucPlan);
             resources.ApplyResources(this.tlwPlan, "tlwPlan");
-            this.tlwPlan.DockedSize = new System.Drawing.Size(209, 270);
+            this.tlwPlan.DockedSize = new System.Drawing.Size(420, 270);
             this.tlwPlan.DockManager = this.dockManager1;
             this.tlwPlan.Key = "tlwPlan";
             this.tlwPlan.Name = "tlwPlan";

@@ -77,6 +77,9 @@ namespace Quest.Tuning.Engine
         private int FNextGroupID = 1;
         private int FNextJobID = 1;
 
+        /// <summary>The status of a statement the preferences do not run after optimizing: it waits for the user's go-ahead.</summary>
+        private const string FWaitsForConfirmation = "WaitForExeOptionFalse";
+
         /// <summary>How long running one alternative takes per unit of its estimated cost.</summary>
         internal static int MillisecondsPerCost = 4;
 
@@ -191,7 +194,7 @@ namespace Quest.Tuning.Engine
                 case "GetAllPausedConnection":
                 case "GetResumeInfo": Answer(aReply, Paused(aCommand, false)); break;
                 case "IsPauseAlready": Answer(aReply, Paused(aCommand, true)); break;
-                case "OptQUpdatePreConfirmFlag": Answer(aReply, SetTaskFields(aCommand)); break;
+                case "OptQUpdatePreConfirmFlag": Answer(aReply, ConfirmExecution(aCommand)); break;
                 case "EditBufferScan":
                 case "ScanningResume": Scan(aCommand, aReply, aIsAborted); break;
                 case "OptimizeSQL":
@@ -312,6 +315,11 @@ namespace Quest.Tuning.Engine
             if (aWithBuffer)
                 task.Add(EngineXml.Node("BufferText", aJob.BufferFile));
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));
+            if (aJob.SQL.Any(s => s.Status == FWaitsForConfirmation))
+            {
+                task.Add(EngineXml.Node("UserAction", "PreConfirmExe"));
+                task.Add(EngineXml.Node("NextAction", "PreConfirmExe"));
+            }
             AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
@@ -330,6 +338,12 @@ namespace Quest.Tuning.Engine
             }
             scan.Add(EngineXml.Node("Name", "SQL " + aSQL.ID.ToString(CultureInfo.InvariantCulture)));
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
+            // a statement the preferences do not run after optimizing waits for the user's go-ahead
+            if (aSQL.Status == FWaitsForConfirmation)
+            {
+                scan.Add(EngineXml.Node("UserAction", "PreConfirmExe"));
+                scan.Add(EngineXml.Node("NextAction", "PreConfirmExe"));
+            }
             scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
             scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
             // the offset counted from 1, as the optimized script's confirmation reads it
@@ -769,23 +783,6 @@ namespace Quest.Tuning.Engine
             }
         }
 
-        /// <summary>Keeps the job-level values the command sends (flags, comments) and answers with the jobs.</summary>
-        private XElement SetTaskFields(EngineCommand aCommand)
-        {
-            lock (FLock)
-            {
-                GroupRec group = FindGroup(GroupIdOf(aCommand));
-                List<XElement> tasks = new List<XElement>();
-                foreach (XElement sent in Tasks(aCommand))
-                {
-                    JobRec job = FindJob(group, EngineCommand.Value(sent.Element("ID")));
-                    CopyFields(sent, job);
-                    tasks.Add(TaskXml(job, new SqlRec[0], false));
-                }
-                return GroupsXml(new[] { GroupXml(group, tasks) });
-            }
-        }
-
         private XElement SetTaskStatus(EngineCommand aCommand)
         {
             lock (FLock)
@@ -1048,7 +1045,7 @@ namespace Quest.Tuning.Engine
                     else
                     {
                         sql.BestAltID = sql.Alts.OrderBy(a => a.Cost).First().ID;
-                        sql.Status = sql.ExecAfterOpt ? "WaitForExe" : "WaitForExeOptionFalse";
+                        sql.Status = sql.ExecAfterOpt ? "WaitForExe" : FWaitsForConfirmation;
                     }
                     UpdateJobStatus(item.Item2);
                     groupAnswer = aborted ? null : GroupAnswer(item.Item1);
@@ -1063,7 +1060,32 @@ namespace Quest.Tuning.Engine
 
         private void ExecuteSQL(EngineCommand aCommand, Action<XElement> aReply, Func<bool> aIsAborted)
         {
-            foreach (var item in SentSql(aCommand))
+            ExecuteSQL(SentSql(aCommand), aReply, aIsAborted);
+        }
+
+        /// <summary>
+        /// The user's go-ahead for the sent statements that wait for it: each is run as an execution
+        /// runs it, and the job is answered as it then stands (its statements' state without their
+        /// text and alternatives, so that it takes the place of what the program holds).
+        /// </summary>
+        private XElement ConfirmExecution(EngineCommand aCommand)
+        {
+            List<Tuple<GroupRec, JobRec, SqlRec>> sent = SentSql(aCommand);
+            ExecuteSQL(sent.Where(s => s.Item3.Status == FWaitsForConfirmation).ToList(), answer => { }, () => false);
+            lock (FLock)
+            {
+                XElement answer = GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), sent.Select(s => s.Item2).Distinct().Select(j => TaskXml(j, j.SQL, false))) });
+                answer.Descendants("ScanSQL").Elements().Where(e => e.Name == "SQLText" || e.Name == "OptSQL").Remove();
+                // what no longer waits asks nothing more of the user
+                foreach (XElement item in answer.Descendants("Task").Concat(answer.Descendants("ScanSQL")).Where(e => e.Element("UserAction") == null))
+                    item.Add(EngineXml.Node("UserAction", "None"));
+                return answer;
+            }
+        }
+
+        private void ExecuteSQL(List<Tuple<GroupRec, JobRec, SqlRec>> aSQL, Action<XElement> aReply, Func<bool> aIsAborted)
+        {
+            foreach (var item in aSQL)
             {
                 SqlRec sql = item.Item3;
                 List<AltRec> alts;

@@ -84,11 +84,12 @@ namespace Quest.Tuning.Engine
             string owner = UserOf(aConnection);
             List<XElement> jobs = new List<XElement>();
             foreach (string[] row in Rows(aConnection, "SELECT s.query FROM pg_stat_statements s JOIN pg_roles r ON r.oid = s.userid"
-                + " JOIN pg_database d ON d.oid = s.dbid WHERE d.datname = current_database() AND r.rolname = current_user ORDER BY s.calls DESC, s.query"))
+                + " JOIN pg_database d ON d.oid = s.dbid WHERE d.datname = current_database() AND r.rolname = current_user"
+                + " GROUP BY s.query ORDER BY sum(s.calls) DESC, s.query"))
             {
                 string text = row[0].Trim();
                 if (!Regex.IsMatch(text, @"^(SELECT|WITH|INSERT|UPDATE|DELETE|MERGE)\b", RegexOptions.IgnoreCase)
-                    || Regex.IsMatch(text, @"\b(pg_\w+|sys\.\w+|all_\w+|user_\w+|dba_\w+|session_\w+|v\$\w+|sys_context|dual|hashtext|information_schema|current_database|current_schema)\b", RegexOptions.IgnoreCase))
+                    || Regex.IsMatch(text, @"\b(pg_\w+|sys\.\w+|all_\w+|user_\w+|dba_\w+|session_\w+|v\$\w+|sys_context|dbms_\w+|dual|hashtext|information_schema|current_database|current_schema)\b", RegexOptions.IgnoreCase))
                     continue;
                 string sql = Regex.Replace(text, @"\$(\d+)", ":$1");
                 jobs.Add(ScanJob("Inspector", "Unknown", "SQL " + (jobs.Count + 1), owner, sql));

@@ -146,7 +146,7 @@ namespace Quest.Tuning.Engine
                     break;
                 case "ModifySection": Answer(aReply, ModifySection(aCommand)); break;
                 case "DeleteSection": Answer(aReply, DeleteSection(aCommand)); break;
-                case "CreateTask": Answer(aReply, GiveCallerKeys(CreateTask(aCommand))); break;
+                case "CreateTask": AnswerByJob(aReply, GiveCallerKeys(CreateTask(aCommand)), aCommand.IsDispatched); break;
                 case "ModifyTask": Answer(aReply, ModifyTask(aCommand)); break;
                 case "DeleteTask": AnswerByJob(aReply, DeleteTasks(aCommand, false), aCommand.IsDispatched); break;
                 case "DeleteAllTask": Answer(aReply, DeleteTasks(aCommand, true)); break;

@@ -68,11 +68,12 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 using (OracleConnection connection = new OracleConnection("User Id=scott;Password=tiger;Server=orcl"))
                 {
                     connection.Open();
-                    using (System.Data.Common.DbCommand command = connection.CreateCommand())
-                    {
-                        command.CommandText = "select ename from emp where comm is null and sal > 1234";
-                        command.ExecuteReader().Dispose();
-                    }
+                    foreach (string statement in new[] { "select ename from emp where comm is null and sal > 1234", "select ename from emp where comm is null and deptno = 10" })
+                        using (System.Data.Common.DbCommand command = connection.CreateCommand())
+                        {
+                            command.CommandText = statement;
+                            command.ExecuteReader().Dispose();
+                        }
                 }
 
                 // the scanner's group of the jobs' database lists its view, with the view's query
@@ -81,14 +82,17 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 WaitUntil(() => jobs.DataRowCount == 2);
                 WaitIdle();
 
-                // the inspector's lists the statements the database has run, their values as binds
-                List<CommonScanJob> run = AddThroughWizard(tree, "btnSQLInspector", j => j.FromSQLText.Contains("comm is null"));
-                Assert.Contains(run, j => j.FromSQLText == "select ename from emp where comm is null and sal > :1");
+                // the inspector's lists the statements the database has run, their values as binds;
+                // the two picked are two jobs of the list at once
+                string[] ran = { "select ename from emp where comm is null and sal > :1", "select ename from emp where comm is null and deptno = :1" };
+                List<CommonScanJob> run = AddThroughWizard(tree, "btnSQLInspector", j => ran.Contains(j.FromSQLText));
+                Assert.Equal(2, run.Count(j => ran.Contains(j.FromSQLText)));
                 Assert.DoesNotContain(run, j => j.FromSQLText.Contains("all_"));
-                WaitUntil(() => jobs.DataRowCount == 3);
+                WaitUntil(() => jobs.DataRowCount == 4);
                 WaitIdle();
+                Assert.Equal(4, jobs.DataRowCount);
 
-                foreach (int row in new[] { 1, 2 })
+                foreach (int row in new[] { 1, 2, 3 })
                 {
                     JobInfo job = new JobInfo { JobID = jobs.GetDataRow(row)["JobID"].ToString() };
                     QueueController().ProcessUIRequest_Dispatcher(new TCommandWithCallerID(TQueueUIActions.Job_ScanBuffer, TQueueUserControl.ucQueueMid), new QueueGroup(batchID, job));

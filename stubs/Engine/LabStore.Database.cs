@@ -38,7 +38,7 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>The rows of a query whose :name parameters take the values given in pairs (name, value).</summary>
-        private static List<object[]> Query(DbConnection aConnection, string aSQL, params object[] aParameters)
+        internal static List<object[]> Query(DbConnection aConnection, string aSQL, params object[] aParameters)
         {
             List<object[]> rows = new List<object[]>();
             using (DbCommand command = Command(aConnection, aSQL, aParameters))

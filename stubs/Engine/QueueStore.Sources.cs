@@ -74,8 +74,8 @@ namespace Quest.Tuning.Engine
         private static List<XElement> Views(DbConnection aConnection)
         {
             string owner = UserOf(aConnection);
-            return Rows(aConnection, "SELECT view_name, text FROM all_views WHERE owner = :owner ORDER BY view_name", "owner", owner)
-                .Select(r => ScanJob("Object", "View", r[0], owner, r[1])).ToList();
+            return LabStore.Query(aConnection, "SELECT view_name, text FROM all_views WHERE owner = :owner ORDER BY view_name", "owner", owner)
+                .Select(r => ScanJob("Object", "View", Convert.ToString(r[0]), owner, Convert.ToString(r[1]))).ToList();
         }
 
         /// <summary>The statements run on the database by the connected user (its own queries of the dictionary left out), most run first.</summary>
@@ -83,11 +83,11 @@ namespace Quest.Tuning.Engine
         {
             string owner = UserOf(aConnection);
             List<XElement> jobs = new List<XElement>();
-            foreach (string[] row in Rows(aConnection, "SELECT s.query FROM pg_stat_statements s JOIN pg_roles r ON r.oid = s.userid"
+            foreach (object[] row in LabStore.Query(aConnection, "SELECT s.query FROM pg_stat_statements s JOIN pg_roles r ON r.oid = s.userid"
                 + " JOIN pg_database d ON d.oid = s.dbid WHERE d.datname = current_database() AND r.rolname = current_user"
                 + " GROUP BY s.query ORDER BY sum(s.calls) DESC, s.query"))
             {
-                string text = row[0].Trim();
+                string text = Convert.ToString(row[0]).Trim();
                 if (!Regex.IsMatch(text, @"^(SELECT|WITH|INSERT|UPDATE|DELETE|MERGE)\b", RegexOptions.IgnoreCase)
                     || Regex.IsMatch(text, @"\b(pg_\w+|sys\.\w+|all_\w+|user_\w+|dba_\w+|session_\w+|v\$\w+|sys_context|dbms_\w+|dual|hashtext|information_schema|current_database|current_schema)\b", RegexOptions.IgnoreCase))
                     continue;
@@ -107,27 +107,6 @@ namespace Quest.Tuning.Engine
         private static string UserOf(DbConnection aConnection)
         {
             return Convert.ToString(Scalar(aConnection, "SELECT user FROM dual")).ToUpperInvariant();
-        }
-
-        /// <summary>The rows of a query whose :name parameters take the values given in pairs, each value as text.</summary>
-        private static List<string[]> Rows(DbConnection aConnection, string aSQL, params string[] aParameters)
-        {
-            using (DbCommand command = aConnection.CreateCommand())
-            {
-                command.CommandText = aSQL;
-                for (int i = 0; i + 1 < aParameters.Length; i += 2)
-                {
-                    DbParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = aParameters[i];
-                    parameter.Value = aParameters[i + 1];
-                    command.Parameters.Add(parameter);
-                }
-                List<string[]> rows = new List<string[]>();
-                using (DbDataReader reader = command.ExecuteReader())
-                    while (reader.Read())
-                        rows.Add(Enumerable.Range(0, reader.FieldCount).Select(c => Convert.ToString(reader.GetValue(c))).ToArray());
-                return rows;
-            }
         }
     }
 }

@@ -410,6 +410,9 @@ namespace Quest.Tuning.Oracle.Queue
                     List<Scenario> ScenarioList = new List<Scenario>(0);
                     switch (aScope)
                     {
+                        case TActionScope.All:
+                        case TActionScope.Selected:
+                        case TActionScope.Instance:
                         case TActionScope.FilterMode:
                         case TActionScope.FilterNoneRestore:
                         case TActionScope.MultiSelected:

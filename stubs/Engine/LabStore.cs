@@ -28,13 +28,23 @@ namespace Quest.Tuning.Engine
         {
             if (ExecuteJob(aCommand, aAnswer, aIsStopped))
                 return;
+            XElement answer;
             switch (aCommand.Name)
             {
                 // The names the program sends these under (LabCommon's command names).
+                case "LabGaussianExeOrder":
+                    // The order of a batch run: the scenarios it names, as sent; the program then runs each.
+                    if (!SentSessions(aCommand).Any(s => s.Elements("CustomTestRun").Elements("Scenarios").Any()))
+                    {
+                        lock (FLock)
+                            answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Find(s), s, false)).ToList());
+                        aAnswer(answer);
+                        return;
+                    }
+                    goto case "LabExecutScenarios";
                 case "LabExecutScenarios":
                 case "LabExecutSpecialScenarios":
                 case "LabBatchExeScenario":
-                case "LabGaussianExeOrder":
                 case "LabGaussianMultiBindSetExeOrder":
                 case "LabMultiBindSetExecutScenarios":
                 case "LabMultiBindSetExecutSpecialScenarios":
@@ -45,7 +55,6 @@ namespace Quest.Tuning.Engine
                         RunScenarios(aCommand, aAnswer, aIsStopped);
                     return;
             }
-            XElement answer;
             lock (FLock)
             {
                 switch (aCommand.Name)

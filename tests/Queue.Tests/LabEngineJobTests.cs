@@ -113,6 +113,29 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             Assert.Contains("frmTestingRunSettings", opened);
         }
 
+        [Fact]
+        public void BatchRun_TheModeBarsAbortPausesItBatchRunResumesAndAbortAllStopsIt()
+        {
+            ucSQLLabMainMidUI main = NewSession("select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno and e.sal > (select avg(sal) from emp where deptno = e.deptno)"
+                + " and e.mgr in (select empno from emp where job = 'MANAGER') order by e.ename");
+            Optimize(main);
+            Func<TLabScenarioStatus, bool> anyIs = status => main.CurrentLabSession.ScenarioList.Any(s => s.Status == status);
+
+            // paused after the first run: what is not run yet stops before it starts
+            ClickAndAnswer(main, "btnBatchRunAll_ItemClick", () => anyIs(TLabScenarioStatus.ExecEnd));
+            Click(Details(main), "btnAbortAuto_ItemClick");
+            WaitUntil(() => anyIs(TLabScenarioStatus.ExecutingStoppedBeforeStarted) && !anyIs(TLabScenarioStatus.ExecWaitingToStart));
+            Settle();
+            Assert.False(anyIs(TLabScenarioStatus.ExecWaitingToStart));
+
+            // run again, then aborted: none waits any more, and what had not started is aborted
+            ClickAndAnswer(main, "btnBatchRunAll_ItemClick", () => !anyIs(TLabScenarioStatus.ExecutingStoppedBeforeStarted) && anyIs(TLabScenarioStatus.ExecWaitingToStart));
+            Click(Details(main), "btnAbortAll_ItemClick");
+            WaitUntil(() => anyIs(TLabScenarioStatus.ExecutingAbortedBeforeStarted) && !anyIs(TLabScenarioStatus.ExecWaitingToStart));
+            Settle();
+            Assert.False(anyIs(TLabScenarioStatus.ExecWaitingToStart));
+        }
+
         static void Optimize(ucSQLLabMainMidUI aMain)
         {
             Click(Details(aMain), "btnOptimize_ItemClick");

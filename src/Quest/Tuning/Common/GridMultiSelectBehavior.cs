@@ -166,6 +166,7 @@ namespace Quest.Tuning.Common
                 case TActionScope.AllScenarios:
                 case TActionScope.ListGrid:
                 case TActionScope.WholeGroup:
+                case TActionScope.Instance:
                     foreach (int lHandle in GetDataRowHandles(aView))
                         AddRow(lRows, aView, lHandle);
                     return lRows;

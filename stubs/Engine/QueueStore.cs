@@ -171,8 +171,9 @@ namespace Quest.Tuning.Engine
                 case "ModifyScanDesc":
                 case "OptQUpdateSQLLevelSchema": Answer(aReply, ModifyScanSQL(aCommand)); break;
                 case "UpdateBindVars":
-                case "UpdateBindVarsExe":
-                case "UpdateBindVarsPreExe": Answer(aReply, UpdateBindVars(aCommand)); break;
+                case "UpdateBindVarsExe": Answer(aReply, UpdateBindVars(aCommand)); break;
+                // the values, with the go-ahead of the statements waiting for it
+                case "UpdateBindVarsPreExe": UpdateBindVars(aCommand); Answer(aReply, ConfirmExecution(aCommand)); break;
                 case "CaptureBindVars": Answer(aReply, CaptureBindVars(aCommand)); break;
                 case "SetBestOptSQL":
                 case "SetUDBestOptSQL":
@@ -315,16 +316,23 @@ namespace Quest.Tuning.Engine
             if (aWithBuffer)
                 task.Add(EngineXml.Node("BufferText", aJob.BufferFile));
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));
-            if (aJob.SQL.Any(s => s.Status == FWaitsForConfirmation))
+            SqlRec waiting = aJob.SQL.FirstOrDefault(s => s.Status == FWaitsForConfirmation);
+            if (waiting != null)
             {
-                task.Add(EngineXml.Node("UserAction", "PreConfirmExe"));
-                task.Add(EngineXml.Node("NextAction", "PreConfirmExe"));
+                task.Add(EngineXml.Node("UserAction", ConfirmAction(waiting)));
+                task.Add(EngineXml.Node("NextAction", ConfirmAction(waiting)));
             }
             AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
                     task.Add(ScanSqlXml(sql, EngineCommand.Value(aJob.Fields.FirstOrDefault(f => f.Name == "ParsingSchema"))));
             return task;
+        }
+
+        /// <summary>The go-ahead a waiting statement asks for: with its bind variables' values while they are wanted.</summary>
+        private static string ConfirmAction(SqlRec aSQL)
+        {
+            return aSQL.BindVars.Any(b => b.Name == "BindVarStatus" && EngineCommand.Value(b) == "ValuesRequest") ? "PreConfirmExeAndInpBindVars" : "PreConfirmExe";
         }
 
         private static XElement ScanSqlXml(SqlRec aSQL, string aJobSchema)
@@ -341,8 +349,8 @@ namespace Quest.Tuning.Engine
             // a statement the preferences do not run after optimizing waits for the user's go-ahead
             if (aSQL.Status == FWaitsForConfirmation)
             {
-                scan.Add(EngineXml.Node("UserAction", "PreConfirmExe"));
-                scan.Add(EngineXml.Node("NextAction", "PreConfirmExe"));
+                scan.Add(EngineXml.Node("UserAction", ConfirmAction(aSQL)));
+                scan.Add(EngineXml.Node("NextAction", ConfirmAction(aSQL)));
             }
             scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
             scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
@@ -1064,14 +1072,15 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>
-        /// The user's go-ahead for the sent statements that wait for it: each is run as an execution
-        /// runs it, and the job is answered as it then stands (its statements' state without their
-        /// text and alternatives, so that it takes the place of what the program holds).
+        /// The user's go-ahead for the sent statements that wait for it: each that has its bind values
+        /// is run as an execution runs it, and the job is answered as it then stands (its statements'
+        /// state without their text and alternatives, so that it takes the place of what the program
+        /// holds).
         /// </summary>
         private XElement ConfirmExecution(EngineCommand aCommand)
         {
             List<Tuple<GroupRec, JobRec, SqlRec>> sent = SentSql(aCommand);
-            ExecuteSQL(sent.Where(s => s.Item3.Status == FWaitsForConfirmation).ToList(), answer => { }, () => false);
+            ExecuteSQL(sent.Where(s => s.Item3.Status == FWaitsForConfirmation && ConfirmAction(s.Item3) == "PreConfirmExe").ToList(), answer => { }, () => false);
             lock (FLock)
             {
                 XElement answer = GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), sent.Select(s => s.Item2).Distinct().Select(j => TaskXml(j, j.SQL, false))) });

@@ -80,7 +80,8 @@ namespace Quest.Tuning.Common
         ///   some are hit, HitConcurrectActionError when all are.
         /// - CheckAllOperationsAllowed: a probe (Check...) answers as the rules do (None when nothing is
         ///   found); another action answers OK when nothing runs on related keys, else AbortInvoke.
-        /// - any other (Normal, Search, Manipulation, IsAllowed, Error, Retry, QueueToEdit, DeleteScan, ...):
+        /// - Manipulation (the SQL list's actions): Found when nothing stands in the way, else as below.
+        /// - any other (Normal, Search, IsAllowed, Error, Retry, QueueToEdit, DeleteScan, ...):
         ///   checks the rules: ConcurrentRuleHit when a running action stands in the way,
         ///   CanWaiveButUseCurrentStatus when only a still-changing status does, or when the checked
         ///   action is a probe (Check...) and anything is found; otherwise
@@ -238,6 +239,12 @@ namespace Quest.Tuning.Common
                         // Asks whether nothing stands in the way: OK then, else what was hit.
                         ConcurrentSearchingRtn hit = CheckRules(aObj, aAction);
                         return hit == ConcurrentSearchingRtn.NoConcurrentRuleHit ? ConcurrentSearchingRtn.OK : hit;
+                    }
+                case ConcurrentAction.Manipulation:
+                    {
+                        // Asks whether the action may go ahead: Found then, else what was hit.
+                        ConcurrentSearchingRtn hit = CheckRules(aObj, aAction);
+                        return hit == ConcurrentSearchingRtn.NoConcurrentRuleHit ? ConcurrentSearchingRtn.Found : hit;
                     }
                 default:
                     return CheckRules(aObj, aAction);

@@ -318,10 +318,7 @@ namespace Quest.Tuning.Engine
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));
             SqlRec waiting = aJob.SQL.FirstOrDefault(s => s.Status == FWaitsForConfirmation);
             if (waiting != null)
-            {
-                task.Add(EngineXml.Node("UserAction", ConfirmAction(waiting)));
-                task.Add(EngineXml.Node("NextAction", ConfirmAction(waiting)));
-            }
+                task.Add(EngineXml.Node("UserAction", ConfirmAction(waiting)), EngineXml.Node("NextAction", ConfirmAction(waiting)));
             AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
@@ -348,10 +345,7 @@ namespace Quest.Tuning.Engine
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
             // a statement the preferences do not run after optimizing waits for the user's go-ahead
             if (aSQL.Status == FWaitsForConfirmation)
-            {
-                scan.Add(EngineXml.Node("UserAction", ConfirmAction(aSQL)));
-                scan.Add(EngineXml.Node("NextAction", ConfirmAction(aSQL)));
-            }
+                scan.Add(EngineXml.Node("UserAction", ConfirmAction(aSQL)), EngineXml.Node("NextAction", ConfirmAction(aSQL)));
             scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
             scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
             // the offset counted from 1, as the optimized script's confirmation reads it

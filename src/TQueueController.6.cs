@@ -445,27 +445,26 @@ namespace Quest.Tuning.Oracle.Queue
 		}
 
 		/// <summary>
-		/// Resume and pause replies are accepted but deliberately produce no UI update for any
-		/// message type.
+		/// The resume's answer names what the pause left: it is read as a batch run's order, so
+		/// those scenarios then run one by one as the batch run's do.
 		/// </summary>
 		private void LabResumeSessionDispatchReturn(TLabUIActions LabCommand, Object caller, TMessageType _Type, TuningSession aGroupSent, TuningSession ResultSession, Exception _Err)
 		{
 			switch (_Type)
 			{
 				case TMessageType.Valid:
-					break;
 				case TMessageType.Invalid:
-					break;
 				case TMessageType.Error:
-					break;
 				case TMessageType.Complete:
+					LabBatchRunAutoDispatchReturn(LabCommand, caller, _Type, aGroupSent, ResultSession, _Err);
+					break;
 				case TMessageType.Cancelled:
 					break;
 			}
 		}
 		
 		/// <summary>
-		/// Handles every message type without touching the UI, matching the resume handler.
+		/// Handles every message type without touching the UI.
 		/// </summary>
 		private void LabPauseSessionDispatchReturn(TLabUIActions LabCommand, Object caller, TMessageType _Type, TuningSession aGroupSent, TuningSession ResultSession, Exception _Err)
 		{

@@ -99,8 +99,8 @@ namespace Quest.Tuning.Oracle.Queue
     }
 
     /// <summary>
-    /// The replacement editor pane is docked 35 high, above a plan pane docked 496 high in the same
-    /// vertical container.
+    /// The replacement editor pane is docked 331 high, above a plan pane docked 200 high in the same
+    /// vertical container, as the original and existing panes are.
     /// </summary>
     internal ActiproSoftware.UIStudio.Dock.ToolWindow ToolWindowTranslationSQL
     {
@@ -350,7 +350,7 @@ namespace Quest.Tuning.Oracle.Queue
       this.tlwTranslationSQL.CanFloat = ActiproSoftware.ComponentModel.DefaultableBoolean.False;
       this.tlwTranslationSQL.Controls.Add(this.sqlTextEditorCtrl_ToText);
       resources.ApplyResources(this.tlwTranslationSQL, "tlwTranslationSQL");
-      this.tlwTranslationSQL.DockedSize = new System.Drawing.Size(223, 35);
+      this.tlwTranslationSQL.DockedSize = new System.Drawing.Size(223, 331);
       this.tlwTranslationSQL.DockManager = this.dockManager1;
       this.tlwTranslationSQL.Key = "tlwTranslationSQL";
       this.tlwTranslationSQL.Name = "tlwTranslationSQL";
@@ -368,7 +368,7 @@ namespace Quest.Tuning.Oracle.Queue
       this.tlwTranslationPlan.CanFloat = ActiproSoftware.ComponentModel.DefaultableBoolean.False;
       this.tlwTranslationPlan.Controls.Add(this.ucExplainPlan_ToText);
       resources.ApplyResources(this.tlwTranslationPlan, "tlwTranslationPlan");
-      this.tlwTranslationPlan.DockedSize = new System.Drawing.Size(223, 496);
+      this.tlwTranslationPlan.DockedSize = new System.Drawing.Size(223, 200);
       this.tlwTranslationPlan.DockManager = this.dockManager1;
       this.tlwTranslationPlan.Key = "tlwTranslationPlan";
       this.tlwTranslationPlan.Name = "tlwTranslationPlan";

@@ -235,7 +235,7 @@ namespace Quest.Tuning.Oracle.Queue
                 // selected, the warning is shown and the action stops.
                 if (GridMultiSelectBehavior.WarningSingleOnly(gridViewSQList)) return;
 
-                QueueGroup currUIGp = new QueueGroup(this.CurrGroupID);
+                QueueGroup currUIGp = new QueueGroup(this.CurrGroupID, null);
                 this.JobMidUI_EnableUIComponent(false);
                 System.Data.DataRow theRow = gridViewSQList.GetDataRow(gridViewSQList.FocusedRowHandle);
                 // A focused row that is missing, detached or deleted has no usable statement id,
@@ -287,7 +287,7 @@ namespace Quest.Tuning.Oracle.Queue
 
                 // The group is rebuilt so that it holds only jobs whose bind variable state is
                 // ValuesFilled or ValuesRequested before the dialog is shown.
-                currUIGp = new QueueGroup(CurrGroupID);
+                currUIGp = new QueueGroup(CurrGroupID, null);
                 for (int m = 0; m < jobsAfterflt.GroupJobs.AllJobInfos.Count; m++)
                 {
                     if (jobsAfterflt.getJobsList()[0].BindVarStatus == TBindVarStatus.ValuesFilled

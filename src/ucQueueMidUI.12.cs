@@ -110,10 +110,12 @@ namespace Quest.Tuning.Oracle.Queue
                         if (this.BaseUserControlObj.ExecuteInController != null)
                         {
                             UsageStatistics_BatchOptimize_InputBindVars_Job();
-                            // The caller ID tags this request as coming from ucQueueMid.
-                            ExecuteInController.Invoke(new TCommandWithCallerID(TQueueUIActions.ScanSQL_InputBindVars, TQueueUserControl.ucQueueMid),
+                            // The caller ID tags this request as coming from ucQueueMid. The
+                            // statements' new state (their bind values) goes on to the SQL list.
+                            object updated = ExecuteInController.Invoke(new TCommandWithCallerID(TQueueUIActions.ScanSQL_InputBindVars, TQueueUserControl.ucQueueMid),
                                 aQueueGp);
-                            
+                            if (updated != null)
+                                this.ExecuteInUIFromUserControl(TQueueControllerActions.ScanSQLList_Update, updated);
                         }
                     }
                     UserStatisticsCollector.Instance.SendFeatureExitEvent(userStatisticsEventId, "BatchOptimizeSQL", "SettingBindVariables");

@@ -615,6 +615,8 @@ namespace Quest.Tuning.Oracle.Queue
                     result = this.ExecuteInController_Dispatcher(TLabUIActions.LabRestartLabKeepOriginal, aObject);
                     break;
                 case TAction.RestartLabClearOriginal:
+                    // The engine is told to clear the original's results too; the keep-original restart keeps them.
+                    iSession.ClearScenarioType = LabXML.TScenarioTypeToText(TScenarioType.Original);
                     result = this.ExecuteInController_Dispatcher(TLabUIActions.LabRestartLabClearOriginal, aObject);
                     break;
                 case TAction.PreCommand:

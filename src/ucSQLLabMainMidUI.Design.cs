@@ -425,6 +425,7 @@ namespace Quest.Tuning.Oracle.Queue
 			this.pnlBar.Controls.Add(this.comboBoxEditSchema);
 			this.pnlBar.Controls.Add(this.btnConnect);
 			this.pnlBar.Name = "pnlBar";
+			this.pnlBar.Resize += new System.EventHandler(this.ucSQLLabMainMidUI_Resize);
 			this.hlpTungLab.SetShowHelp(this.pnlBar, ((bool)(resources.GetObject("pnlBar.ShowHelp"))));
 			// 
 			// btnIntellLvIndex

@@ -241,7 +241,6 @@ namespace Quest.Tuning.Oracle.Queue
             TCommon.SuspendLayoutCascade(this);
             ucPlan.SuspendLayout();
             ucPlan.BeginUpdate();
-            this.UpdateActions(this.FCurrentSession);
 
             // LoadingDetail stays true while programmatic text assignments run, so that
             // text-change handling can tell them from user edits. It is cleared only on the
@@ -335,6 +334,8 @@ namespace Quest.Tuning.Oracle.Queue
                     }
                 }
             }
+            // The actions follow the scenario once its detail (its index references) is loaded.
+            this.UpdateActions(this.FCurrentSession);
             ucPlan.EndUpdate();
             ucPlan.ResumeLayout();
             TCommon.ResumeLayoutCascade(this);

@@ -238,6 +238,7 @@ namespace Quest.Tuning.Oracle.Queue
             this.grdViewScenarioExplorer.OptionsSelection.EnableAppearanceFocusedCell = false;
             this.grdViewScenarioExplorer.OptionsSelection.MultiSelect = true;
             this.grdViewScenarioExplorer.OptionsView.AllowHtmlDrawGroups = false;
+            this.grdViewScenarioExplorer.OptionsView.ColumnAutoWidth = false;
             this.grdViewScenarioExplorer.OptionsView.RowAutoHeight = true;
             this.grdViewScenarioExplorer.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.grdViewScenarioExplorer_CustomDrawColumnHeader);
             this.grdViewScenarioExplorer.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.grdViewScenarioExplorer_CustomDrawCell);

@@ -81,7 +81,9 @@ namespace Quest.Tuning.Oracle.Queue {
 
                     e.DisplayText = "";
 
-                    e.Appearance.ForeColor = LabCommon.GetDisplayTextColorByScenarioStatus(sce.Status, grdViewScenarioExplorer.IsRowSelected(e.RowHandle));
+                    // A selected row is highlighted only while the grid has the focus; otherwise its
+                    // status keeps the colour of an unselected row.
+                    e.Appearance.ForeColor = LabCommon.GetDisplayTextColorByScenarioStatus(sce.Status, grdViewScenarioExplorer.IsRowSelected(e.RowHandle) && grdScenarioExplorer.ContainsFocus);
 
                     var status = LabCommon.GetDisplayTextByScenarioStatus(sce, true);
                     if (status == rcLabCommon.Executing && i > -1) 

@@ -87,7 +87,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             this.tlwSQLText.CanFloat = ActiproSoftware.ComponentModel.DefaultableBoolean.False;
             this.tlwSQLText.Controls.Add(this.sqlEditor);
             resources.ApplyResources(this.tlwSQLText, "tlwSQLText");
-            this.tlwSQLText.DockedSize = new System.Drawing.Size(767, 35);
+            this.tlwSQLText.DockedSize = new System.Drawing.Size(767, 150);
             this.tlwSQLText.DockManager = this.dockManager1;
             this.tlwSQLText.Key = "tlwSQLText";
             this.tlwSQLText.Name = "tlwSQLText";
@@ -264,7 +264,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             // 
             // colBPSubType
             // 
-            this.colBPSubType.Caption = rcTuningLab.TLabStatus_AutoOptExecProgress;
+            this.colBPSubType.Caption = resources.GetString("colBPSubType.Caption");
             this.colBPSubType.ColumnName = "colBPSubType";
             // 
             // colBPExecuteScript
@@ -309,7 +309,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             this.barMainButton.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.barMainButton.FloatLocation = new System.Drawing.Point(34, 151);
             this.barMainButton.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnBestPractice, rcTuningLab.TLabStatus_AutoOptExecProgress, true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.Caption, this.btnBestPractice, resources.GetString("btnBestPractice.Caption"), true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
             this.barMainButton.OptionsBar.DisableClose = true;
             this.barMainButton.OptionsBar.MultiLine = true;
             this.barMainButton.OptionsBar.UseWholeRow = true;

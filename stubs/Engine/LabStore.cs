@@ -93,13 +93,14 @@ namespace Quest.Tuning.Engine
                         answer = Sessions(SentSessions(aCommand).Select(s => DeleteScenarios(Find(s), s)).ToList());
                         break;
                     case "LabReuseLab":
-                        // Both restarts are sent under this one name; the program clears the original's
-                        // results itself on the clear-original answer.
-                        answer = Sessions(SentSessions(aCommand).Select(s => Restart(Find(s))).ToList());
+                        // Both restarts are sent under this one name; the clear-original one names the
+                        // original among the scenario types to clear.
+                        answer = Sessions(SentSessions(aCommand).Select(s => Restart(Find(s), s)).ToList());
                         break;
                     case "LabGetScenarioPlan":
                     case "LabRefreshAllPlan":
                     case "LabFillMissingPlan":
+                    case "LabCTRFillPlan":
                         answer = Sessions(SentSessions(aCommand).Select(s => Describe(Explain(Find(s), s, "ActualPlan"), s)).ToList());
                         break;
                     case "LabGetScenarioVirtualPlan":
@@ -116,12 +117,17 @@ namespace Quest.Tuning.Engine
                     case "LabRebarDataIntegration":
                         answer = Sessions(Integrate(aCommand));
                         break;
+                    case "LabResumeSession":
+                        // What a pause left: the scenarios it stopped, as a batch run's order; the program then runs each.
+                        answer = Sessions(SentSessions(aCommand).Select(s => Paused(Find(s))).ToList());
+                        break;
                     case "LabGetBindVarDataTypes":
                         // The data types a bind variable may be given, for no session in particular.
                         answer = new XElement("Groups", new XElement("Group", QueueStore.FBindDataTypes.Select(t => new XElement("DataType", t))));
                         break;
                     case "LabLoadScenarioDetail":
-                        // The detail of the scenarios the command names (of all when it names none).
+                    case "LabGetDeployDetail":
+                        // The detail (with its deploy results) of the scenarios the command names (of all when it names none).
                         answer = Sessions(SentSessions(aCommand).Select(s => s.Descendants("Scenario").Any() ? OriginalAndSent(Find(s), s, false) : Find(s)).ToList());
                         break;
                     default:
@@ -367,6 +373,8 @@ namespace Quest.Tuning.Engine
                         item.Item1.Elements("RunTime").Remove();
                         if (!stopped)
                         {
+                            // a run to its end tests the scenario
+                            item.Item1.SetAttributeValue("Tested", "true");
                             double seconds = watch.Elapsed.TotalSeconds;
                             item.Item1.Add(new XElement("RunTime", new XElement("SessionStat", new XAttribute("status", "OK"),
                                 EngineXml.Node("ElapsedTime", RunTime(watch.Elapsed)),
@@ -499,10 +507,32 @@ namespace Quest.Tuning.Engine
             return answer;
         }
 
-        /// <summary>Starts the session again from its original SQL: every other scenario goes.</summary>
-        private static XElement Restart(XElement aStored)
+        /// <summary>The session with only the scenarios a pause stopped (a paused status), now waiting to start again.</summary>
+        private static XElement Paused(XElement aStored)
+        {
+            List<XElement> paused = aStored.Descendants("Scenario").Where(x => ((string)x.Attribute("status") ?? string.Empty).Contains("Paused")).ToList();
+            paused.ForEach(x => x.SetAttributeValue("status", "ExecWaitingToStart"));
+            XElement answer = WithoutScenarios(aStored);
+            answer.Add(new XElement("Scenarios", paused));
+            return answer;
+        }
+
+        /// <summary>
+        /// Starts the session again from its original SQL: every other scenario goes with the
+        /// optimization's details, and the original's run results too when the command names the
+        /// original among the types to clear.
+        /// </summary>
+        private static XElement Restart(XElement aStored, XElement aSent)
         {
             aStored.Descendants("Scenario").Where(x => (string)x.Attribute("id") != "0").Remove();
+            aStored.Elements("OptimizationDetail").Remove();
+            if (aSent.Descendants("ClearScenarioType").Any(t => t.Value == "Original"))
+                foreach (XElement original in aStored.Descendants("Scenario"))
+                {
+                    original.Elements("RunTime").Remove();
+                    original.Attributes("status").Remove();
+                    original.Attributes("Tested").Remove();
+                }
             return aStored;
         }
 

@@ -49,9 +49,10 @@ namespace Quest.Tuning.Engine
                 lock (FLock)
                 {
                     XElement task = TaskXml(item.Item2, new[] { item.Item3 }, false);
+                    // the captured values in the kept binds' place, before the alternatives (where the reader takes binds)
                     XElement scan = task.Element("ScanSQL");
-                    scan.Elements("Binds").Remove();
-                    scan.Add(new XElement("Binds", binds));
+                    if (scan.Element("Binds") != null)
+                        scan.Element("Binds").ReplaceWith(new XElement("Binds", binds));
                     tasks.Add(task);
                 }
             }

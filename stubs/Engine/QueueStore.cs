@@ -79,6 +79,8 @@ namespace Quest.Tuning.Engine
 
         /// <summary>The status of a statement the preferences do not run after optimizing: it waits for the user's go-ahead.</summary>
         private const string FWaitsForConfirmation = "WaitForExeOptionFalse";
+        /// <summary>The same while its bind variables' values are wanted: the go-ahead asks for them.</summary>
+        private const string FWaitsForValues = "WaitForExeOptionFalseNoBindVar";
 
         /// <summary>How long running one alternative takes per unit of its estimated cost.</summary>
         internal static int MillisecondsPerCost = 4;
@@ -154,12 +156,14 @@ namespace Quest.Tuning.Engine
                 case "GetTasksHeader": Answer(aReply, GetTasks(aCommand, false)); break;
                 case "OptQGetBufferText": Answer(aReply, GetTasks(aCommand, true)); break;
                 case "GetSQLList":
-                case "RefreshSQLList":
-                case "GetScanSQL":
                 case "CheckScannedSQLExist":
                 case "CheckOptSQLExist":
                 case "IsTestRunDone": Answer(aReply, GetSQL(aCommand)); break;
-                case "GetBestOptimizationSQL": Answer(aReply, BestOnly(GetSQL(aCommand))); break;
+                // the statements' state first (it takes the place of what the program holds of them), then the statements whole
+                case "RefreshSQLList": Answer(aReply, StateOnly(GetSQL(aCommand))); Answer(aReply, GetSQL(aCommand)); break;
+                // a statement's details, then its plan (the SQL list's plan pane), and its best alternative with its plan
+                case "GetScanSQL": Answer(aReply, GetSQL(aCommand)); Answer(aReply, PlansOnly(GetSQL(aCommand))); break;
+                case "GetBestOptimizationSQL": Answer(aReply, WithPlans(BestOnly(GetSQL(aCommand)))); break;
                 case "GetBindVars": Answer(aReply, BindsOnly(GetSQL(aCommand))); break;
                 case "SetTaskStatus":
                 case "SetScanStatus":
@@ -171,7 +175,7 @@ namespace Quest.Tuning.Engine
                 case "ModifyScanDesc":
                 case "OptQUpdateSQLLevelSchema": Answer(aReply, ModifyScanSQL(aCommand)); break;
                 case "UpdateBindVars":
-                case "UpdateBindVarsExe": Answer(aReply, UpdateBindVars(aCommand)); break;
+                case "UpdateBindVarsExe": Answer(aReply, StateOnly(UpdateBindVars(aCommand))); break;
                 // the values, with the go-ahead of the statements waiting for it
                 case "UpdateBindVarsPreExe": UpdateBindVars(aCommand); Answer(aReply, ConfirmExecution(aCommand)); break;
                 case "CaptureBindVars": Answer(aReply, CaptureBindVars(aCommand)); break;
@@ -316,9 +320,11 @@ namespace Quest.Tuning.Engine
             if (aWithBuffer)
                 task.Add(EngineXml.Node("BufferText", aJob.BufferFile));
             task.Add(EngineXml.Node("TaskStatus", aJob.Status));
-            SqlRec waiting = aJob.SQL.FirstOrDefault(s => s.Status == FWaitsForConfirmation);
+            SqlRec waiting = aJob.SQL.FirstOrDefault(s => s.Status == FWaitsForConfirmation || s.Status == FWaitsForValues);
             if (waiting != null)
-                task.Add(EngineXml.Node("UserAction", ConfirmAction(waiting)), EngineXml.Node("NextAction", ConfirmAction(waiting)));
+                task.Add(EngineXml.Node("UserAction", ConfirmAction(waiting)));
+            else if (aJob.SQL.Any(s => !s.ExecAfterOpt))
+                task.Add(EngineXml.Node("UserAction", "None"));
             AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)
@@ -329,7 +335,13 @@ namespace Quest.Tuning.Engine
         /// <summary>The go-ahead a waiting statement asks for: with its bind variables' values while they are wanted.</summary>
         private static string ConfirmAction(SqlRec aSQL)
         {
-            return aSQL.BindVars.Any(b => b.Name == "BindVarStatus" && EngineCommand.Value(b) == "ValuesRequest") ? "PreConfirmExeAndInpBindVars" : "PreConfirmExe";
+            return aSQL.Status == FWaitsForValues ? "PreConfirmExeAndInpBindVars" : "PreConfirmExe";
+        }
+
+        /// <summary>The status of an optimized statement that waits for the go-ahead: without its bind values while they are wanted.</summary>
+        private static string WaitingStatus(SqlRec aSQL)
+        {
+            return aSQL.BindVars.Any(b => b.Name == "BindVarStatus" && EngineCommand.Value(b) == "ValuesRequest") ? FWaitsForValues : FWaitsForConfirmation;
         }
 
         private static XElement ScanSqlXml(SqlRec aSQL, string aJobSchema)
@@ -343,9 +355,12 @@ namespace Quest.Tuning.Engine
             }
             scan.Add(EngineXml.Node("Name", "SQL " + aSQL.ID.ToString(CultureInfo.InvariantCulture)));
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
-            // a statement the preferences do not run after optimizing waits for the user's go-ahead
-            if (aSQL.Status == FWaitsForConfirmation)
-                scan.Add(EngineXml.Node("UserAction", ConfirmAction(aSQL)), EngineXml.Node("NextAction", ConfirmAction(aSQL)));
+            // a statement the preferences do not run after optimizing waits for the user's go-ahead (run, or give the values and run)
+            if (aSQL.Status == FWaitsForConfirmation || aSQL.Status == FWaitsForValues)
+                scan.Add(EngineXml.Node("UserAction", ConfirmAction(aSQL)), EngineXml.Node("NextAction", aSQL.Status == FWaitsForValues ? "InputBindVarAndExe" : "Exe"));
+            // and once run (or before) asks nothing of the user
+            else if (!aSQL.ExecAfterOpt)
+                scan.Add(EngineXml.Node("UserAction", "None"), EngineXml.Node("NextAction", "None"));
             scan.Add(EngineXml.Node("Class", Classification(aSQL.Text)));
             scan.Add(EngineXml.Node("StatementType", SqlText.StatementType(aSQL.Text)));
             // the offset counted from 1, as the optimized script's confirmation reads it
@@ -406,6 +421,17 @@ namespace Quest.Tuning.Engine
                         new XAttribute("Cost", EngineXml.Number(Math.Round(SqlText.Cost(sql) / tables.Count, 2)))));
                 text.AddAfterSelf(new XElement("ExplainPlan", statement));
             }
+            return aAnswer;
+        }
+
+        /// <summary>
+        /// The statements' plans alone, each under its statement's id: the program takes such a part
+        /// into the statement it holds (where an answer with the statement's text changes its text only).
+        /// </summary>
+        private static XElement PlansOnly(XElement aAnswer)
+        {
+            foreach (XElement scan in WithPlans(aAnswer).Descendants("ScanSQL"))
+                scan.Elements().Where(e => e.Name != "ExplainPlan").Remove();
             return aAnswer;
         }
 
@@ -703,8 +729,9 @@ namespace Quest.Tuning.Engine
         }
 
         /// <summary>
-        /// Makes aText the best alternative of a queue SQL (a lab session's choice): an alternative
-        /// with that text is added when the SQL has none.
+        /// Makes aText the best alternative of a queue SQL (a lab session's choice, the user's: kept as
+        /// its user-defined alternative under the user's criterion): an alternative with that text
+        /// is added when the SQL has none.
         /// </summary>
         public void SetBestFromLab(string aSectionID, string aTaskID, int aSqlID, string aText)
         {
@@ -721,7 +748,8 @@ namespace Quest.Tuning.Engine
                     alt = new AltRec { ID = sql.Alts.Select(a => a.ID).DefaultIfEmpty(0).Max() + 1, Text = aText, Cost = SqlText.Cost(aText) };
                     sql.Alts.Add(alt);
                 }
-                sql.BestAltID = alt.ID;
+                sql.BestAltID = sql.UserAltID = alt.ID;
+                sql.Criterion = 1;
             }
         }
 
@@ -848,6 +876,8 @@ namespace Quest.Tuning.Engine
                 bool filled = EngineCommand.Value(sent.Element("BindVarStatus")) == "ValuesFillAlready"
                     || binds.Elements("Bind").All(b => !string.IsNullOrEmpty((string)b.Attribute("value")));
                 sql.BindVars = new List<XElement> { EngineXml.Node("BindVarStatus", filled ? "ValuesFillAlready" : "ValuesRequest"), new XElement(binds) };
+                if (sql.Status == FWaitsForConfirmation || sql.Status == FWaitsForValues)
+                    sql.Status = WaitingStatus(sql);
             });
         }
 
@@ -1047,7 +1077,7 @@ namespace Quest.Tuning.Engine
                     else
                     {
                         sql.BestAltID = sql.Alts.OrderBy(a => a.Cost).First().ID;
-                        sql.Status = sql.ExecAfterOpt ? "WaitForExe" : FWaitsForConfirmation;
+                        sql.Status = sql.ExecAfterOpt ? "WaitForExe" : WaitingStatus(sql);
                     }
                     UpdateJobStatus(item.Item2);
                     groupAnswer = aborted ? null : GroupAnswer(item.Item1);
@@ -1074,16 +1104,23 @@ namespace Quest.Tuning.Engine
         private XElement ConfirmExecution(EngineCommand aCommand)
         {
             List<Tuple<GroupRec, JobRec, SqlRec>> sent = SentSql(aCommand);
-            ExecuteSQL(sent.Where(s => s.Item3.Status == FWaitsForConfirmation && ConfirmAction(s.Item3) == "PreConfirmExe").ToList(), answer => { }, () => false);
+            ExecuteSQL(sent.Where(s => s.Item3.Status == FWaitsForConfirmation).ToList(), answer => { }, () => false);
             lock (FLock)
             {
                 XElement answer = GroupsXml(new[] { GroupXml(FindGroup(GroupIdOf(aCommand)), sent.Select(s => s.Item2).Distinct().Select(j => TaskXml(j, j.SQL, false))) });
-                answer.Descendants("ScanSQL").Elements().Where(e => e.Name == "SQLText" || e.Name == "OptSQL").Remove();
+                StateOnly(answer);
                 // what no longer waits asks nothing more of the user
                 foreach (XElement item in answer.Descendants("Task").Concat(answer.Descendants("ScanSQL")).Where(e => e.Element("UserAction") == null))
                     item.Add(EngineXml.Node("UserAction", "None"));
                 return answer;
             }
+        }
+
+        /// <summary>The answer's statements without their text and alternatives: their state then takes the place of what the program holds.</summary>
+        private static XElement StateOnly(XElement aAnswer)
+        {
+            aAnswer.Descendants("ScanSQL").Elements().Where(e => e.Name == "SQLText" || e.Name == "OptSQL").Remove();
+            return aAnswer;
         }
 
         private void ExecuteSQL(List<Tuple<GroupRec, JobRec, SqlRec>> aSQL, Action<XElement> aReply, Func<bool> aIsAborted)
@@ -1172,8 +1209,8 @@ namespace Quest.Tuning.Engine
             else if (aJob.SQL.All(s => s.Status == "CompletedWithNotOptimized" || s.Status == "InvalidSQLNoOpt"))
                 aJob.Status = "NoOptNeededAll";
             else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"
-                    || s.Status == "WaitForExeOptionFalse"))
-                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed" || (s.Status == "WaitForExeOptionFalse" && Alt(s, s.BestAltID) != null && Alt(s, s.BestAltID).Cost < s.Cost))
+                    || s.Status == FWaitsForConfirmation || s.Status == FWaitsForValues))
+                aJob.Status = aJob.SQL.Any(s => s.Status == "Completed" || ((s.Status == FWaitsForConfirmation || s.Status == FWaitsForValues) && Alt(s, s.BestAltID) != null && Alt(s, s.BestAltID).Cost < s.Cost))
                     ? "CompletedAll" : "NoImprovement";
             else
                 aJob.Status = "Working";

@@ -13,12 +13,19 @@ namespace DevExpress.XtraEditors.Controls
 
 		public ImageComboBoxItem(string description, object value, int imageIndex)
 		{
-			Description = description ?? string.Empty;
+			Description = description;
 			Value = value;
 			ImageIndex = imageIndex;
 		}
 
-		public string Description { get; set; }
+		private string FDescription;
+
+		/// <summary>The text shown; an item given none shows its value's text.</summary>
+		public string Description
+		{
+			get { return FDescription ?? (Value == null ? string.Empty : Value.ToString()); }
+			set { FDescription = value; }
+		}
 		public object Value { get; set; }
 		public int ImageIndex { get; set; }
 		public object Tag { get; set; }

@@ -27,6 +27,7 @@ namespace Quest.Tuning.Oracle.Common
         TuningMode = eng_generation,
         eTuningLab = eng_generation,
         SQL_Editing_and_Tuning = eng_generation,
+        SQL = eng_generation,
 
         /// <summary>Plan control: the engine generates plans / baselines.</summary>
         baseline_generation = 2,
@@ -91,7 +92,6 @@ namespace Quest.Tuning.Oracle.Common
         Rewrite = 141,
         Run = 142,
         SGAParsingSchema = 143,
-        SQL = 144,
         SQLAnalyze = 145,
         STS = 146,
         ScenarioBuilder = 147,

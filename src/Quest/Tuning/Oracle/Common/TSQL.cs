@@ -55,8 +55,8 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     xw.WriteStartElement("Classification");
                     xw.WriteAttributeString("Type", aClassification.ClassificationType.ToString());
-                    if (!string.IsNullOrEmpty(aClassification.XML))
-                        xw.WriteRaw(aClassification.XML);
+                    foreach (string reason in aClassification.Reasons)
+                        TXMLOperator.WriteNode(xw, "Reason", reason, true);
                     xw.WriteEndElement();
                 }
                 if (!string.IsNullOrEmpty(aClassificationXML))

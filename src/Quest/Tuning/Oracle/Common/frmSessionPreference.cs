@@ -47,9 +47,23 @@ namespace Quest.Tuning.Oracle.Common
             return FKeys.TryGetValue(aType, out keys) ? keys : new TParaBase.ParameterKey[0];
         }
 
+        /// <summary>The value the sessions run with where a session keeps none: the stored one, else its default.</summary>
         private static string GlobalValue(TParaBase.ParameterKey aKey)
         {
-            return TParaBase.GetKeyStringValue(TParaBase.regHKCUParameter, TParaBase.StoredName(aKey), string.Empty) ?? string.Empty;
+            TParaOptz o = TParaOptz.Instance;
+            object value = aKey switch
+            {
+                TParaBase.ParameterKey.Optimize_Intelligence_Type => o.CustomOptzInt,
+                TParaBase.ParameterKey.Optimize_Intelligence_Set => o.OptzSetName,
+                TParaBase.ParameterKey.Optimize_Intelligence_Level => o.OptzIntLevel,
+                TParaBase.ParameterKey.Optimize_Custom_Total_Quota => o.OptzTotalQuota,
+                TParaBase.ParameterKey.Optimize_Custom_Number_of_Hints => o.OptzNumberOfHints,
+                TParaBase.ParameterKey.Baseline_Intelligence_Type => o.CustomBaselineInt,
+                TParaBase.ParameterKey.Baseline_Intelligence_Set => o.BaselineSetName,
+                TParaBase.ParameterKey.Baseline_Intelligence_Level => o.BaselineIntLevel,
+                _ => o.BaselineTotalQuota,
+            };
+            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private void BuildUI()

@@ -104,7 +104,7 @@ namespace Quest.Tuning.Oracle.Queue
                     ? page.PageId.Substring((aPageFilenamePrefix ?? string.Empty).Length) : page.PageId;
                 if (Enum.TryParse(name, out id) && !PageApplies(id))
                     continue;
-                ShowPage(page.PageId, name, ucHtmlSQLInfo.PageText(page.XmlDoc));
+                ShowPage(page.PageId, rcHTML.ResourceManager.GetString(name) ?? name, ucHtmlSQLInfo.PageText(page.XmlDoc));
             }
         }
 

@@ -1,0 +1,43 @@
+using System.Linq;
+using System.Windows.Forms;
+using Quest.Tuning.Oracle.Common;
+using Xunit;
+using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
+
+namespace Quest.Tuning.Oracle.Queue.Tests
+{
+    /// <summary>What the lab's screens show of what the code fills them with.</summary>
+    public class LabScreenTests
+    {
+        [Fact]
+        public void AddSQLToTranslator_ShowsTheAlternativeBeingAdded()
+        {
+            using (Form form = new Form())
+            {
+                ucSQLLabMainMidUI main = NewLabSession(form, "select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno");
+                ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+                ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+                Click(details, "btnOptimize_ItemClick");
+                WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 1);
+                Scenario rewrite = main.CurrentLabSession.GetScenarioByType(TScenarioType.EngGenerated)[1];
+                text.SQLNavigator.EditValue = rewrite;
+                WaitUntil(() => text.SelectedScenario != null && text.SelectedScenario.ScenarioID == rewrite.ScenarioID);
+                string shown = null;
+                using (Timer answer = new Timer { Interval = 300 })
+                {
+                    // once the dialog has taken the alternative, its box is read and the dialog closed
+                    answer.Tick += (s, e) =>
+                    {
+                        frmAddSQLToTranslator dialog = Application.OpenForms.OfType<frmAddSQLToTranslator>().FirstOrDefault();
+                        if (dialog == null || Field<Scenario>(dialog, "FTargetScenario") == null) return;
+                        shown = Field<DevExpress.XtraEditors.ImageComboBoxEdit>(dialog, "cmbTranslateToSQLList").Text;
+                        dialog.Close();
+                    };
+                    answer.Start();
+                    Click(details, "btnAddToSQLTranslator_ItemClick");
+                }
+                Assert.Equal(rewrite.ScenarioName, shown);
+            }
+        }
+    }
+}

@@ -439,9 +439,9 @@ namespace Quest.Tuning.Oracle.Queue
          set
          {
             // Compared as text, so setting the mode that matches the stored name skips the write.
-            if (FDefaultCreateTuningSessionMode != value.ToString())
+            if (FDefaultCreateTuningSessionMode != LabXML.LabModeToText(value))
             {
-               FDefaultCreateTuningSessionMode = value.ToString();
+               FDefaultCreateTuningSessionMode = LabXML.LabModeToText(value);
                TConnectionManager.SetParameterValue(TParaBase.ParameterKey.Default_Create_Tuning_Session_Mode, FDefaultCreateTuningSessionMode);
             }
          }

@@ -235,8 +235,14 @@ namespace Quest.Tuning.Oracle.Queue
                 this.chtResolutionSummary.Series.Add(this.NewPaneBarSeries("pane" + (i + 1).ToString() + "LabelSeries", summaryPanes[i], axisX, axisY, true));
                 this.chtResolutionSummary.Series.Add(this.NewPaneBarSeries("pane" + (i + 1).ToString() + "ValueSeries", summaryPanes[i], axisX, axisY, false));
             }
+            // The panes draw on their own X axes: the primary one is hidden, and the legend stands
+            // under the panes, so that each scenario's bars and label have room.
+            summaryDiagram.AxisX.Visible = false;
             this.chtResolutionSummary.Diagram = summaryDiagram;
             this.AddLegendSeries(this.chtResolutionSummary);
+            this.chtResolutionSummary.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Center;
+            this.chtResolutionSummary.Legend.AlignmentVertical = LegendAlignmentVertical.BottomOutside;
+            this.chtResolutionSummary.Legend.Direction = LegendDirection.LeftToRight;
             this.chtResolutionSummary.Titles.Add(new ChartTitle());
             this.chtResolutionSummary.CustomDrawSeriesPoint += new CustomDrawSeriesPointEventHandler(this.chtResolutionSummary_CustomDrawSeriesPoint);
             //
@@ -554,10 +560,15 @@ namespace Quest.Tuning.Oracle.Queue
             view.Pane = aPane;
             view.AxisX = aAxisX;
             view.AxisY = aAxisY;
-            view.BarWidth = aIsLabelSeries ? 0.8D : 0.5D;
+            // the label bar is a dashed line beside the value's bar, which takes the room
+            view.BarWidth = aIsLabelSeries ? 0.4D : 1D;
             series.View = view;
             series.ShowInLegend = false;
             series.LabelsVisibility = aIsLabelSeries ? DevExpress.Utils.DefaultBoolean.True : DevExpress.Utils.DefaultBoolean.False;
+            // a label bar's text stands along the bar, from its top down, so that neighbouring labels do not overlap
+            SideBySideBarSeriesLabel label = (SideBySideBarSeriesLabel)series.Label;
+            label.TextOrientation = TextOrientation.TopToBottom;
+            label.Position = BarSeriesLabelPosition.TopInside;
             return series;
         }
 

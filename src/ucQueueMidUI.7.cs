@@ -230,10 +230,10 @@ namespace Quest.Tuning.Oracle.Queue
                             if (this.grdJobList.IsHandleCreated)
                             {
                                 // First clear the "getting SQLs" marker from every row, then set
-                                // it only on the selected rows. This way only the jobs being
-                                // scanned show it.
+                                // it only on the current row, whose SQL list is requested (its
+                                // answer clears it).
                                 this.grdJobList.Invoke(new delegate_UpdateJobProcessing1(this.DataSet_RemoveJobProgress_Scope), new object[] { TActionScope.scopeAll, new TListOfJobProcessing(TJobProcessing.GettingSQLs) });
-                                this.grdJobList.Invoke(new delegate_UpdateJobProcessing1(this.DataSet_AddJobProgress_Scope), new object[] { TActionScope.scopeSelected, new TListOfJobProcessing(TJobProcessing.GettingSQLs) });
+                                this.grdJobList.Invoke(new delegate_UpdateJobProcessing1(this.DataSet_AddJobProgress_Scope), new object[] { TActionScope.scopeCurrent, new TListOfJobProcessing(TJobProcessing.GettingSQLs) });
                             }
 
                             // The request is dispatched only after the progress markers are set,

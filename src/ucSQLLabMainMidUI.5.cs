@@ -1984,8 +1984,8 @@ namespace Quest.Tuning.Oracle.Queue
                         case TLabControllerActions.LabBatchExecuteSQL_Complete:
                             Concurrent(LabCommon.ToKey(_updatedSession, _updatedSession.ScenarioList), TLabProcessing.BatchRunExecuting, null, ConcurrentAction.Update);
                             Concurrent(LabCommon.ToKey(_updatedSession, _updatedSession.ScenarioList), TLabProcessing.Aborting, null, ConcurrentAction.Update);
-                            //Update all scenario batch run concurrency first. then see whether another row of the session still runs
-                            if (Concurrent(LabCommon.ToKey(_updatedSession), TLabProcessing.BatchRunExecuting, null, ConcurrentAction.ShouldNotExist)
+                            //Update all scenario batch run concurrency first. then get if the session search exists
+                            if (Concurrent(LabCommon.ToKey(_updatedSession), TLabProcessing.CheckBatchRunExecuting, null, ConcurrentAction.ShouldNotExist)
                                 == ConcurrentSearchingRtn.None)
                             {
                                 Concurrent(LabCommon.ToKey(_updatedSession), TLabProcessing.SessionBatchRunExecuting, null, ConcurrentAction.Update);
@@ -2337,12 +2337,8 @@ namespace Quest.Tuning.Oracle.Queue
                             break;
                         case TLabControllerActions.LabFormat_Content:
                             TuningLabList.UpdateOrAddSession(_updatedSession);
-                            // Each scenario of the answer is shown as a plan's answer shows its one.
-                            foreach (Scenario formatted in _updatedSession.ScenarioList)
-                            {
-                                ucSQLDetails.Return_GetPlan(_updatedSession.CloneWithoutScenario(formatted));
-                                Return_GetPlan(_updatedSession.CloneWithoutScenario(formatted));
-                            }
+                            ucSQLDetails.Return_GetPlan(_updatedSession);
+                            Return_GetPlan(_updatedSession);
                             break;
                         case TLabControllerActions.LabFormat_Invalid:
                         case TLabControllerActions.LabFormat_Error:

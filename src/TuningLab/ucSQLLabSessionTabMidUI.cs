@@ -926,10 +926,9 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                             aTun.Name = String.Format(rcTuningLab.PlanExplorer, FPESesssionCount.ToString());
                             break;
 
-                        // Both rewrite modes share one counter. A mode without a case gets no
-                        // default name.
+                        // SQLRewrite and Rewrite are one mode, with one counter. A mode without a
+                        // case gets no default name.
                         case LabMode.SQLRewrite:
-                        case LabMode.Rewrite:
                             FRWSesssionCount++;
                             aTun.Name = String.Format(rcTuningLab.SQLRewrite, FRWSesssionCount.ToString());
                             break;
@@ -1828,7 +1827,6 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             switch (TParaQueue.Instance.DefaultCreateTuningSessionMode)
             {
                 case Oracle.Common.LabMode.SQLRewrite:
-                case Oracle.Common.LabMode.Rewrite:
                     ucSessionTabControl1.btnSetCreateSessionDefaultMode.Caption = setDefaultText + rcLabCommon.SessionMode_PlanControl;
                     ucSessionTabControl1.btnCreateSessionRewrite.Caption = ucSessionTabControl1.btnCreateSessionRewrite.Caption.Replace(flag, "") + flag;
                     ucSessionTabControl1.btnCreateSessionBaseline.Caption = ucSessionTabControl1.btnCreateSessionBaseline.Caption.Replace(flag, "");

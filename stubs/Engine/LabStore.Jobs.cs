@@ -116,7 +116,7 @@ namespace Quest.Tuning.Engine
                 answer = Sessions(sessions);
             }
             aAnswer(answer);
-            RunScenarios(aCommand, aAnswer, aIsStopped, "AutoOptExecEnd", "AutoOptExecAborted", true);
+            RunScenarios(aCommand, aAnswer, aIsStopped, "AutoOptExecEnd", "AutoOptExecAborted", true, "AutoOptExecPaused");
         }
 
         /// <summary>Gets or keeps the session's test-run criteria of the kind the command names; a session without any gets the defaults.</summary>

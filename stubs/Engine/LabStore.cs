@@ -107,7 +107,11 @@ namespace Quest.Tuning.Engine
                         answer = Sessions(SentSessions(aCommand).Select(s => Describe(Explain(Find(s), s, "VirtualPlan"), s)).ToList());
                         break;
                     case "LabFormat":
-                        answer = Sessions(SentSessions(aCommand).Select(s => Format(Merge(Find(s), s))).ToList());
+                        answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Format(Merge(Find(s), s), s), s, false)).ToList());
+                        break;
+                    case "LabChangeScenarioStatus":
+                        // A status change answers with the scenarios it changed.
+                        answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Merge(Find(s), s), s, false)).ToList());
                         break;
                     case "LabLoadLab":
                     case "LabListOfScenarios":
@@ -343,9 +347,9 @@ namespace Quest.Tuning.Engine
         /// <summary>
         /// Runs the scenarios the command names (all of the session's when it names none, or with
         /// aAll): each takes a time growing with its cost, measured into its RunTime, and ends in
-        /// aEnd (aAborted when a stop request ends the run).
+        /// aEnd (aAborted when an abort ends the run, aPaused when a pause does).
         /// </summary>
-        private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped, string aEnd = "ExecEnd", string aAborted = "ExecAborted", bool aAll = false)
+        private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped, string aEnd = "ExecEnd", string aAborted = "ExecAborted", bool aAll = false, string aPaused = "ExecPaused")
         {
             foreach (XElement sent in SentSessions(aCommand))
             {
@@ -369,7 +373,7 @@ namespace Quest.Tuning.Engine
                     XElement answer;
                     lock (FLock)
                     {
-                        item.Item1.SetAttributeValue("status", stopped ? aAborted : aEnd);
+                        item.Item1.SetAttributeValue("status", stopped ? (OptQEngine.IsPaused(aCommand.RequestId) ? aPaused : aAborted) : aEnd);
                         item.Item1.Elements("RunTime").Remove();
                         if (!stopped)
                         {
@@ -530,7 +534,7 @@ namespace Quest.Tuning.Engine
                 foreach (XElement original in aStored.Descendants("Scenario"))
                 {
                     original.Elements("RunTime").Remove();
-                    original.Attributes("status").Remove();
+                    original.SetAttributeValue("status", " ");
                     original.Attributes("Tested").Remove();
                 }
             return aStored;
@@ -538,10 +542,11 @@ namespace Quest.Tuning.Engine
 
         private static readonly string[] FClauses = { "SELECT", "FROM", "WHERE", "GROUP BY", "HAVING", "ORDER BY", "UNION ALL", "UNION", "INSERT INTO", "VALUES", "UPDATE", "SET", "DELETE FROM", "MERGE INTO", "USING", "WHEN" };
 
-        /// <summary>Lays each scenario's SQL out for reading: each main clause on its own line, its keyword in capitals.</summary>
-        private static XElement Format(XElement aSession)
+        /// <summary>Lays the SQL of each scenario aSent names out for reading: each main clause on its own line, its keyword in capitals.</summary>
+        private static XElement Format(XElement aSession, XElement aSent)
         {
-            foreach (XElement scenario in aSession.Descendants("Scenario"))
+            HashSet<string> ids = new HashSet<string>(aSent.Descendants("Scenario").Select(x => (string)x.Attribute("id")));
+            foreach (XElement scenario in aSession.Descendants("Scenario").Where(x => ids.Contains((string)x.Attribute("id"))))
             {
                 string sql = SqlOf(scenario);
                 if (sql == null)

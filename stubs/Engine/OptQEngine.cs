@@ -3,7 +3,8 @@
 // RequestId) is answered with a waiting message, its results, then an end message, in the message
 // types the program reads for that command (Ready/Data/EOD, WaitOperation/ResultForPumping/...,
 // Valid/ReturnToUI/Complete, ...); a waiting command gets its results only. Abort (and LabPauseSession naming only a
-// request) stops a running request and is answered <Abort>Complete</Abort> (<Pause>Complete</Pause>).
+// request) stops a running request and is answered <Abort>Complete</Abort> (<Pause>Complete</Pause>); a
+// paused lab run ends paused, to run again on resume.
 // Failures are answered with an Error element.
 using System;
 using System.Collections.Concurrent;
@@ -18,7 +19,15 @@ namespace Quest.Tuning.Engine
     {
         private static readonly QueueStore FQueue = new QueueStore();
         private static readonly LabStore FLab = new LabStore(FQueue);
+        /// <summary>The requests stopped, by id: true when a pause stopped it, false when an abort did.</summary>
         private static readonly ConcurrentDictionary<string, bool> FStopped = new ConcurrentDictionary<string, bool>();
+
+        /// <summary>Whether a pause (not an abort) stopped the request aRequestId.</summary>
+        internal static bool IsPaused(string aRequestId)
+        {
+            bool paused;
+            return aRequestId != null && FStopped.TryGetValue(aRequestId, out paused) && paused;
+        }
 
         public void Execute(string aCommandXML, Action<string> aOnReply)
         {
@@ -37,13 +46,13 @@ namespace Quest.Tuning.Engine
             if (command.Name == "Abort" || (command.Name == "LabPauseSession" && !command.All("Group").Any()))
             {
                 if (!string.IsNullOrEmpty(command.RequestId))
-                    FStopped[command.RequestId] = true;
+                    FStopped[command.RequestId] = command.Name == "LabPauseSession";
                 aOnReply(command.Name == "Abort" ? "<Abort>Complete</Abort>" : "<Pause>Complete</Pause>");
                 return;
             }
 
             if (command.Name.EndsWith("AbortOneOfTheExecution", StringComparison.Ordinal) && !string.IsNullOrEmpty(command.RequestId))
-                FStopped[command.RequestId] = true;
+                FStopped[command.RequestId] = false;
 
             string[] vocabulary = Vocabulary(command.Name);
             string waiting = vocabulary[0];

@@ -86,9 +86,9 @@ namespace Quest.Tuning.Engine
                 foreach (SqlRec sql in statements)
                 {
                     if (Asked(options, "OriginalSQLIncluded") != null)
-                        sqls.Add(BMFSql("SQL " + sql.ID, sql.Text));
+                        sqls.Add(BMFSql("SQL " + (sql.ID + 1), sql.Text));
                     foreach (AltRec alt in ChosenAlts(sql, options))
-                        sqls.Add(BMFSql("SQL " + sql.ID + " Alt " + alt.ID, alt.Text));
+                        sqls.Add(BMFSql("SQL " + (sql.ID + 1) + " Alt " + alt.ID, alt.Text));
                 }
                 command.Add(sqls);
             }

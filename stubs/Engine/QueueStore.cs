@@ -51,9 +51,10 @@ namespace Quest.Tuning.Engine
         public string Buffer = string.Empty;
         /// <summary>The file the job's text is kept in (what OptQGetBufferText answers).</summary>
         public string BufferFile;
-        public string Status = "WaitForScan";
+        /// <summary>None (not started) until a scan is asked for; WaitForScan is set by the dispatcher that queues one.</summary>
+        public string Status = "None";
         public List<SqlRec> SQL = new List<SqlRec>();
-        public int NextSqlID = 1;
+        public int NextSqlID = 0;
         public DateTime Modified = DateTime.Now;
     }
 
@@ -353,7 +354,7 @@ namespace Quest.Tuning.Engine
                 scan.Add(new XAttribute("ElaspedTime", EngineXml.Number(aSQL.ElapsedSeconds.Value / 86400.0)));
                 scan.Add(new XAttribute("ResponsedTime", EngineXml.Number(aSQL.ResponseSeconds.Value / 86400.0)));
             }
-            scan.Add(EngineXml.Node("Name", "SQL " + aSQL.ID.ToString(CultureInfo.InvariantCulture)));
+            scan.Add(EngineXml.Node("Name", "SQL " + (aSQL.ID + 1).ToString(CultureInfo.InvariantCulture)));
             scan.Add(EngineXml.Node("ScannedSQLStatus", aSQL.Status));
             // a statement the preferences do not run after optimizing waits for the user's go-ahead (run, or give the values and run)
             if (aSQL.Status == FWaitsForConfirmation || aSQL.Status == FWaitsForValues)
@@ -367,8 +368,7 @@ namespace Quest.Tuning.Engine
             scan.Add(new XElement("Position", new XAttribute("OffSet", aSQL.Offset + 1), new XAttribute("Line", aSQL.Line),
                 new XAttribute("Col", aSQL.Col), new XAttribute("SQLLength", aSQL.Text.Length)));
             scan.Add(EngineXml.Node("BestOptCriterion", aSQL.Criterion ?? PreferredCriterion()));
-            if (aSQL.Comment != null)
-                scan.Add(EngineXml.Node("Comment", aSQL.Comment));
+            scan.Add(EngineXml.Node("Comment", aSQL.Comment ?? string.Empty));
             if (aSQL.ParsingSchema != null)
                 scan.Add(EngineXml.Node("ParsingSchema", aSQL.ParsingSchema));
             AddBest(scan, aSQL);
@@ -642,7 +642,7 @@ namespace Quest.Tuning.Engine
                         job.Buffer = buffer;
                         KeepText(job, null);
                         job.SQL.Clear();
-                        job.Status = "WaitForScan";
+                        job.Status = "None";
                     }
                     tasks.Add(TaskXml(job, job.SQL, false));
                 }
@@ -1000,7 +1000,7 @@ namespace Quest.Tuning.Engine
                     else
                     {
                         job.SQL.Clear();
-                        job.NextSqlID = 1;
+                        job.NextSqlID = 0;
                         foreach (SqlRec sql in found)
                         {
                             sql.ID = job.NextSqlID++;
@@ -1206,9 +1206,9 @@ namespace Quest.Tuning.Engine
                 aJob.Status = "Pause";
             else if (aJob.SQL.Any(s => s.Status.EndsWith("Abort", StringComparison.Ordinal)))
                 aJob.Status = "WaitForUserErrorAborted";
-            else if (aJob.SQL.All(s => s.Status == "CompletedWithNotOptimized" || s.Status == "InvalidSQLNoOpt"))
+            else if (aJob.SQL.All(s => s.Status == "CompletedWithNotOptimized" || s.Status == "InvalidSQLNoOpt" || s.Status == "IgnoredByUser"))
                 aJob.Status = "NoOptNeededAll";
-            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative"
+            else if (aJob.SQL.All(s => s.Status.StartsWith("Completed", StringComparison.Ordinal) || s.Status == "InvalidSQLNoOpt" || s.Status == "NoAlernative" || s.Status == "IgnoredByUser"
                     || s.Status == FWaitsForConfirmation || s.Status == FWaitsForValues))
                 aJob.Status = aJob.SQL.Any(s => s.Status == "Completed" || ((s.Status == FWaitsForConfirmation || s.Status == FWaitsForValues) && Alt(s, s.BestAltID) != null && Alt(s, s.BestAltID).Cost < s.Cost))
                     ? "CompletedAll" : "NoImprovement";

@@ -37,8 +37,17 @@ namespace Quest.Tuning.Oracle.Queue
             var values = aMessage.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => new { f.Name, Value = f.GetValue(aMessage) })
                 .Concat(aMessage.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0)
                     .Select(p => new { p.Name, Value = p.GetValue(aMessage, null) }))
-                .Select(v => v.Name + "=" + Cut(string.Concat(v.Value)));
+                .Select(v => v.Name + "=" + Cut(Text(v.Value)));
             return ": " + string.Join(", ", values);
+        }
+
+        /// <summary>A value's text; a list's text is its items, each by its Name where it has one.</summary>
+        private static string Text(object aValue)
+        {
+            System.Collections.IEnumerable items = aValue as System.Collections.IEnumerable;
+            if (items == null || aValue is string)
+                return string.Concat(aValue);
+            return "[" + string.Join(", ", items.Cast<object>().Select(i => string.Concat(i == null || i.GetType().GetProperty("Name") == null ? i : i.GetType().GetProperty("Name").GetValue(i, null)))) + "]";
         }
 
         private static string Cut(string aText)

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,6 +71,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             ucSQLLabSQLDetails details = NewSessionWithPlan(Join, out main);
             Click(details, "btnGenerateVirtualIndex_ItemClick");
             WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0);
+            // the index generation has ended, as the user sees it end, before the next action
+            MethodInfo indexing = typeof(ucSQLLabSQLDetails).GetMethod("IsIndexing", BindingFlags.NonPublic | BindingFlags.Instance);
+            WaitUntil(() => !(bool)indexing.Invoke(details, null));
 
             Click(details, "btnPopUserIndex_ItemClick");   // Create user defined, with an index
 

@@ -155,7 +155,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
                 Control bestPane = Field<Control>(jobMid, "ucBestSQLEditor");
                 // the join was optimized and run after the scan; its best alternative by elapsed time shows
-                int join = RowOf(sqlList, "SQLID", 2);
+                int join = RowOf(sqlList, "SQLID", 1);
                 sqlList.FocusedRowHandle = join;
                 Settle();
                 string byElapsed = AllText(bestPane);
@@ -212,7 +212,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 // the statement's own dialog, from the SQL list
                 ucJobMidUI jobMid = Within(queue).OfType<ucJobMidUI>().Single();
                 GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
-                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 1);
+                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 0);
                 sqlList.SelectRow(sqlList.FocusedRowHandle);
                 Settle();
                 binds = null;

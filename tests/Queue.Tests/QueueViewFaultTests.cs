@@ -71,9 +71,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// <summary>The main window as the program opens it, with aJob's node focused in the tree: its SQL list shown.</summary>
         static frmQueueMain OpenOnJob(QueueGroup aJob, int aStatements, out BaseUserControl aQueue, out GridView aSQLList)
         {
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = NewMainWindow();
             main.Show();
             Application.DoEvents();
             aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
@@ -111,7 +109,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 Control jobMid = sql.GridControl;
                 while (!(jobMid is ucJobMidUI)) jobMid = jobMid.Parent;
                 System.Data.DataColumn id = Field<System.Data.DataColumn>(jobMid, "colSQLID");
-                sql.FocusedRowHandle = Enumerable.Range(0, sql.DataRowCount).Single(r => sql.GetDataRow(r)[id].ToString() == "2");
+                sql.FocusedRowHandle = Enumerable.Range(0, sql.DataRowCount).Single(r => sql.GetDataRow(r)[id].ToString() == "1");
                 sql.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(jobMid, "colgrdSQLUserComments");
                 sql.ShowEditor();
                 // the editor stays open once the cell's value is loaded into it
@@ -121,8 +119,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 sql.CloseEditor();
                 Settle();
 
-                Assert.Equal("check the plan", Stored(queue, job, 2).Comment);
-                Assert.Null(Stored(queue, job, 1).Comment);
+                Assert.Equal("check the plan", Stored(queue, job, 1).Comment);
+                Assert.Equal(string.Empty, Stored(queue, job, 0).Comment);
                 main.Close();
             }
         }
@@ -184,16 +182,13 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void HostExample_StatementSentToTheQueue_IsOnTheWizardsSQLPage()
         {
-            NewControllers();
-            ucTreeMidUI.IsGroupListLoaded = false;
             string example = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(QueueViewFaultTests).Assembly.Location),
                 "..", "..", "..", "..", "..", "examples", "HostExample", "bin", "Debug", "net48", "HostExample.exe"));
             MethodInfo send = Assembly.LoadFrom(example).GetType("HostExample.Program").GetMethod("SendStatements", BindingFlags.NonPublic | BindingFlags.Static);
             string shown = null;
-            using (frmQueueMain main = new frmQueueMain())
+            using (frmQueueMain main = NewMainWindow())
             using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
             {
-                main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
                 main.Show();
                 Application.DoEvents();
                 answer.Tick += (s, e) =>

@@ -30,13 +30,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// </summary>
         static frmQueueMain OpenWithScannedJob(out BaseUserControl aQueue, out TreeList aTree, out string aBatchName)
         {
-            if (QueueController() != null)
-                WaitIdle();
-            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
-                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = NewMainWindow();
             main.Show();
             Application.DoEvents();
             aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();
@@ -96,7 +90,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 ucJobMidUI jobMid = ShowSQLList(queue, tree, batchName);
                 GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
                 var column = Field<DevExpress.XtraGrid.Columns.GridColumn>(jobMid, "colgrdSQLBestAlternativeCriterion");
-                int join = RowOf(sqlList, "SQLID", 2);
+                int join = RowOf(sqlList, "SQLID", 1);
                 int before = Convert.ToInt32(sqlList.GetDataRow(join)["BestAlternativeCriteria"]);
                 int wanted = before == (int)TBestAltCriteria.PlanCost ? (int)TBestAltCriteria.ElapseTime : (int)TBestAltCriteria.PlanCost;
 
@@ -116,18 +110,18 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 editor.ClosePopup();
                 WaitIdle();
 
-                Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 2))["BestAlternativeCriteria"]));
+                Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 1))["BestAlternativeCriteria"]));
                 // the best SQL pane shows the alternative of the criterion picked
-                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 1);
+                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 0);
                 Settle();
-                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 2);
+                sqlList.FocusedRowHandle = RowOf(sqlList, "SQLID", 1);
                 WaitIdle();
                 Assert.NotEmpty(Field<Quest.Tuning.Common.SQLTextEditorCtrl>(jobMid, "ucBestSQLEditor").syeSQLText.Text.Trim());
                 // the engine keeps it: the SQL list read again shows it
                 tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", batchName);
                 Settle();
                 sqlList = Field<GridView>(ShowSQLList(queue, tree, batchName), "gridViewSQList");
-                Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 2))["BestAlternativeCriteria"]));
+                Assert.Equal(wanted, Convert.ToInt32(sqlList.GetDataRow(RowOf(sqlList, "SQLID", 1))["BestAlternativeCriteria"]));
                 main.Close();
             }
         }

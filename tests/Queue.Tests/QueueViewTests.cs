@@ -27,9 +27,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         public void MainWindowJoinsBothContainersAndItsTreeShowsANewBatch()
         {
             // The controllers are singletons: the window makes its own, as at the program's start.
-            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
-                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            using (frmQueueMain main = new frmQueueMain())
+            using (frmQueueMain main = UiTest.NewMainWindow())
             {
                 main.Show();
                 Application.DoEvents();

@@ -20,11 +20,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         /// <summary>The main window as the program opens it, with its lab's session tab.</summary>
         static frmQueueMain Open(out ucSQLLabSessionTabMidUI aTabs)
         {
-            foreach (string field in new[] { "FQueueController", "FSingleLabController" })
-                typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            frmQueueMain main = NewMainWindow();
             main.Show();
             Application.DoEvents();
             main.LabPage.Parent.GetType().GetProperty("SelectedTab").SetValue(main.LabPage.Parent, main.LabPage);   // the user's click on the lab's page

@@ -107,17 +107,27 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             return main;
         }
 
-        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
-        public static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
+        /// <summary>
+        /// A new main window with the statics the program's start has fresh: no controllers, and the
+        /// tree's batch list neither loaded nor loading (an earlier window may have closed mid-load).
+        /// </summary>
+        public static frmQueueMain NewMainWindow()
         {
             // what an earlier window left running ends first
             if (QueueController() != null)
                 WaitIdle();
             foreach (string field in new[] { "FQueueController", "FSingleLabController" })
                 typeof(TQueueController).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            ucTreeMidUI.IsGroupListLoaded = false;
-            frmQueueMain main = new frmQueueMain();
-            main.FormClosed += (s, e) => ucTreeMidUI.IsGroupListLoaded = false;
+            foreach (string field in new[] { "IsGroupListLoaded", "IsGroupLoading", "IsReceivingQueueGroupsFromQueueGroupMid", "DelayShowStatusError" })
+                typeof(ucTreeMidUI).GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            typeof(ucTreeMidUI).GetField("lockGetGroupList", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            return new frmQueueMain();
+        }
+
+        /// <summary>The main window as the program opens it, with a new batch focused in the tree.</summary>
+        public static frmQueueMain OpenWithBatch(out BaseUserControl aQueue, out string aBatchID)
+        {
+            frmQueueMain main = NewMainWindow();
             main.Show();
             Application.DoEvents();
             aQueue = main.QueuePage.Controls.OfType<BaseUserControl>().Single();

@@ -128,6 +128,8 @@ namespace DevExpress.XtraBars
 						// a bar taking the whole row, or the last of its row on the main menu, stretches to the end
 						if (bar.OptionsBar.UseWholeRow || (k == j - 1 && bar.IsMainMenu) || bar.OptionsBar.MultiLine)
 							length = Math.Max(length, room - along);
+						// what does not fit in the room wraps (MultiLine) or goes to the bar's overflow menu
+						if (room > along) length = Math.Min(length, room - along);
 						if (bar.OptionsBar.MultiLine && !vertical)
 						{
 							strip.Width = length;

@@ -170,8 +170,10 @@ namespace DevExpress.XtraCharts
 				if (ay.Alignment == AxisAlignment.Far) right += w; else left += w;
 			}
 			foreach (AxisBase ax in xs)
-				if (ax.Shown) bottom += 20 + (ax.Title.Shown && !string.IsNullOrEmpty(ax.Title.Text) ? 18 : 0);
+				if (ax.Shown) bottom += 20 + TitleHeight(g, ax, pr.Width - left - Math.Max(right, 8));
 			if (right == 0) right = 8;
+			// room above the bars for the labels that stand on top of them
+			top += TopLabelsHeight(g, series);
 			RectangleF plot = new RectangleF(pr.X + left, pr.Y + top, Math.Max(10, pr.Width - left - right), Math.Max(10, pr.Height - top - bottom));
 			pg.Plot = plot;
 
@@ -256,12 +258,13 @@ namespace DevExpress.XtraCharts
 						using (Brush tb = new SolidBrush(c)) g.DrawString(text, a.Label.Font, tb, x - ts.Width / 2, yOff + 3);
 					}
 				float next = yOff + 20;
-				if (a.Title.Shown && !string.IsNullOrEmpty(a.Title.Text))
+				float titleHeight = TitleHeight(g, a, plot.Width);
+				if (titleHeight > 0)
 				{
 					using (StringFormat sf = new StringFormat { Alignment = a.Title.Alignment })
 					using (Brush tb = new SolidBrush(a.Title.TextColor.IsEmpty ? Color.Black : a.Title.TextColor))
-						g.DrawString(a.Title.Text, a.Title.Font, tb, new RectangleF(plot.Left, next, plot.Width, 18), sf);
-					next += 18;
+						g.DrawString(a.Title.Text, a.Title.Font, tb, new RectangleF(plot.Left, next, plot.Width, titleHeight), sf);
+					next += titleHeight;
 				}
 				Regions.Add(new HitRegion { Rect = new RectangleF(plot.Left, yOff, plot.Width, next - yOff), Element = a });
 				yOff = next;
@@ -300,6 +303,39 @@ namespace DevExpress.XtraCharts
 				Regions.Add(new HitRegion { Rect = far ? new RectangleF(x, plot.Top, w, plot.Height) : new RectangleF(x - w, plot.Top, w, plot.Height), Element = a });
 				if (far) rightX += w; else leftX -= w;
 			}
+		}
+
+		/// <summary>The height an X axis title takes (all its lines, wrapped to aWidth), 0 without one.</summary>
+		private static float TitleHeight(Graphics g, AxisBase a, float aWidth)
+		{
+			if (!a.Title.Shown || string.IsNullOrEmpty(a.Title.Text)) return 0;
+			return Math.Max(18, (float)Math.Ceiling(g.MeasureString(a.Title.Text, a.Title.Font, (int)Math.Max(10, aWidth)).Height));
+		}
+
+		/// <summary>The height of the tallest label drawn above a bar of these series.</summary>
+		private static float TopLabelsHeight(Graphics g, List<SeriesInfo> series)
+		{
+			float h = 0;
+			foreach (SeriesInfo si in series)
+			{
+				if (!(si.Series.View is BarSeriesView) || !si.Series.LabelsShown || LabelInside(si.Series.Label)) continue;
+				foreach (PointInfo p in si.Points)
+					if (!string.IsNullOrEmpty(p.Label)) h = Math.Max(h, LabelSize(g, si.Series.Label, p.Label).Height + 3);
+			}
+			return h;
+		}
+
+		private static bool LabelInside(SeriesLabelBase label)
+		{
+			SideBySideBarSeriesLabel bar = label as SideBySideBarSeriesLabel;
+			return bar != null && (bar.Position == BarSeriesLabelPosition.Center || bar.Position == BarSeriesLabelPosition.TopInside);
+		}
+
+		/// <summary>The size a label takes on the chart: turned labels stand on end.</summary>
+		private static SizeF LabelSize(Graphics g, SeriesLabelBase label, string text)
+		{
+			SizeF ts = g.MeasureString(text, label.Font ?? new Font("Tahoma", 8F));
+			return label.TextOrientation == TextOrientation.Horizontal ? ts : new SizeF(ts.Height, ts.Width);
 		}
 
 		private IEnumerable<double> LabelValues(AxisScale sc)
@@ -410,7 +446,7 @@ namespace DevExpress.XtraCharts
 							using (Pen bp = new Pen(bar.Border.Color.IsEmpty ? ControlDark(p.Color) : bar.Border.Color, bar.Border.Thickness)) g.DrawRectangle(bp, r.X, r.Y, r.Width, r.Height);
 						Regions.Add(new HitRegion { Rect = r, Series = si.Series, Point = p.Point });
 						if (si.Series.LabelsShown && !string.IsNullOrEmpty(p.Label))
-							DrawPointLabel(g, si.Series.Label, p.Label, new PointF(r.X + r.Width / 2, r.Top), p.Color, (si.Series.Label as SideBySideBarSeriesLabel)?.Position == BarSeriesLabelPosition.Center ? r : RectangleF.Empty);
+							DrawPointLabel(g, si.Series.Label, p.Label, new PointF(r.X + r.Width / 2, r.Top), p.Color, LabelInside(si.Series.Label) ? r : RectangleF.Empty);
 					}
 				}
 				else if (view is LineSeriesView || view is PointSeriesView)
@@ -491,13 +527,24 @@ namespace DevExpress.XtraCharts
 		private static void DrawPointLabel(Graphics g, SeriesLabelBase label, string text, PointF anchor, Color pointColor, RectangleF inside)
 		{
 			Font f = label.Font ?? new Font("Tahoma", 8F);
-			SizeF ts = g.MeasureString(text, f);
+			SizeF ts = LabelSize(g, label, text);
+			bool topInside = (label as SideBySideBarSeriesLabel)?.Position == BarSeriesLabelPosition.TopInside;
 			RectangleF r = inside.IsEmpty
 				? new RectangleF(anchor.X - ts.Width / 2, anchor.Y - ts.Height - 3, ts.Width, ts.Height)
-				: new RectangleF(inside.X + (inside.Width - ts.Width) / 2, inside.Y + (inside.Height - ts.Height) / 2, ts.Width, ts.Height);
+				: new RectangleF(inside.X + (inside.Width - ts.Width) / 2, topInside ? inside.Y + 3 : inside.Y + (inside.Height - ts.Height) / 2, ts.Width, ts.Height);
 			if (!label.BackColor.IsEmpty) using (Brush bb = new SolidBrush(label.BackColor)) g.FillRectangle(bb, r);
 			if (label.Border.Shown && !label.Border.Color.IsEmpty) using (Pen bp = new Pen(label.Border.Color)) g.DrawRectangle(bp, r.X, r.Y, r.Width, r.Height);
-			using (Brush tb = new SolidBrush(label.TextColor.IsEmpty ? Color.Black : label.TextColor)) g.DrawString(text, f, tb, r.Location);
+			using (Brush tb = new SolidBrush(label.TextColor.IsEmpty ? Color.Black : label.TextColor))
+			{
+				if (label.TextOrientation == TextOrientation.Horizontal) { g.DrawString(text, f, tb, r.Location); return; }
+				// a turned label is drawn along the bar, reading upwards (or downwards)
+				GraphicsState st = g.Save();
+				bool up = label.TextOrientation == TextOrientation.BottomToTop;
+				g.TranslateTransform(up ? r.Left : r.Right, up ? r.Bottom : r.Top);
+				g.RotateTransform(up ? -90 : 90);
+				g.DrawString(text, f, tb, 0, 0);
+				g.Restore(st);
+			}
 		}
 
 		/// <summary>What lies at <paramref name="p"/> in the last drawing.</summary>

@@ -125,10 +125,16 @@ namespace DevExpress.XtraEditors
 		protected override Size CalcPopupSize(Control content)
 		{
 			LookUpList list = (LookUpList)content;
+			list.Font = Font; // measured and shown in the editor's font (hosted in the popup it would take the popup's)
 			int rowHeight = list.Items.Count > 0 ? list.GetItemRect(0).Height : Font.Height + 4;
 			int rows = Math.Max(1, Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows));
-			int width = 4;
-			foreach (ColumnHeader c in list.Columns) width += c.Width;
+			// each column as wide as its longest text, and room for the scroll bar when not all rows show
+			int width = 4 + (list.Items.Count > rows ? SystemInformation.VerticalScrollBarWidth : 0);
+			foreach (ColumnHeader c in list.Columns)
+			{
+				foreach (ListViewItem item in list.Items) c.Width = Math.Max(c.Width, TextRenderer.MeasureText(item.SubItems[c.Index].Text, list.Font).Width + 12);
+				width += c.Width;
+			}
 			width = Math.Max(Width, Properties.PopupWidth > 0 ? Properties.PopupWidth : width);
 			int height = rows * rowHeight + (Properties.ShowHeader ? rowHeight + 4 : 0) + 6;
 			Size min = Properties.PopupFormMinSize;

@@ -29,7 +29,7 @@ namespace DevExpress.XtraEditors
 		{
 			// the container may have changed since the last popup
 			PopupContainerControl c = Properties.PopupControl;
-			if (c != null && PopupContent != c) ReplacePopupContent(c);
+			if (c != null && PopupContent != c) ReplacePopupContent(CreatePopupContent());
 			base.ShowPopup();
 		}
 

@@ -63,9 +63,10 @@ namespace DevExpress.XtraEditors
 			if (ContainsFocus) SelectAll();
 		}
 
+		/// <summary>The first button is the spin button whatever its kind (a designer's new EditorButton() is one); others by their kind.</summary>
 		private bool IsSpinButton(EditorButton b)
 		{
-			return b.Kind == ButtonPredefines.SpinUp || b.Kind == ButtonPredefines.SpinDown || b.Kind == ButtonPredefines.Combo
+			return Properties.Buttons.IndexOf(b) == 0 || b.Kind == ButtonPredefines.SpinUp || b.Kind == ButtonPredefines.SpinDown || b.Kind == ButtonPredefines.Combo
 				|| b.Kind == ButtonPredefines.SpinLeft || b.Kind == ButtonPredefines.SpinRight;
 		}
 

@@ -428,12 +428,13 @@ namespace DevExpress.XtraGrid
 				{
 					e.Paint(e.ClipBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border);
 					var style = e.CellStyle;
-					var textBounds = new Rectangle(e.CellBounds.X + 3, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - 32), e.CellBounds.Height);
+					var order = column.SortOrder;
+					// the caption takes the header up to its filter button (and sort arrow, when sorted); what does not fit is cut
+					var textBounds = new Rectangle(e.CellBounds.X + 3, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - (order != ColumnSortOrder.None ? 32 : 19)), e.CellBounds.Height);
 					var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine
 						| (style.Alignment == DataGridViewContentAlignment.MiddleCenter ? TextFormatFlags.HorizontalCenter
 						: style.Alignment == DataGridViewContentAlignment.MiddleRight ? TextFormatFlags.Right : TextFormatFlags.Left);
 					TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), style.Font ?? FGrid.Font, textBounds, style.ForeColor, flags);
-					var order = column.SortOrder;
 					if (order != ColumnSortOrder.None)
 					{
 						int x = e.CellBounds.Right - 27, y = e.CellBounds.Top + (e.CellBounds.Height - 5) / 2;
@@ -603,8 +604,9 @@ namespace DevExpress.XtraGrid
 			if (!highPriority)
 			{
 				var so = FGridView.OptionsSelection;
+				// a grid without the focus shows its selection in the inactive selection colour (the first commit's white text reads on it)
 				if (!gridFocused && (focused || selected) && so.EnableAppearanceHideSelection)
-					MergeOrDefault(app, a.HideSelectionRow, SystemColors.ControlLight, SystemColors.ControlText);
+					MergeOrDefault(app, a.HideSelectionRow, SystemColors.InactiveCaption, SystemColors.InactiveCaptionText);
 				else if (focused && so.EnableAppearanceFocusedRow)
 					MergeOrDefault(app, a.FocusedRow, SystemColors.Highlight, SystemColors.HighlightText);
 				else if (selected)

@@ -65,7 +65,8 @@ namespace Quest.Tuning.Common
         /// - IsThereReqToDoListGetLock: Busy while work runs on related keys (IsBusy), else Normal;
         ///   IsWaiting: NotAllowed while it does, else None.
         /// - HasAction, ShouldExist, ShouldNotExist, Detect: Found when an entry of the action
-        ///   (or status) runs on the keys or what they hold, NotFound otherwise.
+        ///   (or status) runs on the keys or what they hold, NotFound otherwise; ShouldNotExist of a
+        ///   probe (Check...) as RowsStillRunning says.
         /// - WriteLog: reports the entries on the keys (CountOnly), changes nothing.
         /// - SameTTOKeyWithReadLock / SameTTOKeyWithWriteLock (the lab's session tab): AbortByNull (go
         ///   ahead) when no rule of the action is hit on related keys and no lock stands in the way,
@@ -195,9 +196,11 @@ namespace Quest.Tuning.Common
                     return IsBusy(aObj, aAction) ? ConcurrentSearchingRtn.Busy : ConcurrentSearchingRtn.Normal;
                 case ConcurrentAction.IsWaiting:
                     return IsBusy(aObj, aAction) ? ConcurrentSearchingRtn.NotAllowed : ConcurrentSearchingRtn.None;
+                case ConcurrentAction.ShouldNotExist:
+                    if (IsProbe(aObj.Action)) return RowsStillRunning(aObj);
+                    goto case ConcurrentAction.Detect;
                 case ConcurrentAction.HasAction:
                 case ConcurrentAction.ShouldExist:
-                case ConcurrentAction.ShouldNotExist:
                 case ConcurrentAction.Detect:
                     foreach (TConcurrentObj o in FRunning)
                         if (IsHeadOf(aObj.Keys, o.Keys) && (SameActionOrStatus(o, aObj) || ProbeCovers(aObj.Action, o.Action)))
@@ -376,12 +379,40 @@ namespace Quest.Tuning.Common
         /// </summary>
         private bool ProbeCovers(object aProbe, object aRunning)
         {
-            if (aProbe == null || aRunning == null || (aProbe.ToString() != "CheckCTRTestRun" && aProbe.ToString() != "CheckRewritingAndIndexing")) return false;
+            if (aProbe == null || (aProbe.ToString() != "CheckCTRTestRun" && aProbe.ToString() != "CheckRewritingAndIndexing")) return false;
+            return RuleNames(aProbe, aRunning);
+        }
+
+        /// <summary>Whether the rule of the probe aProbe names the running action aRunning.</summary>
+        private bool RuleNames(object aProbe, object aRunning)
+        {
+            if (aRunning == null) return false;
             foreach (TConcurrentRule rule in FConcurrentRules)
                 if (ActionMatches(aProbe, rule.Action))
                     foreach (object running in ActionsOf(aRunning))
                         if (rule.DetailActions.Contains(running)) return true;
             return false;
+        }
+
+        /// <summary>
+        /// ShouldNotExist of a probe (e.g. CheckBatchRunExecuting on a session): Found while the work its rule
+        /// names runs on the keys or what they hold, the keys' own session entry (Session...) aside; None when
+        /// only that entry is left (the caller releases it) or nothing runs there; NotNeeded when none of the
+        /// work runs but other work runs on what the keys hold (e.g. a plain batch run's rows, asked after a
+        /// custom test run).
+        /// </summary>
+        private ConcurrentSearchingRtn RowsStillRunning(TConcurrentObj aObj)
+        {
+            bool own = false, other = false;
+            foreach (TConcurrentObj o in FRunning)
+            {
+                if (!IsHeadOf(aObj.Keys, o.Keys)) continue;
+                bool session = KeysEqual(o.Keys, aObj.Keys) && o.Action != null && o.Action.ToString().StartsWith("Session", System.StringComparison.Ordinal);
+                if (!RuleNames(aObj.Action, o.Action)) other |= !KeysEqual(o.Keys, aObj.Keys);
+                else if (session) own = true;
+                else return ConcurrentSearchingRtn.Found;
+            }
+            return own || !other ? ConcurrentSearchingRtn.None : ConcurrentSearchingRtn.NotNeeded;
         }
 
         private static bool SameActionOrStatus(TConcurrentObj aRunning, TConcurrentObj aWanted)

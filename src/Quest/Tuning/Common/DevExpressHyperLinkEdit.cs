@@ -80,7 +80,8 @@ namespace Quest.Tuning.Common
             if (aFont != null && !Font.Equals(aFont)) Font = aFont;
         }
 
-        private bool ShowsText { get { return FDisplayMode != TDisplayMode.Icon; } }
+        // an Icon-mode link with no image shows its text
+        private bool ShowsText { get { return FDisplayMode != TDisplayMode.Icon || Properties.Image == null; } }
         private bool ShowsIcon { get { return FDisplayMode != TDisplayMode.Text && Properties.Image != null; } }
 
         private Font LinkFont(out bool aUnderline)
@@ -105,7 +106,7 @@ namespace Quest.Tuning.Common
         {
             bool underline;
             using (Font f = LinkFont(out underline))
-                return TextRenderer.MeasureText(DisplayText ?? string.Empty, f, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPrefix);
+                return TextRenderer.MeasureText(DisplayText ?? string.Empty, f, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
         }
 
         public override Size GetPreferredSize(Size proposedSize)
@@ -151,7 +152,7 @@ namespace Quest.Tuning.Common
             int contentWidth = content.Width - Padding.Horizontal;
             HorzAlignment align = FInnerLable.Appearance.TextOptions.HAlignment;
             int x = align == HorzAlignment.Center ? r.X + (r.Width - contentWidth) / 2
-                : align == HorzAlignment.Far ? r.Right - contentWidth : r.X + 1;
+                : align == HorzAlignment.Far ? r.Right - contentWidth : r.X;
             x = Math.Max(r.X, x);
 
             if (ShowsIcon)
@@ -166,10 +167,10 @@ namespace Quest.Tuning.Common
                 using (Font f = LinkFont(out underline))
                 {
                     Color fore = !Enabled ? SystemColors.GrayText
-                        : Properties.Appearance.Options.UseForeColor ? Properties.Appearance.ForeColor : Properties.ActiveLinkColor;
-                    Size t = TextRenderer.MeasureText(DisplayText ?? string.Empty, f, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPrefix);
+                        : Properties.Appearance.Options.UseForeColor && !Properties.Appearance.ForeColor.IsEmpty ? Properties.Appearance.ForeColor : Properties.ActiveLinkColor;
+                    Size t = TextRenderer.MeasureText(DisplayText ?? string.Empty, f, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
                     Rectangle tr = new Rectangle(x, r.Y + (r.Height - t.Height) / 2, Math.Max(0, Math.Min(t.Width, r.Right - x)), t.Height);
-                    TextRenderer.DrawText(e.Graphics, DisplayText, f, tr, fore, TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
+                    TextRenderer.DrawText(e.Graphics, DisplayText, f, tr, fore, TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
                     Color line = FUnderLineForeColor.IsEmpty ? fore : FUnderLineForeColor;
                     if (underline && line.A != 0)
                         using (Pen p = new Pen(line))

@@ -206,7 +206,7 @@ namespace Quest.Tuning.Common
             FFrame.Controls.Add(this);
             Dock = DockStyle.Fill;
             FFrame.Controls.Add(FButtons);
-            FHost = new ToolStripControlHost(FFrame) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
+            FHost = new ToolStripControlHost(FFrame) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, ControlAlign = ContentAlignment.TopLeft };
             FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
             FDropDown.Items.Add(FHost);
             FDropDown.Closing += DropDown_Closing;

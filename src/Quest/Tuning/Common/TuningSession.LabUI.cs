@@ -292,6 +292,7 @@ namespace Quest.Tuning.Common
                 {
                     original.InitExecSQLResults();
                     original.Tested = false;
+                    original.Status = TLabScenarioStatus.None;
                 }
             }
         }

@@ -118,7 +118,7 @@ namespace Quest.Tuning.Common
             FUIReady = true;
 
             FInfoPanel = new Panel { Dock = DockStyle.Top, Height = 44, Visible = false };
-            FInfoLink = new LinkLabel { Dock = DockStyle.Fill, AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+            FInfoLink = new LinkLabel { Dock = DockStyle.Fill, AutoSize = false, TextAlign = ContentAlignment.TopLeft };
             FInfoLink.LinkClicked += (s, e) => { if (FInfoAction != null) FInfoAction(this, EventArgs.Empty); };
             FWarningLabel = new Label { Dock = DockStyle.Top, Height = 20, AutoSize = false, ForeColor = Color.DarkRed, Cursor = Cursors.Hand, Visible = false };
             FWarningLabel.Click += (s, e) => RaiseClickWarningPanel();

@@ -232,7 +232,11 @@ namespace DevExpress.XtraTreeList.Nodes
 		internal void RemoveNode(TreeListNode node)
 		{
 			FList.Remove(node);
+			// in an update, after which the tree view lays its rows out anew: on Mono a node taken from
+			// under a collapsed parent otherwise still counts as a row, and the rows below move up onto the parent's
+			FTreeList.BeginUpdate();
 			node.TreeNode.Remove();
+			FTreeList.EndUpdate();
 		}
 
 		/// <summary>Shows a node that was made visible again at its place among its visible siblings.</summary>

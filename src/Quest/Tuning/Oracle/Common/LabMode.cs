@@ -28,6 +28,7 @@ namespace Quest.Tuning.Oracle.Common
         eTuningLab = eng_generation,
         SQL_Editing_and_Tuning = eng_generation,
         SQL = eng_generation,
+        Rewrite = eng_generation,
 
         /// <summary>Plan control: the engine generates plans / baselines.</summary>
         baseline_generation = 2,
@@ -89,7 +90,6 @@ namespace Quest.Tuning.Oracle.Common
         Reporting_WH_Analysis = 138,
         Resolve = 139,
         Review = 140,
-        Rewrite = 141,
         Run = 142,
         SGAParsingSchema = 143,
         SQLAnalyze = 145,

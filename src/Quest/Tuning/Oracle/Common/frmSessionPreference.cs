@@ -22,6 +22,20 @@ namespace Quest.Tuning.Oracle.Common
             { IntelligenceType.Baseline, new[] { TParaBase.ParameterKey.Baseline_Intelligence_Type, TParaBase.ParameterKey.Baseline_Intelligence_Set, TParaBase.ParameterKey.Baseline_Intelligence_Level, TParaBase.ParameterKey.Baseline_Total_Quota } },
         };
 
+        /// <summary>The label of each setting.</summary>
+        private static readonly Dictionary<TParaBase.ParameterKey, string> FCaptions = new Dictionary<TParaBase.ParameterKey, string>
+        {
+            { TParaBase.ParameterKey.Optimize_Intelligence_Type, "Intelligence (Predefined or Custom):" },
+            { TParaBase.ParameterKey.Optimize_Intelligence_Set, "Predefined hint set:" },
+            { TParaBase.ParameterKey.Optimize_Intelligence_Level, "Predefined level (1 to 5):" },
+            { TParaBase.ParameterKey.Optimize_Custom_Total_Quota, "Custom total quota of alternatives:" },
+            { TParaBase.ParameterKey.Optimize_Custom_Number_of_Hints, "Custom number of hints:" },
+            { TParaBase.ParameterKey.Baseline_Intelligence_Type, "Intelligence (Predefined or Custom):" },
+            { TParaBase.ParameterKey.Baseline_Intelligence_Set, "Predefined hint set:" },
+            { TParaBase.ParameterKey.Baseline_Intelligence_Level, "Predefined level (1 to 5):" },
+            { TParaBase.ParameterKey.Baseline_Total_Quota, "Custom total quota of plans (30,000 at least):" },
+        };
+
         private readonly IntelligenceType FType;
         private readonly Dictionary<TParaBase.ParameterKey, string> FSessionParams;
         private readonly Dictionary<TParaBase.ParameterKey, TextBox> FEditors = new Dictionary<TParaBase.ParameterKey, TextBox>();
@@ -87,9 +101,9 @@ namespace Quest.Tuning.Oracle.Common
                 string value;
                 if (!FSessionParams.TryGetValue(keys[i], out value))
                     value = GlobalValue(keys[i]);
-                TextBox editor = new TextBox { Text = value, Dock = DockStyle.Fill };
+                TextBox editor = new TextBox { Text = IsSet(keys[i]) ? ucPrefOptzInt.NameToWords(value) : value, Dock = DockStyle.Fill };
                 FEditors[keys[i]] = editor;
-                table.Controls.Add(new Label { Text = keys[i].ToString().Replace('_', ' '), AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
+                table.Controls.Add(new Label { Text = FCaptions[keys[i]], AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
                 table.Controls.Add(editor, 1, i);
             }
 
@@ -113,13 +127,19 @@ namespace Quest.Tuning.Oracle.Common
             ClientSize = new Size(460, Math.Max(120, 60 + keys.Length * 28));
         }
 
+        /// <summary>A predefined set is shown in words ("Use Oracle Optimization Hints") and kept by its stored name.</summary>
+        private static bool IsSet(TParaBase.ParameterKey aKey)
+        {
+            return aKey == TParaBase.ParameterKey.Optimize_Intelligence_Set || aKey == TParaBase.ParameterKey.Baseline_Intelligence_Set;
+        }
+
         /// <summary>Keeps, as the session's own, each value that differs from the global one; a value equal to it is dropped.</summary>
         private void TakeValues()
         {
             Dictionary<TParaBase.ParameterKey, string> result = new Dictionary<TParaBase.ParameterKey, string>(FSessionParams);
             foreach (KeyValuePair<TParaBase.ParameterKey, TextBox> pair in FEditors)
             {
-                string value = pair.Value.Text.Trim();
+                string value = IsSet(pair.Key) ? pair.Value.Text.Replace(" ", string.Empty) : pair.Value.Text.Trim();
                 if (string.Equals(value, GlobalValue(pair.Key), StringComparison.Ordinal))
                     result.Remove(pair.Key);
                 else

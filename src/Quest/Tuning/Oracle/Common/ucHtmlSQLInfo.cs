@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Quest.Tuning.Common;
+using Quest.Tuning.Oracle.Queue;
 
 namespace Quest.Tuning.Oracle.Common
 {
@@ -27,8 +28,8 @@ namespace Quest.Tuning.Oracle.Common
 
         /// <summary>
         /// Shows the pages of aPageFilenamePrefix: pages of the prefix the new set lacks are taken
-        /// away, the others are shown with their new text (a page is titled by its id without the
-        /// prefix).
+        /// away, the others are shown with their new text (a page is titled by the rcHTML text of its
+        /// id without the prefix).
         /// </summary>
         public void UpdateAndGenerateHtml(string aPageFilenamePrefix, List<THtmlPage> aPages)
         {
@@ -40,7 +41,7 @@ namespace Quest.Tuning.Oracle.Common
                 {
                     if (page == null || page.PageId == null) continue;
                     string caption = page.PageId.StartsWith(prefix, StringComparison.Ordinal) ? page.PageId.Substring(prefix.Length) : page.PageId;
-                    ShowPage(page.PageId, caption, PageText(page.XmlDoc));
+                    ShowPage(page.PageId, rcHTML.ResourceManager.GetString(caption) ?? caption, PageText(page.XmlDoc));
                     shown.Add(page.PageId);
                 }
             }
@@ -82,8 +83,8 @@ namespace Quest.Tuning.Oracle.Common
         /// <summary>
         /// The text of a page's XML, as its stylesheet would lay it out plainly: each value (an
         /// element's attribute, as "name: value" with the name in words) and each text on a line of
-        /// its own; the stylesheet's own labels (the XSL_ elements) are left out. Text that is not
-        /// XML is shown as it is.
+        /// its own (a CDATA text HTML-decoded, as the page shows it); the stylesheet's own labels
+        /// (the XSL_ elements) are left out. Text that is not XML is shown as it is.
         /// </summary>
         internal static string PageText(string aXml)
         {
@@ -111,7 +112,7 @@ namespace Quest.Tuning.Oracle.Common
                         else if (r.NodeType == XmlNodeType.Text || r.NodeType == XmlNodeType.CDATA)
                         {
                             string t = r.Value.Trim();
-                            if (t.Length > 0) sb.AppendLine(t);
+                            if (t.Length > 0) sb.AppendLine(r.NodeType == XmlNodeType.CDATA ? TXMLOperator.HtmlDecode(t) : t);
                         }
                         more = r.Read();
                     }

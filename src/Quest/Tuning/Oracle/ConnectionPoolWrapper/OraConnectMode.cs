@@ -6,11 +6,11 @@ namespace Quest.Tuning.Oracle.ConnectionPoolWrapper
     /// </summary>
     public enum OraConnectMode
     {
-        ncmNone = 0,
+        Normal = 0,
         ncmSysDBA,
         ncmSysOper,
         UserOnly,
 
-        Normal = ncmNone,
+        ncmNone = Normal,
     }
 }

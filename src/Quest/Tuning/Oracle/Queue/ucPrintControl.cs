@@ -122,22 +122,32 @@ namespace Quest.Tuning.Oracle.Queue
         }
 
         #region Scenarios
-        /// <summary>The scenarios of the current session chosen for the report, all of them when the user chose none.</summary>
+        /// <summary>
+        /// The scenarios of the current session chosen for the report, all of them when the user chose none.
+        /// The scenarios the list does not offer (the benchmark, best and worst) are always covered.
+        /// </summary>
         public TuningSession GetAllSelectedScenario()
         {
             if (CurrentSession == null)
                 return null;
             List<int> selected;
-            if (!FSelectedScenarioIDs.TryGetValue(CurrentSession.SessionID ?? string.Empty, out selected) || selected.Count == 0)
+            if (!FSelectedScenarioIDs.TryGetValue(CurrentSession.SessionID ?? string.Empty, out selected))
                 return CurrentSession;
             TuningSession session = CurrentSession.CloneWithoutScenario();
-            foreach (int id in selected)
+            foreach (Scenario scenario in CurrentSession.ScenarioList)
             {
-                Scenario scenario = CurrentSession.GetScenarioById(id);
-                if (scenario != null)
+                if (selected.Contains(scenario.ScenarioID) || !IsOffered(scenario.ScenarioID))
                     session.UpdateScenario(scenario);
             }
             return session;
+        }
+
+        private bool IsOffered(int aScenarioID)
+        {
+            foreach (ScenarioChoice choice in FScenarios.Items)
+                if (choice.ID == aScenarioID)
+                    return true;
+            return false;
         }
 
         /// <summary>Forgets the chosen scenarios of aSessionID that are no longer in aFullScenarioIDList.</summary>
@@ -164,7 +174,7 @@ namespace Quest.Tuning.Oracle.Queue
                     foreach (CheckedListBoxItem item in aItems)
                     {
                         ScenarioChoice choice = new ScenarioChoice(Convert.ToInt32(item.Value), item.Description);
-                        bool isChecked = selected == null || selected.Count == 0 || selected.Contains(choice.ID);
+                        bool isChecked = selected == null || selected.Contains(choice.ID);
                         FScenarios.Items.Add(choice, isChecked);
                     }
                 }
@@ -185,16 +195,19 @@ namespace Quest.Tuning.Oracle.Queue
                 selected.Add(((ScenarioChoice)item).ID);
             // Every scenario checked is the same as no choice: the report covers them all.
             if (selected.Count == FScenarios.Items.Count)
-                selected.Clear();
-            FSelectedScenarioIDs[CurrentSession.SessionID ?? string.Empty] = selected;
+                FSelectedScenarioIDs.Remove(CurrentSession.SessionID ?? string.Empty);
+            else
+                FSelectedScenarioIDs[CurrentSession.SessionID ?? string.Empty] = selected;
             UpdateLinkText();
             RaiseRegChange();
         }
 
         private void UpdateLinkText()
         {
-            int all = FScenarios.Items.Count;
-            int chosen = FScenarios.CheckedItems.Count;
+            // the report also covers the scenarios the list does not offer
+            int always = CurrentSession == null ? 0 : Math.Max(0, CurrentSession.ScenarioList.Count - FScenarios.Items.Count);
+            int all = FScenarios.Items.Count + always;
+            int chosen = FScenarios.CheckedItems.Count + always;
             FScenariosLink.Text = chosen == all ? string.Format("All scenarios ({0})", all) : string.Format("{0} of {1} scenarios", chosen, all);
         }
 

@@ -18,9 +18,13 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     /// </summary>
     public class QueueJobStateTests
     {
-        /// <summary>The batch's only job scanned, focused and selected; its SQL list once shown.</summary>
-        static GridView Scanned(BaseUserControl aQueue, ucQueueMidUI aMid, GridView aJobs, string aBatchID)
+        /// <summary>A job of two statements added to the batch, scanned, focused and selected; its SQL list once shown.</summary>
+        static GridView Scanned(BaseUserControl aQueue, string aBatchID, out ucQueueMidUI aMid, out GridView aJobs)
         {
+            GridView jobs = aJobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(aQueue, "grdJobList").MainView;
+            AddJob(aQueue, aBatchID, "Job", TwoStatements);
+            WaitUntil(() => jobs.DataRowCount == 1);
+            aMid = Within(aQueue).OfType<ucQueueMidUI>().Single();
             JobInfo job = (JobInfo)typeof(ucQueueMidUI).GetMethod("GetJobInfoFromRowHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aMid, new object[] { 0 });
             aMid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(aBatchID, job));
             WaitUntil(() => !QueueController().IsAnyJobInProcessing, 120);
@@ -86,11 +90,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             string batchID;
             using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
             {
-                GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList").MainView;
-                AddJob(queue, batchID, "Job", TwoStatements);
-                WaitUntil(() => jobs.DataRowCount == 1);
-                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
-                GridView rows = Scanned(queue, mid, jobs, batchID);
+                ucQueueMidUI mid;
+                GridView jobs;
+                GridView rows = Scanned(queue, batchID, out mid, out jobs);
                 rows.FocusedRowHandle = 0;
                 Edit(rows, Field<DevExpress.XtraGrid.Columns.GridColumn>(Within(queue).OfType<ucJobMidUI>().Single(), "colgrdSQLUserComments"), "check the plan");
 
@@ -108,11 +110,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             string batchID;
             using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
             {
-                GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList").MainView;
-                AddJob(queue, batchID, "Job", TwoStatements);
-                WaitUntil(() => jobs.DataRowCount == 1);
-                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
-                GridView rows = Scanned(queue, mid, jobs, batchID);
+                ucQueueMidUI mid;
+                GridView jobs;
+                GridView rows = Scanned(queue, batchID, out mid, out jobs);
                 TOptQStatus done = (TOptQStatus)(int)jobs.GetDataRow(0)["Job Status"];
                 ucJobMidUI list = Within(queue).OfType<ucJobMidUI>().Single();
                 DataColumn status = Field<DataColumn>(list, "colSQLStatus");

@@ -37,7 +37,7 @@ namespace Quest.Tuning.Engine
         /// <summary>
         /// A custom test run command: the session takes what is sent, its custom test run the parts
         /// sent (each in place of the one it keeps), and answers with both. Loading the bind sets
-        /// of alternatives chosen anew gives them the bind variables those alternatives use.
+        /// gives them the bind variables the alternatives chosen use.
         /// </summary>
         private XElement CTR(EngineCommand aCommand)
         {
@@ -55,8 +55,12 @@ namespace Quest.Tuning.Engine
                     ctr.Elements(part.Name).Remove();
                     ctr.Add(new XElement(part));
                 }
-                if (aCommand.Name == "LabCTRSetupBindLoadBindSets" && ctr.Element("MultiBindVarSets") == null)
-                    ctr.Add(BindVarSets(stored, ctr));
+                if (aCommand.Name == "LabCTRSetupBindLoadBindSets")
+                {
+                    XElement sets = BindVarSets(stored, ctr);
+                    ctr.Elements("MultiBindVarSets").Remove();
+                    ctr.Add(sets);
+                }
                 answer.Add(stored);
             }
             return Sessions(answer);
@@ -64,7 +68,9 @@ namespace Quest.Tuning.Engine
 
         /// <summary>
         /// The bind variables the chosen alternatives use (one each by name, with the number of
-        /// alternatives using it), no sets of values yet, and which of them each alternative uses.
+        /// alternatives using it), the sets of values kept (each value staying with its bind
+        /// variable's name, those of bind variables no longer used dropped), and which of them each
+        /// alternative uses.
         /// </summary>
         private static XElement BindVarSets(XElement aSession, XElement aCTR)
         {
@@ -73,7 +79,7 @@ namespace Quest.Tuning.Engine
             List<string> names = new List<string>();
             Dictionary<string, int> uses = new Dictionary<string, int>();
             XElement scenarios = new XElement("Scenarios");
-            foreach (XElement scenario in aSession.Descendants("Scenario").Where(x => chosen.Contains((string)x.Attribute("id"))))
+            foreach (XElement scenario in aSession.Elements("Scenarios").Elements("Scenario").Where(x => chosen.Contains((string)x.Attribute("id"))))
             {
                 XElement usage = new XElement("Scenario", new XAttribute("id", (string)scenario.Attribute("id")));
                 foreach (string name in SqlText.BindVariables(SqlOf(scenario) ?? string.Empty))
@@ -86,10 +92,20 @@ namespace Quest.Tuning.Engine
                 }
                 scenarios.Add(usage);
             }
+            XElement kept = aCTR.Element("MultiBindVarSets");
+            XElement values = kept == null ? new XElement("ValueSets", new XAttribute("LastSetIndex", "0")) : new XElement(kept.Element("ValueSets"));
+            foreach (XElement value in values.Descendants("BindValue").ToList())
+            {
+                string name = EngineCommand.Value(kept.Element("Binds").Elements("Bind").FirstOrDefault(b => (string)b.Attribute("bid") == (string)value.Attribute("bid"))?.Element("Name"));
+                if (names.Contains(name))
+                    value.SetAttributeValue("bid", (names.IndexOf(name) + 1).ToString(CultureInfo.InvariantCulture));
+                else
+                    value.Remove();
+            }
             return new XElement("MultiBindVarSets",
                 new XElement("Binds", names.Select(n => new XElement("Bind", new XAttribute("bid", (names.IndexOf(n) + 1).ToString(CultureInfo.InvariantCulture)),
                     new XAttribute("refcount", uses[n].ToString(CultureInfo.InvariantCulture)), EngineXml.Node("Name", n), EngineXml.Node("Datatype", "VARCHAR2")))),
-                new XElement("ValueSets", new XAttribute("LastSetIndex", "0")),
+                values,
                 scenarios);
         }
 

@@ -33,11 +33,13 @@ namespace Quest.Tuning.Engine
             {
                 // The names the program sends these under (LabCommon's command names).
                 case "LabGaussianExeOrder":
-                    // The order of a batch run: the scenarios it names, as sent; the program then runs each.
+                    // The order of a batch run: the scenarios it names, as sent (without a status: the order
+                    // changes none, and a stop asked for meanwhile stands); the program then runs each.
                     if (!SentSessions(aCommand).Any(s => s.Elements("CustomTestRun").Elements("Scenarios").Any()))
                     {
                         lock (FLock)
                             answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Find(s), s, false)).ToList());
+                        answer.Descendants("Scenario").Attributes("status").Remove();
                         aAnswer(answer);
                         return;
                     }
@@ -473,6 +475,15 @@ namespace Quest.Tuning.Engine
                             stored.Add(new XElement(scenario));
                     }
                     NumberScenarios(aStored);
+                }
+                else if (element.Name.LocalName == "CustomTestRun" && aStored.Element("CustomTestRun") != null)
+                {
+                    // The custom test run takes the parts sent, each in place of the one it keeps.
+                    foreach (XElement part in element.Elements())
+                    {
+                        aStored.Element("CustomTestRun").Elements(part.Name).Remove();
+                        aStored.Element("CustomTestRun").Add(new XElement(part));
+                    }
                 }
                 else
                 {

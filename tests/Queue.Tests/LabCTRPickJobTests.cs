@@ -78,6 +78,19 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void PlansOutdated_AfterThePlanFillTheBindPageShowsTheBindVariable()
+        {
+            ucSQLLabMainMidUI main = Optimized("select * from emp where deptno = :dno");
+            ucCTRMain ctr = Field<ucCTRMain>(main, "ucCTRMain");
+            typeof(ucSQLLabMainMidUI).GetMethod("UpdateConnectionOutdateFlagInUI", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main.CurrentLabSession });
+            main.CurrentLabSession.OriginalScenario.CTRSelected = true;
+            Click(ctr, "btnGoSetupBind_Click");
+            WaitUntil(() => Page(ctr) == ctr.SetupBindPage);
+
+            Assert.Equal(new[] { "Name", ":dno (VARCHAR2)" }, Field<DataGridView>(ctr.SetupBindPage, "grdBindSets").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+        }
+
+        [Fact]
         public void OriginalBest_TheSummaryAndGridNameTheOriginal()
         {
             ucSQLLabMainMidUI main = Optimized("select * from emp where deptno = :dno");

@@ -102,7 +102,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             ucSQLLabMainMidUI main = NewSession("select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno", LabMode.SQLRewrite);
             ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(Details(main), "ucSQLTextScenario");
             Click(Details(main), "btnGenerateVirtualIndex_ItemClick");
-            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0);
+            // the user-defined one is made once the index work has ended (Generate index is offered again)
+            WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.Index) > 0
+                && Field<DevExpress.XtraBars.BarItem>(Details(main), "btnGenerateVirtualIndex").Enabled);
             Click(Details(main), "btnCreateUserDefined_ItemClick");
             WaitUntil(() => text.SelectedScenario != null && text.SelectedScenario.GeneratedType == TScenarioType.UserDefined);
             Scenario index = main.CurrentLabSession.GetScenarioByType(TScenarioType.Index)[0];

@@ -79,12 +79,12 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             return opened;
         }
 
-        /// <summary>Get plan, until the original has its plan.</summary>
+        /// <summary>Get plan, until the original has its plan and the plan work has ended (Get plan is offered again).</summary>
         static Scenario GetPlan(ucSQLLabMainMidUI aMain)
         {
             Click(Details(aMain), "btnGetPlan_ItemClick");
             Scenario original = aMain.CurrentLabSession.OriginalScenario;
-            WaitUntil(() => !string.IsNullOrEmpty(original.ExplainPlan));
+            WaitUntil(() => !string.IsNullOrEmpty(original.ExplainPlan) && Field<DevExpress.XtraBars.BarButtonItem>(Details(aMain), "btnGetPlan").Enabled);
             return original;
         }
 
@@ -128,18 +128,20 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             Settle();
             Assert.False(anyIs(TLabScenarioStatus.ExecWaitingToStart));
 
-            // run again, then aborted: none waits any more, and what had not started is aborted
-            ClickAndAnswer(main, "btnBatchRunAll_ItemClick", () => !anyIs(TLabScenarioStatus.ExecutingStoppedBeforeStarted) && anyIs(TLabScenarioStatus.ExecWaitingToStart));
+            // run again, then aborted after its first run: none waits any more, and what had not started is aborted
+            ClickAndAnswer(main, "btnBatchRunAll_ItemClick", () => !anyIs(TLabScenarioStatus.ExecutingStoppedBeforeStarted) && anyIs(TLabScenarioStatus.ExecWaitingToStart)
+                && anyIs(TLabScenarioStatus.ExecEnd));
             Click(Details(main), "btnAbortAll_ItemClick");
             WaitUntil(() => anyIs(TLabScenarioStatus.ExecutingAbortedBeforeStarted) && !anyIs(TLabScenarioStatus.ExecWaitingToStart));
             Settle();
             Assert.False(anyIs(TLabScenarioStatus.ExecWaitingToStart));
         }
 
+        /// <summary>Optimize, until the rewrites are in and the optimize work has ended (Optimize is offered again).</summary>
         static void Optimize(ucSQLLabMainMidUI aMain)
         {
             Click(Details(aMain), "btnOptimize_ItemClick");
-            WaitUntil(() => aMain.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0);
+            WaitUntil(() => aMain.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 0 && Field<DevExpress.XtraBars.BarButtonItem>(Details(aMain), "btnOptimize").Enabled);
         }
 
         static T Find<T>(Control aParent, string aName = null) where T : Control
@@ -274,6 +276,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             ShowPage(main, "tabHeaderBestPractices");
             Control bp = Field<Control>(main, "ucSQLLabBP");
             System.Data.DataTable rows = Field<System.Data.DataTable>(bp, "tblBestPractices");
+            // the button is offered once the page's own fetch has put the statement in its editor
+            WaitUntil(() => Field<DevExpress.XtraBars.BarButtonItem>(bp, "btnBestPractice").Enabled);
 
             Click(bp, "btnBestPractice_ItemClick");
 

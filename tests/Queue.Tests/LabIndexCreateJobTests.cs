@@ -26,7 +26,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             ucSQLLabMainMidUI main = NewLabSession(FForm, "select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno");
             ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
             Click(details, "btnGetPlan_ItemClick");
-            WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.OriginalScenario.DescDetail));
+            // the Get plan has ended, as the user sees it end (its button enabled again): while it runs, Create user defined is declined
+            WaitUntil(() => !string.IsNullOrEmpty(main.CurrentLabSession.OriginalScenario.DescDetail) && Field<DevExpress.XtraBars.BarButtonItem>(details, "btnGetPlan").Enabled);
             Click(details, "btnPopUserIndex_ItemClick");   // Create user defined, with an index
             WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.UserDefined) == 1);
             ucVirtualIndex editor = Field<ucVirtualIndex>(Field<Control>(Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario"), "ucSQLLabIndex1"), "ucVirtualIndex1");

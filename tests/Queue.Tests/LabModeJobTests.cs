@@ -15,8 +15,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 {
     /// <summary>
     /// Lab jobs on a lab container of its own, as the program joins it: a session made with New is
-    /// a rewrite session that optimizes (L1, L7), the compare page opens in time (L16), and a
-    /// queue statement's session sets its best alternative with its own button (L15).
+    /// a rewrite session that optimizes (L1, L7) and whose default switches to plan control, the
+    /// compare page opens in time (L16), and a queue statement's session sets its best alternative
+    /// with its own button (L15).
     /// </summary>
     public class LabModeJobTests : IDisposable
     {
@@ -67,6 +68,26 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.Mode == LabMode.SQLRewrite
                 && Field<BarButtonItem>(Details(main), "btnOptimize").Visibility == BarItemVisibility.Always, 15);
             Optimize(main, "select * from emp where deptno = 30");
+        }
+
+        [Fact]
+        public void SwitchDefaultToPlanControl_FromTheNewButtonsKind_MakesNewAPlanControlSession()
+        {
+            ucSQLLabMainMidUI main = Lab();
+            ucSessionTabHeaderControl tabs = Field<ucSessionTabHeaderControl>(main.SQLLabSessionTabMideUI, "ucSessionTabControl1");
+            try
+            {
+                // The New button's kind is SQL rewrite, so the switch turns it to plan control.
+                tabs.btnSetCreateSessionDefaultMode.GenerateClickEvent();
+                tabs.btnCreatePopup.PerformClick();
+                ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(Details(main), "ucSQLTextScenario");
+                WaitUntil(() => main.CurrentLabSession != null && main.CurrentLabSession.Mode == LabMode.Baseline
+                    && text.SelectedScenario != null && text.CurrentSession == main.CurrentLabSession, 15);
+            }
+            finally
+            {
+                tabs.btnSetCreateSessionDefaultMode.GenerateClickEvent();
+            }
         }
 
         [Fact]

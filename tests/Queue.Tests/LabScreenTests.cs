@@ -18,7 +18,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
                 ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
                 Click(details, "btnOptimize_ItemClick");
-                WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 1);
+                // until the optimize work has ended too (Optimize is offered again): while it runs, Add to translator is declined
+                WaitUntil(() => main.CurrentLabSession.CountScenarioByType(TScenarioType.EngGenerated) > 1 && Field<DevExpress.XtraBars.BarButtonItem>(details, "btnOptimize").Enabled);
                 Scenario rewrite = main.CurrentLabSession.GetScenarioByType(TScenarioType.EngGenerated)[1];
                 text.SQLNavigator.EditValue = rewrite;
                 WaitUntil(() => text.SelectedScenario != null && text.SelectedScenario.ScenarioID == rewrite.ScenarioID);

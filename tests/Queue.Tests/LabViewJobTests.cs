@@ -85,8 +85,12 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         public void CustomTestRunPage_Opens()
         {
             ucSQLLabMainMidUI main = Optimized();
+            // The pointer rests where the page's plan pane shows its note a moment, as Xvfb's may.
+            System.Drawing.Point pointer = Cursor.Position;
+            Cursor.Position = FLab.PointToScreen(new System.Drawing.Point(680, 430));
 
             SelectPage(main, "tabHeaderCTR");
+            Cursor.Position = pointer;
 
             ucCTRMain ctr = Field<ucCTRMain>(main, "ucCTRMain");
             Assert.NotNull(ctr);

@@ -58,7 +58,7 @@ namespace Quest.Tuning.Common
         ///   (the action finished); with only a status, sets the status of the status entry of the same
         ///   keys. Updated or NoChange when found, ExecuteWithNotExistRow when not.
         /// - Remove, Delete, ForceRemove, RemoveScan, BothAndRemove, Remove_With_Checking_Establishment,
-        ///   RemoveOldLock: removes the entries of the same keys and action (Found / NotFound); a Delete
+        ///   RemoveOldLock: removes the entries of the same keys and action (a probe's (Check...): the work its rule names) (Found / NotFound); a Delete
         ///   that removes nothing answers OK, or ConcurrentRuleHit when a running action stands in the way.
         /// - Remove_All, Clean, AbortAll, ForceCount0: removes every entry on the keys or what they hold,
         ///   of the action when one is given (Found / NotFound).
@@ -184,7 +184,7 @@ namespace Quest.Tuning.Common
                 case ConcurrentAction.BothAndRemove:
                 case ConcurrentAction.Remove_With_Checking_Establishment:
                 case ConcurrentAction.RemoveOldLock:
-                    return RemoveWhere(o => KeysEqual(o.Keys, aObj.Keys) && SameActionOrStatus(o, aObj)) > 0
+                    return RemoveWhere(o => KeysEqual(o.Keys, aObj.Keys) && (SameActionOrStatus(o, aObj) || (IsProbe(aObj.Action) && RuleNames(aObj.Action, o.Action)))) > 0
                         ? ConcurrentSearchingRtn.Found : ConcurrentSearchingRtn.NotFound;
                 case ConcurrentAction.Remove_All:
                 case ConcurrentAction.Clean:

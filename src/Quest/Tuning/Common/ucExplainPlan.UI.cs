@@ -425,8 +425,10 @@ namespace Quest.Tuning.Common
             }
             else
                 text = PlanNotes(type);
+            // links changed while the text is empty leave Mono's link label without them: a mouse move then throws
+            if (FInfoLink.Links.Count > 0)
+                FInfoLink.Links.Clear();
             FInfoLink.Text = text + link;
-            FInfoLink.Links.Clear();
             if (link.Length > 0)
                 FInfoLink.Links.Add(text.Length, link.Length);
             FInfoPanel.Visible = FInfoLink.Text.Length > 0 || FShowAllTablesButton;

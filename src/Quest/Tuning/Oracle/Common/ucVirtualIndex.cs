@@ -275,8 +275,10 @@ namespace Quest.Tuning.Oracle.Common
 
         private void ShowHint(string aText, string aLink)
         {
+            // links changed while the text is empty leave Mono's link label without them: a mouse move then throws
+            if (FHint.Links.Count > 0)
+                FHint.Links.Clear();
             FHint.Text = aText + aLink;
-            FHint.Links.Clear();
             if (aLink.Length > 0)
                 FHint.Links.Add(aText.Length, aLink.Length);
             FHint.Visible = FHint.Text.Length > 0;

@@ -126,7 +126,11 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             }
         }
 
-        /// <summary>How many dark (text) pixels the grid shows in aColumn's cell of the row whose aKey column holds aValue.</summary>
+        /// <summary>
+        /// How many text pixels the grid shows in aColumn's cell of row aRow: pixels that stand out from the
+        /// cell's background (the colour most of its pixels have), dark text on a plain row as light text on a
+        /// selected one.
+        /// </summary>
         static int InkInCell(DevExpress.XtraGrid.GridControl aGrid, string aColumn, int aRow)
         {
             DataGridView cells = aGrid.Controls.OfType<DataGridView>().Single();
@@ -134,12 +138,12 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             using (Bitmap shot = new Bitmap(cells.Width, cells.Height))
             {
                 cells.DrawToBitmap(shot, new Rectangle(Point.Empty, cells.Size));
-                int ink = 0;
+                List<Color> pixels = new List<Color>();
                 for (int x = r.Left + 18; x < r.Right - 1; x++)
                     for (int y = r.Top + 1; y < r.Bottom - 1; y++)
-                        if (shot.GetPixel(x, y).GetBrightness() < 0.4f)
-                            ink++;
-                return ink;
+                        pixels.Add(shot.GetPixel(x, y));
+                Color back = pixels.GroupBy(p => p).OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault();
+                return pixels.Count(p => Math.Max(Math.Abs(p.R - back.R), Math.Max(Math.Abs(p.G - back.G), Math.Abs(p.B - back.B))) > 64);
             }
         }
 
@@ -161,6 +165,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                     ucQueueGroupMidUI groupMid = Within(queue).OfType<ucQueueGroupMidUI>().Single();
                     GridView batches = Field<GridView>(groupMid, "gridViewGroupList");
                     int row = RowOf(batches, "colGroupName", batchName);
+                    // the user picks the batch's row among the batches listed before (which scrolls it into view)
+                    batches.FocusedRowHandle = row;
+                    Settle();
                     // the batch made as the wizard makes it: submitted by the optimizer, its work done
                     Assert.Equal((int)Quest.Tuning.Common.Business.TBaseCommon.ProductModule.SQLOptimizer, batches.GetDataRow(row)["colSubmittedBy"]);
                     Assert.True(InkInCell(batches.GridControl, "grdcolGroupStatus2", row) > 20, "no status text");

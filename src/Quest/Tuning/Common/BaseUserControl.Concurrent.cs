@@ -58,8 +58,9 @@ namespace Quest.Tuning.Common
         ///   (the action finished); with only a status, sets the status of the status entry of the same
         ///   keys. Updated or NoChange when found, ExecuteWithNotExistRow when not.
         /// - Remove, Delete, ForceRemove, RemoveScan, BothAndRemove, Remove_With_Checking_Establishment,
-        ///   RemoveOldLock: removes the entries of the same keys and action (a probe's (Check...): the work its rule names) (Found / NotFound); a Delete
-        ///   that removes nothing answers OK, or ConcurrentRuleHit when a running action stands in the way.
+        ///   RemoveOldLock: removes the entries of the same keys and action, for a probe (Check...) also
+        ///   those of the work its rule names (Found / NotFound); a Delete that removes nothing answers
+        ///   OK, or ConcurrentRuleHit when a running action stands in the way.
         /// - Remove_All, Clean, AbortAll, ForceCount0: removes every entry on the keys or what they hold,
         ///   of the action when one is given (Found / NotFound).
         /// - IsThereReqToDoListGetLock: Busy while work runs on related keys (IsBusy), else Normal;

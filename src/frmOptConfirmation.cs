@@ -1564,6 +1564,7 @@ namespace Quest.Tuning.Oracle.Queue
             this.gridViewSQLList.GridControl = this.gridControlOptSQLList;
             this.gridViewSQLList.Name = "gridViewSQLList";
             this.gridViewSQLList.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewSQLList.OptionsView.ColumnAutoWidth = false;
             this.gridViewSQLList.OptionsView.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowForFocusedRow;
             this.gridViewSQLList.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridViewSQLList_CustomDrawCell);
             this.gridViewSQLList.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gridViewSQLList_CustomRowCellEdit);

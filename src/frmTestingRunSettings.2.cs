@@ -30,7 +30,8 @@ namespace Quest.Tuning.Oracle.Queue
       {
         int lRecords = systemSettingsObject.ExecutionMethodObject.RowLimit;
         speSympFirstNRow.Value = lRecords;
-        hypSympFirstNRow.Text = DisplayShortTextAsLink(DisplayFormat.ToDisplay(lRecords));
+        // The link shows what the spin box took (a row limit not set, -1, is held as its least value).
+        hypSympFirstNRow.Text = DisplayShortTextAsLink(DisplayFormat.ToDisplay((int)speSympFirstNRow.Value));
         SetSymptomWhereSQLUsed(systemSettingsObject.WhereSQLUse);
         SetSymptomHowSQLUsed(systemSettingsObject.HowSQLUse);
         SetSymptomFrequency(systemSettingsObject.Frequency);

@@ -106,7 +106,7 @@ namespace Quest.Tuning.Oracle.Queue
                     // scenario that yields a name supplies its script and tablespace.
                     if (!IndexString.ContainsKey(IdxName))
                     {
-                        string IdxString = TIndexObject.ConstructIndexCreationScript(idx, false, true, null);
+                        string IdxString = TIndexObject.ConstructIndexCreationScript(idx, false, false, null);
                         IndexString.Add(IdxName, IdxString);
 
                         // A tablespace entry is added only when the scenario resolves the index by

@@ -223,8 +223,7 @@ namespace Quest.Tuning.Oracle.Queue
                 ShowMessage.Warning(rcTuningLab.CheckConcurrentError_Content, rcTuningLab.CheckConcurrentError_Head, MessageBoxButtons.OK);
             }
 
-            // A NoHit for an action missing from the list below, or missing from the switch above
-            // so that rtn stays None, shows the concurrent warning.
+            // A NoHit (no keys) for an action missing from the list below shows the concurrent warning.
             if (rtn == ConcurrentSearchingRtn.NoHit)
             {
                 switch (aActionWantToPerform)

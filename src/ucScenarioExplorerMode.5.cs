@@ -65,6 +65,13 @@ namespace Quest.Tuning.Oracle.Queue
 						this.CurrentPageMode = ScenarioExplorerMode.Grid;
 					}
 
+					// The progress bar shows while work runs, and the top bar's text says "so far" only then.
+					ProgressBarVisible = AutoOptimizeState == SEAutoOptimizeState.Started || AutoOptimizeState == SEAutoOptimizeState.Aborting
+						|| OptimizeState == SEOptimizeState.Started || OptimizeState == SEOptimizeState.Aborting
+						|| IndexState == SEIndexState.Started || IndexState == SEIndexState.Aborting
+						|| BatchRunState == SEBatchRunState.Started || BatchRunState == SEBatchRunState.Aborting
+						|| AutoBaselineState == SEAutoBaselineState.Started || AutoBaselineState == SEAutoBaselineState.Aborting
+						|| GenBaselineState == SEGenBaselineState.Started || GenBaselineState == SEGenBaselineState.Aborting;
 					if (this.CurrentPageMode == ScenarioExplorerMode.Grid)
 					{
 						UpdateGridLeftButtonScreen();

@@ -296,10 +296,14 @@ namespace Quest.Tuning.Engine
             string sql = SqlOf(aScenario);
             if (sql == null)
                 return;
-            aScenario.Elements("SQL_Disp").Remove();
             aScenario.Elements("SQL_Run").Remove();
             aScenario.Elements("PlanCost").Remove();
-            aScenario.Add(EngineXml.Node("SQL_Disp", sql));
+            // a display laid out from this SQL (a format) stays
+            if (EngineCommand.Value(aScenario.Element("SQL_Disp")) != Layout(sql))
+            {
+                aScenario.Elements("SQL_Disp").Remove();
+                aScenario.Add(EngineXml.Node("SQL_Disp", sql));
+            }
             XElement run = EngineXml.Node("SQL_Run", sql);
             run.SetAttributeValue("StatementType", SqlText.StatementType(sql));
             aScenario.Add(run);
@@ -498,7 +502,8 @@ namespace Quest.Tuning.Engine
         {
             foreach (XAttribute attribute in aSent.Attributes())
                 aStored.SetAttributeValue(attribute.Name, attribute.Value);
-            if (aSent.Element("NonFormatted_SQL_Disp") != null)
+            // A new text drops the display laid out for the old one; the same text sent again keeps it.
+            if (aSent.Element("NonFormatted_SQL_Disp") != null && EngineCommand.Value(aSent.Element("NonFormatted_SQL_Disp")) != SqlOf(aStored))
                 aStored.Elements("SQL_Disp").Remove();
             foreach (XElement element in aSent.Elements())
             {
@@ -562,16 +567,22 @@ namespace Quest.Tuning.Engine
                 string sql = SqlOf(scenario);
                 if (sql == null)
                     continue;
-                string text = System.Text.RegularExpressions.Regex.Replace(sql.Trim(), @"\s+", " ");
-                foreach (string clause in FClauses)
-                {
-                    string pattern = @"\s*\b" + clause.Replace(" ", @"\s+") + @"\b";
-                    text = System.Text.RegularExpressions.Regex.Replace(text, pattern, "\n" + clause, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                }
                 scenario.Elements("SQL_Disp").Remove();
-                scenario.Add(EngineXml.Node("SQL_Disp", text.TrimStart('\n')));
+                scenario.Add(EngineXml.Node("SQL_Disp", Layout(sql)));
             }
             return aSession;
+        }
+
+        /// <summary>aSql laid out for reading: each main clause on its own line, its keyword in capitals.</summary>
+        private static string Layout(string aSql)
+        {
+            string text = System.Text.RegularExpressions.Regex.Replace(aSql.Trim(), @"\s+", " ");
+            foreach (string clause in FClauses)
+            {
+                string pattern = @"\s*\b" + clause.Replace(" ", @"\s+") + @"\b";
+                text = System.Text.RegularExpressions.Regex.Replace(text, pattern, "\n" + clause, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            }
+            return text.TrimStart('\n');
         }
 
         private static XElement WithoutScenarios(XElement aSession)

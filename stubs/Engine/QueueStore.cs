@@ -90,6 +90,13 @@ namespace Quest.Tuning.Engine
         private static readonly HashSet<string> FJobOwnFields = new HashSet<string> { "ID", "ScanText", "BufferText", "TaskStatus", "ScanSQL" };
         /// <summary>Job fields answered even when the job was never sent them (empty then).</summary>
         private static readonly string[] FJobAlwaysAnswered = { "ParsingSchema", "DefaultExeParsingSchema", "ObjectName", "ObjSchemaPath" };
+        /// <summary>What the job list offers a job of each status next, as its popup's captions pair them (nothing for the rest).</summary>
+        private static readonly Dictionary<string, string> FJobNextAction = new Dictionary<string, string>
+        {
+            { "WaitForUserNoScan", "ScanAndOpt" }, { "NoImprovement", "ScanAndOpt" }, { "ScanAbort", "ScanAgainAndOpt" }, { "ScanError", "ScanAgainAndOpt" },
+            { "WaitForUserErrorAborted", "GoFirstRow" }, { "WorkingNeedReviewSQL", "GoFirstRow" },
+            { "CompletedAll", "GenerateRepScript" }, { "CompletedWithNoImprovement", "SendToGlobalIndexing" }
+        };
 
         private readonly object FTurnLock = new object();
         private long FTurnsGiven;
@@ -326,6 +333,8 @@ namespace Quest.Tuning.Engine
                 task.Add(EngineXml.Node("UserAction", ConfirmAction(waiting)));
             else if (aJob.SQL.Any(s => !s.ExecAfterOpt))
                 task.Add(EngineXml.Node("UserAction", "None"));
+            string next;
+            task.Add(EngineXml.Node("NextAction", FJobNextAction.TryGetValue(aJob.Status, out next) ? next : "None"));
             AddJobFigures(task, aJob);
             if (aSQL != null)
                 foreach (SqlRec sql in aSQL)

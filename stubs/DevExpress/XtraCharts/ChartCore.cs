@@ -169,7 +169,8 @@ namespace DevExpress.XtraCharts
 				value = po.ValueNumericOptions.Write(p.GetValue(0));
 				if (p.Values.Length > 1 && s.View is RangeBarSeriesView) value += " - " + po.ValueNumericOptions.Write(p.GetValue(1));
 			}
-			if (!string.IsNullOrEmpty(po.Pattern)) return FillPattern(po.Pattern, s, p, percent);
+			// the pattern's {V} is the value as the numeric options write it
+			if (!string.IsNullOrEmpty(po.Pattern)) return FillPattern(po.Pattern.Replace("{V}", value), s, p, percent);
 			switch (po.PointView)
 			{
 				case PointView.Argument: return p.Argument;

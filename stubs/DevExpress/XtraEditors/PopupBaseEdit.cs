@@ -70,7 +70,8 @@ namespace DevExpress.XtraEditors
 			FHost.Control.Size = size;
 			FHost.Size = size;
 			FCloseMode = PopupCloseMode.Normal;
-			FDropDown.Show(this, new Point(0, Height));
+			// placed from the parent: Mono keeps a zero-sized editor's window where it was, so its own screen point is stale
+			FDropDown.Show(Parent != null ? Parent.PointToScreen(new Point(Left, Bottom)) : PointToScreen(new Point(0, Height)));
 			if (FContent.CanFocus) FContent.Focus();
 			Properties.RaisePopup(this, EventArgs.Empty);
 			Popup?.Invoke(this, EventArgs.Empty);

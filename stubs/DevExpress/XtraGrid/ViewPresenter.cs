@@ -70,7 +70,6 @@ namespace DevExpress.XtraGrid
 			FGrid.CurrentCellChanged += OnCurrentCellChanged;
 			FGrid.SelectionChanged += OnSelectionChanged;
 			FGrid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
-			FGrid.RowHeaderMouseClick += OnRowHeaderMouseClick;
 			FGrid.CellMouseClick += OnCellMouseClick;
 			FGrid.CellBeginEdit += OnCellBeginEdit;
 			FGrid.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
@@ -88,7 +87,7 @@ namespace DevExpress.XtraGrid
 			FGrid.MouseWheel += (s, e) => FView.RaiseMouseWheel(ToOwner(e));
 			FGrid.MouseEnter += (s, e) => { FView.RaiseMouseEnter(e); FOwner.ForwardMouseEnter(e); };
 			FGrid.MouseLeave += (s, e) => { FView.RaiseMouseLeave(e); FOwner.ForwardMouseLeave(e); };
-			FGrid.MouseClick += (s, e) => FOwner.ForwardMouseClick(ToOwner(e));
+			FGrid.MouseClick += (s, e) => { OnRowHeaderMouseClick(e); FOwner.ForwardMouseClick(ToOwner(e)); };
 			FGrid.MouseDoubleClick += (s, e) => FOwner.ForwardMouseDoubleClick(ToOwner(e));
 			FGrid.Click += (s, e) => { FView.RaiseClick(e); FOwner.ForwardClick(e); };
 			FGrid.DoubleClick += (s, e) => { FView.RaiseDoubleClick(e); FOwner.ForwardDoubleClick(e); };
@@ -297,7 +296,7 @@ namespace DevExpress.XtraGrid
 		{
 			var c = ColumnAt(e.ColumnIndex);
 			int handle = HandleAt(e.RowIndex);
-			if (c == null || c.ReadOnlyInGrid || !FView.IsDataRow(handle)) { e.Cancel = true; return; }
+			if (c == null || !c.EditorAllowedInGrid || !FView.IsDataRow(handle)) { e.Cancel = true; return; }
 			if (FSyncing) return;
 			if (!FView.RaiseShowingEditor()) { e.Cancel = true; return; }
 			var item = FGridView != null ? FGridView.GetRowCellEditorForEditing(handle, c) : c.ColumnEdit;
@@ -376,7 +375,7 @@ namespace DevExpress.XtraGrid
 
 		private void PostEditorValue()
 		{
-			if (FEditor == null || !FView.IsValidRowHandle(FEditRow)) return;
+			if (FEditor == null || FEditColumn.ReadOnlyInGrid || !FView.IsValidRowHandle(FEditRow)) return;
 			object value = FEditor.EditValue;
 			if (!Equals(value, FView.GetRowCellValue(FEditRow, FEditColumn))) FView.SetRowCellValue(FEditRow, FEditColumn, value);
 		}
@@ -572,7 +571,8 @@ namespace DevExpress.XtraGrid
 		private AppearanceObject CellAppearance(int handle, int gridRow, GridColumn c)
 		{
 			var app = new AppearanceObject();
-			app.BackColor = SystemColors.Window;
+			// a row's own colour is the skin's white, which handlers tell from a selected row's by comparing it with Color.White
+			app.BackColor = Color.White;
 			app.ForeColor = SystemColors.WindowText;
 			app.Font = FGrid.Font;
 			bool focused = handle == FView.FocusedRowHandle;
@@ -787,10 +787,13 @@ namespace DevExpress.XtraGrid
 			finally { FView.EndSort(); }
 		}
 
-		private void OnRowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+		/// <summary>A click on a row's indicator (Mono's grid raises no RowHeaderMouseClick) expands or collapses its group or details.</summary>
+		private void OnRowHeaderMouseClick(MouseEventArgs e)
 		{
-			int handle = HandleAt(e.RowIndex);
-			if (e.Button != MouseButtons.Left || !FView.IsValidRowHandle(handle)) return;
+			var hit = FGrid.HitTest(e.X, e.Y);
+			if (e.Button != MouseButtons.Left || hit.Type != DataGridViewHitTestType.RowHeader) return;
+			int handle = HandleAt(hit.RowIndex);
+			if (!FView.IsValidRowHandle(handle)) return;
 			if (FView.IsGroupRow(handle)) { FView.SetRowExpanded(handle, !FView.GetRowExpanded(handle)); return; }
 			if (FGridView == null || !FGridView.CanShowDetails) return;
 			FGridView.SetMasterRowExpanded(handle, !FGridView.GetMasterRowExpanded(handle));
@@ -813,11 +816,20 @@ namespace DevExpress.XtraGrid
 			var c = ColumnAt(e.ColumnIndex);
 			if (c != null) FGridView.RaiseRowCellClick(new RowCellClickEventArgs(me, handle, c, FView.GetRowCellValue(handle, c)));
 			FGridView.RaiseRowClick(new RowClickEventArgs(me, handle));
-			// a click on an editable cell opens its editor, as the suite's grids do (check boxes toggle by themselves)
-			if (e.Button == MouseButtons.Left && c != null && !c.ReadOnlyInGrid && !(FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+			// a click on a cell opens its editor where the column allows one, as the suite's grids do (check boxes toggle by
+			// themselves); a read-only column's editor opens too (the grid's own text box does not), and the click is its click
+			if (e.Button == MouseButtons.Left && c != null && !(FGrid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
 				&& FGrid.CurrentCell != null && FGrid.CurrentCell.RowIndex == e.RowIndex && FGrid.CurrentCell.ColumnIndex == e.ColumnIndex
 				&& !FGrid.IsCurrentCellInEditMode && FEditor == null)
-				FGrid.BeginEdit(true);
+			{
+				// the cell under the mouse is drawn (hot) first, as the suite draws it alone: what a CustomDrawCell handler sets for it holds
+				var cell = FGrid[e.ColumnIndex, e.RowIndex];
+				using (var g = FGrid.CreateGraphics())
+					PaintCell(new DataGridViewCellPaintingEventArgs(FGrid, g, cellBounds, cellBounds, e.RowIndex, e.ColumnIndex, cell.State, cell.Value, cell.FormattedValue,
+						string.Empty, cell.InheritedStyle, FGrid.AdvancedCellBorderStyle, DataGridViewPaintParts.All));
+				if (c.EditorAllowedInGrid && !FGrid.BeginEdit(true) && c.ReadOnlyInGrid) OnCellBeginEdit(FGrid, new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+				if (FEditor != null) FEditor.Properties.RaiseClick(FEditor, EventArgs.Empty);
+			}
 		}
 
 		private void OnMouseUp(object sender, MouseEventArgs e)

@@ -243,6 +243,16 @@ namespace DevExpress.XtraGrid.Columns
 			}
 		}
 
+		/// <summary>True when the grid may open an editor in the column's cells (AllowEdit and an editable view); in a read-only column it changes nothing.</summary>
+		internal bool EditorAllowedInGrid
+		{
+			get
+			{
+				var grid = FView as DevExpress.XtraGrid.Views.Grid.GridView;
+				return FOptionsColumn.AllowEdit && (grid == null || grid.OptionsBehavior.Editable);
+			}
+		}
+
 		/// <summary>True when the user may sort by the column: its AllowSort, or by default its view's OptionsCustomization.AllowSort.</summary>
 		internal bool CanSort
 		{

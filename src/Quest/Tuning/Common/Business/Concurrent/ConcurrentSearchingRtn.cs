@@ -14,7 +14,8 @@ namespace Quest.Tuning.Common.Business.Concurrent
         Found_No_One = None,
         NoConcurrentHit = None,
         NoConcurrentRuleHit = None,
-        NoHit = None,
+        /// <summary>No keys to check (IsActionAllowed), told apart from None: an action with no rule of its own keeps None and goes ahead unwarned.</summary>
+        NoHit = 2,
         Nothing = None,
         NoSearch = None,
         Empty = None,

@@ -23,6 +23,7 @@ namespace Quest.Tuning.Oracle.Queue
             else
             {
                 SetFasterOrTestedDesc(true, rcScenarioExplorer.FormatStr_FasterFound);
+                ProgressBarSubDesc = string.Empty;
             }
             UpdateShowAltervativeText();
             Resume();

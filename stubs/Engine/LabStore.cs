@@ -353,7 +353,8 @@ namespace Quest.Tuning.Engine
         /// <summary>
         /// Runs the scenarios the command names (all of the session's when it names none, or with
         /// aAll): each takes a time growing with its cost, measured into its RunTime, and ends in
-        /// aEnd (aAborted when an abort ends the run, aPaused when a pause does).
+        /// aEnd (aAborted when an abort ends the run, aPaused when a pause does). Each is answered as it
+        /// starts and as it ends, with the share of the rows ended.
         /// </summary>
         private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped, string aEnd = "ExecEnd", string aAborted = "ExecAborted", bool aAll = false, string aPaused = "ExecPaused")
         {
@@ -370,6 +371,15 @@ namespace Quest.Tuning.Engine
                 }
                 foreach (var item in work)
                 {
+                    XElement start;
+                    lock (FLock)
+                    {
+                        item.Item1.SetAttributeValue("status", aEnd.Replace("End", "StartRunSQL"));
+                        start = new XElement(session);
+                        start.Element("Scenarios")?.Elements("Scenario").Where(s => s.Attribute("id")?.Value != item.Item1.Attribute("id")?.Value).Remove();
+                        start.Add(new XElement("Progress", new XAttribute("Percentage", work.IndexOf(item) * 100 / work.Count)));
+                    }
+                    aAnswer(Sessions(new[] { start }));
                     double cost = SqlText.Cost(item.Item2);
                     System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
                     int total = (int)Math.Min(2000, cost * QueueStore.MillisecondsPerCost);
@@ -395,6 +405,7 @@ namespace Quest.Tuning.Engine
                         }
                         answer = new XElement(session);
                         answer.Element("Scenarios")?.Elements("Scenario").Where(s => s.Attribute("id")?.Value != item.Item1.Attribute("id")?.Value).Remove();
+                        answer.Add(new XElement("Progress", new XAttribute("Percentage", (work.IndexOf(item) + 1) * 100 / work.Count)));
                     }
                     aAnswer(Sessions(new[] { answer }));
                     if (stopped)

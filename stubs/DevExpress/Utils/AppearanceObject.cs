@@ -253,6 +253,9 @@ namespace DevExpress.Utils
 		public void DrawString(GraphicsCache cache, string text, Rectangle bounds, Font font, Brush foreBrush, StringFormat format)
 		{
 			if (string.IsNullOrEmpty(text)) return;
+			// A cell one line high shows a text of several lines by its first line, as a one-line text shows.
+			int lineEnd = text.IndexOfAny(new[] { '\r', '\n' });
+			if (lineEnd >= 0 && bounds.Height < 2 * font.Height) text = text.Substring(0, lineEnd);
 			cache.DrawString(text, font, foreBrush, bounds, format);
 		}
 

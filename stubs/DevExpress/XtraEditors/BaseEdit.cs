@@ -225,7 +225,8 @@ namespace DevExpress.XtraEditors
 		public virtual bool DoValidate()
 		{
 			CancelEventArgs e = new CancelEventArgs();
-			FProperties.RaiseValidating(this, e);
+			// an editor with a control inside raises the item's Validating in OnValidating
+			if (InnerControl == null) FProperties.RaiseValidating(this, e);
 			OnValidating(e);
 			if (!e.Cancel) OnValidated(EventArgs.Empty);
 			return !e.Cancel;

@@ -48,7 +48,8 @@ namespace DevExpress.XtraEditors
 			OpenLink?.Invoke(this, e);
 			if (e.Handled) return;
 			string link = e.EditValue == null ? string.Empty : Convert.ToString(e.EditValue).Trim();
-			if (link.Length == 0) return;
+			// Only a web address or a file is opened: a link the program handles itself (a count, a command) is neither.
+			if (!Uri.IsWellFormedUriString(link, UriKind.Absolute) && !System.IO.File.Exists(link)) return;
 			try
 			{
 				System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(link) { UseShellExecute = true, WindowStyle = Properties.BrowserWindowStyle };

@@ -140,6 +140,8 @@ namespace DevExpress.XtraGrid
 		/// <summary>Shows the view anew: options, columns (when they changed), row count, focus and selection.</summary>
 		public void Rebuild()
 		{
+			// a rebuild within a rebuild (an open editor closed as the columns change) leaves the outer one syncing
+			bool syncing = FSyncing;
 			FSyncing = true;
 			try
 			{
@@ -161,7 +163,7 @@ namespace DevExpress.XtraGrid
 			}
 			finally
 			{
-				FSyncing = false;
+				FSyncing = syncing;
 			}
 		}
 
@@ -355,17 +357,19 @@ namespace DevExpress.XtraGrid
 				else if (e.KeyCode == Keys.Escape) { CloseEditor(false); FGrid.Focus(); e.Handled = true; }
 			};
 			editor.Leave += (s, e) => { if (FEditor == editor) CloseEditor(true); };
+			// the grid validates its editor itself before it writes the value (CloseEditor), not again once it is gone
+			editor.CausesValidation = false;
 			FGrid.Controls.Add(editor);
 			editor.Focus();
 			FView.RaiseShownEditor();
 		}
 
-		/// <summary>Closes the repository editor, writing its value to the cell when <paramref name="commit"/>.</summary>
+		/// <summary>Closes the repository editor, writing its value to the cell when <paramref name="commit"/> and its Validating accepts it.</summary>
 		private bool CloseEditor(bool commit)
 		{
 			var editor = FEditor;
 			if (editor == null) return false;
-			if (commit) PostEditorValue();
+			if (commit && editor.DoValidate()) PostEditorValue();
 			FEditor = null;
 			FGrid.Controls.Remove(editor);
 			editor.Dispose();

@@ -381,6 +381,12 @@ namespace Quest.Tuning.Common
                     case LabXML.C_XMLTAG_Messages:
                         Message = TXMLOperator.readNodeValue(reader);
                         break;
+                    case LabXML.C_XMLTAG_Progress:
+                        {
+                            int percent;
+                            if (int.TryParse(reader.GetAttribute(LabXML.C_XMLTAG_Percentage), NumberStyles.Integer, CultureInfo.InvariantCulture, out percent)) ProgressPercentage = percent;
+                        }
+                        break;
                     case LabXML.C_XMLTAG_UserData:
                         UserData = ParseUserData(TXMLOperator.readNodeValue(reader));
                         break;

@@ -375,9 +375,7 @@ namespace Quest.Tuning.Engine
                     lock (FLock)
                     {
                         item.Item1.SetAttributeValue("status", aEnd.Replace("End", "StartRunSQL"));
-                        start = new XElement(session);
-                        start.Element("Scenarios")?.Elements("Scenario").Where(s => s.Attribute("id")?.Value != item.Item1.Attribute("id")?.Value).Remove();
-                        start.Add(new XElement("Progress", new XAttribute("Percentage", work.IndexOf(item) * 100 / work.Count)));
+                        start = RunAnswer(session, item.Item1, work.IndexOf(item) * 100 / work.Count);
                     }
                     aAnswer(Sessions(new[] { start }));
                     double cost = SqlText.Cost(item.Item2);
@@ -403,15 +401,22 @@ namespace Quest.Tuning.Engine
                                 EngineXml.Node("LogicalReads", Math.Round(cost * 10).ToString(CultureInfo.InvariantCulture)),
                                 EngineXml.Node("PhysicalReads", Math.Round(cost).ToString(CultureInfo.InvariantCulture)))));
                         }
-                        answer = new XElement(session);
-                        answer.Element("Scenarios")?.Elements("Scenario").Where(s => s.Attribute("id")?.Value != item.Item1.Attribute("id")?.Value).Remove();
-                        answer.Add(new XElement("Progress", new XAttribute("Percentage", (work.IndexOf(item) + 1) * 100 / work.Count)));
+                        answer = RunAnswer(session, item.Item1, (work.IndexOf(item) + 1) * 100 / work.Count);
                     }
                     aAnswer(Sessions(new[] { answer }));
                     if (stopped)
                         return;
                 }
             }
+        }
+
+        /// <summary>A copy of aSession holding only aScenario, with the percentage of the run's rows ended.</summary>
+        private static XElement RunAnswer(XElement aSession, XElement aScenario, int aPercentage)
+        {
+            XElement answer = new XElement(aSession);
+            answer.Element("Scenarios")?.Elements("Scenario").Where(s => s.Attribute("id")?.Value != aScenario.Attribute("id")?.Value).Remove();
+            answer.Add(new XElement("Progress", new XAttribute("Percentage", aPercentage)));
+            return answer;
         }
 
         /// <summary>

@@ -654,25 +654,6 @@ namespace Quest.Tuning.Oracle.Queue
                 this.InitScenarioExplorer();
                 this.initHelp();
 
-                ucScenarioMode.OnModePasteSQL += this.ScenarioMode_OnModePasteSQL;
-                ucScenarioMode.OnModeGetSQLFromFile += this.ScenarioMode_OnModeGetSQLFromFile;
-                ucScenarioMode.OnModeChangeDepthIndex += this.ScenarioMode_OnModeChangeDepthIndex;
-                ucScenarioMode.OnModeChangeDepthOptimze += this.ScenarioMode_OnModeChangeDepthOptimze;
-                ucScenarioMode.OnModeAutoOptimize += this.ScenarioMode_OnModeAutoOptimize;
-                ucScenarioMode.OnModeAutoBaseline += this.ucScenarioMode_OnModeAutoBaseline;
-                ucScenarioMode.OnModeAutoAnalyze += this.ucScenarioMode_OnModeAutoAnalyze;
-                ucScenarioMode.OnModeGenBaseline += this.ucScenarioMode_OnModeGenBaseline;
-                ucScenarioMode.OnModeAbort += this.ScenarioMode_OnModeAbort;
-                ucScenarioMode.OnModeAbortCurrentExecute += this.ScenarioMode_OnModeAbortCurrentExecute;
-
-                ucScenarioMode.OnModeRewriteAndIndexe += this.ScenarioMode_OnModeRewriteAndIndexe;
-                ucScenarioMode.OnModeUserDefined += this.ScenarioMode_OnModeUserDefined;
-                ucScenarioMode.OnModeBatchRun += this.ScenarioMode_OnModeBatchRun;
-                ucScenarioMode.OnModeIndex += this.ScenarioMode_OnModeIndex;
-                ucScenarioMode.OnModeOptimize += this.ScenarioMode_OnModeOptimize;
-
-                ucScenarioMode.OnStatusChanges += this.ScenarioMode_OnStatusChanges;
-
                 tlwDescribleDetails.VisibleChanged += new EventHandler(ucSchema.ucSchemaInfo_VisibleChanged);
                 ucBindVariable1.DisablCursor(true);
             }

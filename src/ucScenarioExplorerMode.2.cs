@@ -332,7 +332,10 @@ namespace Quest.Tuning.Oracle.Queue
             set
             {
                 Suspend();
+                // The bar's line (the bar, its abort and texts) shows only while the bar does.
+                if (value) LabCommon.SetVisibleIfDifferent(flpProgressBar, true);
                 LabCommon.SetVisibleIfDifferent(CurrentProgressBar, value);
+                LabCommon.SetVisibleIfDifferent(flpProgressBar, value);
                 // Hiding resets only the plain bar to its Minimum, even when the marquee is
                 // current, so a later show starts from zero.
                 if (!value) { ProgressBar.EditValue = ProgressBar.Properties.Minimum; }

@@ -727,7 +727,7 @@ namespace Quest.Tuning.Oracle.Queue
                 // When the executing panel grows wider than its container, the button layout is
                 // recomputed. BeginInvoke defers this until the current tick and its
                 // Suspend/Resume pair have finished.
-                if (flpLeftSecond.Width < flpExecuting.Width)
+                if (flpExecuting.Visible && flpLeftSecond.Width < flpExecuting.Width) // a hidden panel takes no room
                 {
                     BeginInvoke(new MethodInvoker(() =>
                     {

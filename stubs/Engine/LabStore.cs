@@ -354,7 +354,8 @@ namespace Quest.Tuning.Engine
         /// Runs the scenarios the command names (all of the session's when it names none, or with
         /// aAll): each takes a time growing with its cost, measured into its RunTime, and ends in
         /// aEnd (aAborted when an abort ends the run, aPaused when a pause does). Each is answered as it
-        /// starts and as it ends, with the share of the rows ended.
+        /// starts and as it ends, with the share of the rows ended; after a stop, the rows not started
+        /// are answered as aborted (or paused) before they started.
         /// </summary>
         private void RunScenarios(EngineCommand aCommand, Action<XElement> aAnswer, Func<bool> aIsStopped, string aEnd = "ExecEnd", string aAborted = "ExecAborted", bool aAll = false, string aPaused = "ExecPaused")
         {
@@ -404,8 +405,19 @@ namespace Quest.Tuning.Engine
                         answer = RunAnswer(session, item.Item1, (work.IndexOf(item) + 1) * 100 / work.Count);
                     }
                     aAnswer(Sessions(new[] { answer }));
-                    if (stopped)
-                        return;
+                    if (!stopped)
+                        continue;
+                    string before = (string)item.Item1.Attribute("status") + (aEnd.StartsWith("AutoOpt", StringComparison.Ordinal) ? "BeforeStart" : "BeforeStarted");
+                    foreach (var rest in work.Skip(work.IndexOf(item) + 1))
+                    {
+                        lock (FLock)
+                        {
+                            rest.Item1.SetAttributeValue("status", before);
+                            answer = RunAnswer(session, rest.Item1, (work.IndexOf(rest) + 1) * 100 / work.Count);
+                        }
+                        aAnswer(Sessions(new[] { answer }));
+                    }
+                    return;
                 }
             }
         }

@@ -41,6 +41,8 @@ namespace DevExpress.XtraEditors
 				Controls.Add(buttons);
 				ok.Enabled = !owner.Properties.ReadOnly;
 			}
+			// the popup opens with its memo taking the keys
+			protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Memo.Focus(); }
 		}
 
 		protected override Control CreatePopupContent() { return new MemoPopup(this); }

@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -106,12 +107,17 @@ namespace DevExpress.XtraEditors
 			if (q.Cancel) { e.Cancel = true; return; }
 			// closed from outside (a click elsewhere, Escape): the value is not taken
 			FCloseMode = e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal;
+			// Escape leaves the keys with the editor, as ClosePopup does (not with the hidden popup's content)
+			if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard && CanFocus) Focus();
 			FinishClose(false);
 		}
 
 		private void DropDown_Closed(object sender, ToolStripDropDownClosedEventArgs e)
 		{
 			FClosedAt = DateTime.Now;
+			// Mono's Close only hides a drop-down, which stays the keyboard's capture (keys go to it, a click reaches for it
+			// even once disposed) until Escape or a click outside dismisses it: it lets the keyboard go as it closes
+			typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sender, false);
 		}
 
 		private void FinishClose(bool accept)

@@ -28,6 +28,13 @@ namespace DevExpress.XtraGrid
 			{
 				DoubleBuffered = true;
 			}
+
+			// Enter and Escape in a repository editor over a cell are the editor's (its KeyDown closes it), not the grid's
+			protected override bool ProcessDialogKey(Keys keyData)
+			{
+				if ((keyData == Keys.Enter || keyData == Keys.Escape) && ContainsFocus && !Focused && !IsCurrentCellInEditMode) return false;
+				return base.ProcessDialogKey(keyData);
+			}
 		}
 
 		private static readonly Dictionary<Type, bool> FDrawsItself = new Dictionary<Type, bool>();

@@ -38,6 +38,8 @@ namespace Quest.Tuning.Oracle.Queue
                 grdViewJobList.FocusedRowChanged -= new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.grdViewJobList_FocusedRowChanged);
             }
             TLogMessage.SendLog(LogCategory.Queue, ">>>>>>   1 - DataSet_AddJob");
+            // A profile stored since the list was filled (typed in the add-job wizard) is listed before its job shows.
+            Refresh_repositoryItemLookUpEdit_ConnectionProfile();
 
             tblJobList.BeginLoadData();
             DataTable dt = this.tblJobList;

@@ -480,9 +480,9 @@ namespace Quest.Tuning.Oracle.Queue
 
         private void dockManager1_ToolWindowDragged(object sender, EventArgs e)
         {
-            // The casts assume the focused window is a TabbedMdiWindow. If none is focused, the
-            // first comparison is false and the cast result is null, so reading TabbedMdiContainer
-            // throws.
+            // The event follows the user's drag of a tool window by its title bar, which gives that
+            // window the focus: the explorer is refreshed when it, or a window sharing its
+            // container, was dragged.
             if (dockManager1.FocusedToolWindow == tlwScenarioExplorer ||
                 ((TabbedMdiWindow)dockManager1.FocusedToolWindow).TabbedMdiContainer == ((TabbedMdiWindow)tlwScenarioExplorer).TabbedMdiContainer)
             {

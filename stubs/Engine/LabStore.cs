@@ -115,6 +115,16 @@ namespace Quest.Tuning.Engine
                         // A status change answers with the scenarios it changed.
                         answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Merge(Find(s), s), s, false)).ToList());
                         break;
+                    case "LabBindVarReq":
+                    case "LabBindVarReqWithExeSQL":
+                        {
+                            // The bind variables are found as the scenarios are merged; those the status change before it set detecting end it done.
+                            List<XElement> detected = SentSessions(aCommand).Select(s => Merge(Find(s), s)).ToList();
+                            detected.SelectMany(s => s.Descendants("Scenario")).Where(x => (string)x.Attribute("status") == "DetectingBindVars").ToList()
+                                .ForEach(x => x.SetAttributeValue("status", "DetectingBindVarsDone"));
+                            answer = Sessions(detected);
+                        }
+                        break;
                     case "LabLoadLab":
                     case "LabListOfScenarios":
                     case "LabGetAllScenariosInfo":

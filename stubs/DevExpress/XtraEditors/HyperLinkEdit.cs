@@ -93,7 +93,8 @@ namespace DevExpress.XtraEditors
 		protected override void OnMouseClick(MouseEventArgs e)
 		{
 			base.OnMouseClick(e);
-			if (e.Button == MouseButtons.Left && Properties.SingleClick && OverLink(e.Location)) ShowBrowser();
+			// opens once what the press posted has run (the commit of the editor it took the focus from), as Windows reads posted messages before the release
+			if (e.Button == MouseButtons.Left && Properties.SingleClick && OverLink(e.Location)) BeginInvoke(new MethodInvoker(ShowBrowser));
 		}
 
 		protected override void OnMouseDoubleClick(MouseEventArgs e)

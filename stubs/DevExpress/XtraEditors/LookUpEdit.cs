@@ -38,8 +38,8 @@ namespace DevExpress.XtraEditors
 
 		protected override object ParseEditText(string text)
 		{
-			object key = Properties.GetKeyValueByDisplayText(text);
-			return key ?? (string.IsNullOrEmpty(text) ? null : EditValue);
+			// text no row shows, an emptied box too, keeps the value (a cleared box sets no null unless null input is allowed)
+			return Properties.GetKeyValueByDisplayText(text) ?? EditValue;
 		}
 
 		/// <summary>

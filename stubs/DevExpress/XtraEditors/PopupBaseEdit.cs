@@ -115,8 +115,13 @@ namespace DevExpress.XtraEditors
 		private void DropDown_Closed(object sender, ToolStripDropDownClosedEventArgs e)
 		{
 			FClosedAt = DateTime.Now;
-			// Mono's Close only hides a drop-down, which stays the keyboard's capture (keys go to it, a click reaches for it
-			// even once disposed) until Escape or a click outside dismisses it: it lets the keyboard go as it closes
+			LetKeyboardGo(sender, e);
+		}
+
+		// Mono's Close only hides a drop-down, which stays the keyboard's capture (keys go to it, a click reaches for it
+		// even once disposed) until Escape or a click outside dismisses it: it lets the keyboard go as it closes
+		internal static void LetKeyboardGo(object sender, ToolStripDropDownClosedEventArgs e)
+		{
 			typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(sender, false);
 		}
 

@@ -27,6 +27,7 @@ namespace DevExpress.XtraEditors
 	{
 		private readonly TextBoxMaskBox FMaskBox;
 		private bool FUpdatingText;
+		private bool FEditing;
 
 		public TextEdit()
 		{
@@ -101,7 +102,8 @@ namespace DevExpress.XtraEditors
 		/// <summary>The text to put in the box: the display text, or while focused the plain text of the value.</summary>
 		protected virtual string GetEditText()
 		{
-			return DisplayText;
+			// NullText shows a null value only unfocused: a box the user types into holds empty text for it
+			return FEditing && !FMaskBox.ReadOnly && base.Properties.IsNullValue(EditValue) ? string.Empty : DisplayText;
 		}
 
 		/// <summary>True while the value is being set from what the user types (the box keeps the typed text).</summary>
@@ -178,9 +180,17 @@ namespace DevExpress.XtraEditors
 			base.OnValidating(e);
 		}
 
+		protected override void OnEnter(EventArgs e)
+		{
+			base.OnEnter(e);
+			FEditing = true;
+			UpdateDisplay();
+		}
+
 		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLeave(e);
+			FEditing = false;
 			UpdateDisplay();
 		}
 

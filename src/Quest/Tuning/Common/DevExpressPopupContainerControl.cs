@@ -175,7 +175,7 @@ namespace Quest.Tuning.Common
             Size size = PopupFormSize.IsEmpty ? Size : PopupFormSize;
             size = new Size(Math.Max(size.Width, Math.Max(PopupFormMinSize.Width, aMin.Width)), Math.Max(size.Height, PopupFormMinSize.Height));
             BuildButtons();
-            Size frame = new Size(size.Width, size.Height + (FButtons.Visible ? FButtons.Height : 0));
+            Size frame = new Size(size.Width, size.Height + (FButtons.Controls.Count > 0 ? FButtons.Height : 0));
 
             if (!CustomPopupFormBackColor.IsEmpty) FFrame.BackColor = BackColor = CustomPopupFormBackColor;
             Visible = true;
@@ -272,6 +272,8 @@ namespace Quest.Tuning.Common
         private void DropDown_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
             FOpenedForLinkEditor = false;
+            // closed by code (a pick, its buttons), it stays the keyboard's capture on Mono: it lets the keyboard go
+            typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(sender, false);
             EmptyEditClosed?.Invoke(this, new ClosedEventArgs(FCloseMode));
         }
 

@@ -185,6 +185,8 @@ namespace Quest.Tuning.Common
                 FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
                 FDropDown.Items.Add(host);
                 FDropDown.Closed += (s, e) => FLayout.SavePopupSize(FInnerContainer.Size);
+                // a pick closes it by code, which on Mono leaves it the keyboard's capture: it lets the keyboard go
+                FDropDown.Closed += (s, e) => typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(s, false);
             }
             FInnerContainer.Font = Font;
             FInnerContainer.Visible = true;

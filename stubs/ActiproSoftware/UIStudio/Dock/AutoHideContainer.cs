@@ -162,10 +162,6 @@ namespace ActiproSoftware.UIStudio.Dock
                 case TitleBarButton.AutoHide:
                     // the pin docks the window again where it came from
                     window.Open();
-                    if (FDockManager != null)
-                    {
-                        FDockManager.RaiseToolWindowDragged();
-                    }
                     break;
                 default:
                     window.FocusContent();

@@ -154,11 +154,6 @@ namespace ActiproSoftware.UIStudio.Dock
             }
         }
 
-        /// <summary>Called when the user has resized the container by its edge.</summary>
-        protected virtual void OnUserResized()
-        {
-        }
-
         protected override void OnDockChanged(EventArgs e)
         {
             base.OnDockChanged(e);
@@ -224,7 +219,6 @@ namespace ActiproSoftware.UIStudio.Dock
             {
                 FResizing = false;
                 Capture = false;
-                OnUserResized();
                 return;
             }
             base.OnMouseUp(e);

@@ -321,10 +321,6 @@ namespace ActiproSoftware.UIStudio.Dock
                         twc.TakeDockedSize();
                     }
                 }
-                if (DockManager != null)
-                {
-                    DockManager.RaiseToolWindowDragged();
-                }
                 return;
             }
             base.OnMouseUp(e);

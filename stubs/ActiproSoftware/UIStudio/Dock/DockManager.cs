@@ -42,8 +42,8 @@ namespace ActiproSoftware.UIStudio.Dock
             }
         }
 
-        /// <summary>Raised after the user has moved or resized a tool window (dragged it to a side,
-        /// auto-hid it, docked it again, or dragged an edge).</summary>
+        /// <summary>Raised after the user has dragged a tool window by its title bar to a side of the
+        /// host (not by a resize, an auto-hide or a re-dock).</summary>
         public event EventHandler ToolWindowDragged;
 
         /// <summary>Raised when an auto-hidden tool window that was slid out slides back in.</summary>
@@ -525,7 +525,6 @@ namespace ActiproSoftware.UIStudio.Dock
             aWindow.SetState(ToolWindowState.AutoHide);
             container.UpdateContent();
             strip.AddTab(aWindow);
-            RaiseToolWindowDragged();
         }
 
         /// <summary>Takes an auto-hidden window's tab off its strip (it is being docked, floated or closed).</summary>

@@ -261,15 +261,6 @@ namespace ActiproSoftware.UIStudio.Dock
             }
         }
 
-        protected override void OnUserResized()
-        {
-            base.OnUserResized();
-            if (DockManager != null)
-            {
-                DockManager.RaiseToolWindowDragged();
-            }
-        }
-
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);

@@ -130,21 +130,25 @@ namespace Quest.Tuning.Oracle.Common
                 foreach (TabPage p in FPages.TabPages) p.Dispose();
                 FPages.TabPages.Clear();
                 if (FDisplayScript.Count > 0)
-                {
-                    TabPage script = new TabPage("Script");
-                    script.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
-                        Font = new Font(FontFamily.GenericMonospace, 9f), Text = string.Join("\n", FDisplayScript.ConvertAll(l => l.TrimEnd('\n'))).Replace("\n", Environment.NewLine) });
-                    FPages.TabPages.Add(script);
-                }
+                    FPages.TabPages.Add(TextPage("Script", string.Join("\n", FDisplayScript.ConvertAll(l => l.TrimEnd('\n'))).Replace("\n", Environment.NewLine)));
                 int n = 1;
                 foreach (string sql in FSQLs)
-                    FPages.TabPages.Add(Run(sql, FBindVars, n++));
+                    // the lab's statement is followed by the block of its bind variables' values, shown and not run
+                    FPages.TabPages.Add(CurrentUIMode == TUIMode.Lab && n > 1 ? TextPage("Bind variables", sql) : Run(sql, FBindVars, n++));
             }
             finally
             {
                 FPages.ResumeLayout();
                 Cursor = Cursors.Default;
             }
+        }
+
+        private static TabPage TextPage(string aTitle, string aText)
+        {
+            TabPage page = new TabPage(aTitle);
+            page.Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
+                Font = new Font(FontFamily.GenericMonospace, 9f), Text = aText });
+            return page;
         }
 
         private TabPage Run(string aSQL, List<TBindVar> aBindVars, int aNumber)

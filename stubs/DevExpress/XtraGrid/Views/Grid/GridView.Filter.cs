@@ -46,6 +46,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			var host = new ToolStripControlHost(list) { AutoSize = false, Size = list.Size, Margin = Padding.Empty, Padding = Padding.Empty };
 			var drop = new ToolStripDropDown { Padding = Padding.Empty };
 			drop.Items.Add(host);
+			drop.Closed += DevExpress.XtraEditors.PopupBaseEdit.LetKeyboardGo;
+			// a pick or Escape leaves the keys with the grid (not with the hidden list)
+			drop.Closed += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.CloseCalled || e.CloseReason == ToolStripDropDownCloseReason.Keyboard) GridControl.Focus(); };
 			Action pick = () =>
 			{
 				object picked = list.SelectedItem;

@@ -417,7 +417,12 @@ namespace Quest.Tuning.Engine
                     aAnswer(Sessions(new[] { answer }));
                     if (!stopped)
                         continue;
-                    string before = (string)item.Item1.Attribute("status") + (aEnd.StartsWith("AutoOpt", StringComparison.Ordinal) ? "BeforeStart" : "BeforeStarted");
+                    // A status change the program sends as the run stops may have given the stopped row back its
+                    // earlier status: the stop's is kept, and the rows not started take theirs from it.
+                    string end = OptQEngine.IsPaused(aCommand.RequestId) ? aPaused : aAborted;
+                    lock (FLock)
+                        item.Item1.SetAttributeValue("status", end);
+                    string before = end + (aEnd.StartsWith("AutoOpt", StringComparison.Ordinal) ? "BeforeStart" : "BeforeStarted");
                     foreach (var rest in work.Skip(work.IndexOf(item) + 1))
                     {
                         lock (FLock)

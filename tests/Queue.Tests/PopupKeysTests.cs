@@ -11,7 +11,7 @@ using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 namespace Quest.Tuning.Oracle.Queue.Tests
 {
     /// <summary>
-    /// Keys after a pick in a drop-down that its owner closes (not Escape or a click outside): the keyboard is the
+    /// Keys after a pick in a drop-down that its owner closes, or after a click outside it: the keyboard is the
     /// window's again, as the program joins each drop-down (the main loop hands every key to the control holding its capture).
     /// </summary>
     public class PopupKeysTests : IDisposable
@@ -106,6 +106,42 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 Settle();
 
                 Assert.Null(KeyboardCapture());
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void CommentPopupClosedByAClickOnTheGrid_LeavesTheKeysWithTheGrid()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                DevExpress.XtraGrid.GridControl grid = Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList");
+                GridView jobs = (GridView)grid.MainView;
+                AddJob(queue, batchID, "A", "select * from emp where deptno = 10");
+                AddJob(queue, batchID, "B", "select dname from dept");
+                WaitUntil(() => jobs.DataRowCount == 2);
+                WaitIdle();
+                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
+                jobs.FocusedRowHandle = 0;
+                jobs.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(mid, "grdcolJobUserComments");
+                jobs.ShowEditor();
+                Settle();
+                ((DevExpress.XtraEditors.MemoExEdit)jobs.ActiveEditor).ShowPopup();
+                Settle();
+
+                // a click on the other row's job type, as the main loop hands it on: the pop-up closes, then the grid takes the click
+                typeof(ToolStripManager).GetMethod("FireAppClicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                DataGridView rows = Within(grid).OfType<DataGridView>().Single();
+                System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<object>(mid, "grdcolJobType")).Index, 1, false);
+                IntPtr at = (IntPtr)((cell.Top + cell.Height / 2) << 16 | (cell.Left + cell.Width / 2));
+                foreach (int message in new[] { 0x201, 0x202 })   // the left button's press and release
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { Message.Create(rows.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+                Settle();
+
+                Assert.Equal(1, jobs.FocusedRowHandle);
+                Assert.True(rows.Focused);
                 main.Close();
             }
         }

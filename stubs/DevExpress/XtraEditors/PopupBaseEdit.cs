@@ -107,8 +107,8 @@ namespace DevExpress.XtraEditors
 			if (q.Cancel) { e.Cancel = true; return; }
 			// closed from outside (a click elsewhere, Escape): the value is not taken
 			FCloseMode = e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal;
-			// Escape leaves the keys with the editor, as ClosePopup does (not with the hidden popup's content)
-			if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard && CanFocus) Focus();
+			// Escape or a click elsewhere leaves the keys with the editor, as ClosePopup does (not with the hidden popup's content)
+			if ((e.CloseReason == ToolStripDropDownCloseReason.Keyboard || e.CloseReason == ToolStripDropDownCloseReason.AppClicked) && CanFocus) Focus();
 			FinishClose(false);
 		}
 

@@ -378,6 +378,8 @@ namespace DevExpress.XtraGrid
 			if (editor == null) return false;
 			if (commit && editor.DoValidate()) PostEditorValue();
 			FEditor = null;
+			// an editor that has the keys gives them to the grid before it goes: a focused window destroyed leaves them nowhere
+			if (editor.ContainsFocus) FGrid.Focus();
 			FGrid.Controls.Remove(editor);
 			editor.Dispose();
 			FView.RaiseHiddenEditor();

@@ -172,7 +172,8 @@ namespace Quest.Tuning.Common
             EnsureDropDown();
             FOpenedForLinkEditor = FLinkEditor != null;
 
-            Size size = PopupFormSize.IsEmpty ? Size : PopupFormSize;
+            // the panel's own size is what it shows: the frame's border comes on top of it
+            Size size = PopupFormSize.IsEmpty ? Size + (FFrame.Size - FFrame.ClientSize) : PopupFormSize;
             size = new Size(Math.Max(size.Width, Math.Max(PopupFormMinSize.Width, aMin.Width)), Math.Max(size.Height, PopupFormMinSize.Height));
             BuildButtons();
             Size frame = new Size(size.Width, size.Height + (FButtons.Controls.Count > 0 ? FButtons.Height : 0));
@@ -208,6 +209,8 @@ namespace Quest.Tuning.Common
             FFrame.Controls.Add(FButtons);
             FHost = new ToolStripControlHost(FFrame) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, ControlAlign = ContentAlignment.TopLeft };
             FDropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+            // the panel keeps the font it had where it was placed
+            if (home != null) FDropDown.Font = home.Font;
             FDropDown.Items.Add(FHost);
             FDropDown.Closing += DropDown_Closing;
             FDropDown.Closed += DropDown_Closed;

@@ -47,8 +47,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			var drop = new ToolStripDropDown { Padding = Padding.Empty };
 			drop.Items.Add(host);
 			drop.Closed += DevExpress.XtraEditors.PopupBaseEdit.LetKeyboardGo;
-			// a pick or Escape leaves the keys with the grid (not with the hidden list)
-			drop.Closed += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.CloseCalled || e.CloseReason == ToolStripDropDownCloseReason.Keyboard) GridControl.Focus(); };
+			// a pick, Escape or a click elsewhere leaves the keys with the grid (not with the hidden list)
+			drop.Closed += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.CloseCalled || e.CloseReason == ToolStripDropDownCloseReason.Keyboard || e.CloseReason == ToolStripDropDownCloseReason.AppClicked) GridControl.Focus(); };
 			Action pick = () =>
 			{
 				object picked = list.SelectedItem;

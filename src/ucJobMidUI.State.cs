@@ -292,6 +292,10 @@ namespace Quest.Tuning.Oracle.Queue
             InitConnectionProfileTable();
             InitNextUserActionBarItem();
             TOptQStatus_UI.InitOptStatusImageCombo(repositoryItemComboBox_OptStatus1);
+            // the status column's combo names every status by the text its cells draw, so the column's filter (by
+            // display text) lists those texts
+            foreach (TOptQStatus status in Enum.GetValues(typeof(TOptQStatus)))
+                repositoryItemComboBox_OptStatus.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(TOptQStatus_ToString.Text(status), (int)status, -1));
             InitBestAltCriteriaCombo();
             InitUserActionCombo();
             initHelp();

@@ -33,21 +33,18 @@ namespace Quest.Tuning.Engine
             {
                 // The names the program sends these under (LabCommon's command names).
                 case "LabGaussianExeOrder":
-                    // The order of a batch run: the scenarios it names, as sent (without a status: the order
-                    // changes none, and a stop asked for meanwhile stands); the program then runs each.
-                    if (!SentSessions(aCommand).Any(s => s.Elements("CustomTestRun").Elements("Scenarios").Any()))
-                    {
-                        lock (FLock)
-                            answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Find(s), s, false)).ToList());
-                        answer.Descendants("Scenario").Attributes("status").Remove();
-                        aAnswer(answer);
-                        return;
-                    }
-                    goto case "LabExecutScenarios";
+                case "LabGaussianMultiBindSetExeOrder":
+                    // The order of a batch run or a custom test run: the scenarios it names, as sent (without a
+                    // status: the order changes none, and a stop asked for meanwhile stands); the program then
+                    // runs each, over its bind sets in a custom test run.
+                    lock (FLock)
+                        answer = Sessions(SentSessions(aCommand).Select(s => OriginalAndSent(Find(s), s, false)).ToList());
+                    answer.Descendants("Scenario").Attributes("status").Remove();
+                    aAnswer(answer);
+                    return;
                 case "LabExecutScenarios":
                 case "LabExecutSpecialScenarios":
                 case "LabBatchExeScenario":
-                case "LabGaussianMultiBindSetExeOrder":
                 case "LabMultiBindSetExecutScenarios":
                 case "LabMultiBindSetExecutSpecialScenarios":
                 case "LabMultiBindSetExeScenario":

@@ -1,9 +1,12 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.SQLWorkload.Common;
 using Xunit;
 using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
@@ -64,6 +67,32 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 Assert.True(Field<BarItem>(details, "btnGetPlan").Enabled);
                 Assert.True(Field<BarItem>(details, "btnExecute").Enabled);
             }
+        }
+
+        [Fact]
+        public void MeasurePickedInTheComparisonBarColumn_StaysTheGoalAfterANameEdit()
+        {
+            ucSQLLabMainMidUI main;
+            ucScenarioExplorerGrid grid = Optimized(out main).ScenarioExplorerGrid;
+            DataGridView rows = Within(grid).OfType<DataGridView>().First();
+            // a click on the bar column's caption opens its list; "CPU time" is picked
+            int bar = rows.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == Field<GridColumn>(grid, "grdColComparisonBar")).Index;
+            Rectangle header = rows.GetCellDisplayRectangle(bar, -1, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 25, header.Y + header.Height / 2, 0) });
+            Field<DevExpress.XtraEditors.ListBoxControl>(grid, "lbcComparisonList").SelectedValue = "TotalCPU";
+            Click(grid, "lbcComparisonList_Click");
+            Settle();
+            Assert.Equal(TOptimizationGoal.TotalCPU, main.CurrentLabSession.OptimizationGoal);
+
+            // an alternative renamed in its Name cell, the editor closed by a click on its Status cell
+            rows.Focus();
+            rows.CurrentCell = rows.Rows[1].Cells[0];
+            grid.ScenarioExplorerGridView.ShowEditor();
+            grid.ScenarioExplorerGridView.ActiveEditor.Text = "Zq";
+            rows.CurrentCell = rows.Rows[1].Cells[1];
+            Settle();
+
+            Assert.Equal(TOptimizationGoal.TotalCPU, main.CurrentLabSession.OptimizationGoal);
         }
     }
 }

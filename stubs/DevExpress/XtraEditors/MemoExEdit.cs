@@ -69,6 +69,8 @@ namespace DevExpress.XtraEditors
 			return p == null ? EditValue : p.Memo.Text;
 		}
 
+		protected override bool EditsWhileOpen { get { return true; } }
+
 		/// <summary>The whole text: the edit value, never the shortened first line.</summary>
 		public override string Text
 		{

@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors
 		private bool FClosing;
 		private PopupCloseMode FCloseMode = PopupCloseMode.Normal;
 		private DateTime FClosedAt = DateTime.MinValue;
+		private bool FClosedByAlt;
 
 		protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
 
@@ -51,6 +52,9 @@ namespace DevExpress.XtraEditors
 
 		/// <summary>The value the popup holds when it closes.</summary>
 		protected virtual object GetPopupResultValue() { return EditValue; }
+
+		/// <summary>True for an editor whose value changes while its popup is open (a memo): a close by a click outside or by Alt+Down saves it.</summary>
+		protected virtual bool EditsWhileOpen { get { return false; } }
 
 		/// <summary>Opens the popup (unless a QueryPopUp handler cancels it).</summary>
 		public virtual void ShowPopup()
@@ -105,11 +109,13 @@ namespace DevExpress.XtraEditors
 			Properties.RaiseQueryCloseUp(this, q);
 			QueryCloseUp?.Invoke(this, q);
 			if (q.Cancel) { e.Cancel = true; return; }
-			// closed from outside (a click elsewhere, Escape): the value is not taken
-			FCloseMode = e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal;
+			// Escape cancels; the Alt press of Alt+Down (it dismisses the drop-down) or a click elsewhere saves the value of an
+			// editor that changes it while open, not a pick's
+			FClosedByAlt = e.CloseReason == ToolStripDropDownCloseReason.Keyboard && (ModifierKeys & Keys.Alt) == Keys.Alt;
+			FCloseMode = FClosedByAlt ? PopupCloseMode.CloseUpKey : e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal;
 			// Escape or a click elsewhere leaves the keys with the editor, as ClosePopup does (not with the hidden popup's content)
 			if ((e.CloseReason == ToolStripDropDownCloseReason.Keyboard || e.CloseReason == ToolStripDropDownCloseReason.AppClicked) && CanFocus) Focus();
-			FinishClose(false);
+			FinishClose(EditsWhileOpen && (FClosedByAlt || e.CloseReason == ToolStripDropDownCloseReason.AppClicked));
 		}
 
 		private void DropDown_Closed(object sender, ToolStripDropDownClosedEventArgs e)
@@ -200,9 +206,12 @@ namespace DevExpress.XtraEditors
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
+			// the Down of the Alt+Down whose Alt press closed the popup does not open it again
+			bool closedByAlt = FClosedByAlt;
+			FClosedByAlt = false;
 			if (!e.Handled && (e.KeyData == (Keys.Alt | Keys.Down) || (Properties.CloseUpKey != null && Properties.CloseUpKey.IsExist && e.KeyData == Properties.CloseUpKey.Key)))
 			{
-				if (IsPopupOpen) ClosePopup(); else ShowPopup();
+				if (IsPopupOpen) ClosePopup(); else if (!closedByAlt) ShowPopup();
 				e.Handled = true;
 				return;
 			}

@@ -52,6 +52,8 @@ namespace DevExpress.XtraEditors
 			return Properties.RaiseQueryResultValue(this, EditValue);
 		}
 
+		protected override bool EditsWhileOpen { get { return true; } }
+
 		protected override bool IsDropDownButton(EditorButton button)
 		{
 			return base.IsDropDownButton(button) || Properties.Buttons.IndexOf(button) == 0;

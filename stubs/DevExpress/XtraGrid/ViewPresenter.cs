@@ -29,10 +29,11 @@ namespace DevExpress.XtraGrid
 				DoubleBuffered = true;
 			}
 
-			// Enter and Escape in a repository editor over a cell are the editor's (its KeyDown closes it), not the grid's
+			// Enter, Escape and Alt+Down in a repository editor over a cell are the editor's (its KeyDown closes it, or opens
+			// its popup), not the grid's
 			protected override bool ProcessDialogKey(Keys keyData)
 			{
-				if ((keyData == Keys.Enter || keyData == Keys.Escape) && ContainsFocus && !Focused && !IsCurrentCellInEditMode) return false;
+				if ((keyData == Keys.Enter || keyData == Keys.Escape || keyData == (Keys.Alt | Keys.Down)) && ContainsFocus && !Focused && !IsCurrentCellInEditMode) return false;
 				return base.ProcessDialogKey(keyData);
 			}
 		}

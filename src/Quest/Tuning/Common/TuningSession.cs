@@ -50,7 +50,9 @@ namespace Quest.Tuning.Common
             PlanBaselineInUse = string.Empty;
             Message = string.Empty;
             ClearScenarioType = string.Empty;
-            OptimizationGoal = TOptimizationGoal.TotalElapsedTime;
+            // A copy made to send a command carries no goal unless it is given one (None is not
+            // written); a session read from the engine has the default goal (FillDataFromXML).
+            OptimizationGoal = TOptimizationGoal.None;
             UserDefinedBestAltID = -1;
             ScenarioList = new BindingListWithOnRemove<Scenario>();
             AvailableIndex = new List<TIndexObject>();
@@ -330,6 +332,8 @@ namespace Quest.Tuning.Common
         public void FillDataFromXML(XmlReader reader)
         {
             string v;
+            // A Group without an OptGoal is of the default goal.
+            OptimizationGoal = TOptimizationGoal.TotalElapsedTime;
             if ((v = reader.GetAttribute(LabXML.C_XMLTAG_id)) != null) SessionID = v;
             if ((v = reader.GetAttribute(LabXML.C_XMLTAG_mode)) != null) Mode = LabXML.ToLabMode(v);
             if ((v = reader.GetAttribute(LabXML.C_XMLTAG_status)) != null) LabSessionStatus = LabXML.ToTLabSessionStatus(v);

@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			return item != null && FHandleByItem.TryGetValue(item, out handle) ? handle : GridControl.InvalidRowHandle;
 		}
 		private CriteriaOperator FViewFilterCriteria;
-		private bool FActiveFilterEnabled = true;
+		internal bool FActiveFilterEnabled = true;
 		private string FFindFilterText = string.Empty;
 		private int FSortLock;
 		private int FDataLock;

@@ -1,7 +1,7 @@
 // Part of the stand-in for DevExpress.XtraGrid.Views.Grid.GridView: the drop-down list of a column's filter values
 // ((All), (Custom), (Blanks), (Non blanks) and each distinct value shown), raised through ShowFilterPopupListBox
 // so a handler may change the list; the value picked goes through the list's EditValueChanging and becomes the
-// column's filter. (Custom) asks for an operator and a value.
+// column's filter, the view's filter switched on. (Custom) asks for an operator and a value.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -40,7 +40,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			if (column == null || GridControl == null) return;
 			var box = CreateFilterPopupList(column);
-			var list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Width = Math.Max(160, column.Width) };
+			var list = new ListBox { IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.None, Width = Math.Max(160, column.Width), Font = GridControl.Font };
 			foreach (object item in box.Items) list.Items.Add(item);
 			list.Height = Math.Min(300, Math.Max(1, list.Items.Count) * list.ItemHeight + 4);
 			var host = new ToolStripControlHost(list) { AutoSize = false, Size = list.Size, Margin = Padding.Empty, Padding = Padding.Empty };
@@ -57,6 +57,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			};
 			list.MouseClick += (s, e) => pick();
 			list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) pick(); };
+			// Up, Down and Return go to the list (not to the drop-down, which would move among its items and close unpicked)
+			drop.PreviewKeyDown += (s, e) => { if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter) e.IsInputKey = true; };
 			var header = GridControl.GetViewColumnHeaderBounds(this, column);
 			drop.Show(GridControl, header.IsEmpty ? new Point(0, 0) : new Point(header.Left, header.Bottom));
 			list.Focus();
@@ -75,6 +77,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			var changing = new ChangingEventArgs(column.FilterInfo.Value, picked);
 			box.RaiseEditValueChanging(box, changing);
 			if (changing.Cancel) return;
+			// a pick in the list filters the rows even where the view's filter was switched off (ActiveFilterEnabled)
+			FActiveFilterEnabled = true;
 			if (custom) { OnFilterChanged(); return; }
 			string field = "[" + (column.FieldName.Length > 0 ? column.FieldName : column.Name) + "]";
 			if (text == FilterAllText)

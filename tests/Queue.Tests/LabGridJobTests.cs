@@ -94,5 +94,27 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 
             Assert.Equal(TOptimizationGoal.TotalCPU, main.CurrentLabSession.OptimizationGoal);
         }
+
+        [Fact]
+        public void NamePickedInTheNameColumnsFilter_ShowsOnlyThatRow()
+        {
+            ucSQLLabMainMidUI main;
+            ucScenarioExplorerGrid grid = Optimized(out main).ScenarioExplorerGrid;
+            DevExpress.XtraGrid.Views.Grid.GridView view = grid.ScenarioExplorerGridView;
+            GridColumn name = Field<GridColumn>(grid, "grdColScenarioName");
+            string picked = view.GetRowCellDisplayText(1, name);
+
+            view.ShowFilterPopup(name);   // the header's filter button
+            Settle();
+            object capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            ListBox values = (ListBox)((ToolStripControlHost)((ToolStrip)capture).Items[0]).Control;
+            values.SelectedItem = picked;
+            // the pick: a click on the name in the list
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(values, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Settle();
+
+            Assert.Equal(1, view.RowCount);
+            Assert.Equal(picked, view.GetRowCellDisplayText(0, name));
+        }
     }
 }

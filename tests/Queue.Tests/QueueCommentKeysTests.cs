@@ -45,25 +45,38 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             WaitIdle();
         }
 
-        /// <summary>The SQL list of a new job of batch aBatchID, scanned into two statements.</summary>
-        static GridView ScannedSQLList(BaseUserControl aQueue, string aBatchID, out JobInfo aJob)
+        /// <summary>
+        /// The comment the engine holds for the second statement of a new job scanned into two, after aComment has
+        /// commented that statement in the SQL list's comment cell (the list and the column given).
+        /// </summary>
+        static string SQLCommentStored(Action<GridView, DevExpress.XtraGrid.Columns.GridColumn> aComment)
         {
-            AddJob(aQueue, aBatchID, "A", "select * from emp where deptno = :dno and sal > :minsal; select dname, loc from dept where deptno = 20;");
-            GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(aQueue, "grdJobList").MainView;
-            WaitUntil(() => jobs.DataRowCount == 1);
-            WaitIdle();
-            ucQueueMidUI mid = Within(aQueue).OfType<ucQueueMidUI>().Single();
-            aJob = (JobInfo)typeof(ucQueueMidUI).GetMethod("GetJobInfoFromRowHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mid, new object[] { 0 });
-            mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(aBatchID, aJob));
-            WaitIdle();
-            TreeList tree = Find<TreeList>(aQueue, "trvQueueTree");
-            tree.FindNodeByFieldValue("colNodeValueMember", aBatchID).Expanded = true;
-            WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", "A") != null);
-            tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", "A");
-            GridView sql = (GridView)Find<DevExpress.XtraGrid.GridControl>(aQueue, "grdSQLList").MainView;
-            WaitUntil(() => sql.DataRowCount == 2);
-            Settle();
-            return sql;
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                AddJob(queue, batchID, "A", "select * from emp where deptno = :dno and sal > :minsal; select dname, loc from dept where deptno = 20;");
+                GridView jobs = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdJobList").MainView;
+                WaitUntil(() => jobs.DataRowCount == 1);
+                WaitIdle();
+                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
+                JobInfo job = (JobInfo)typeof(ucQueueMidUI).GetMethod("GetJobInfoFromRowHandle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mid, new object[] { 0 });
+                mid.ExecuteInController_Dispatcher(TQueueUIActions.Job_ScanBuffer, new QueueGroup(batchID, job));
+                WaitIdle();
+                TreeList tree = Find<TreeList>(queue, "trvQueueTree");
+                tree.FindNodeByFieldValue("colNodeValueMember", batchID).Expanded = true;
+                WaitUntil(() => tree.FindNodeByFieldValue("colNodeDisplayMember", "A") != null);
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", "A");
+                GridView sql = (GridView)Find<DevExpress.XtraGrid.GridControl>(queue, "grdSQLList").MainView;
+                WaitUntil(() => sql.DataRowCount == 2);
+                Settle();
+                sql.FocusedRowHandle = 1;
+                aComment(sql, Field<DevExpress.XtraGrid.Columns.GridColumn>(Within(queue).OfType<ucJobMidUI>().Single(), "colgrdSQLUserComments"));
+
+                QueueGroup listed = (QueueGroup)queue.ExecuteInController(TQueueUIActions.ScanSQL_Refresh, new QueueGroup(batchID, new JobInfo { JobID = job.JobID }));
+                main.Close();
+                return listed.GroupJobs.AllJobInfos[0].ScanSQL[1].Comment;
+            }
         }
 
         /// <summary>Enter as the main loop hands it to aControl: its pre-processing (the dialog keys) first, then the control's own, when that leaves it.</summary>
@@ -77,44 +90,24 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         [Fact]
         public void CommentOkInTheSQLList_GivesTheKeysBackToTheWindow()
         {
-            BaseUserControl queue;
-            string batchID;
-            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            Assert.Equal("check the plan", SQLCommentStored((sql, column) =>
             {
-                JobInfo job;
-                GridView sql = ScannedSQLList(queue, batchID, out job);
-                sql.FocusedRowHandle = 1;
-
                 // the comment's handler writes the statements back and refreshes the job, which closes the cell's editor
-                CommentByPopup(sql, Field<DevExpress.XtraGrid.Columns.GridColumn>(Within(queue).OfType<ucJobMidUI>().Single(), "colgrdSQLUserComments"), "check the plan");
-
-                QueueGroup listed = (QueueGroup)queue.ExecuteInController(TQueueUIActions.ScanSQL_Refresh, new QueueGroup(batchID, new JobInfo { JobID = job.JobID }));
-                Assert.Equal("check the plan", listed.GroupJobs.AllJobInfos[0].ScanSQL[1].Comment);
+                CommentByPopup(sql, column, "check the plan");
                 Assert.Null(KeyboardCapture());
-                main.Close();
-            }
+            }));
         }
 
         [Fact]
         public void CommentClosedByAClickOnAnotherStatement_IsStored()
         {
-            BaseUserControl queue;
-            string batchID;
-            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            Assert.Equal("check the plan", SQLCommentStored((sql, column) =>
             {
-                JobInfo job;
-                GridView sql = ScannedSQLList(queue, batchID, out job);
-                sql.FocusedRowHandle = 1;
-                TypeInPopup(sql, Field<DevExpress.XtraGrid.Columns.GridColumn>(Within(queue).OfType<ucJobMidUI>().Single(), "colgrdSQLUserComments"), "check the plan");
-
+                TypeInPopup(sql, column, "check the plan");
                 // a click on the other statement, as the main loop hands it on: the pop-up closes before the grid takes the click
                 typeof(ToolStripManager).GetMethod("FireAppClicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                 WaitIdle();
-
-                QueueGroup listed = (QueueGroup)queue.ExecuteInController(TQueueUIActions.ScanSQL_Refresh, new QueueGroup(batchID, new JobInfo { JobID = job.JobID }));
-                Assert.Equal("check the plan", listed.GroupJobs.AllJobInfos[0].ScanSQL[1].Comment);
-                main.Close();
-            }
+            }));
         }
 
         [Fact]

@@ -147,6 +147,10 @@ namespace DevExpress.Data.Filtering
 			if (IsNull(right)) return 1;
 			if (IsNumber(left) && IsNumber(right))
 				return Convert.ToDecimal(left, CultureInfo.InvariantCulture).CompareTo(Convert.ToDecimal(right, CultureInfo.InvariantCulture));
+			// two texts that both read as numbers (a number column filtered by its display text) compare as numbers
+			decimal leftNumber, rightNumber;
+			if (left is string && right is string && decimal.TryParse((string)left, NumberStyles.Float, CultureInfo.CurrentCulture, out leftNumber) && decimal.TryParse((string)right, NumberStyles.Float, CultureInfo.CurrentCulture, out rightNumber))
+				return leftNumber.CompareTo(rightNumber);
 			if (left.GetType() == right.GetType() && left is IComparable)
 				return ((IComparable)left).CompareTo(right);
 			if (left is IComparable && !(right is string))

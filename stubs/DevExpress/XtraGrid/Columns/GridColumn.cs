@@ -192,7 +192,7 @@ namespace DevExpress.XtraGrid.Columns
 		}
 
 		public ColumnSortMode SortMode { get { return FSortMode; } set { FSortMode = value; if (FView != null) FView.OnSortChanged(); } }
-		public ColumnFilterMode FilterMode { get { return FFilterMode; } set { FFilterMode = value; if (FView != null) FView.OnFilterChanged(); } }
+		public ColumnFilterMode FilterMode { get { return FFilterMode; } set { if (FFilterMode == value) return; FFilterMode = value; if (FView != null && !FFilterInfo.IsEmpty) FView.OnFilterChanged(); } }
 
 		public ColumnSortOrder SortOrder
 		{

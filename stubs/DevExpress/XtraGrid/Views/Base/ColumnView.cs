@@ -280,7 +280,14 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
 				|| e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
 				FProperties = ListBindingHelper.GetListItemProperties(FList);
-			RefreshRows();
+			// a changed item is shown at once, but filtered and sorted anew only after the work that changed it, so a value
+			// changed and changed back within that work (a status cleared and set again) moves no row and not the focus
+			if (e.ListChangedType != ListChangedType.ItemChanged || GridControl == null || !GridControl.IsHandleCreated) RefreshRows();
+			else
+			{
+				LayoutChanged();
+				GridControl.BeginInvoke(new Action(RefreshRows));
+			}
 			OnDataSourceListChanged(e);
 		}
 

@@ -71,9 +71,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (custom)
 			{
 				var criteria = AskCustomFilter(column);
+				// the keys go back to the grid after the dialog, as after a pick in the list
+				GridControl.Focus();
 				if (ReferenceEquals(criteria, null)) return;
 				column.FilterInfoSilently(new ColumnFilterInfo(criteria));
 			}
+			var before = column.FilterInfo;
 			var changing = new ChangingEventArgs(column.FilterInfo.Value, picked);
 			box.RaiseEditValueChanging(box, changing);
 			if (changing.Cancel) return;
@@ -83,10 +86,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 			string field = "[" + (column.FieldName.Length > 0 ? column.FieldName : column.Name) + "]";
 			if (text == FilterAllText)
 				column.FilterInfo = ColumnFilterInfo.Empty;
-			else if (text == FilterBlanksText)
-				column.FilterInfo = new ColumnFilterInfo(ColumnFilterType.Custom, null, field + " Is Null Or " + field + " = ''", text);
-			else if (text == FilterNonBlanksText)
-				column.FilterInfo = new ColumnFilterInfo(ColumnFilterType.Custom, null, field + " Is Not Null And " + field + " <> ''", text);
+			else if (text == FilterBlanksText || text == FilterNonBlanksText)
+			{
+				// a filter the list's handler set for the pick stays (the lab writes its own for its measure columns)
+				if (ReferenceEquals(column.FilterInfo, before))
+					column.FilterInfo = new ColumnFilterInfo(ColumnFilterType.Custom, null, text == FilterBlanksText ? field + " Is Null Or " + field + " = ''" : field + " Is Not Null And " + field + " <> ''", text);
+				else
+					OnFilterChanged();
+			}
 			else if (column.FilterInfo.Type != ColumnFilterType.Custom || !Equals(column.FilterInfo.Value, changing.NewValue))
 				column.FilterInfo = new ColumnFilterInfo(ColumnFilterType.Value, changing.NewValue,
 					CriteriaOperator.ToString(new BinaryOperator(new OperandProperty(field.Trim('[', ']')), new OperandValue(string.Concat(changing.NewValue)), BinaryOperatorType.Equal)),

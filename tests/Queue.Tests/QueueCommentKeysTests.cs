@@ -25,7 +25,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         /// <summary>Opens the pop-up of the comment cell aColumn of aView's focused row and types aText into it; returns the pop-up.</summary>
-        static Control TypeInPopup(GridView aView, DevExpress.XtraGrid.Columns.GridColumn aColumn, string aText)
+        internal static Control TypeInPopup(GridView aView, DevExpress.XtraGrid.Columns.GridColumn aColumn, string aText)
         {
             aView.FocusedColumn = aColumn;
             aView.ShowEditor();
@@ -39,7 +39,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         /// <summary>Opens the pop-up of the comment cell aColumn of aView's focused row, types aText into it and clicks its OK.</summary>
-        static void CommentByPopup(GridView aView, DevExpress.XtraGrid.Columns.GridColumn aColumn, string aText)
+        internal static void CommentByPopup(GridView aView, DevExpress.XtraGrid.Columns.GridColumn aColumn, string aText)
         {
             Within(TypeInPopup(aView, aColumn, aText)).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
             WaitIdle();

@@ -291,7 +291,8 @@ namespace DevExpress.XtraGrid
 		private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
 		{
 			var c = ColumnAt(e.ColumnIndex);
-			int handle = HandleAt(e.RowIndex);
+			// the grid's own text box writes to the row it was opened on, wherever a re-sort has moved it since
+			int handle = FGrid.EditingControl != null ? EditRow : HandleAt(e.RowIndex);
 			if (c == null || !FView.IsDataRow(handle)) return;
 			object value = e.Value;
 			if (value is string && c.ColumnType != typeof(string) && c.ColumnType != typeof(object))
@@ -299,7 +300,7 @@ namespace DevExpress.XtraGrid
 				string text = (string)value;
 				if (text.Length == 0) value = null;
 			}
-			FView.SetRowCellValue(handle, c, value);
+			if (!Equals(value, FView.GetRowCellValue(handle, c))) FView.SetRowCellValue(handle, c, value);
 		}
 
 		private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -316,6 +317,7 @@ namespace DevExpress.XtraGrid
 				e.Cancel = true;
 				OpenEditor(item, handle, e.RowIndex, e.ColumnIndex, c);
 			}
+			else FEditItem = FView.GetDataRow(handle) ?? FView.GetRow(handle);
 		}
 
 		private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -340,8 +342,18 @@ namespace DevExpress.XtraGrid
 		}
 
 		private DevExpress.XtraEditors.BaseEdit FEditor;
-		private int FEditRow;
+		private object FEditItem;
 		private GridColumn FEditColumn;
+
+		/// <summary>The handle the edited row has now, wherever a re-sort has moved it since its editor opened; InvalidRowHandle once it is gone.</summary>
+		private int EditRow
+		{
+			get
+			{
+				for (int h = 0; h < FView.DataRowCount; h++) if (Equals(FView.GetDataRow(h) ?? FView.GetRow(h), FEditItem)) return h;
+				return GridControl.InvalidRowHandle;
+			}
+		}
 
 		/// <summary>The repository editor open over a cell; null when none (or the grid's own text box) is open.</summary>
 		public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return FEditor; } }
@@ -356,9 +368,9 @@ namespace DevExpress.XtraGrid
 			editor.EndInit();
 			editor.Bounds = FGrid.GetCellDisplayRectangle(columnIndex, gridRow, false);
 			FEditor = editor;
-			FEditRow = row;
+			FEditItem = FView.GetDataRow(row) ?? FView.GetRow(row);
 			FEditColumn = column;
-			editor.EditValueChanged += (s, e) => { if (FEditor == editor) FView.RaiseCellValueChanging(FEditRow, FEditColumn, editor.EditValue); };
+			editor.EditValueChanged += (s, e) => { if (FEditor == editor) FView.RaiseCellValueChanging(EditRow, FEditColumn, editor.EditValue); };
 			editor.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode == Keys.Enter) { CloseEditor(true); FGrid.Focus(); e.Handled = true; }
@@ -389,9 +401,10 @@ namespace DevExpress.XtraGrid
 
 		private void PostEditorValue()
 		{
-			if (FEditor == null || FEditColumn.ReadOnlyInGrid || !FView.IsValidRowHandle(FEditRow)) return;
+			int row = EditRow;
+			if (FEditor == null || FEditColumn.ReadOnlyInGrid || !FView.IsValidRowHandle(row)) return;
 			object value = FEditor.EditValue;
-			if (!Equals(value, FView.GetRowCellValue(FEditRow, FEditColumn))) FView.SetRowCellValue(FEditRow, FEditColumn, value);
+			if (!Equals(value, FView.GetRowCellValue(row, FEditColumn))) FView.SetRowCellValue(row, FEditColumn, value);
 		}
 
 		public bool BeginEdit()
@@ -736,7 +749,12 @@ namespace DevExpress.XtraGrid
 
 		private void OnCurrentCellChanged(object sender, EventArgs e)
 		{
-			if (FEditor != null && FGrid.CurrentCell != null && (HandleAt(FGrid.CurrentCell.RowIndex) != FEditRow || ColumnAt(FGrid.CurrentCell.ColumnIndex) != FEditColumn)) CloseEditor(true);
+			if (FEditor != null && FGrid.CurrentCell != null)
+			{
+				if (HandleAt(FGrid.CurrentCell.RowIndex) != EditRow || ColumnAt(FGrid.CurrentCell.ColumnIndex) != FEditColumn) CloseEditor(true);
+				// the edited row moved by a re-sort, the focus with it: the editor goes along
+				else FEditor.Bounds = FGrid.GetCellDisplayRectangle(FGrid.CurrentCell.ColumnIndex, FGrid.CurrentCell.RowIndex, false);
+			}
 			if (FSyncing || FGrid.CurrentCell == null) return;
 			if (!FGrid.ContainsFocus && Control.MouseButtons == MouseButtons.None)
 			{
@@ -900,7 +918,8 @@ namespace DevExpress.XtraGrid
 
 		private void OnScroll(object sender, ScrollEventArgs e)
 		{
-			CloseEditor(true);
+			// a scroll to the focused row that a re-sort moved takes the editor along (OnCurrentCellChanged), a user's closes it
+			if (!FSyncing) CloseEditor(true);
 			if (FGridView == null) return;
 			if (e.ScrollOrientation == ScrollOrientation.VerticalScroll && FGrid.FirstDisplayedScrollingRowIndex != FLastTopRow)
 			{

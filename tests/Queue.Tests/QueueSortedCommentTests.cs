@@ -105,6 +105,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 batches.FocusedRowHandle = Enumerable.Range(0, batches.DataRowCount).Single(h => (string)batches.GetDataRow(h)["colGroupName"] == names[0]);
                 CommentByPopup(batches, comments, "zz last by OK");
 
+                // the list scrolled to the moved batch, its editor with it
+                DataGridView rows = Within(Find<DevExpress.XtraGrid.GridControl>(mid, "gridGroupList")).OfType<DataGridView>().Single();
+                Assert.Equal(rows.GetCellDisplayRectangle(rows.CurrentCell.ColumnIndex, rows.CurrentCell.RowIndex, false), batches.ActiveEditor.Bounds);
                 Assert.Contains(string.Join("|", names.Select((n, i) => n + "=" + (i == 0 ? "zz last by OK" : "bb " + i.ToString("00")))), Comments(batches, "colGroupName", "colUserComments"));
                 main.Close();
             }

@@ -918,8 +918,9 @@ namespace DevExpress.XtraGrid
 
 		private void OnScroll(object sender, ScrollEventArgs e)
 		{
-			// a scroll to the focused row that a re-sort moved takes the editor along (OnCurrentCellChanged), a user's closes it
+			// a scroll to the focused row that a re-sort moved takes the editor along, a user's closes it
 			if (!FSyncing) CloseEditor(true);
+			else if (FEditor != null && FGrid.CurrentCell != null) FEditor.Bounds = FGrid.GetCellDisplayRectangle(FGrid.CurrentCell.ColumnIndex, FGrid.CurrentCell.RowIndex, false);
 			if (FGridView == null) return;
 			if (e.ScrollOrientation == ScrollOrientation.VerticalScroll && FGrid.FirstDisplayedScrollingRowIndex != FLastTopRow)
 			{

@@ -38,6 +38,21 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aControl, new object[] { m });
         }
 
+        /// <summary>
+        /// A click on aColumn's cell of grid row aRow while a pop-up is open, as the main loop hands it on: the pop-up
+        /// closes, then the grid takes the left button's press and release. Returns the grid's rows.
+        /// </summary>
+        internal static DataGridView ClickCellPastPopup(DevExpress.XtraGrid.GridControl aGrid, object aColumn, int aRow)
+        {
+            typeof(ToolStripManager).GetMethod("FireAppClicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            DataGridView rows = Within(aGrid).OfType<DataGridView>().Single();
+            System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == aColumn).Index, aRow, false);
+            IntPtr at = (IntPtr)((cell.Top + cell.Height / 2) << 16 | (cell.Left + cell.Width / 2));
+            foreach (int message in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { Message.Create(rows.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+            return rows;
+        }
+
         /// <summary>A new SQL-rewrite session in the lab, its statement's plan got.</summary>
         ucSQLLabSQLDetails SessionWithPlan(string aSQL)
         {
@@ -131,13 +146,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 ((DevExpress.XtraEditors.MemoExEdit)jobs.ActiveEditor).ShowPopup();
                 Settle();
 
-                // a click on the other row's job type, as the main loop hands it on: the pop-up closes, then the grid takes the click
-                typeof(ToolStripManager).GetMethod("FireAppClicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                DataGridView rows = Within(grid).OfType<DataGridView>().Single();
-                System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<object>(mid, "grdcolJobType")).Index, 1, false);
-                IntPtr at = (IntPtr)((cell.Top + cell.Height / 2) << 16 | (cell.Left + cell.Width / 2));
-                foreach (int message in new[] { 0x201, 0x202 })   // the left button's press and release
-                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { Message.Create(rows.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+                // a click on the other row's job type
+                DataGridView rows = ClickCellPastPopup(grid, Field<object>(mid, "grdcolJobType"), 1);
                 Settle();
 
                 Assert.Equal(1, jobs.FocusedRowHandle);

@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -60,12 +58,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 jobs.FocusedRowHandle = 0;
                 string second = (string)jobs.GetDataRow(0)["JobName"];
                 TypeInPopup(jobs, comments, "yy by click");
-                typeof(ToolStripManager).GetMethod("FireAppClicked", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                DataGridView rows = Within(grid).OfType<DataGridView>().Single();
-                System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Field<object>(mid, "grdcolJobName")).Index, 1, false);
-                IntPtr at = (IntPtr)((cell.Top + cell.Height / 2) << 16 | (cell.Left + cell.Width / 2));
-                foreach (int message in new[] { 0x201, 0x202 })
-                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { Message.Create(rows.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+                PopupKeysTests.ClickCellPastPopup(grid, Field<object>(mid, "grdcolJobName"), 1);
                 WaitIdle();
                 string expected = string.Join("|", new[] { "Job 1", "Job 2", "Job 3" }.Select(n => n + "=" + (n == first ? "zz last by OK" : n == second ? "yy by click" : "")));
                 Assert.Equal(expected, Comments(jobs, "JobName", "User Comments"));

@@ -19,7 +19,7 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     public class QueueCommentKeysTests
     {
         /// <summary>The control the main loop hands keys to while it holds the keyboard's capture; null when the window has the keys.</summary>
-        static object KeyboardCapture()
+        internal static object KeyboardCapture()
         {
             return typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
@@ -47,9 +47,9 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 
         /// <summary>
         /// The comment the engine holds for the second statement of a new job scanned into two, after aComment has
-        /// commented that statement in the SQL list's comment cell (the list and the column given).
+        /// worked in the SQL list with that statement focused (the list and its comment column given).
         /// </summary>
-        static string SQLCommentStored(Action<GridView, DevExpress.XtraGrid.Columns.GridColumn> aComment)
+        internal static string SQLCommentStored(Action<GridView, DevExpress.XtraGrid.Columns.GridColumn> aComment)
         {
             BaseUserControl queue;
             string batchID;

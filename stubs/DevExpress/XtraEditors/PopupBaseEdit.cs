@@ -222,6 +222,9 @@ namespace DevExpress.XtraEditors
 		{
 			if (disposing && FDropDown != null)
 			{
+				// a popup still open closes first (its value not taken), which lets the keyboard go
+				FClosing = true;
+				FDropDown.Close(ToolStripDropDownCloseReason.CloseCalled);
 				FDropDown.Items.Clear();
 				FDropDown.Dispose();
 				FDropDown = null;

@@ -162,6 +162,8 @@ namespace DevExpress.XtraGrid
 					FSignature = signature;
 					BuildColumns(columns);
 				}
+				// an editor whose row has left the view (filtered out or gone) closes: its value goes to no other row
+				if (FEditor != null && EditRow == GridControl.InvalidRowHandle) CloseEditor(false);
 				int rows = FGrid.Columns.Count == 0 ? 0 : FView.RowCount;
 				if (FGrid.RowCount != rows) FGrid.RowCount = rows;
 				UpdateSortGlyphs();

@@ -358,6 +358,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (FDataLock > 0 || FSortLock > 0 || IsLoading) { FDataPending = true; return; }
 			FDataPending = false;
 			int prevHandle = FFocusedRowHandle;
+			object prevItem = FFocusedItem;
 			int prevCount = FRows.Count;
 			RefreshRowsCore();
 			int newHandle = HandleOfItem(FFocusedItem);
@@ -373,7 +374,8 @@ namespace DevExpress.XtraGrid.Views.Base
 			}
 			LayoutChanged();
 			if (prevCount != FRows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
-			if (newHandle != prevHandle) RaiseFocusedRowChanged(prevHandle, newHandle);
+			// another row in the focused one's place (that row filtered out or gone) is a focus change too
+			if (newHandle != prevHandle || !ReferenceEquals(FFocusedItem, prevItem)) RaiseFocusedRowChanged(prevHandle, newHandle);
 		}
 
 		private void RefreshRowsCore()

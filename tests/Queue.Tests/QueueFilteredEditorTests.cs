@@ -14,7 +14,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
     /// <summary>
     /// A cell editor open in the SQL list filtered by status while the engine's answer moves its statement out of the
     /// filter, on the main window as the program joins it: the editor closes with its pop-up, the keyboard is the
-    /// window's again, no other statement gets its value, and the details show the statement now focused.
+    /// window's again and the grid has the keys (not the closed pop-up's hidden box), no other statement gets its
+    /// value, and the details show the statement now focused.
     /// </summary>
     public class QueueFilteredEditorTests
     {
@@ -44,6 +45,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 
                 Assert.Null(sql.ActiveEditor);
                 Assert.Null(KeyboardCapture());
+                // the pop-up had the keys as its editor closed: they are the grid's again, so Down and Up move the list
+                Assert.True(sql.GridControl.ContainsFocus);
                 // the details show the statement now focused in its place
                 Assert.Contains("from dept", Field<SQLTextEditorCtrl>(list, "ucOriSQLEditor").SQLText);
             }));

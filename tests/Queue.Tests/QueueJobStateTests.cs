@@ -153,5 +153,27 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 main.Close();
             }
         }
+
+        [Fact]
+        public void TheFocusedFirstJobDeleted_MakesTheJobInItsPlaceCurrent()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                ucQueueMidUI mid;
+                GridView jobs;
+                Scanned(queue, batchID, out mid, out jobs);
+                AddJob(queue, batchID, "B", "select dname, loc from dept where deptno = 20");
+                WaitUntil(() => jobs.DataRowCount == 2);
+                WaitIdle();
+
+                // the first job, focused, deleted once asked: B takes its place in the list and is the current job
+                Click(mid, "btnDeleteSelected", DialogResult.Yes, 1);
+                WaitUntil(() => jobs.DataRowCount == 1);
+                Assert.Contains("Name of file:\tB", Click(mid, "btnQueueJobReport", DialogResult.OK, 2));
+                main.Close();
+            }
+        }
     }
 }

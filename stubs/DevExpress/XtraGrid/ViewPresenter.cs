@@ -393,8 +393,10 @@ namespace DevExpress.XtraGrid
 			if (editor == null) return false;
 			if (commit && editor.DoValidate()) PostEditorValue();
 			FEditor = null;
-			// an editor that has the keys gives them to the grid before it goes: a focused window destroyed leaves them nowhere
-			if (editor.ContainsFocus) FGrid.Focus();
+			// an editor that has the keys (or its open pop-up has them) gives them to the grid before it goes: a focused window
+			// destroyed leaves them nowhere
+			var popup = editor as DevExpress.XtraEditors.PopupBaseEdit;
+			if (editor.ContainsFocus || (popup != null && popup.IsPopupOpen)) FGrid.Focus();
 			FGrid.Controls.Remove(editor);
 			editor.Dispose();
 			FView.RaiseHiddenEditor();

@@ -26,6 +26,7 @@ namespace Quest.Tuning.Common
         }
 
         private readonly TPreviousFocusedInfo FPreviousFocusedInfo = new TPreviousFocusedInfo();
+        private object FPreviousFocusedRow;
 
         /// <summary>Raised after the view has taken a change of its data list (rows added, removed, changed).</summary>
         public event ListChangedEventHandler OnAfterDataControllerListChanged;
@@ -68,9 +69,13 @@ namespace Quest.Tuning.Common
 
         protected override void RaiseFocusedRowChanged(int prev, int focused)
         {
+            // the row focused before names no row once it has left the list, though another row now holds its index
+            if (GetDataSourceRowIndex(focused) == FPreviousFocusedInfo.DataSourceRowIndexByFocused && !ReferenceEquals(GetRow(focused), FPreviousFocusedRow))
+                FPreviousFocusedInfo.DataSourceRowIndexByFocused = -1;
             base.RaiseFocusedRowChanged(prev, focused);
             // what the handlers compared against becomes the row focused now
             FPreviousFocusedInfo.DataSourceRowIndexByFocused = IsDataRow(focused) ? GetDataSourceRowIndex(focused) : -1;
+            FPreviousFocusedRow = GetRow(focused);
         }
 
         protected override void OnDataSourceListChanged(ListChangedEventArgs e)

@@ -35,7 +35,7 @@ namespace Quest.Tuning.Oracle.Queue
         /// </summary>
         public const string EndUsageStatistics_Custom_PlanControl_TestRun_Mode = "End - UsageStatistics_Custom_PlanControl_TestRun_Mode";
         public const string EndUsageStatistics_Custom_PlanControl_TestRun_Usage_WhereAndHowSQLUsed = "End - UsageStatistics_Custom_PlanControl_TestRun_Usage_WhereAndHowSQLUsed";
-        public const string EndUsageStatistics_Custom_PlanControl_TestRun_Usage_HowSQLUsed = "UsageStatistics_Custom_PlanControl_TestRun_Usage_HowSQLUsed";
+        public const string EndUsageStatistics_Custom_PlanControl_TestRun_Usage_HowSQLUsed = "End - UsageStatistics_Custom_PlanControl_TestRun_Usage_HowSQLUsed";
         public const string EndUsageStatistics_Custom_PlanControl_TestRun_Usage_Symptoms = "End - UsageStatistics_Custom_PlanControl_TestRun_Usage_Symptoms";
         public const string EndUsageStatistics_Custom_PlanControl_TestRun_Usage_Frequency_And_SlowFirstExecution = "End - UsageStatistics_Custom_PlanControl_TestRun_Usage_Frequency_And_SlowFirstExecution";
 

@@ -41,7 +41,7 @@ namespace Quest.Tuning.Oracle.Queue
         /// </summary>
         public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Mode = "End - UsageStatistics_Custom_SQLRewrite_TestRun_Mode";
         public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Usage_WhereAndHowSQLUsed = "End - UsageStatistics_Custom_SQLRewrite_TestRun_Usage_WhereAndHowSQLUsed";
-        public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Usage_HowSQLUsed = "UsageStatistics_Custom_SQLRewrite_TestRun_Usage_HowSQLUsed";
+        public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Usage_HowSQLUsed = "End - UsageStatistics_Custom_SQLRewrite_TestRun_Usage_HowSQLUsed";
         public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Usage_Symptoms = "End - UsageStatistics_Custom_SQLRewrite_TestRun_Usage_Symptoms";
         public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Usage_Frequency_And_SlowFirstExecution = "End - UsageStatistics_Custom_SQLRewrite_TestRun_Usage_Frequency_And_SlowFirstExecution";
         public const string EndUsageStatistics_Custom_SQLRewrite_TestRun_Custom_RunOn = "End - UsageStatistics_Custom_SQLRewrite_TestRun_Custom_RunOn";

@@ -408,7 +408,7 @@ namespace Quest.Tuning.Oracle.Queue
         public const string drCol_Max_Extents = "Max_Extents";
         public const string drCol_Min_Extents = "Min_Extents";
         public const string drCol_Next_Extent = "Next_Extent";
-        public const string drCol_Initial_Extent = " Initial_Extent";
+        public const string drCol_Initial_Extent = "Initial_Extent";
         public const string drCol_Max_Trans = "Max_Trans";
         public const string drCol_Ini_Trans = "Ini_Trans";
         public const string drCol_Tablespace_Name = "Tablespace_Name";

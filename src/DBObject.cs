@@ -414,10 +414,10 @@ namespace Quest.Tuning.Oracle.Queue
                     {
                         int aTmp;
                         // Cardinality is the average number of rows per distinct key, Num_Rows /
-                        // Distinct_Keys; with 1000 rows and 50 keys it is 20. Its text form must
-                        // parse as an int, so a fractional result such as 1000/3 fails and stores
-                        // 0.
-                        int.TryParse("" + ((1.0 / distinctRows) * aCurrentTableRowCount), out aTmp);
+                        // Distinct_Keys; with 1000 rows and 50 keys it is 20. It is rounded to a
+                        // whole number, so a fractional result such as 1000/3 stores
+                        // 333.
+                        int.TryParse("" + Math.Round((1.0 / distinctRows) * aCurrentTableRowCount), out aTmp);
                         FTabIndexes.Rows[FTabIndexes.Rows.Count - 1][C_Cardinality] = aTmp;
                     }
                 }

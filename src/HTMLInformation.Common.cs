@@ -521,7 +521,7 @@ namespace Quest.Tuning.Oracle.Queue
             lContent.Add("endOptimize", this.OptimizationDetail.EndOptimize);
 
           // The total time uses the stored duration when it is positive, and otherwise falls back
-          // to end minus start. For example, a start of 10:00:00 and an end of 10:01:30 show as 1
+          // to end minus start when the end is set. For example, a start of 10:00:00 and an end of 10:01:30 show as 1
           // minute 30 seconds in the HMSMS format.
           if (this.OptimizationDetail.StartOptimize != LabXML.DefaultDateTime)
           {
@@ -529,7 +529,9 @@ namespace Quest.Tuning.Oracle.Queue
               lContent.Add("totalOptimizationTime", rcTuningLab.NAStatusStringForSQLDetail);
             else if (this.FOptimizationDetail.TotalOptimizationTime.TotalSeconds > 0)
               lContent.Add("totalOptimizationTime", DisplayFormat.ToDisplayHMSMS(this.FOptimizationDetail.TotalOptimizationTime));
-            else
+            else if (this.OptimizationDetail.EndOptimize == LabXML.DefaultClearDateTime)
+              lContent.Add("totalOptimizationTime", rcTuningLab.NAStatusStringForSQLDetail);
+            else if (this.OptimizationDetail.EndOptimize != LabXML.DefaultDateTime)
               lContent.Add("totalOptimizationTime", DisplayFormat.ToDisplayHMSMS(this.OptimizationDetail.EndOptimize - this.OptimizationDetail.StartOptimize));
           }
           // Counts use -1 to mean leave the attribute out and -2 to mean show N/A. Total and
@@ -659,7 +661,7 @@ namespace Quest.Tuning.Oracle.Queue
             lContent.Add("endIndex", rcTuningLab.NAStatusStringForSQLDetail);
           else if (this.FIndexRecomDetail.EndIndexing != LabXML.DefaultDateTime)
             lContent.Add("endIndex", this.FIndexRecomDetail.EndIndexing);
-          // Unlike the optimization page, the index total time needs both start and end to be set,
+          // As on the optimization page, the index total time needs both start and end to be set,
           // and shows N/A if either one is cleared.
           if (this.FIndexRecomDetail.StartIndexing != LabXML.DefaultDateTime &&
               this.FIndexRecomDetail.EndIndexing != LabXML.DefaultDateTime)

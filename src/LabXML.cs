@@ -385,9 +385,10 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 // 1033 is US English. The patterns are overridden to day-first "d/MM/yyyy" so
                 // saved dates are read the same way whatever the machine's culture.
-                ParseDateTimeFormat = new CultureInfo(1033);
-                ParseDateTimeFormat.DateTimeFormat.FullDateTimePattern = "d/MM/yyyy h:mm:ss";
-                ParseDateTimeFormat.DateTimeFormat.ShortDatePattern = "d/MM/yyyy";
+                CultureInfo aFormat = new CultureInfo(1033);
+                aFormat.DateTimeFormat.FullDateTimePattern = "d/MM/yyyy h:mm:ss";
+                aFormat.DateTimeFormat.ShortDatePattern = "d/MM/yyyy";
+                ParseDateTimeFormat = aFormat;
             }
 
             DateTime aDateTime = new DateTime();
@@ -409,9 +410,10 @@ namespace Quest.Tuning.Oracle.Queue
             DateTime aDateTime = new DateTime();
             if (ParseDateTimeFormat == null)
             {
-                ParseDateTimeFormat = new CultureInfo(1033);
-                ParseDateTimeFormat.DateTimeFormat.FullDateTimePattern = "d/MM/yyyy h:mm:ss";
-                ParseDateTimeFormat.DateTimeFormat.ShortDatePattern = "d/MM/yyyy";
+                CultureInfo aFormat = new CultureInfo(1033);
+                aFormat.DateTimeFormat.FullDateTimePattern = "d/MM/yyyy h:mm:ss";
+                aFormat.DateTimeFormat.ShortDatePattern = "d/MM/yyyy";
+                ParseDateTimeFormat = aFormat;
             }
 
             // A missing attribute gives null and MinValue silently; only a present but unparsable
@@ -554,7 +556,7 @@ namespace Quest.Tuning.Oracle.Queue
             else if (aObject is TOptimizationGoal)
                 return true;   //Always need to save this information, as we will compare this against the saved bestalt 
             else if (aObject is DateTime)
-                return !((DateTime)aObject).ToString().Equals(DefaultDateTime.ToString());
+                return !((DateTime)aObject).Equals(DefaultDateTime);
             else if (aObject is TLabScenarioStatus)
                 return !((TLabScenarioStatus)aObject).Equals(TLabScenarioStatus.None);
             else if (aObject is TScenarioType)

@@ -548,6 +548,9 @@ namespace Quest.Tuning.Oracle.Queue
                 case (TOptQStatus.GroupPauseNeedReviewJob):
                     return "SectionPauseNeedReviewJob";
 
+                case (TOptQStatus.CompletedWithNoImpExecritFalse):
+                    return "CompletedWithNoImpExecritFalse";
+
                 // An empty string marks an unmapped status. It is not a valid stored value and
                 // reads back as None.
                 default:
@@ -915,6 +918,12 @@ namespace Quest.Tuning.Oracle.Queue
                 case (TNextUserAction.Exe):
                     return "Exe";
 
+                case (TNextUserAction.InputBindVarAndPreExe):
+                    return "PreConfirmExeAndInpBindVars";
+
+                case (TNextUserAction.PreExe):
+                    return "PreConfirmExe";
+
                 case (TNextUserAction.InputBindVar):
                     return "InputBindVar";
 
@@ -983,7 +992,7 @@ namespace Quest.Tuning.Oracle.Queue
                 return "Elapsed";
 
             if (aXMLBestAlt == TBestAltCriteria.ResponseTime)
-                return "Responsed";
+                return "Response";
 
             return "Elapsed";
         }

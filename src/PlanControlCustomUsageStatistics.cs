@@ -49,16 +49,16 @@ namespace Quest.Tuning.Oracle.Queue
         {
             new RangeValue(0, 0, "No Best Alternative Found"),
             new RangeValue(0.000001, 0.999999, "< 1% of total"),
-            new RangeValue(1, 5, "1% ~ 5% of total"),
-            new RangeValue(6, 10, "6% ~ 10% of total"),
-            new RangeValue(11, 19, "11% ~ 19% of total"),
-            new RangeValue(20, 29, "20% ~ 29% of total"),
-            new RangeValue(30, 39, "30% ~ 39% of total"),
-            new RangeValue(40, 49, "40% ~ 49% of total"),
-            new RangeValue(50, 59, "50% ~ 59% of total"),
-            new RangeValue(60, 69, "60% ~ 69% of total"),
-            new RangeValue(70, 79, "70% ~ 79% of total"),
-            new RangeValue(80, 89, "80% ~ 89% of total"),
+            new RangeValue(1, 5.999999, "1% ~ 5% of total"),
+            new RangeValue(6, 10.999999, "6% ~ 10% of total"),
+            new RangeValue(11, 19.999999, "11% ~ 19% of total"),
+            new RangeValue(20, 29.999999, "20% ~ 29% of total"),
+            new RangeValue(30, 39.999999, "30% ~ 39% of total"),
+            new RangeValue(40, 49.999999, "40% ~ 49% of total"),
+            new RangeValue(50, 59.999999, "50% ~ 59% of total"),
+            new RangeValue(60, 69.999999, "60% ~ 69% of total"),
+            new RangeValue(70, 79.999999, "70% ~ 79% of total"),
+            new RangeValue(80, 89.999999, "80% ~ 89% of total"),
             new RangeValue(90, 100, "90% ~ 100% of total")
         };
 

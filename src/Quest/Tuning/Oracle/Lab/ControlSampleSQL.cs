@@ -207,6 +207,10 @@ namespace Quest.Tuning.Oracle.Lab
                                 global::Quest.Tuning.Oracle.Common.TOracleCommon.VagueParseBool(_Reader.Value, out isComment, true);
                                 this.IsCommentInSQL = isComment;
                             }
+                            else if ((_Reader.Name == "SQLTraceMarker"))
+                            {
+                                this.SQLTraceMarker = _Reader.Value;
+                            }
                         }
                     }
                 }
@@ -862,6 +866,12 @@ namespace Quest.Tuning.Oracle.Lab
                                         int altCostLessOriginalByNTimeValue = -1;
                                         int.TryParse(_Reader.Value, out altCostLessOriginalByNTimeValue);
                                         this.AltCostLessOriginalByNTimeValue = altCostLessOriginalByNTimeValue;
+                                    }
+                                    else if ((_Reader.Name == "Hidden"))
+                                    {
+                                        bool isHidden = false;
+                                        bool.TryParse(_Reader.Value, out isHidden);
+                                        this.Hidden = isHidden;
                                     }
                                 }
                             }

@@ -30,7 +30,7 @@ namespace Quest.Tuning.Oracle.Lab
                         {
                             bool bClient;
                             bool bOK = TOracleCommon.VagueParseBool(str, out bClient, false);
-                            if (bOK == true)
+                            if (bOK == true && bClient == true)
                             {
                                 ret = RunOnPlatform.ClientDynamic;
                             }

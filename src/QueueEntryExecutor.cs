@@ -578,9 +578,9 @@ namespace Quest.Tuning.Oracle.Queue {
 
         public TimeSpan AverageBaselineTime {
             get {
-                // Any count other than zero is used as the divisor, so the unset marker -1 gives
-                // the total time with its sign flipped.
-                return TotalSQLGenerated != 0 ? new TimeSpan(TotalBaselineTime.Ticks / TotalSQLGenerated) : default(TimeSpan);
+                // Only a positive count is used as the divisor. A count of 0 or the unset marker -1
+                // gives a zero span instead of dividing.
+                return TotalSQLGenerated > 0 ? new TimeSpan(TotalBaselineTime.Ticks / TotalSQLGenerated) : default(TimeSpan);
             }
         }
 

@@ -379,11 +379,11 @@ namespace Quest.Tuning.Oracle.Queue
                             {
                                 FGroupStatus = OptQStatusConversion.StringToOptQStatus(TXMLOperator.readNodeValue(XMLReader));
                             }
-                            else if (XMLReader.Name == "CreateTime")
+                            else if (XMLReader.Name == "CreateTime" || XMLReader.Name == "CreateDateTime")
                             {
                                 FCreateDT = TXMLOperator.readNodeValueToDateTime(XMLReader);
                             }
-                            else if (XMLReader.Name == "LastModified")
+                            else if (XMLReader.Name == "LastModified" || XMLReader.Name == "LastModifiedDateTime")
                             {
                                 FModifyDT = TXMLOperator.readNodeValueToDateTime(XMLReader);
                             }
@@ -438,7 +438,7 @@ namespace Quest.Tuning.Oracle.Queue
                                 string v = TXMLOperator.readNodeValue(XMLReader);
                                 FJobsWithImprovement = TCommon.TryParseIntWithConversion(v);
                             }
-                            else if (XMLReader.Name == "JobsOptimizedWithNoImprovement")
+                            else if (XMLReader.Name == "JobsOptimizedWithNoImprovement" || XMLReader.Name == "JobsWithNoImprovement")
                             {
                                 string v = TXMLOperator.readNodeValue(XMLReader);
                                 FJobsWithNoImprovement = TCommon.TryParseIntWithConversion(v);

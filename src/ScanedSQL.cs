@@ -448,14 +448,16 @@ namespace Quest.Tuning.Oracle.Queue
                         }
                         else if (reader.Name == "BestOptCriterion")
                         {
-                            // Int32.TryParse writes 0 when it fails. Non-numeric text therefore
-                            // yields criterion 0. Only a literal -1, or a null value, keeps the
-                            // current criterion.
+                            // Text that is not an integer keeps the current criterion, as does a
+                            // literal -1 or a null value.
                             iValue = -1;
                             sValue = TXMLOperator.readNodeValue(reader);
                             if (sValue != null)
                             {
-                                Int32.TryParse(sValue, out iValue);
+                                if (!Int32.TryParse(sValue, out iValue))
+                                {
+                                    iValue = -1;
+                                }
                             }
 
                             if (iValue != -1)
@@ -591,11 +593,15 @@ namespace Quest.Tuning.Oracle.Queue
                         }
                         else if (reader.Name == C_ScanBindVar_Node)
                         {
-                            // The bind attribute locals are declared once for the whole document
-                            // and are not reset between Bind elements. A Bind missing an attribute
-                            // therefore inherits the value from the previous Bind; for the first
-                            // Bind, the default is an empty string and false. Boolean.Parse throws
-                            // on anything but true or false, ignoring case.
+                            // The bind attribute locals are reset for each Bind element, so a
+                            // missing attribute gets an empty string, or false for null.
+                            // Boolean.Parse throws on anything but true or false, ignoring case.
+                            id = "";
+                            clientid = "";
+                            name = "";
+                            isNull = false;
+                            dataType = "";
+                            value = "";
                             sValue = reader.GetAttribute("id");
                             if (sValue != null)
                             {
@@ -633,15 +639,17 @@ namespace Quest.Tuning.Oracle.Queue
                         {
                             string sOwner = null;
                             string sName = null;
-                            // Expects Owner to be the very next node and Name the node after it,
-                            // with no whitespace or other nodes in between. If either does not
+                            // Expects Owner to be the next content node and Name the one after it;
+                            // whitespace and comments in between are skipped. If either does not
                             // match, that part stays null and the object is still added.
                             reader.Read();
+                            reader.MoveToContent();
                             if (reader.Name == "Owner")
                             {
                                 sOwner = TXMLOperator.readNodeValue(reader);
                             }
                             reader.Read();
+                            reader.MoveToContent();
                             if (reader.Name == "Name")
                             {
                                 sName = TXMLOperator.readNodeValue(reader);

@@ -2234,7 +2234,7 @@ namespace Quest.Tuning.Oracle.Queue
                                 // Int32.Parse throws FormatException or OverflowException on text
                                 // that is not a number or is too large, and that ends the whole
                                 // read. The same applies to all six plan counts below.
-                                outScenario.FSGAPlan_BloomFilterCount = Int32.Parse(val);
+                                outScenario.SGAPlan_BloomFilterCount = Int32.Parse(val);
                             }
                         }
                         else if (_Reader.Name.Equals("SGAExpPlanSmartScan"))

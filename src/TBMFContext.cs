@@ -31,9 +31,8 @@ namespace Quest.Tuning.Oracle.Queue
 			//
 
 			UserName = aUser;
-			// The password argument is never stored; ToXML always writes an empty Password
-			// attribute unless the field is set afterwards.
-			Password = "";
+			// The password argument is stored; ToXML writes it as the Password attribute.
+			Password = aPassword;
 			ConnectionName = aConnectionProfile;
 			ParsingSchema = aParsingSchema;
 			Mode = aMode;

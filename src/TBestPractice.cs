@@ -62,6 +62,7 @@ namespace Quest.Tuning.Oracle.Queue
                         {
 
                             strParaVals = xmlPortion.GetAttribute(name: C_BestPractice.ExecuteCode);
+                            if (Executes == null) Executes = new List<string>();
                             // Without an ExecuteCode attribute the element text is used as it
                             // stands; with one, the attribute names a resource template filled
                             // from the ExecutePara children.

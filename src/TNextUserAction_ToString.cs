@@ -296,7 +296,7 @@ namespace Quest.Tuning.Oracle.Queue
                     }
                     else if (st == TOptQStatus.SQLCompletedWithNoImprovement)
                     {
-                        strRet = rcQueueCommon.TNextUserAction_SQLCompletedWithNoImprovement_OpenTuningLab;
+                        strRet = rcQueueCommon.TNextUserAction_SendToGlobalIndexing;
                     }
                     break;
                 // These two actions ignore the status and return the same text as the

@@ -246,9 +246,12 @@ namespace Quest.Tuning.Oracle.Queue
             int lCompletedIndex = 9;
 
             // Loops from -1 up to and including the value count, so it assumes the status numbers
-            // are contiguous from -1; values outside the enum reach the default branch.
+            // are contiguous from -1; values outside the enum are skipped.
             for (int i = -1; i <= Enum.GetValues(typeof(TOptQStatus)).Length; i++)
             {
+                if (!Enum.IsDefined(typeof(TOptQStatus), i))
+                    continue;
+
                 lsType = (TOptQStatus)i;
 
                 switch (lsType)

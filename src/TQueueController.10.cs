@@ -187,8 +187,8 @@ namespace Quest.Tuning.Oracle.Queue
 
                 foreach (ADispatcher dis in dispatchers)
                 {
-                    QueueGroup grpctx = (QueueGroup)dis.Context;
-                    if (group.GroupID == grpctx.GroupID)
+                    QueueGroup grpctx = dis.Context as QueueGroup;
+                    if (grpctx != null && group.GroupID == grpctx.GroupID)
                     {
                         TCommandWithCallerID discmd = (TCommandWithCallerID)dis.Command;
                         TQueueUIActions disuiaction = (TQueueUIActions)discmd.ActionCommand;

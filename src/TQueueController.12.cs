@@ -85,6 +85,7 @@ namespace Quest.Tuning.Oracle.Queue
                             // Plan generation is told apart from generation chained to a batch run
                             // by ChainCommandType. Both send the MajorUse plan control event as
                             // well.
+                            if (aMessage != null)
                             switch (((TuningSession)aMessage).ChainCommandType)
                             {
                                 case TLabChainCommandType.None:

@@ -125,9 +125,12 @@ namespace Quest.Tuning.Oracle.Queue
                     // The first Read positions the reader. Afterwards MoveToContent skips
                     // declarations, whitespace and comments, so only elements are matched by name.
                     reader.Read();
+                    // Set when ReadInnerXml has already moved the reader to the next node.
+                    bool lSkipRead = false;
                     // Move to first element
                     do
                     {
+                        lSkipRead = false;
                         reader.MoveToContent();
                         if (reader.NodeType == System.Xml.XmlNodeType.Element)
                         {
@@ -138,10 +141,11 @@ namespace Quest.Tuning.Oracle.Queue
                                     // STATEMENTS elements are joined into one string, and nested
                                     // markup is kept as text.
                                     lsbStatsXML.Append(reader.ReadInnerXml());
+                                    lSkipRead = true;
                                     break;
                             }
                         }
-                    } while (reader.Read());
+                    } while (!reader.EOF && (lSkipRead || reader.Read()));
                 }
                 aStatsXML = lsbStatsXML.ToString();
 
@@ -348,7 +352,7 @@ namespace Quest.Tuning.Oracle.Queue
                         || aUIAction == TQueueUIActions.OptToExecResume)
                     {
                         //need update one scansql only. prevent full update.
-                        if (lSubGroup.GroupJobs.AllJobInfos.Count > 0)
+                        if (aGroups.GroupJobs.AllJobInfos.Count > 0)
                         {
                             // Only the key fields are copied, so the status update below touches
                             // the first statement of the first job and nothing else.

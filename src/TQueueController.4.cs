@@ -43,7 +43,6 @@ namespace Quest.Tuning.Oracle.Queue
 
                 string lRequestXML = "";
                 string lCommand1st = "";
-                LabMode lLabMode = 0;
 
                 switch (lCommand)
                 {
@@ -125,10 +124,6 @@ namespace Quest.Tuning.Oracle.Queue
                     case TLabUIActions.LabCTRLoadUserData:
                     case TLabUIActions.LabSaveRewriteSettings:
                     case TLabUIActions.LabPerformValidation:
-                        // The mode is kept so it can be copied back onto each session parsed from
-                        // the engine reply. The engine reply is not relied on to carry it.
-                        lLabMode = ((TuningSession)aMessage).Mode;
-
                         //Process data
                         lRequestXML = ((TuningSession)aMessage).toXML(lCommand);
 
@@ -148,7 +143,6 @@ namespace Quest.Tuning.Oracle.Queue
                         // Usage statistics are collected before the deploy request is built and
                         // sent.
                         ProcessUsageStatisticsCollection(aCommand, aMessage);
-                        lLabMode = ((TuningSession)aMessage).Mode;
 
                         //Process data
                         lRequestXML = ((TuningSession)aMessage).toXML(lCommand);
@@ -647,9 +641,12 @@ namespace Quest.Tuning.Oracle.Queue
                         {
                             foreach(TuningSession lTuningSession in lSessions.Sessions)
                             {
-                                // The mode saved from the request is restored on every returned
-                                // session before it is sent to the screens.
-                                lTuningSession.Mode = lLabMode;
+                                // When the request carries a session, its mode is restored on
+                                // every returned session before it is sent to the screens.
+                                if (aMessage is TuningSession)
+                                {
+                                    lTuningSession.Mode = ((TuningSession)aMessage).Mode;
+                                }
                                 // Sessions the engine has not created are not sent to the queue
                                 // tree or the session tab.
                                 if (lTuningSession.LabSessionStatus
@@ -707,13 +704,12 @@ namespace Quest.Tuning.Oracle.Queue
 
                                 }
 
-                                // The first session is sent to the screen once for each returned
-                                // session, not the session of the current loop pass.
+                                // Each returned session is sent to the screen in turn.
                                 PassToUI(lCommand,
                                     aMessage,
                                     TLabControllerActions.LabSetBestAltForOptQ_Content,
                                     TQueueUserControl.ucTuneMainMidUI,
-                                    lSessions.Sessions[0]);
+                                    lTuningSession);
                             }
 
                             //For QAIT ==> DRAREVIO

@@ -621,7 +621,7 @@ namespace Quest.Tuning.Oracle.Queue
                                         {
                                             foreach (KeyValuePair<int, ScanedSQL> s in j.ScanSQL)
                                             {
-                                                if (String.Equals(j.JobID, k.JobID))
+                                                if (t.Key == s.Key)
                                                 {
                                                     _Result = true;
                                                     break;

@@ -103,7 +103,7 @@ namespace Quest.Tuning.Oracle.Queue
 			{
 				Buffer.LoadXml(aXML);
 			}
-			XmlNode _XMLData = Buffer.DocumentElement;
+			XmlNode _XMLData = aXML != "" ? Buffer.DocumentElement : null;
 			Buffer = null;
 			// The command is built in a fresh document, so both captured nodes must be brought in
 			// with ImportNode; appending nodes owned by the old document directly would throw.

@@ -397,6 +397,15 @@ namespace Quest.Tuning.Oracle.Queue
                 this.IncreaseRuleQuota = aFrom.IncreaseRuleQuota;
                 this.IncreaseIndexQuota = aFrom.IncreaseIndexQuota;
                 this.ClearAlt_OldSessionData = aFrom.ClearAlt_OldSessionData;
+                this.AllPossibleAlternativesGenerated = aFrom.AllPossibleAlternativesGenerated;
+                this.IncreaseIndexSetQuota = aFrom.IncreaseIndexSetQuota;
+                this.IncreaseIndexComposition = aFrom.IncreaseIndexComposition;
+                this.IncreaseIndexCombination = aFrom.IncreaseIndexCombination;
+                this.SelectIndexEvaluate = aFrom.SelectIndexEvaluate;
+                this.SelectIndexBTree = aFrom.SelectIndexBTree;
+                this.SelectIndexBitmap = aFrom.SelectIndexBitmap;
+                this.SelectIndexParallel = aFrom.SelectIndexParallel;
+                this.SelectIndexKeyCompressed = aFrom.SelectIndexKeyCompressed;
             }
         }
 
@@ -420,6 +429,15 @@ namespace Quest.Tuning.Oracle.Queue
             this.IncreaseRuleQuota = aResult.IncreaseRuleQuota;
             this.IncreaseIndexQuota = aResult.IncreaseIndexQuota;
             this.ClearAlt_OldSessionData = aResult.ClearAlt_OldSessionData;
+            this.AllPossibleAlternativesGenerated = aResult.AllPossibleAlternativesGenerated;
+            this.IncreaseIndexSetQuota = aResult.IncreaseIndexSetQuota;
+            this.IncreaseIndexComposition = aResult.IncreaseIndexComposition;
+            this.IncreaseIndexCombination = aResult.IncreaseIndexCombination;
+            this.SelectIndexEvaluate = aResult.SelectIndexEvaluate;
+            this.SelectIndexBTree = aResult.SelectIndexBTree;
+            this.SelectIndexBitmap = aResult.SelectIndexBitmap;
+            this.SelectIndexParallel = aResult.SelectIndexParallel;
+            this.SelectIndexKeyCompressed = aResult.SelectIndexKeyCompressed;
         }
 
         /// <summary>

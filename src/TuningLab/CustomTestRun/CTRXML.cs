@@ -580,7 +580,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                 }
                 else if (reader.IsStartElement("SGAPlanBaselineInUse"))
                 {
-                    currbindset.SetData(CTRResultBindSetOtherField.SGAPlanBaselineInUse, reader.Value);
+                    currbindset.SetData(CTRResultBindSetOtherField.SGAPlanBaselineInUse, TXMLOperator.readNodeValue(reader));
                 }
             } while (reader.Read());
         }

@@ -912,7 +912,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             }
 
             // An abort reply is forwarded as an abort request, and navigation state is refreshed.
-            if (IncomingSession.LabSessionUIAction == TLabSessionAndScenarioUIAction.Abort)
+            if (IncomingSession != null && IncomingSession.LabSessionUIAction == TLabSessionAndScenarioUIAction.Abort)
             {
                 CallMain(TLabUItoUIActions.Lab_AbortRequest, IncomingSession.CloneWithoutScenario());
 

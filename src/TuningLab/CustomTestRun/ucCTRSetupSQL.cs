@@ -332,7 +332,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun {
         private void ScenarioList_ListChanged(object sender, ListChangedEventArgs e) {
             switch (e.ListChangedType) {
                 case ListChangedType.ItemAdded:
-                    SetSelection(e.NewIndex);
+                    SetSelection(((IList<Scenario>)sender)[e.NewIndex].ScenarioID);
                     break;
                 case ListChangedType.Reset:
                     SetSelection();
@@ -738,6 +738,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun {
             if (frmNoBindVars.CanUncheck) {
                 UncheckScenarioWithoutBindVar();
             }
+            frmNoBindVars.Dispose();
         }
 
         internal override void GetWarning(DevExpressRichTextEdit rch) {

@@ -205,6 +205,13 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
                 if (ser.Tag is CTRResultScenario scen && scen.ChartInvisible)
                     hiddenscens.Add(scen.ID);
             }
+            // Hidden scenarios in the Overall view have no chart series, only a list entry.
+            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in chkLstBxSeries.Items)
+            {
+                if (item.Value is DevExpress.XtraCharts.Series ser && ser.Tag is CTRResultScenario scen
+                    && scen.ChartInvisible && !hiddenscens.Contains(scen.ID))
+                    hiddenscens.Add(scen.ID);
+            }
             // Sorted so SettingsChanged can compare the lists with SequenceEqual regardless of
             // series order.
             hiddenscens.Sort();
@@ -2098,8 +2105,8 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
         {
 
             //save the old position
-            int x = scrollableControlChart.AutoScrollPosition.X;
-            int y = scrollableControlChart.AutoScrollPosition.Y;
+            int x = -scrollableControlChart.AutoScrollPosition.X;
+            int y = -scrollableControlChart.AutoScrollPosition.Y;
 
             //let it display from left-up
             scrollableControlChart.AutoScrollPosition = new Point(0, 0);
@@ -2119,8 +2126,8 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
         private void btnZoomOut_Click(object sender, EventArgs e)
         {
             //save the old position
-            int x = scrollableControlChart.AutoScrollPosition.X;
-            int y = scrollableControlChart.AutoScrollPosition.Y;
+            int x = -scrollableControlChart.AutoScrollPosition.X;
+            int y = -scrollableControlChart.AutoScrollPosition.Y;
 
             //let it display from left-up
             scrollableControlChart.AutoScrollPosition = new Point(0, 0);

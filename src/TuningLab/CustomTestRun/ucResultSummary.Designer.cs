@@ -268,7 +268,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
       resources.ApplyResources(this.tlpCurrentProgress, "tlpCurrentProgress");
       this.tlpCurrentProgress.Controls.Add(this.edtCurrentExecutingStageAndTime, 0, 1);
       this.tlpCurrentProgress.Controls.Add(this.btnAboutCurrent, 1, 1);
-      this.tlpCurrentProgress.Controls.Add(this.flpCurrentExecutingAltAndBind, 0, 1);
+      this.tlpCurrentProgress.Controls.Add(this.flpCurrentExecutingAltAndBind, 0, 0);
       this.tlpCurrentProgress.Name = "tlpCurrentProgress";
       // 
       // edtCurrentExecutingStageAndTime

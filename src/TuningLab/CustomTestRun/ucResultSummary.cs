@@ -260,12 +260,12 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
             CurrentSession.CustomTestRun.CurrentExecuting.Item2.ID.ToString()
           ) == -1; 
 
-        lnkBestAltName.Visible = (aSessionData.GetBestAltID() != -1);
+        lnkBestAltName.Visible = (aSessionData != null) && (aSessionData.GetBestAltID() != -1);
 
         // The executing panel needs CurrentExecuting only to appear. Once shown, it stays visible
         // while the executing count is above zero.
         if (!flpExecutingInfo.Visible)
-          flpExecutingInfo.Visible = (aExecutingCount > 0) && (aSessionData.CurrentExecuting != null);
+          flpExecutingInfo.Visible = (aExecutingCount > 0) && (aSessionData != null) && (aSessionData.CurrentExecuting != null);
         else
           flpExecutingInfo.Visible = (aExecutingCount > 0);
         // The timer runs only while something is executing, so the elapsed time stops updating
@@ -381,6 +381,8 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun
     /// </summary>
     private void timer1_Tick(object sender, EventArgs e)
     {
+      if (FLastRunNum == -1 || FLastTotalRun == -1 || FLastStartAt == LabXML.DefaultDateTime)
+        return;
       String rtf2 = RTF.WrapInHeaderBlackBlue(rcCTR.SummaryResult_RTF_XofYofZ, new int[] { 0, 1, 2 });
       rtf2 = DevExpressRichTextEdit.RtfFormat(rtf2, FLastRunNum.ToString(), FLastTotalRun.ToString(), LabCommon.GetFormatDateTimeStr(DateTime.Now - FLastStartAt));
       edtCurrentExecutingStageAndTime.Rtf = rtf2; 

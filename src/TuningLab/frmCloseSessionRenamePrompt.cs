@@ -30,6 +30,7 @@ public class frmCloseSessionRenamePrompt : XtraForm {
     // aCaption must not be null, because Trim is called on it.
     this.Text = aCaption.Trim();
     txtEdtSessionName.Text = aSessionName;
+    sBtnYes.Enabled = !String.IsNullOrWhiteSpace(txtEdtSessionName.Text);
     labelControl1.Text = aMessage;
   }
   protected override void OnPaint(PaintEventArgs e) {

@@ -145,7 +145,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
 
         private void gridView1_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            Brush brush = new SolidBrush(e.Appearance.ForeColor);
+            Brush brush = e.Cache.GetSolidBrush(e.Appearance.ForeColor);
             if (e.Column == grdColConnection)
             {
                 if (e.CellValue != null)
@@ -520,6 +520,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
                     finally
                     {
                         SetEnableDisableForLoadSTS(false);
+                        UpdateUI();
                     }
 
                 }

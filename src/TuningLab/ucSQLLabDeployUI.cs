@@ -1026,10 +1026,10 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
           ucBaselinePlan1.UpdatePlan(FCurrentBaselineSessions[FCurrentSession.ConnectionProfile].DBAccessHelper.GetXPlan(x.SQLHandle, x.PlanName));
           ucBaselineStatisticsTreeList1.UpdateStatistics(LatestBaselinedPlanFromDeployResult.Rows[0]);
           ucBaselineStatisticsTreeList2.UpdateStatistics(LatestBaselinedPlanFromDeployResult.Rows[0]);
-          // The plan just deployed is recorded as fixed only when it was deployed both enabled and
-          // fixed. This mirrors the enabled, accepted and fixed rule used for rows read from the
-          // database.
-          ExistingBaselinedPlans[x.PlanName] = FDeployAsEnable && FDeployAsFix;
+          // The plan just deployed is recorded as fixed only when its baseline row is enabled,
+          // accepted and fixed. This mirrors the rule used for rows read from the database.
+          ExistingBaselinedPlans[x.PlanName] = ColumnIsYES(dt.Rows[0], "ENABLED")
+            && ColumnIsYES(dt.Rows[0], "ACCEPTED") && ColumnIsYES(dt.Rows[0], "FIXED");
         }
         else
           LatestBaselinedPlanFromDeployResult = null;

@@ -201,7 +201,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             this.baseTableLayoutPanel1.Controls.Add(this.lnkOpenASavedSession, 1, 8);
             this.baseTableLayoutPanel1.Controls.Add(this.btnCreateSQLRewrite, 0, 0);
             this.baseTableLayoutPanel1.Controls.Add(this.btnCreatePlanControl, 0, 2);
-            this.baseTableLayoutPanel1.Controls.Add(this.btnPlanExplorer, 2, 6);
+            this.baseTableLayoutPanel1.Controls.Add(this.btnPlanExplorer, 0, 6);
             this.baseTableLayoutPanel1.Controls.Add(this.pictureEdit2, 0, 8);
             this.baseTableLayoutPanel1.Controls.Add(this.pictureBox1, 0, 4);
             this.baseTableLayoutPanel1.Name = "baseTableLayoutPanel1";

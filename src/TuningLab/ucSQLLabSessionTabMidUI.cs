@@ -860,7 +860,7 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
         {
             if (lockGetLabList == null)
             {
-                lockGetLabList = new object();
+                System.Threading.Interlocked.CompareExchange(ref lockGetLabList, new object(), null);
             }
         }
 

@@ -442,13 +442,14 @@ namespace Quest.Tuning.Oracle.Queue.TuningLab
             {
                 Scenario _Sce = (Scenario)Sender;
                 // Only these three property names cause a refresh; any other change is ignored.
-                // ExecSQLResults refreshes values but does not add or remove rows, since only
-                // CheckTreeListNodes changes the set of rows.
+                // ExecSQLResults rebuilds the rows through CheckTreeListNodes from the new
+                // statuses and then refreshes the values.
                 switch (aName.PropertyName)
                 {
                     case "ExecSQLResults":
                         {
                             BeginChange();
+                            CheckTreeListNodes(FIsAtDetailedStatisticsLevel);
                             this.UpdateTreeList();
                             EndChange();
                             break;

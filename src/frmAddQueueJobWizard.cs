@@ -600,7 +600,7 @@ namespace Quest.Tuning.Oracle.Queue
 					// target page depends on FAddJobType.
 					if (FAddJobType == TAddJobsType.AllJobs)
 					{
-						OnClickMenuItem(8, true);
+						OnClickMenuItem(7, true);
 					}
 					else
 					{
@@ -614,7 +614,7 @@ namespace Quest.Tuning.Oracle.Queue
 					IsCompleteAddJob = false;
 					if (FAddJobType == TAddJobsType.AllJobs)
 					{
-						OnClickMenuItem(8, true);
+						OnClickMenuItem(7, true);
 					}
 					else
 					{
@@ -663,7 +663,7 @@ namespace Quest.Tuning.Oracle.Queue
 				IsCompleteAddJob = false;
 				if (FAddJobType == TAddJobsType.AllJobs)
 				{
-					OnClickMenuItem(8, true);
+					OnClickMenuItem(7, true);
 				}
 				else
 				{
@@ -677,7 +677,7 @@ namespace Quest.Tuning.Oracle.Queue
 				IsCompleteAddJob = false;
 				if (FAddJobType == TAddJobsType.AllJobs)
 				{
-					OnClickMenuItem(8, true);
+					OnClickMenuItem(7, true);
 				}
 				else
 				{
@@ -694,7 +694,7 @@ namespace Quest.Tuning.Oracle.Queue
 
 				if (FAddJobType == TAddJobsType.AllJobs)
 				{
-					OnClickMenuItem(8, true);
+					OnClickMenuItem(7, true);
 				}
 				else
 				{
@@ -787,6 +787,8 @@ namespace Quest.Tuning.Oracle.Queue
 
 		private TOptQStatus GetGroupPauseStatus(object aGroupID)
 		{
+			if (CheckGroupPauseStatusDelegateInstance == null)
+				return TOptQStatus.None;
 			return CheckGroupPauseStatusDelegateInstance(aGroupID);
 		}
 
@@ -810,10 +812,12 @@ namespace Quest.Tuning.Oracle.Queue
 					case TypeofProfile.Scan:
 						AddJobCommonCurrentSchema = Dummy;
 						StoredCurrentSchema.Add(DBAccessHelper.CurrentSchema);
+						StoredConnectionProfile.Add(aConnProfile);
 						break;
 					case TypeofProfile.Execute:
 						AddJobCommonCurrentSchemaEXE = Dummy;
 						StoredCurrentSchema.Add(DBAccessHelper_Exec.CurrentSchema);
+						StoredConnectionProfile.Add(aConnProfile);
 						break;
 				}
 				
@@ -859,7 +863,7 @@ namespace Quest.Tuning.Oracle.Queue
 		public override string GetAddJobCommonCurrentSchemaEXE()
 		{
 			if ( AddJobConnectionProfileEXE != null && AddJobConnectionProfileEXE != string.Empty )
-                ConnectToDatabase(AddJobConnectionProfile, TypeofProfile.Execute); 
+                ConnectToDatabase(AddJobConnectionProfileEXE, TypeofProfile.Execute); 
 			return AddJobCommonCurrentSchemaEXE == null ? string.Empty : AddJobCommonCurrentSchemaEXE;
 		}
 

@@ -104,7 +104,7 @@ namespace Quest.Tuning.Oracle.Queue
 				if (aObj != null && aObj is TuningSession && ((TuningSession)aObj).ScenarioList.Count > 0)
 					aObj = ((TuningSession)aObj).ScenarioList[0];
 			}
-			return (Scenario)aObj;
+			return aObj as Scenario;
 		}
 
 		//Call Main in business layer

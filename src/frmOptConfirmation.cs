@@ -432,7 +432,9 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 if (m_dicNewSQLCache.Count >= NEW_SQL_CACHE_SIZE)
                 {
-                    m_dicNewSQLCache.Remove(m_dicNewSQLCache.GetEnumerator().Current.Key);
+                    System.Collections.Generic.Dictionary<int, string>.Enumerator _enumCache = m_dicNewSQLCache.GetEnumerator();
+                    _enumCache.MoveNext();
+                    m_dicNewSQLCache.Remove(_enumCache.Current.Key);
                 }
                 string _strNewSQL = GetNewSQLFromEngine(_intSQLID);
                 if (_strNewSQL == null)
@@ -1097,7 +1099,8 @@ namespace Quest.Tuning.Oracle.Queue
                     double _dbBestAltCost = -1;
                     e.DisplayText = string.Empty;
 
-                    _dbOrgCost = (double)_dr[FN_SQL_OriginalPlanCost];
+                    if (_dr[FN_SQL_OriginalPlanCost] != System.DBNull.Value)
+                        _dbOrgCost = (double)_dr[FN_SQL_OriginalPlanCost];
                     if (_dr[FIELDNAME_SQL_BAC] == System.DBNull.Value)
                         return;
 
@@ -1306,7 +1309,7 @@ namespace Quest.Tuning.Oracle.Queue
                     switch ((TBestAltCriteria)_dr[FIELDNAME_SQL_BAC])
                     {
                         case TBestAltCriteria.ElapseTime:
-                            if (_dr[FN_SQL_BestAlternativeElapseTime] != System.DBNull.Value)
+                            if (_dr[FN_SQL_BestElapseTimeAlternative] != System.DBNull.Value)
                                 e.DisplayText = string.Format(rcQueueUI.Name_Alt, ((string)_dr[FN_SQL_BestElapseTimeAlternative]));
                             break;
                         case TBestAltCriteria.ResponseTime:

@@ -527,7 +527,8 @@ namespace Quest.Tuning.Oracle.Queue
                     {
                         // Uses the font family of the SQL text label, which may be the custom SQL
                         // font, at the plan label's own size.
-                        lblOrgPlanText.Font = new Font(lblOriSQLTextValue.Font.Name, lblOrgPlanText.Font.Size);
+                        if (lblOrgPlanText.Font.Name != lblOriSQLTextValue.Font.Name)
+                            lblOrgPlanText.Font = new Font(lblOriSQLTextValue.Font.Name, lblOrgPlanText.Font.Size);
                         lblOrgPlanText.Text = Quest.Tuning.Common.PlanImageArrayHelper.GetDBMSXPlanText(ImgMode, lSQL.DBMSXPlanXML, lblOrgPlanText.Font, Quest.Tuning.Oracle.Common.TParaComm.Instance.LanguageName);
                     }
                     h = true;
@@ -637,7 +638,8 @@ namespace Quest.Tuning.Oracle.Queue
                         }
                         else
                         {
-                            lblBestPlanText.Font = new Font(lblBestAltSQLTextValue.Font.Name, lblBestPlanText.Font.Size);
+                            if (lblBestPlanText.Font.Name != lblBestAltSQLTextValue.Font.Name)
+                                lblBestPlanText.Font = new Font(lblBestAltSQLTextValue.Font.Name, lblBestPlanText.Font.Size);
                             lblBestPlanText.Text = Quest.Tuning.Common.PlanImageArrayHelper.GetDBMSXPlanText(ImgMode, lSQL.getFirstOptSQL().DBMSXPlanXML, lblBestPlanText.Font, Quest.Tuning.Oracle.Common.TParaComm.Instance.LanguageName);
                         }
                         h = true;
@@ -694,7 +696,7 @@ namespace Quest.Tuning.Oracle.Queue
                 }
             panBestAltExePlan.PerformLayout();
             this.PerformLayout();
-            string dd = PlanImageArrayHelper.GetPlanNotes(lSQL.PlanXML, Quest.Tuning.Oracle.Common.TParaComm.Instance.LanguageName);
+            string dd = PlanImageArrayHelper.GetPlanNotes(lSQL.getFirstOptSQL().PlanXML, Quest.Tuning.Oracle.Common.TParaComm.Instance.LanguageName);
             lblBestPlanNotes.Text = dd;
             lblBestPlanNotes.Visible = (dd != string.Empty && panBestAltExePlan.Visible && !h);
             // Y adds the best panel's top and height, the best alternative caption height and the
@@ -926,6 +928,7 @@ namespace Quest.Tuning.Oracle.Queue
                 return;
             }
 
+            this.tbcIntelligenceLevelValue.Text = string.Empty;
             if (lSQL.IntelligeceLevel != null)
             {
                 this.tbcIntelligenceLevelValue.Text = lSQL.IntelligeceLevel;
@@ -1060,6 +1063,8 @@ namespace Quest.Tuning.Oracle.Queue
 
             TBestAltCriteria lCriteriaType = lSQL.BestOptCriterion;
 
+            this.tbcTimeOfOriSQLValue.Text = string.Empty;
+
             switch (lSQL.BestOptCriterion)
             {
                 case TBestAltCriteria.ElapseTime:
@@ -1122,6 +1127,7 @@ namespace Quest.Tuning.Oracle.Queue
                 return;
             }
 
+            this.lblSQLUserCommentValue.Text = string.Empty;
             if (lSQL.Comment != null)
             {
                 this.lblSQLUserCommentValue.Text = lSQL.Comment;
@@ -1270,6 +1276,8 @@ namespace Quest.Tuning.Oracle.Queue
             }
 
             TBestAltCriteria lCriteriaType = lSQL.BestOptCriterion;
+
+            this.tbcTimeOfBestAltValue.Text = string.Empty;
 
             switch (lSQL.BestOptCriterion)
             {

@@ -337,9 +337,9 @@ namespace Quest.Tuning.Oracle.Queue
             }
             break;
           case TScenarioType.PlanExplorerPlan:
-            // The plan information entry reads only the first "bad" recommendation, although the
-            // guard counts good and bad recommendations together.
-            if (Fake_PlanExpData.ResolutionReportPlanRecommendation && Fake_PlanExpData.PlanExpListBad.Count + Fake_PlanExpData.PlanExpListGood.Count > 0)
+            // The plan information entry reads only the first "bad" recommendation, so the
+            // guard requires at least one bad recommendation.
+            if (Fake_PlanExpData.ResolutionReportPlanRecommendation && Fake_PlanExpData.PlanExpListBad.Count > 0)
             {
               lListScenarioText.Add(new Tuple<string, string>(rcTuningLab_TempForReport.ResolutionReport_PlanExp_PlanInformation,
                 (Fake_PlanExpData.PlanExpListBad[0].Title ?? string.Empty) + Environment.NewLine + (Fake_PlanExpData.PlanExpListBad[0].Desc ?? string.Empty)));

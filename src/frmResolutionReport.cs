@@ -589,9 +589,9 @@ namespace Quest.Tuning.Oracle.Queue
                 // A null value or a default value leaves the cell blank.
                 if (oValue != null && !IsDefaultValue(oValue))
                 {
-                    // Only LogicalRead, PhysicalRead and TotalCPU are printed as numbers. Every
-                    // other goal's value is cast to TimeSpan and printed as a time.
-                    if (aOptimizationGoal == TOptimizationGoal.TotalElapsedTime || aOptimizationGoal == TOptimizationGoal.FirstRowElapsed || (aOptimizationGoal != TOptimizationGoal.LogicalRead && aOptimizationGoal != TOptimizationGoal.PhysicalRead && aOptimizationGoal != TOptimizationGoal.TotalCPU))
+                    // A TimeSpan value is printed as a time. Every other value is printed as a
+                    // number.
+                    if (oValue is TimeSpan)
                     {
                         newCell.Text = TOracleCommon.ConvertToFormateDateTimeStr((TimeSpan)oValue);
                     }

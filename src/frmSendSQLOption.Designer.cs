@@ -17,6 +17,7 @@ namespace Quest.Tuning.Oracle.Queue
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSendSQLOption));
             this.chkUserDefined = new DevExpress.XtraEditors.CheckEdit();
             this.chkTotalElapsedTime = new DevExpress.XtraEditors.CheckEdit();
@@ -35,7 +36,7 @@ namespace Quest.Tuning.Oracle.Queue
             this.baseTableLayoutPanel1 = new Quest.Tuning.Common.BaseTableLayoutPanel();
             this.lbl = new DevExpress.XtraEditors.LabelControl();
             this.btnDetail = new Quest.Tuning.Common.DevExpressCtrls.DevExpressSimpleButton();
-            this.imgCollection = new DevExpress.Utils.ImageCollection();
+            this.imgCollection = new DevExpress.Utils.ImageCollection(this.components);
             this.hpQueue = new System.Windows.Forms.HelpProvider();
             this.pnlBMF1 = new DevExpress.XtraEditors.PanelControl();
             this.hypShow = new Quest.Tuning.Common.DevExpressHyperLinkEdit();

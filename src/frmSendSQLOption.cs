@@ -285,7 +285,11 @@ namespace Quest.Tuning.Oracle.Queue
 			FBMFOptionRec.NumberOfBestResponseTimeSQL = (int) speFirstElapsedTime.Value;
 			 	
 			SaveSetting();
-			FPrefBMF.SaveSetting(out aErrMsg);
+			if (!FPrefBMF.SaveSetting(out aErrMsg))
+			{
+				ShowMessage.Error(aErrMsg, MessageBoxButtons.OK);
+				return;
+			}
 			
 			DialogResult = DialogResult.OK;
 		}

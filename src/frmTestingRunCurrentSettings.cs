@@ -318,7 +318,7 @@ namespace Quest.Tuning.Oracle.Queue
 
         private void tblLayout_SizeChanged(object sender, EventArgs e)
         {
-            this.Height = this.tblLayout.Height;
+            this.Height = this.tblLayout.Height + (this.Height - this.ClientSize.Height);
         } 
 
         private void tblTitleDescription_SizeChanged(object sender, EventArgs e)

@@ -132,8 +132,8 @@ namespace Quest.Tuning.Oracle.Queue
       // surrogate is replaced by U+FFFD during decoding, so the output is not a direct hex view of
       // the random bytes.
       byte[] _data = new byte[12];
-      System.Security.Cryptography.RNGCryptoServiceProvider _rng = new System.Security.Cryptography.RNGCryptoServiceProvider();
-      _rng.GetBytes(_data);
+      using (System.Security.Cryptography.RNGCryptoServiceProvider _rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+        _rng.GetBytes(_data);
       return StringToHexString(System.Text.Encoding.Unicode.GetString(_data));
     }
 
@@ -203,8 +203,8 @@ namespace Quest.Tuning.Oracle.Queue
           lCustomTermination.CancelDelay = (int)speTerminationCriteria_CTR_CancellationDelay.Value;
         }
 
-        // AlwaysCompleteFirstSQL is saved here but never loaded in DataToUI, so the checkbox keeps
-        // its designer default each time the dialog opens.
+        // AlwaysCompleteFirstSQL is saved here; DataToUI checks the box again from the saved
+        // termination criterion (ByFastestSQLRunTime, in SetCustomTermination).
         if (FTestRunMode != TestRunMode.CustomTestRun)
         {
           lCustomTermination.AlwaysCompleteFirstSQL = chkAlwaysRunFirstSQL.Checked;
@@ -556,9 +556,9 @@ namespace Quest.Tuning.Oracle.Queue
 
     private void timeEdtCustomTermUserDefined_Validated(object sender, System.EventArgs e)
     {
-      // Only a time of zero minutes and zero seconds is rejected. The hour part is not checked, so
-      // a value such as 1:00:00 passes.
-      if (timeEdtCustomTermUserDefined.Time.Minute == 0)
+      // Only a time of zero hours, zero minutes and zero seconds is rejected, so a value such as
+      // 1:00:00 passes.
+      if (timeEdtCustomTermUserDefined.Time.Hour == 0 && timeEdtCustomTermUserDefined.Time.Minute == 0)
       {
         if (timeEdtCustomTermUserDefined.Time.Second == 0)
         {

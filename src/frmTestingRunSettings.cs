@@ -368,11 +368,10 @@ namespace Quest.Tuning.Oracle.Queue
                 rdgCustomGoal.Properties.Items[4].Description = TuningLab.rcTestRunSettings.BestAltCriteria_AvgCPUUsedByThisSession;
             }
 
-            // This reads WantToOptimize from FCurrentTestRunSetting while InitUI runs, which in
-            // the constructor is before the XML is loaded and before the flag is set from the
-            // mode. The SQL-to-test-run tab is shown only outside custom test runs and only when
-            // that flag is not true.
-            tabSQLToTestRun.PageVisible = FTestRunMode != TestRunMode.CustomTestRun && (FCurrentTestRunSetting.CustomSettingsObject.WantToOptimize != true);
+            // This uses the mode, from which the constructor later sets WantToOptimize, because
+            // InitUI runs before that flag is set. The SQL-to-test-run tab is shown only outside
+            // custom test runs and only when not optimising.
+            tabSQLToTestRun.PageVisible = FTestRunMode != TestRunMode.CustomTestRun && FTestRunMode != TestRunMode.AutoOptimize;
         }
         
         /// <summary>

@@ -201,8 +201,7 @@ namespace Quest.Tuning.Oracle.Queue
         }
 
         /// <summary>
-        /// Every key in IndexString must also be a key in TablespaceString, or the indexer below
-        /// throws KeyNotFoundException.
+        /// A key in IndexString with no entry in TablespaceString gets an empty tablespace cell.
         /// </summary>
         private void InitDataTable()
         {
@@ -211,7 +210,9 @@ namespace Quest.Tuning.Oracle.Queue
                 DataRow new_row = tblIndexInfo.NewRow();
                 new_row[colIndexStringKey] = IdxString;
                 new_row[colIndex] = IndexString[IdxString];
-                new_row[colTablespace] = TablespaceString[IdxString];
+                string IdxTablespace;
+                TablespaceString.TryGetValue(IdxString, out IdxTablespace);
+                new_row[colTablespace] = IdxTablespace ?? string.Empty;
                 tblIndexInfo.Rows.Add(new_row);
             }
         }

@@ -17,6 +17,7 @@ namespace Quest.Tuning.Oracle.Queue
 		public static string C_VirtualPlan;
 		public static string C_SGAPlan;
 		private const int C_VerticalSpaceSeparation = 10;
+		private const string C_PlanImagePanelTag = "PlanImagePanel";
 		private bool IsSetPlanLayout = false;
 
 		public rpActualAndVirtualPlan(): base()
@@ -165,11 +166,19 @@ namespace Quest.Tuning.Oracle.Queue
 
 				Image[] tImageArray = null;
 				XRPanel tImagePanel = new XRPanel();
+				tImagePanel.Tag = C_PlanImagePanelTag;
 				tImagePanel.Height = 0;
 				//清除
 				tPanel.Height = 0;
-				foreach(XRControl tChildControl in tPanel.Controls)
+				for(int j = tPanel.Controls.Count - 1; j >= 0; j--)
 				{
+					XRControl tChildControl = tPanel.Controls[j];
+					if(C_PlanImagePanelTag.Equals(tChildControl.Tag))
+					{
+						tPanel.Controls.Remove(tChildControl);
+						tChildControl.Dispose();
+						continue;
+					}
 					tChildControl.Height = 0;
 					tChildControl.Visible = false;
 				}

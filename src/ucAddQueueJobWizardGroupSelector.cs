@@ -291,6 +291,7 @@ namespace Quest.Tuning.Oracle.Queue
             if (lstGroupName.Count == 0)
             {
                 this.edtNewGroup.EditValue = rcQueueUI.Default_NewBatch;
+                bSetValueResult = true;
             }
             else
             {

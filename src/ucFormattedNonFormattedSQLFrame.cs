@@ -80,9 +80,22 @@ namespace Quest.Tuning.Oracle.Queue
             if (!Dict.ContainsKey(editor) && editor.Parent != null)
             {
                 editor.DocumentTextChanged += editor_DocumentTextChanged;
+                editor.Disposed += editor_Disposed;
                 Dict[editor] = new Data { Editor = editor, Formatted = string.Empty, Unformatted = string.Empty };
             }
         }
+
+        private static void editor_Disposed(object sender, EventArgs e)
+        {
+            SQLTextEditorCtrl editor = sender as SQLTextEditorCtrl;
+            if (editor == null)
+                return;
+            editor.DocumentTextChanged -= editor_DocumentTextChanged;
+            editor.Disposed -= editor_Disposed;
+            Dict.Remove(editor);
+        }
+
+        private static bool populating;
 
         private static Data FindEntry(SQLTextEditorCtrl editor)
         {
@@ -100,7 +113,7 @@ namespace Quest.Tuning.Oracle.Queue
         }
 
         /// <summary>
-        /// Any text edit in a registered editor commits it, so both stored versions become equal to
+        /// Any text edit in a registered editor, other than one made by Populate, commits it, so both stored versions become equal to
         /// the current text.
         /// </summary>
         private static void editor_DocumentTextChanged(object sender, DocumentModificationEventArgs e)
@@ -108,7 +121,7 @@ namespace Quest.Tuning.Oracle.Queue
             // The sender is the inner syntax editor, not the wrapper, so the entry is found by
             // scanning for the matching syeSQLText.
             Data data = FindEntry(sender as ActiproSyntaxEditor);
-            if (data != null)
+            if (data != null && !populating)
                 Commit(data.Editor);
         }
 
@@ -116,7 +129,17 @@ namespace Quest.Tuning.Oracle.Queue
         {
             Data data = FindEntry(editor);
             if (data != null)
-                editor.SQLText = EitherSQLText(data.Formatted, data.Unformatted);
+            {
+                populating = true;
+                try
+                {
+                    editor.SQLText = EitherSQLText(data.Formatted, data.Unformatted);
+                }
+                finally
+                {
+                    populating = false;
+                }
+            }
         }
 
         #endregion

@@ -42,14 +42,14 @@ namespace Quest.Tuning.Oracle.Queue
                         // cast throws.
                         Object[] tObjArr = (Object[])bObject;
 
-                        // The locks are taken only when at least one ID is set, because lock on a
+                        // The locks are taken only when both IDs are set, because lock on a
                         // null reference throws. Taking both locks in group-then-job order keeps
                         // any other code that follows the same order from deadlocking with this
                         // path.
-                        if (CurrGroupID != null || CurrJobID != null)
+                        if (CurrGroupID != null && CurrJobID != null)
                         {
-                            // The test above passes when only one ID is non-null, so a null
-                            // CurrGroupID or CurrJobID still reaches a lock call here.
+                            // The test above passes only when both IDs are non-null, so neither
+                            // CurrGroupID nor CurrJobID reaches a lock call as null here.
                             lock (CurrGroupID)
                             {
                                 lock (CurrJobID)
@@ -300,7 +300,7 @@ namespace Quest.Tuning.Oracle.Queue
                         }
                     case TQueueControllerActions.ScanSQLList_OptimizeInvalid:
                         {
-                            for (int i = 0; i < aQueueGroup.getJobsList()[0].getScanSLQList().Count; i++)
+                            for (int i = 0; this.grdSQLList.IsHandleCreated && i < aQueueGroup.getJobsList()[0].getScanSLQList().Count; i++)
                             {
                                 grdSQLList.Invoke(new delegate_UpdateJobProcessing3(DataSet_RemoveSQLProgress_SQLID),
                                     aQueueGroup.GroupID, aQueueGroup.getJobsList()[0].JobID, aQueueGroup.getJobsList()[0].getScanSLQList()[i].SQLID, new TListOfJobProcessing(

@@ -322,6 +322,8 @@ namespace Quest.Tuning.Oracle.Queue
 
 			//get the latest bindvar
 			aJobGp = (QueueGroup)base.ExecuteInController.Invoke(TQueueUIActions.GetBindVars, aJobGp);
+			if (aJobGp == null)
+				return;
 			foreach (JobInfo aJob in aJobGp.GroupJobs.AllJobInfos)
 			{
 				foreach (ScanedSQL aSql in aJob.ScanSQL.Values)

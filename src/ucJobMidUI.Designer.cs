@@ -1403,7 +1403,7 @@ namespace Quest.Tuning.Oracle.Queue
             // 
             resources.ApplyResources(this.colgrdSQLSetSchema, "colgrdSQLSetSchema");
             this.colgrdSQLSetSchema.ColumnEdit = this.repositoryItemLookUpEdit_Schema;
-            this.colgrdSQLSetSchema.FieldName = "Set Schema";
+            this.colgrdSQLSetSchema.FieldName = "SetSchema";
             this.colgrdSQLSetSchema.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
             this.colgrdSQLSetSchema.Name = "colgrdSQLSetSchema";
             this.colgrdSQLSetSchema.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;

@@ -495,6 +495,7 @@ namespace Quest.Tuning.Oracle.Queue
       // Results for any job other than the one shown are ignored.
       if (CurrJobID != ljob.JobID)
       {
+        dsJobList.Tables[tblScannedSQL.TableName].EndLoadData();
         return;
       }
       this.gridViewSQList.BeginDataUpdate();

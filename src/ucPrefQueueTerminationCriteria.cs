@@ -45,8 +45,8 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 TLogMessage.SendLog(LogCategory.BatchOptimizerGUI, "Batch Optimize SQL - Termination Criteria: Validate input.");
 
-                // A zero time fails whichever stop rule is selected.
-                if (timeUserDefined.TimeSpan.TotalSeconds == 0)
+                // A zero time fails only when the user-defined stop rule is selected.
+                if (object.Equals(rdgTerminate.Properties.Items[rdgTerminate.SelectedIndex].Value, "UserDefined") && timeUserDefined.TimeSpan.TotalSeconds == 0)
                 {
                     aErrMsg = rcQueueUI.ErrMsg_InvalidUserDefinedTime;
                     timeUserDefined.Focus();

@@ -583,6 +583,7 @@ namespace Quest.Tuning.Oracle.Queue
             cConcurrentDetailJobActions.Add(TJobProcessing.Deleting);
             cConcurrentDetailJobActions.Add(TJobProcessing.UpdateUserComment_Job);
             cConcurrentDetailJobActions.Add(TJobProcessing.UpdateUserComment_SQL);
+            AddConcurrentRule(cJobProcessingAction, TOptQStatus.None, cConcurrentDetailJobActions, cConcurrentDetailSQLStatutes);
             /***************************************************************************************/
             cJobProcessingAction = TJobProcessing.Deleting;
             cConcurrentDetailJobActions = new List<object>();
@@ -1103,6 +1104,7 @@ namespace Quest.Tuning.Oracle.Queue
             cJobProcessingAction = TJobProcessing.CheckEnable_JobToolBarButtons;
             cConcurrentDetailJobActions.Add(TJobProcessing.Pausing);
             cConcurrentDetailJobActions.Add(TJobProcessing.Resuming);
+            AddConcurrentRule(cJobProcessingAction, TOptQStatus.None, cConcurrentDetailJobActions, cConcurrentDetailSQLStatutes);
         }
 
         /// <summary>

@@ -86,13 +86,12 @@ namespace Quest.Tuning.Oracle.Queue
                             if (selectedGroup.TotalJob >= 0)
                                 tblGroupList.Rows[i][colTotalJobs] = selectedGroup.TotalJob;
 
-                            // The improvement count is written only when TotalJob is non-negative,
-                            // so an update carrying a negative total leaves the improvement and
-                            // no-improvement columns unchanged even if those counts are valid.
-                            if (selectedGroup.TotalJob >= 0)
+                            // The improvement and no-improvement counts are each written only when
+                            // that count itself is non-negative.
+                            if (selectedGroup.JobsWithImprovement >= 0)
                                 tblGroupList.Rows[i][colJobsWithImprovement] = selectedGroup.JobsWithImprovement;
 
-                            if (selectedGroup.TotalJob >= 0)
+                            if (selectedGroup.JobsWithNoImprovement >= 0)
                                 tblGroupList.Rows[i][colJobsWithNoImprovement] = selectedGroup.JobsWithNoImprovement;
 
                             if (selectedGroup.JobsNotOptimized >= 0)

@@ -188,15 +188,15 @@ namespace Quest.Tuning.Oracle.Queue
                                 // text.
                                 string errMessage = (errMessageReason != null) ?
                                     string.Format(rcQueueMidUI.ErrMsg_Detail,
-                                                    TOptQStatus_ToString.GetExplanation_Group(allGroups[0].GroupStatus) +
+                                                    RTF.RTFEscape(TOptQStatus_ToString.GetExplanation_Group(allGroups[0].GroupStatus)) +
                                                     "\\par\\pard\\nowidctlpar\\f0\\par\\cf0\\i0 ",
                                                     "\\par\\pard\\nowidctlpar\\li178 " + RTF.RTFEscape(errMessageReason)) :
-                                    TOptQStatus_ToString.GetExplanation_Group(allGroups[0].GroupStatus);
+                                    RTF.RTFEscape(TOptQStatus_ToString.GetExplanation_Group(allGroups[0].GroupStatus));
 
                                 pceGroupExplanation.Location = PointToClient(Control.MousePosition);
                                 pceGroupExplanation.ShowPopup();
                                 rtbGroupExplain.Rtf = DevExpressRichTextEdit.RtfFormat(RTF.Template_Popup_Error,
-                                    rcQueueMidUI.ErrorMessage, RTF.RTFEscape(errMessage));
+                                    rcQueueMidUI.ErrorMessage, errMessage);
                             }
                             break;
                     }

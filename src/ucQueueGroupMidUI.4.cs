@@ -253,7 +253,7 @@ namespace Quest.Tuning.Oracle.Queue
             {
                 // Rows.Find needs the table to have a primary key, here the group ID column.
                 DataRow aRow = tblGroupList.Rows.Find(aGroupID);
-                if (aRow != null && aRow.RowState != DataRowState.Deleted && aRow.RowState != DataRowState.Detached)
+                if (aRow != null && aRow.RowState != DataRowState.Deleted && aRow.RowState != DataRowState.Detached && aRow[colGroupStatus] != DBNull.Value)
                 {
                     aStatus = (TOptQStatus)(int)aRow[colGroupStatus];
                 }
@@ -599,8 +599,8 @@ namespace Quest.Tuning.Oracle.Queue
         }
 
         /// <summary>
-        /// For each key list, queues a Remove for every processing marker in aJobProcess. The list
-        /// keeps growing across key lists, so later calls also resend the earlier entries.
+        /// For each key list, queues a Remove for every processing marker in aJobProcess. A new list
+        /// is used for each key list, so each call sends only that key list's entries.
         /// </summary>
         private void RemoveBatchProgress(object aKeys, TListOfJobProcessing aJobProcess)
         {
@@ -610,6 +610,7 @@ namespace Quest.Tuning.Oracle.Queue
 
             for (int i = 0; i < lstKeys.Count; i++)
             {
+                lstConSrchObj = new List<TConcurrentSearchingObj>();
                 for (int j = 0; j < aJobProcess.ListOfElement.Count; j++)
                 {
                     aConSrchObj = new TConcurrentSearchingObj(new TConcurrentObj(lstKeys[i], aJobProcess.ListOfElement[j], null), ConcurrentAction.Remove);

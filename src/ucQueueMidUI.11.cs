@@ -187,6 +187,7 @@ namespace Quest.Tuning.Oracle.Queue
                     }
                 }
                 catch (Exception ex) {
+                    e.Cancel = true;
                     MessageBox.ShowMessage.Error(ex.Message, MessageBoxButtons.OK);
                 }
             }
@@ -209,11 +210,10 @@ namespace Quest.Tuning.Oracle.Queue
 
         private void grdViewJobList_GridMenuItemClick(object sender, DevExpress.XtraGrid.Views.Grid.GridMenuItemClickEventArgs e)
         {
-            //default sort by jobid
-            grdViewJobList.SortInfo.ClearSorting();
-
             if ((e.DXMenuItem.Tag).ToString() == "MenuColumnClearSorting")
             {
+                //default sort by jobid
+                grdViewJobList.SortInfo.ClearSorting();
                 // Invoke needs a window handle. Before the grid has one, the default job-ID sort
                 // is not applied.
                 if (grdJobList.IsHandleCreated == true)

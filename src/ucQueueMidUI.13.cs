@@ -100,6 +100,11 @@ namespace Quest.Tuning.Oracle.Queue
 
             ChartControl chart = chartCostCompare;
             DataRow jobRow = GetCurrentRowJob();
+            if (jobRow == null)
+            {
+                toolTip.HideHint();
+                return;
+            }
             TimeSpan time;
             string hint = string.Empty;
 

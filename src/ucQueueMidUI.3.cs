@@ -104,9 +104,16 @@ namespace Quest.Tuning.Oracle.Queue
                 // The current job ID is cleared together with the rows. Otherwise later handlers
                 // that compare against FCurrentJobID could match a job that is no longer listed.
                 FCurrentJobID = "";
-                // Unlike the call above, this Invoke is not guarded by IsHandleCreated, so it
-                // needs the grid handle to exist.
-                this.grdJobList.Invoke(new delegate_GeneralProc_WithParam(this.DataSet_ClearJobs), new Object[] { bObject });
+                // The rows are cleared through Invoke when the grid has a handle, and directly
+                // otherwise.
+                if (grdJobList.IsHandleCreated)
+                {
+                    this.grdJobList.Invoke(new delegate_GeneralProc_WithParam(this.DataSet_ClearJobs), new Object[] { bObject });
+                }
+                else
+                {
+                    DataSet_ClearJobs(bObject);
+                }
 
             }
             finally
@@ -758,7 +765,7 @@ namespace Quest.Tuning.Oracle.Queue
                 {
                     this.grdJobList.Invoke(new delegate_UpdateJobProcessing1(this.DataSet_RemoveGroupProgress_GroupID), new Object[] { lQueueGroup.GroupID.ToString(), new TListOfJobProcessing(new TJobProcessing[] { TJobProcessing.LoadingJobs }) });
                 }
-                if (tblJobList.Rows.Count != 0)
+                if (tblJobList.Rows.Count != 0 && this.grdJobList.IsHandleCreated)
                 {
                     this.grdJobList.Invoke(new delegate_ProcWithOneArg(this.GridView_SelectFirstRow), new Object[] { this.grdViewJobList });
                 }
@@ -773,7 +780,8 @@ namespace Quest.Tuning.Oracle.Queue
 
             // The error message is shown after the finally block, once the loading indicator has
             // been cleared and the UI re-enabled.
-            ShowMessage.Error(((Exception)AErrorObj).Message, MessageBoxButtons.OK);
+            if (AErrorObj is Exception)
+                ShowMessage.Error(((Exception)AErrorObj).Message, MessageBoxButtons.OK);
             return null;
         }
 

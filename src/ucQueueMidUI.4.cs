@@ -174,7 +174,7 @@ namespace Quest.Tuning.Oracle.Queue
                 }
                 // After the progress rows are removed, the first remaining row is selected so the
                 // grid keeps a current row. The check avoids selecting in an empty table.
-                if (tblJobList.Rows.Count != 0)
+                if (tblJobList.Rows.Count != 0 && this.grdJobList.IsHandleCreated)
                 {
                     this.grdJobList.Invoke(new delegate_ProcWithOneArg(GridView_SelectFirstRow), this.grdViewJobList);
                 }
@@ -186,7 +186,8 @@ namespace Quest.Tuning.Oracle.Queue
                     this.Invoke(new delegate_CheckProgressBar_WithParam(QueueUI_EnableUIComponent), true);
                 }
             }
-            ShowMessage.Error(((Exception)AErrorObj).Message, MessageBoxButtons.OK);
+            if (AErrorObj is Exception)
+                ShowMessage.Error(((Exception)AErrorObj).Message, MessageBoxButtons.OK);
             return null;
         }
 

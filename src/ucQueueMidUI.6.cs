@@ -665,16 +665,16 @@ namespace Quest.Tuning.Oracle.Queue
                                 string strMsg;
                                 JobInfo JobInfo = GetJobInfoFromID(LList[0][1].ToString());
                                 // The RTF control words are added without escaping so they format
-                                // the popup. Only the error text is escaped.
+                                // the popup. Only the explanation and the error text are escaped.
                                 if (ErrString != null)
-                                    strMsg = string.Format(rcQueueMidUI.ErrMsg_Detail, TOptQStatus_ToString.GetExplanation_Job(JobInfo.Status) + @"\par\pard\nowidctlpar\f0\par\cf0\i0 ", @"\par\pard\nowidctlpar\li178 " + RTF.RTFEscape(ErrString));
+                                    strMsg = string.Format(rcQueueMidUI.ErrMsg_Detail, RTF.RTFEscape(TOptQStatus_ToString.GetExplanation_Job(JobInfo.Status)) + @"\par\pard\nowidctlpar\f0\par\cf0\i0 ", @"\par\pard\nowidctlpar\li178 " + RTF.RTFEscape(ErrString));
                                 else
-                                    strMsg = TOptQStatus_ToString.GetExplanation_Job(JobInfo.Status);
+                                    strMsg = RTF.RTFEscape(TOptQStatus_ToString.GetExplanation_Job(JobInfo.Status));
                                 Point aError = Control.MousePosition;
                                 aError.Y -= 25;
                                 pceJobExplanation.Location = this.PointToClient(aError);
                                 pceJobExplanation.ShowPopup();
-                                rtbMidExplain.Rtf = DevExpressRichTextEdit.RtfFormat(RTF.Template_Popup_Error, rcQueueMidUI.ErrorMessage, RTF.RTFEscape(strMsg));
+                                rtbMidExplain.Rtf = DevExpressRichTextEdit.RtfFormat(RTF.Template_Popup_Error, rcQueueMidUI.ErrorMessage, strMsg);
                             }
                             break;
                         

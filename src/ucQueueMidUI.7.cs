@@ -490,6 +490,7 @@ namespace Quest.Tuning.Oracle.Queue
                 catch (Exception ex)
                 {
                     ShowMessage.Error(ex.Message, MessageBoxButtons.OK);
+                    e.Cancel = true;
                 }
             }
         }
@@ -641,6 +642,7 @@ namespace Quest.Tuning.Oracle.Queue
                 catch (Exception ex)
                 {
                     ShowMessage.Error(ex.Message, MessageBoxButtons.OK);
+                    e.Cancel = true;
                 }
             }
         }

@@ -1023,7 +1023,7 @@ namespace Quest.Tuning.Oracle.Queue
             this.grdcolJobTotalImprovement.OptionsColumn.AllowEdit = false;
             this.grdcolJobTotalImprovement.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
             this.grdcolJobTotalImprovement.OptionsColumn.ReadOnly = true;
-            this.grdcolJobTotalImprovement.SortMode = DevExpress.XtraGrid.ColumnSortMode.DisplayText;
+            this.grdcolJobTotalImprovement.SortMode = DevExpress.XtraGrid.ColumnSortMode.Value;
 
             resources.ApplyResources((object)this.grdcolJobConnection, "grdcolJobConnection");
             this.grdcolJobConnection.ColumnEdit = (DevExpress.XtraEditors.Repository.RepositoryItem)this.repositoryItemLookUpEdit_ConnectionProfile;

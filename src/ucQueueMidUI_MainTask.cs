@@ -325,6 +325,10 @@ namespace Quest.Tuning.Oracle.Queue
                 TLogMessage.SendLog(LogCategory.Queue, ">>>>>>   5 - DataSet_AddJob");
 
             }
+            else
+            {
+                tblJobList.EndLoadData();
+            }
             // Removing the handler before adding it keeps exactly one subscription. This runs
             // whether the handler was removed above, or never removed because the grid had two
             // rows or fewer.

@@ -48,7 +48,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             // Callbacks for other sessions, empty results or a hidden panel are ignored. Only the
             // first scenario in the list is looked at.
-            if (aSession.SessionID == FCurrentSession.SessionID && aSession.ScenarioList.Count > 0 && IsShown())
+            if (aSession != null && FCurrentSession != null && aSession.SessionID == FCurrentSession.SessionID && aSession.ScenarioList.Count > 0 && IsShown())
             {
                 Handle_PlanOutdated(ucSQLTextAndPlan_Left, aSession.ScenarioList[0]);
                 Handle_PlanOutdated(ucSQLTextAndPlan_Right, aSession.ScenarioList[0]);

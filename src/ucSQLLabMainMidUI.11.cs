@@ -22,10 +22,10 @@ namespace Quest.Tuning.Oracle.Queue
             if (FCurrentSession != null)
             {
                 Quest.Tuning.Oracle.Queue.TuningLab.CustomTestRun.CTRSessionData ctrSession = FCurrentSession.CustomTestRun;
-                // Without a custom test run there is nothing to protect, and no prompt of any kind
-                // is shown, not even normalPromptMessage.
+                // Without a custom test run there is nothing to protect, so only normalPromptMessage
+                // is shown, when one is given.
                 if (ctrSession == null)
-                    return allowChanges;
+                    return string.IsNullOrEmpty(normalPromptMessage) || Quest.Tuning.MessageBox.ShowMessage.Confirmation(normalPromptMessage, PromptHeader, MessageBoxButtons.YesNo) == DialogResult.Yes;
 
                 switch (Tuning.Oracle.Queue.TuningLab.CustomTestRun.CTRStageUtil.GetMode(ctrSession.Stage))
                 {

@@ -39,8 +39,8 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             int warnings = 0;
             using (Timer ok = new Timer { Interval = 300 })
             {
-                // a warning would be answered OK, as the user does; with nothing else running there is none
-                ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { warnings++; f.Close(); } };
+                // Yes to the question before the scenario changes; a warning would be answered OK, as the user does; with nothing else running there is none
+                ok.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { if (f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes")) f.DialogResult = DialogResult.Yes; else { warnings++; f.Close(); } } };
                 ok.Start();
                 Field<Button>(editor, "FCreate").PerformClick();
             }

@@ -89,7 +89,15 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             WaitUntil(() => main.CurrentLabSession.ScenarioList.All(s => s.Status == TLabScenarioStatus.ExecEnd));
             Settle();
 
-            Click(Details(main), "btnClearOriginalSce_ItemClick");
+            // Yes to the question before the results are cleared
+            FAnswer.Stop();
+            using (Timer yes = new Timer { Interval = 300 })
+            {
+                yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                yes.Start();
+                Click(Details(main), "btnClearOriginalSce_ItemClick");
+            }
+            FAnswer.Start();
             WaitUntil(() => main.CurrentLabSession.ScenarioList.Count == 1);
             Settle();
 

@@ -89,10 +89,10 @@ namespace Quest.Tuning.Oracle.Queue
                     result = this.BaseUserControlObj.ExecuteInController.Invoke(TLabUIActions.LabModifyLab, iSession);
                     if (result != null) {
                         labSession = Return_CompareIsSessionModified(result, labSession);
-                        // The report is asked to reload only when the name really changed.
-                        // labSession here is the merged session from the line above, compared
-                        // against the name the caller requested.
-                        if (labSession.Name != iSession.Name && ucResolution != null) {
+                        // The session tab puts the new name on its session, the one cached here,
+                        // before this call, so the name from before the rename is gone; the
+                        // report is asked to reload after every rename the controller accepts.
+                        if (ucResolution != null) {
                             ucResolution.AskForReloadReport(result);
                         }
                     }

@@ -128,6 +128,7 @@ namespace Quest.Tuning.Oracle.Queue
                 Concurrent(lKey, TLabProcessing.SessionBatchRunOrdering);
                 Concurrent(lKey, TLabProcessing.CTRSessionBatchRunOrdering);
                 Concurrent(lKey, TLabProcessing.SessionAutoOptimize);
+                Concurrent(lKey, TLabProcessing.SessionAutoAnalyze);
                 Concurrent(lKey, TLabProcessing.SessionAutoBaseline);
                 Concurrent(lKey, TLabProcessing.DeleteScenario, null, ConcurrentAction.Remove_All);
             }

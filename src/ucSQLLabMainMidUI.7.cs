@@ -610,7 +610,7 @@ namespace Quest.Tuning.Oracle.Queue
                         // back to SQL details, even when its remembered page was the deploy
                         // header.
                         if (tSession.Mode == LabMode.PlanControl
-                            && tabHeaderControl.SelectedTabPage == tabHeaderDeploy
+                            && tabToPage == tabHeaderDeploy
                             && !this.CanEnterDeployBaselineTab(tSession, false))
                         {
                             tabToPage = this.tabHeaderSQLDetails;

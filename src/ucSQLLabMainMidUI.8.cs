@@ -696,7 +696,7 @@ namespace Quest.Tuning.Oracle.Queue
         TuningSession tmpSession =
             BaseUserControlObj.ExecuteInController(TLabUIActions.LabLoadScenarioDetail,
                                    aSession.CloneWithoutScenario(new Scenario(aScenarioID))) as TuningSession;
-        if (tmpSession.ScenarioList.Count > 0)
+        if (tmpSession != null && tmpSession.ScenarioList.Count > 0)
         {
           TuningLabList.UpdateOrAddSession(tmpSession);
           ucSQLDetails.ReturnPlanOutdated(tmpSession);

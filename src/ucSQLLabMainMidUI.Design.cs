@@ -144,7 +144,7 @@ namespace Quest.Tuning.Oracle.Queue
 			// 
 			// tabpageDeploy
 			// 
-			this.tabpageDeploy.ImageIndex = 1;
+			this.tabpageDeploy.ImageIndex = 8;
 			this.tabpageDeploy.Name = "tabpageDeploy";
 			this.hlpTungLab.SetShowHelp(this.tabpageDeploy, ((bool)(resources.GetObject("tabpageDeploy.ShowHelp"))));
 			resources.ApplyResources(this.tabpageDeploy, "tabpageDeploy");

@@ -422,7 +422,9 @@ namespace Quest.Tuning.Oracle.Queue {
                     // after the editor marks the SQL as modified once more. The key is the session
                     // ID followed directly by the scenario ID, with no separator, and must match
                     // the key used in the lookup above.
-                    ucSQLDetails.IsScenarioSQLModified.Remove(this.CurrentLabSession.SessionID.ToString() + this.ucSQLDetails.SQLTextScenario.SelectedScenarioID.ToString());
+                    if (this.ucSQLDetails.SQLTextScenario != null) {
+                        ucSQLDetails.IsScenarioSQLModified.Remove(this.CurrentLabSession.SessionID.ToString() + this.ucSQLDetails.SQLTextScenario.SelectedScenarioID.ToString());
+                    }
                 }
             }
         }

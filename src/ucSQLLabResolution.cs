@@ -231,6 +231,8 @@ namespace Quest.Tuning.Oracle.Queue
 
                     for (Int32 i = 0; i < fScenarioIDsToBeExecuted.Count; i++)
                     {
+                        if (fTuningSession == null)
+                            fTuningSession = FCurrentSession.CloneWithoutScenario();
                         fTuningSession.ClearAllScenario();
                         Scenario fOldScen = FCurrentSession.GetScenarioById(fScenarioIDsToBeExecuted[i]);
                         if (fOldScen != null)

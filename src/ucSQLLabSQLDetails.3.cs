@@ -160,9 +160,8 @@ namespace Quest.Tuning.Oracle.Queue
         /// </summary>
         internal void Return_AutoGenUpdate(TuningSession aTunLab, bool aProcessWillExecute)
         {
-            // FCurrentSession is dereferenced without a null check, so this must only be called
-            // while a session is loaded.
-            if (aTunLab == null || FCurrentSession.SessionID == null || aTunLab.SessionID == null || aTunLab.SessionID == string.Empty)
+            // Nothing is updated while no session is loaded.
+            if (aTunLab == null || FCurrentSession == null || FCurrentSession.SessionID == null || aTunLab.SessionID == null || aTunLab.SessionID == string.Empty)
             {
                 return;
             }

@@ -351,6 +351,12 @@ namespace Quest.Tuning.Oracle.Queue
                     break;
                 }
 
+                case LabMode.PlanExplorer:
+                {
+                    btnPlanExpAbort.Enabled = FCurrentSession.GetScenarioById(0) != null && autoAnalyzing && !AlreadyAbortedOrCancelled;
+                    break;
+                }
+
                 default:
                     break;
                 };

@@ -71,16 +71,15 @@ namespace Quest.Tuning.Oracle.Queue
                     switch (TuneObj.Mode)
                     {
                         case LabMode.Optimize:
-                            // The session-level key is built from FCurrentSession, not from
-                            // aSession. The two can differ when the auto-start targets a session
-                            // other than the one shown.
-                            rtnConcurrentobj = this.ConcurrentAdd(LabCommon.ToKey(FCurrentSession), TLabProcessing.SessionAutoOptimize);
+                            // The session-level key is built from aSession, which can differ
+                            // from the session shown when the auto-start targets another one.
+                            rtnConcurrentobj = this.ConcurrentAdd(LabCommon.ToKey(aSession), TLabProcessing.SessionAutoOptimize);
                             break;
                         case LabMode.Baseline:
-                            rtnConcurrentobj = this.ConcurrentAdd(LabCommon.ToKey(FCurrentSession), TLabProcessing.SessionAutoBaseline);
+                            rtnConcurrentobj = this.ConcurrentAdd(LabCommon.ToKey(aSession), TLabProcessing.SessionAutoBaseline);
                             break;
                         case LabMode.Analysis:
-                            rtnConcurrentobj = this.ConcurrentAdd(LabCommon.ToKey(FCurrentSession), TLabProcessing.SessionAutoAnalyze);
+                            rtnConcurrentobj = this.ConcurrentAdd(LabCommon.ToKey(aSession), TLabProcessing.SessionAutoAnalyze);
                             break;
                     }
                     if (rtnConcurrentobj == ConcurrentSearchingRtn.WorkAdded)
@@ -88,7 +87,7 @@ namespace Quest.Tuning.Oracle.Queue
                         // Scenario-mode button states are updated only when the target session is
                         // the one on screen. Otherwise another session's run would change this
                         // panel's buttons. Analysis mode has no state flag to set here.
-                        if (FCurrentSession.SessionID == aSession.SessionID)
+                        if (FCurrentSession != null && FCurrentSession.SessionID == aSession.SessionID)
                         {
                             // OriginalSQLState is set before ClearState runs, and the Started
                             // state is set after it, so ClearState cannot wipe the Started flag.

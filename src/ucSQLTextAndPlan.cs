@@ -482,7 +482,8 @@ namespace Quest.Tuning.Oracle.Queue
 			this.ucPlan = new ucExplainPlan();
 			this.pnlSQLNavigator = new PanelControl();
 			this.icbSQLNavigator = new ImageComboBoxEdit();
-			this.iglSQLTextScenario = new ImageList();
+			this.components = new System.ComponentModel.Container();
+			this.iglSQLTextScenario = new ImageList(this.components);
 			this.hlpSQLAndPlan = new HelpProvider();
 			((ISupportInitialize)this.splitContainerControl1).BeginInit();
 			this.splitContainerControl1.SuspendLayout();

@@ -334,7 +334,7 @@ namespace Quest.Tuning.Oracle.Queue
             // loop.
             for (int ri = gv.TopRowIndex; ri != int.MinValue; ri = gv.GetNextVisibleRow(ri))
             {
-                grdViewScenarioExplorer.RefreshRow(ri);
+                grdViewScenarioExplorer.RefreshRow(grdViewScenarioExplorer.GetVisibleRowHandle(ri));
             }
         }
              

@@ -43,6 +43,12 @@ namespace Quest.Tuning.Oracle.Queue
             e.DisplayText = "";
             Rectangle r = e.Bounds;
 
+            // Bold green is applied before the text is drawn, so the drawn text uses it.
+            if (outstandBest)
+            {
+                DrawBestText(e, aCurrentScenario);
+            }
+
             int labelIndex;
             if (grdViewScenarioExplorer.IsRowSelected(e.RowHandle))
             {
@@ -76,10 +82,10 @@ namespace Quest.Tuning.Oracle.Queue
                 {
                     XPaint.Graphics.DrawMultiColorString(e.Cache, r, string.Empty, grdViewScenarioExplorer.FindFilterText, e.Appearance, e.Appearance.BackColor, Color.White, false, -1);
                     // Scenario comparison grids keep their own back colour on unselected rows; the
-                    // other owners take the focused or row colour.
+                    // other owners take the row colour.
                     if (FGridOwner != TGridOwner.ScenarioComparison)
                     {
-                        e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.FocusedRow.BackColor;
+                        e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.Row.BackColor;
                     }
                     XPaint.Graphics.DrawMultiColorString(e.Cache, r, sNewCellValueString, sNewCellValueString, e.Appearance, e.Appearance.ForeColor, e.Appearance.BackColor, false, -1);
                 }
@@ -92,12 +98,6 @@ namespace Quest.Tuning.Oracle.Queue
                     }
                     XPaint.Graphics.DrawMultiColorString(e.Cache, r, sNewCellValueString, grdViewScenarioExplorer.FindFilterText, e.Appearance, e.Appearance.ForeColor, Color.Gold, false, labelIndex);
                 }
-            }
-            // Bold green is applied after the text is drawn, so it changes e.Appearance for
-            // whatever is painted after this point.
-            if (outstandBest)
-            {
-                DrawBestText(e, aCurrentScenario);
             }
         }
 

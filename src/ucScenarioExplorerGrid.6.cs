@@ -123,10 +123,10 @@ namespace Quest.Tuning.Oracle.Queue {
                         { 
                             XPaint.Graphics.DrawMultiColorString(e.Cache, indicatorRect, string.Empty, grdViewScenarioExplorer.FindFilterText, e.Appearance,e.Appearance.BackColor,System.Drawing.Color.White, false);
                             // In the scenario-comparison grid, unselected rows keep their own back
-                            // colour. Every other owner repaints them with the focused-row colour.
+                            // colour. Every other owner repaints them with the row colour.
                             if (FGridOwner!= TGridOwner.ScenarioComparison)
                             {
-                                e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.FocusedRow.BackColor;
+                                e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.Row.BackColor;
                             } 
                             XPaint.Graphics.DrawMultiColorString(e.Cache, indicatorRect, status, status, e.Appearance,e.Appearance.ForeColor,e.Appearance.BackColor, false); 
                         }
@@ -251,7 +251,7 @@ namespace Quest.Tuning.Oracle.Queue {
                             XPaint.Graphics.DrawMultiColorString(e.Cache, indicatorRect, string.Empty, grdViewScenarioExplorer.FindFilterText, e.Appearance, System.Drawing.Color.White, System.Drawing.Color.White, false);
                             e.Appearance.ForeColor = System.Drawing.Color.Blue;
                             if (FGridOwner != TGridOwner.ScenarioComparison) { 
-                                e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.FocusedRow.BackColor; 
+                                e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.Row.BackColor; 
                             }
                             XPaint.Graphics.DrawMultiColorString(e.Cache, indicatorRect, sce.ScenarioName.ToString(), string.Empty, e.Appearance,e.Appearance.ForeColor,e.Appearance.BackColor, false);
                         } else {
@@ -298,8 +298,10 @@ namespace Quest.Tuning.Oracle.Queue {
                     if (imgbyte != null) {
                         // The image is decoded from its byte array again on every paint of this
                         // cell.
-                        var grag = System.Drawing.Image.FromStream(new MemoryStream(imgbyte));
-                        e.Graphics.DrawImageUnscaled(grag, e.Bounds.Location.X + 1, e.Bounds.Location.Y + 1);
+                        using (var imgStream = new MemoryStream(imgbyte))
+                        using (var grag = System.Drawing.Image.FromStream(imgStream)) {
+                            e.Graphics.DrawImageUnscaled(grag, e.Bounds.Location.X + 1, e.Bounds.Location.Y + 1);
+                        }
                     }
                 }
                 else if (e.Column == grdColRecordCount) {

@@ -487,8 +487,8 @@ namespace Quest.Tuning.Oracle.Queue
 								{
 									Rectangle t = vi.GetGridCellInfo(hi.RowHandle, grdcolOffloadingAndBloomFilterCount).Bounds;
 									toolTipController.ToolTipLocation = ToolTipLocation.Default;
-									toolTipController.ShowHint(string.Format(TuningLab.rcScenarioExplorer.NumberOfOffloadingOperations0NumberOfBloomFilters1, scenario.SmartScan, scenario.BloomFilter
-										, this.PointToScreen(new Point(filedInfo.Bounds.X, filedInfo.Bounds.Y))));
+									toolTipController.ShowHint(string.Format(TuningLab.rcScenarioExplorer.NumberOfOffloadingOperations0NumberOfBloomFilters1, scenario.SmartScan, scenario.BloomFilter)
+										, this.PointToScreen(new Point(filedInfo.Bounds.X, filedInfo.Bounds.Y)));
 								}
 							}
 						}

@@ -145,7 +145,7 @@ namespace Quest.Tuning.Oracle.Queue
                 }
 
                 //Remove Empty items
-                for (int i = 0; i < box.Items.Count; i++)
+                for (int i = box.Items.Count - 1; i >= 0; i--)
                 {
                     object box1 = box.Items[i];
                     // Sentinel values are removed from the list: DefaultTimeSpan for time columns,

@@ -327,7 +327,7 @@ namespace Quest.Tuning.Oracle.Queue
 			{
 				Suspend();
 				if (CurrentlyExecutingSQL != null
-					&& Array.IndexOf(ExecutingExecutingBarStatus, CurrentlyExecutingSQL.Status) > 0)
+					&& Array.IndexOf(ExecutingExecutingBarStatus, CurrentlyExecutingSQL.Status) >= 0)
 				{
 					if (AutoOptimizeState == SEAutoOptimizeState.Started
 						|| AutoBaselineState == SEAutoBaselineState.Started)

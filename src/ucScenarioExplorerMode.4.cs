@@ -118,7 +118,10 @@ namespace Quest.Tuning.Oracle.Queue
                             // shared object. Only this branch copies the tuning's
                             // TestRunCriteriaXML onto it, which btnAbortExecute_Click later reads.
                             aScenario = CurrentTuning.GetScenarioById(aScenario.ScenarioID);
-                            aScenario.TestRunCriteriaXML = CurrentTuning.TestRunCriteriaXML;
+                            if (aScenario != null)
+                            {
+                                aScenario.TestRunCriteriaXML = CurrentTuning.TestRunCriteriaXML;
+                            }
                         }
                         // GetScenarioById may return no scenario for the ID. In that case the
                         // previous current scenario is kept, but the timer is still reset.
@@ -222,7 +225,7 @@ namespace Quest.Tuning.Oracle.Queue
             // The status is copied only onto the scenario with the same ID, and never when it is
             // the enum default. This keeps an event carrying no status from overwriting a real
             // one.
-            if (CurrentlyExecutingSQL != null && CurrentlyExecutingSQL.ScenarioID == aScenario.ScenarioID
+            if (CurrentlyExecutingSQL != null && aScenario != null && CurrentlyExecutingSQL.ScenarioID == aScenario.ScenarioID
                 && aScenario.Status != default(TLabScenarioStatus))
             {
                 CurrentlyExecutingSQL.Status = aScenario.Status;

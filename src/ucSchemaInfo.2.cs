@@ -568,7 +568,7 @@ namespace Quest.Tuning.Oracle.Queue
                         {
                             // Each index is rebuilt into its current tablespace, so the rebuild
                             // does not move it.
-                            lTempStr = String.Format(@"ALTER INDEX {0} REBUILD TABLESPACE {1};", String.Format(C_SYNOYM_DISPLAY_NAME, TDBAccessHelper.DBObjReverse((string)row[C_OWNER]), row[C_INDEX_NAME]), row[C_TABLESPACE_NAME]) + "\n";
+                            lTempStr = String.Format(@"ALTER INDEX {0} REBUILD TABLESPACE {1};", String.Format(C_SYNOYM_DISPLAY_NAME, TDBAccessHelper.DBObjReverse((string)row[C_OWNER]), TDBAccessHelper.DBObjReverse((string)row[C_INDEX_NAME])), row[C_TABLESPACE_NAME]) + "\n";
                             resultList.Add(lTempStr);
                             displayList.Add(lTempStr);
                         }

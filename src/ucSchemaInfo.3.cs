@@ -225,7 +225,7 @@ namespace Quest.Tuning.Oracle.Queue
         /// handlers follow the same pattern, each with its own list.
         /// </summary>
         private void gridViewIndexes_StartSorting(object sender, EventArgs e)
-        { SaveLoadLayout.AddSortColumns(gridViewIndexes, gridViewIndexes.SortedColumns[0], SortIndexesColumns); }
+        { SaveLoadLayout.AddSortColumns(gridViewIndexes, gridViewIndexes.SortedColumns.Count > 0 ? gridViewIndexes.SortedColumns[0] : null, SortIndexesColumns); }
 
 
 
@@ -256,7 +256,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             // This records the first sorted column of the columns grid in SortColInfoColumns, for
             // the saved layout.
-            SaveLoadLayout.AddSortColumns(gridViewColumns, gridViewColumns.SortedColumns[0], SortColInfoColumns);
+            SaveLoadLayout.AddSortColumns(gridViewColumns, gridViewColumns.SortedColumns.Count > 0 ? gridViewColumns.SortedColumns[0] : null, SortColInfoColumns);
         }
         private void grdColumns_DataSourceChanged(object sender, EventArgs e)
         {
@@ -318,7 +318,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             // This records the first sorted column of the tables grid in SortTablesStatsColumns,
             // for the saved layout.
-            SaveLoadLayout.AddSortColumns(grdViewTables, grdViewTables.SortedColumns[0], SortTablesStatsColumns);
+            SaveLoadLayout.AddSortColumns(grdViewTables, grdViewTables.SortedColumns.Count > 0 ? grdViewTables.SortedColumns[0] : null, SortTablesStatsColumns);
         }
 
         private void grdViewTables_DragObjectDrop(object sender, DragObjectDropEventArgs e)
@@ -347,7 +347,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
             // This records the first sorted column of the materialized-view grid in
             // SortMVStatsColumns, for the saved layout.
-            SaveLoadLayout.AddSortColumns(grdViewMViews, grdViewMViews.SortedColumns[0], SortMVStatsColumns);
+            SaveLoadLayout.AddSortColumns(grdViewMViews, grdViewMViews.SortedColumns.Count > 0 ? grdViewMViews.SortedColumns[0] : null, SortMVStatsColumns);
         }
 
         private void grdViewMViews_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)

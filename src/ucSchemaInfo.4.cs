@@ -102,17 +102,17 @@ namespace Quest.Tuning.Oracle.Queue
                     if (((DataTable)aGrdTable.DataSource).Columns[column.FieldName] != null)
                     {
                         Type lType = ((DataTable)aGrdTable.DataSource).Columns[column.FieldName].DataType;
-                        if (lType == typeof(int) || lType == typeof(long) || lType == typeof(decimal))
+                        if (lType == typeof(int) || lType == typeof(long))
                         {
                             column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
                             // Integer types show with group separators and no decimals, e.g.
                             // 1234567 as 1,234,567 in an en-US culture.
                             column.DisplayFormat.FormatString = "N0";
                         }
-                        else if (lType == typeof(float) || lType == typeof(double))
+                        else if (lType == typeof(float) || lType == typeof(double) || lType == typeof(decimal))
                         {
                             column.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                            // Floating types use the culture's default decimal count, e.g. 1234.5
+                            // Floating and decimal types use the culture's default decimal count, e.g. 1234.5
                             // as 1,234.50 in an en-US culture.
                             column.DisplayFormat.FormatString = "N";
                         }

@@ -529,6 +529,7 @@ namespace Quest.Tuning.Oracle.Queue
                 if (FPendingDescDetailXML != null && FPendingDescDetailXML != string.Empty)
                 {
                     string DescDetailXML = FPendingDescDetailXML;
+                    FPendingDescDetailXML = string.Empty;
                     // The old entries are disposed before the new list replaces them. As the note
                     // below says, a disposed list must be parsed again before any further access.
                     DisposeCurrentSourceList();

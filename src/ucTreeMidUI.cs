@@ -889,10 +889,11 @@ namespace Quest.Tuning.Oracle.Queue
       {
         IsGroupListLoaded = true;
         IsGroupLoading = false;
-        if (AddQueueJobWizard != null)
+        frmAddQueueJobWizard wizard = AddQueueJobWizard;
+        if (wizard != null)
         {
-          AddQueueJobWizard._QueueGroups = GetQueueGroupsFromDataTable();
-          AddQueueJobWizard.PassInQueueGroups = AddQueueJobWizard._QueueGroups;
+          wizard._QueueGroups = GetQueueGroupsFromDataTable();
+          wizard.PassInQueueGroups = wizard._QueueGroups;
         }
 
         if (this.trvQueueTree.IsHandleCreated)
@@ -1972,6 +1973,7 @@ namespace Quest.Tuning.Oracle.Queue
           }
           else
           {
+            ReleaseAddQueueJobWizard();
             return;
           }
         }
@@ -1993,8 +1995,21 @@ namespace Quest.Tuning.Oracle.Queue
         //[40732]
         BaseUserControlObj.ExecuteInUIToUserControl(new TCommandWithCallerID(TQueueUItoUIActions.Queue_AddJob, TQueueUserControl.ucQueueMid), aGroup);
       }//ok
+      else
+      {
+        UserStatisticsCollector.Instance.SendFeatureExitEvent(LoadId, "BatchOptimizeSQL", "AddBatchOptimizeSQLJobs");
+      }
+      ReleaseAddQueueJobWizard();
+    }
 
-      UserStatisticsCollector.Instance.SendFeatureExitEvent(LoadId, "BatchOptimizeSQL", "AddBatchOptimizeSQLJobs");
+    private void ReleaseAddQueueJobWizard()
+    {
+      frmAddQueueJobWizard wizard = AddQueueJobWizard;
+      AddQueueJobWizard = null;
+      if (wizard != null)
+      {
+        wizard.Dispose();
+      }
     }
 
     /// <summary>
@@ -2203,7 +2218,7 @@ namespace Quest.Tuning.Oracle.Queue
         {
           _QueueGroupEX = CreateNewGroup(_threadQGroup);
           // A GroupID of "-1" means the controller created no batch.
-          if (_QueueGroupEX == null || _QueueGroupEX.GroupID == "-1")
+          if (_QueueGroupEX == null || _QueueGroupEX.GroupID == null || _QueueGroupEX.GroupID == "-1")
           {
             ShowMessage.Error(rcQueueUI.FailedToCreateBatchForTheJob, rcQueueUI.AddJobFailed, MessageBoxButtons.OK);
             return null;
@@ -2790,10 +2805,11 @@ namespace Quest.Tuning.Oracle.Queue
           IsGroupLoading = false;
           IsReceivingQueueGroupsFromQueueGroupMid = false;
 
-          if (AddQueueJobWizard != null)
+          frmAddQueueJobWizard wizard = AddQueueJobWizard;
+          if (wizard != null)
           {
-            AddQueueJobWizard._QueueGroups = GetQueueGroupsFromDataTable();
-            AddQueueJobWizard.PassInQueueGroups = AddQueueJobWizard._QueueGroups;
+            wizard._QueueGroups = GetQueueGroupsFromDataTable();
+            wizard.PassInQueueGroups = wizard._QueueGroups;
           }
 
           if (this.trvQueueTree.IsHandleCreated)

@@ -265,14 +265,13 @@ namespace Quest.Tuning.Oracle.Queue
                                 string lRtfMsg;
                                 if (subMsg != null)
                                 {
-                                    // The explanation is already RTF text, so it gets raw
-                                    // paragraph codes appended. Only the free-text error detail is
-                                    // escaped.
-                                    lRtfMsg = string.Format(rcQueueMidUI.ErrMsg_Detail, TOptQStatus_ToString.GetExplanation_SQL(lGroup.getJobsList()[0].GetFirst.ScanSQLStatus) + @"\par\pard\nowidctlpar\f0\par\cf0\i0 ", "\\par\\pard\\nowidctlpar\\li178 " + RTF.RTFEscape(subMsg));
+                                    // The explanation and the error detail are escaped; the raw
+                                    // paragraph codes between them format the popup.
+                                    lRtfMsg = string.Format(rcQueueMidUI.ErrMsg_Detail, RTF.RTFEscape(TOptQStatus_ToString.GetExplanation_SQL(lGroup.getJobsList()[0].GetFirst.ScanSQLStatus)) + @"\par\pard\nowidctlpar\f0\par\cf0\i0 ", "\\par\\pard\\nowidctlpar\\li178 " + RTF.RTFEscape(subMsg));
                                 }
                                 else
                                 {
-                                    lRtfMsg = TOptQStatus_ToString.GetExplanation_SQL(lGroup.getJobsList()[0].GetFirst.ScanSQLStatus);
+                                    lRtfMsg = RTF.RTFEscape(TOptQStatus_ToString.GetExplanation_SQL(lGroup.getJobsList()[0].GetFirst.ScanSQLStatus));
                                 }
 
                                 Point myPosition = Control.MousePosition;
@@ -285,7 +284,7 @@ namespace Quest.Tuning.Oracle.Queue
 
                                 memSQLExplain.SelectionLength = 0;
 
-                                rtbExplain.Rtf = DevExpressRichTextEdit.RtfFormat(RTF.Template_Popup_Error, rcQueueMidUI.ErrorMessage, RTF.RTFEscape(lRtfMsg));
+                                rtbExplain.Rtf = DevExpressRichTextEdit.RtfFormat(RTF.Template_Popup_Error, rcQueueMidUI.ErrorMessage, lRtfMsg);
 
                                 break;
                             case TAction.AbortSQL:

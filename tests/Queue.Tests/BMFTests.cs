@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using BMF;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
@@ -62,6 +63,26 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                 Assert.Equal(new[] { "Original", "Alt 1" }, read.Statements.Select(s => s.Name));
                 Assert.Equal(session.ScenarioList.Select(s => s.SQLRunText), read.Statements.Select(s => s.Text));
                 Assert.Equal("select * from emp where sal < 10", read.Statements[0].Text);
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(notAProgram);
+            }
+        }
+
+        [Fact]
+        public void ScalabilityTest_CommandCarriesTheProfilesPassword()
+        {
+            TuningSession session = new TuningSession(SessionXml.Replace("scott@orcl", "scott/tiger@orcl"));
+            string notAProgram = Path.GetTempFileName();
+            string[] before = CommandFiles();
+            TestForScalability(notAProgram, session);
+            string file = Assert.Single(CommandFiles().Except(before));
+            try
+            {
+                XElement connection = XDocument.Load(file).Root.Element("Connection");
+                Assert.Equal("tiger", (string)connection.Attribute("Password"));
             }
             finally
             {

@@ -291,6 +291,26 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void LabImportFromSTS_GivesTheSessionsTheirMode()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sts-" + Guid.NewGuid().ToString("N") + ".xml");
+            System.IO.File.WriteAllText(path, "<?xml version=\"1.0\"?><ROWSET><ROW><SQL_TEXT>select ename from emp</SQL_TEXT></ROW></ROWSET>");
+            try
+            {
+                TuningSession imported = (TuningSession)Lab().ProcessUIRequest(TLabUIActions.LabRebarDataIntegration, new LabRebarData { STSFilePath = path });
+
+                Assert.Equal(LabMode.SQLRewrite, imported.Mode);
+                Assert.Contains(ToUI, c => c.Item2 is CommandReturn && ((CommandReturn)c.Item2).ControllerAction == TLabControllerActions.LabUpdateSessionStatus
+                    && ((CommandReturn)c.Item2).MessageReturn is TuningSession && ((TuningSession)((CommandReturn)c.Item2).MessageReturn).SessionID == imported.SessionID
+                    && ((TuningSession)((CommandReturn)c.Item2).MessageReturn).Mode == LabMode.SQLRewrite);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void LabModifyScenarioOfAMissingSession_ReportsTheError()
         {
             TuningSession missing = new TuningSession();

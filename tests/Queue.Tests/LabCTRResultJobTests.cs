@@ -152,6 +152,35 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void ChartScenariosHiddenOneAfterTheOther_ThePreferenceKeepsBothHidden()
+        {
+            ucCTRMain ctr = Run();
+            DevExpress.XtraEditors.CheckedListBoxControl list = Field<DevExpress.XtraEditors.CheckedListBoxControl>(ResultView<object>(ctr, "ucResultChart1"), "chkLstBxSeries");
+            Func<int, int> entry = id => Enumerable.Range(0, list.Items.Count).Single(i =>
+                list.Items[i].Value is DevExpress.XtraCharts.Series s && ((CTRResultScenario)s.Tag).ID == id);
+            int[] ids = FMain.CurrentLabSession.CustomTestRun.ResultScenarios.Select(r => r.ID).OrderBy(x => x).ToArray();
+            try
+            {
+                // the user unticks each scenario in the chart's list (Overall view), one after the other
+                foreach (int id in ids)
+                {
+                    list.SetItemCheckState(entry(id), CheckState.Unchecked);
+                    Settle();
+                }
+
+                CTRPref saved = new CTRPref();
+                saved.FromXML(FMain.CurrentLabSession.CustomTestRun.UserData);
+                Assert.Equal(ids, saved.ChartHiddenScenarios.OrderBy(x => x));
+            }
+            finally
+            {
+                foreach (int id in ids)
+                    list.SetItemCheckState(entry(id), CheckState.Checked);
+                Settle();
+            }
+        }
+
+        [Fact]
         public void NoBindSet_TheBindPageSaysSoAndStays()
         {
             FCTR = null;

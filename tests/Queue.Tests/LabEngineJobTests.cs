@@ -270,6 +270,19 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void PlanExplorerAnalyze_OffersItsAbortOnlyWhileItRuns()
+        {
+            ucSQLLabMainMidUI main = NewSession("select e.ename, d.dname from emp e, dept d where e.deptno = d.deptno", LabMode.PlanExplorer);
+            DevExpress.XtraBars.BarButtonItem abort = Field<DevExpress.XtraBars.BarButtonItem>(Details(main), "btnPlanExpAbort");
+            bool offered = false;
+
+            ClickAndAnswer(main, "btnPlanExpAutoAnalyze_ItemClick", () => (offered |= abort.Enabled) && main.CurrentLabSession.CountScenarioByType(TScenarioType.PlanExplorerPlan) > 0
+                && main.CurrentLabSession.GetScenarioByType(TScenarioType.PlanExplorerPlan).All(s => !string.IsNullOrEmpty(s.ExplainPlan) && s.ExecSQLResults != null));
+
+            WaitUntil(() => !abort.Enabled);
+        }
+
+        [Fact]
         public void BestPractices_ListsAdviceAndOpensItsScript()
         {
             ucSQLLabMainMidUI main = NewSession("select * from emp e, dept d where e.deptno = d.deptno and e.sal > 2000");

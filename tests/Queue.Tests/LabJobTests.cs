@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
@@ -117,6 +119,26 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             Scenario original = main.CurrentLabSession.OriginalScenario;
             WaitUntil(() => original.Status == TLabScenarioStatus.ExecEnd && original.ExecSQLResults != null);
             Assert.True(original.ExecSQLResults.TotalElapsedTime > TimeSpan.Zero);
+        }
+
+        [Fact]
+        public void ClearOptimizationResults_AnsweredNo_KeepsTheAlternatives()
+        {
+            ucSQLLabMainMidUI main = Optimized();
+            int scenarios = main.CurrentLabSession.ScenarioList.Count;
+            List<string> asked = new List<string>();
+
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                // No to the question before the results are cleared
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList().ForEach(f => { asked.Add(f.Text); f.DialogResult = DialogResult.No; });
+                answer.Start();
+                Click(Details(main), "btnClearOriginalSce_ItemClick");
+                Settle();
+            }
+
+            Assert.Single(asked);
+            Assert.Equal(scenarios, main.CurrentLabSession.ScenarioList.Count);
         }
     }
 }

@@ -43,6 +43,60 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void BestFitFromAColumnMenu_KeepsTheUsersSort()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                GridView jobs = (GridView)queue.Controls.Find("grdJobList", true).OfType<GridControl>().Single().MainView;
+                AddJob(queue, batchID, "Job A", "select * from emp where empno = 1");
+                WaitUntil(() => jobs.DataRowCount == 1);
+                AddJob(queue, batchID, "Job B", "select * from emp where empno = 2");
+                WaitUntil(() => jobs.DataRowCount == 2);
+                WaitIdle();
+                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
+                DevExpress.XtraGrid.Columns.GridColumn name = Field<DevExpress.XtraGrid.Columns.GridColumn>(mid, "grdcolJobName");
+                // the job name column's header menu: Sort Descending, then Best Fit
+                Action<DevExpress.XtraGrid.Localization.GridStringId> choose = id =>
+                {
+                    new DevExpress.XtraGrid.Views.Grid.GridViewColumnMenu(jobs, name).Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().Single(i => Equals(i.Tag, id)).GenerateClickEvent();
+                    Settle();
+                };
+                choose(DevExpress.XtraGrid.Localization.GridStringId.MenuColumnSortDescending);
+                Assert.Equal("Job B", jobs.GetRowCellDisplayText(0, name));
+                choose(DevExpress.XtraGrid.Localization.GridStringId.MenuColumnBestFit);
+
+                Assert.Equal(DevExpress.Data.ColumnSortOrder.Descending, name.SortOrder);
+                Assert.Equal("Job B", jobs.GetRowCellDisplayText(0, name));
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMouseOnTheCostChartOfABatchWithNoJob_ShowsNoHint()
+        {
+            BaseUserControl queue;
+            string batchID;
+            using (frmQueueMain main = OpenWithBatch(out queue, out batchID))
+            {
+                WaitIdle();
+                ucQueueMidUI mid = Within(queue).OfType<ucQueueMidUI>().Single();
+                DevExpress.XtraCharts.ChartControl chart = Field<DevExpress.XtraCharts.ChartControl>(mid, "chartCostCompare");
+                // the empty chart keeps its three arguments with zero points
+                WaitUntil(() => chart.Series[2].Points.Count == 3);
+                chart.Refresh();
+                System.Drawing.Point at = Enumerable.Range(0, chart.Width * chart.Height).Select(i => new System.Drawing.Point(i % chart.Width, i / chart.Width))
+                    .First(p => chart.CalcHitInfo(p).SeriesPoint != null);
+                // the mouse moved onto a zero point
+                typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, 0) });
+                Settle();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void AJobRunToItsEnd_ShowsItsBatchCompletedInTheBatchList()
         {
             BaseUserControl queue;

@@ -141,6 +141,31 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void IndexWhoseRowsAreNoMultipleOfItsKeys_ShowsTheAverageRowsPerKeyAsCardinality()
+        {
+            // As the schema information fills a table: its statistic (text), then its indexes
+            // (ALL_INDEXES) and their columns.
+            DataTable statistic = new DataTable();
+            statistic.Columns.Add("Num_Rows", typeof(string));
+            statistic.Rows.Add("1000");
+            DataTable indexes = new DataTable();
+            indexes.Columns.Add("Index_Name", typeof(string));
+            indexes.Columns.Add("Distinct_Keys", typeof(decimal));
+            indexes.Rows.Add("EMP_DEPT", 3m);
+            DataTable indexColumns = new DataTable();
+            indexColumns.Columns.Add("INDEX_NAME", typeof(string));
+            indexColumns.Columns.Add("Column_Name", typeof(string));
+            indexColumns.Rows.Add("EMP_DEPT", "DEPTNO");
+            using (TSQLRelatedDBObjectSchemaInfo emp = new TSQLRelatedDBObjectSchemaInfo("SCOTT", "EMP", "TABLE", null))
+            {
+                emp.FillTableStatisticByTable(statistic);
+                emp.FillIndexesByTable(indexes, indexColumns);
+                DataRow index = Assert.Single(emp.TabIndexes.Rows.Cast<DataRow>());
+                Assert.Equal(333, index[TSQLRelatedDBObjectSchemaInfo.C_Cardinality]);
+            }
+        }
+
+        [Fact]
         public void StatisticsRowMissingAColumn_Throws_AndLeavesNoContent()
         {
             TMaterializedViewStatistic mview = new TMaterializedViewStatistic();

@@ -319,7 +319,7 @@ namespace Quest.Tuning.Oracle.Queue
                                 // by the grid is kept.
                                 if (FGridOwner != ucScenarioExplorerGrid.TGridOwner.ScenarioComparison)
                                 {
-                                    e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.FocusedRow.BackColor;
+                                    e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.Row.BackColor;
                                 }
 
                                 XPaint.Graphics.DrawMultiColorString(e.Cache, textRect, valueStr, valueStr, e.Appearance, e.Appearance.ForeColor, e.Appearance.BackColor, false);
@@ -428,7 +428,7 @@ namespace Quest.Tuning.Oracle.Queue
                                         XPaint.Graphics.DrawMultiColorString(e.Cache, textRect, string.Empty, grdViewScenarioExplorer.FindFilterText, e.Appearance, e.Appearance.BackColor, Color.White, false);
                                         if (FGridOwner != ucScenarioExplorerGrid.TGridOwner.ScenarioComparison)
                                         {
-                                            e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.FocusedRow.BackColor;
+                                            e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.Row.BackColor;
                                         }
 
                                         XPaint.Graphics.DrawMultiColorString(e.Cache, textRect, valueStr, valueStr, e.Appearance, e.Appearance.ForeColor, e.Appearance.BackColor, false);
@@ -486,7 +486,7 @@ namespace Quest.Tuning.Oracle.Queue
                                         XPaint.Graphics.DrawMultiColorString(e.Cache, textRect, string.Empty, grdViewScenarioExplorer.FindFilterText, e.Appearance, e.Appearance.BackColor, Color.White, false);
                                         if (FGridOwner != ucScenarioExplorerGrid.TGridOwner.ScenarioComparison)
                                         {
-                                            e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.FocusedRow.BackColor;
+                                            e.Appearance.BackColor = grdViewScenarioExplorer.Appearance.Row.BackColor;
                                         }
 
                                         XPaint.Graphics.DrawMultiColorString(e.Cache, textRect, valueStr, valueStr, e.Appearance, e.Appearance.ForeColor, e.Appearance.BackColor, false);

@@ -82,6 +82,37 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void BatchRun_StartsWithAUserDefinedTerminationOfWholeHours()
+        {
+            ucSQLLabMainMidUI main = Optimized("select * from emp where sal > 1000 order by ename");
+            FAnswer.Stop();
+            DialogResult started = DialogResult.None;
+            using (var user = new Timer { Interval = 300 })
+            {
+                // the test run settings as a user fills them: the customized setup, ended at a user-defined 1:00:00, Start
+                user.Tick += (s, e) =>
+                {
+                    foreach (frmTestingRunSettings f in Application.OpenForms.OfType<frmTestingRunSettings>().Where(f => f.Visible).ToList())
+                    {
+                        user.Stop();
+                        Click(f, "hyperCustom_OpenLink");
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "chkCustomTermUserDefine").Checked = true;
+                        Field<Quest.Tuning.Common.DevExpressCtrls.TimeSpanEdit>(f, "timeEdtCustomTermUserDefined").TimeSpan = TimeSpan.FromHours(1);
+                        Click(f, "timeEdtCustomTermUserDefined_Validated");   // the editor left
+                        Click(f, "btnStartTestRun_Click");
+                        started = f.DialogResult;
+                        if (started != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                user.Start();
+                Click(Details(main), "btnBatchRunAll_ItemClick");
+            }
+
+            Assert.Equal(DialogResult.OK, started);
+            WaitUntil(() => main.CurrentLabSession.ScenarioList.All(s => s.Status == TLabScenarioStatus.ExecEnd));
+        }
+
+        [Fact]
         public void RestartClearingTheOriginal_LeavesItWithoutResults()
         {
             ucSQLLabMainMidUI main = Optimized("select * from emp where sal > 1000 order by ename");

@@ -65,6 +65,31 @@ namespace Quest.Tuning.Oracle.Queue.Tests
         }
 
         [Fact]
+        public void SchemaView_ShownAgain_KeepsTheObjectsOfTheLatestPlan()
+        {
+            ucSQLLabMainMidUI main;
+            ucSQLLabSQLDetails details = NewSessionWithPlan(Join, out main);   // described while the Describe details tab is hidden
+            ActiproSoftware.UIStudio.Dock.ToolWindow describe = Field<ActiproSoftware.UIStudio.Dock.ToolWindow>(details, "tlwDescribleDetails");
+            describe.Activate();
+            ucSchemaInfo schema = Field<ucSchemaInfo>(details, "ucSchema");
+            ucPopupTreeEdit objects = Field<ucPopupTreeEdit>(schema, "ucPopupTreeEdit1");
+            WaitUntil(() => objects.InnerTree.Nodes.Count == 2);
+            // the statement changed to one on a single table and planned again, the tab shown
+            ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+            text.IsSQLChangeByProgram = false;
+            text.MainSQLEditor.SQLText = "select * from dept";
+            Click(details, "btnGetPlan_ItemClick");
+            WaitUntil(() => objects.InnerTree.Nodes.Count == 1);
+
+            Field<ActiproSoftware.UIStudio.Dock.ToolWindow>(details, "tlwExecutionPlan").Activate();
+            Settle();
+            describe.Activate();
+            Settle();
+
+            Assert.Equal(1, objects.InnerTree.Nodes.Count);
+        }
+
+        [Fact]
         public void IndexEditor_ListsTheColumnsOfTheStatementsTablesAndTheSessionsIndexes()
         {
             ucSQLLabMainMidUI main;

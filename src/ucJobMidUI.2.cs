@@ -48,7 +48,10 @@ namespace Quest.Tuning.Oracle.Queue
             Object[] _Existing_SQLID_Key = new Object[2];
 
             if (CurrJobID != _JobInfo.JobID)
+            {
+                dsJobList.Tables[tblScannedSQL.TableName].EndLoadData();
                 return;
+            }
 
             gridViewSQList.BeginDataUpdate();
 
@@ -201,7 +204,10 @@ namespace Quest.Tuning.Oracle.Queue
             Object[] _Existing_SQLID_Key = new Object[2];
 
             if (CurrJobID != _JobInfo.JobID)
+            {
+                dsJobList.Tables[tblScannedSQL.TableName].EndLoadData();
                 return;
+            }
 
             gridViewSQList.BeginDataUpdate();
 

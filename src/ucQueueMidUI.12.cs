@@ -160,6 +160,8 @@ namespace Quest.Tuning.Oracle.Queue
             // With an empty scope the status loop passes, so the result depends only on what
             // GetBindVars returns.
             aQueueGp = (QueueGroup)ExecuteInController.Invoke(TQueueUIActions.GetBindVars, aQueueGp);
+            if (aQueueGp == null)
+                return false;
             for (int i = 0; i < aQueueGp.GroupJobs.AllJobInfos.Count; i++)
             {
                 if (aQueueGp.getJobsList()[i].BindVarStatus == TBindVarStatus.ValuesRequested)

@@ -126,6 +126,57 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             }
         }
 
+        [Fact]
+        public void ParsingSchema_PickedInTheSQLList_IsKept()
+        {
+            BaseUserControl queue;
+            TreeList tree;
+            string batchName;
+            using (frmQueueMain main = OpenWithScannedJob(out queue, out tree, out batchName))
+            {
+                ucJobMidUI jobMid = ShowSQLList(queue, tree, batchName);
+                GridView sqlList = Field<GridView>(jobMid, "gridViewSQList");
+                var column = Field<DevExpress.XtraGrid.Columns.GridColumn>(jobMid, "colgrdSQLSetSchema");
+                int join = RowOf(sqlList, "SQLID", 1);
+
+                // a click in the statement's Set Schema cell, then on another schema in its list
+                column.Visible = true;
+                Settle();
+                sqlList.GridControl.Focus();
+                sqlList.FocusedRowHandle = join;
+                sqlList.FocusedColumn = column;
+                sqlList.ShowEditor();
+                LookUpEdit editor = (LookUpEdit)sqlList.ActiveEditor;
+                editor.ShowPopup();
+                Settle();
+                ListView items = (ListView)typeof(PopupBaseEdit).GetProperty("PopupContent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+                Func<ListViewItem, string> value = i => (i.Tag is DataRowView ? ((DataRowView)i.Tag)["SchemaName_Value"] : ((DataRow)i.Tag)["SchemaName_Value"]).ToString();
+                ListViewItem item = items.Items.Cast<ListViewItem>().First(i => value(i) != string.Empty && value(i) != "SCOTT");
+                string wanted = value(item);
+                // the statement has alternatives: the user answers Yes to the warning that asks
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                using (var answer = new System.Windows.Forms.Timer { Interval = 300 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+                        {
+                            before.Add(f);
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                    };
+                    answer.Start();
+                    item.Selected = true;
+                    editor.ClosePopup();
+                    WaitIdle();
+                }
+
+                Assert.Equal(wanted, sqlList.GetDataRow(RowOf(sqlList, "SQLID", 1))["SetSchema"]);
+                Assert.Equal(wanted, sqlList.GetRowCellDisplayText(RowOf(sqlList, "SQLID", 1), column));
+                main.Close();
+            }
+        }
+
         /// <summary>
         /// How many text pixels the grid shows in aColumn's cell of row aRow: pixels that stand out from the
         /// cell's background (the colour most of its pixels have), dark text on a plain row as light text on a

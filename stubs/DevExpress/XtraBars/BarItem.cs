@@ -208,8 +208,8 @@ namespace DevExpress.XtraBars
 				using (Bitmap b = new Bitmap(image))
 					for (int x = 0; x < b.Width; x++)
 						for (int y = 0; y < b.Height; y++)
-							if (b.GetPixel(x, y).A > 0) return (object)false;
-				return (object)true;
+							if (b.GetPixel(x, y).A > 0) return false;
+				return true;
 			});
 			return blank ? null : aImage;
 		}

@@ -536,7 +536,7 @@ namespace DevExpress.XtraTreeList
 					object k = key == null ? null : key.GetValue(item);
 					object pk = parent == null ? null : parent.GetValue(item);
 					pending.Add(Tuple.Create(item, pk));
-					var node = AppendNode(item, (TreeListNode)null);
+					var node = AppendNode(item, null);
 					if (k != null && !(k is DBNull)) byKey[k] = node;
 				}
 				if (key != null && parent != null)

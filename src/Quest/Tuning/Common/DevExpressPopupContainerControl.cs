@@ -248,9 +248,9 @@ namespace Quest.Tuning.Common
                 if (e.Button != MouseButtons.Left) return;
                 Point now = Control.MousePosition;
                 int minH = PopupFormMinSize.Height + (FButtons.Visible ? FButtons.Height : 0);
-                Size s2 = new Size(Math.Max(PopupFormMinSize.Width, startSize.Width + now.X - start.X), Math.Max(minH, startSize.Height + now.Y - start.Y));
-                FFrame.Size = FHost.Size = s2;
-                PopupFormSize = new Size(s2.Width, s2.Height - (FButtons.Visible ? FButtons.Height : 0));
+                Size newSize = new Size(Math.Max(PopupFormMinSize.Width, startSize.Width + now.X - start.X), Math.Max(minH, startSize.Height + now.Y - start.Y));
+                FFrame.Size = FHost.Size = newSize;
+                PopupFormSize = new Size(newSize.Width, newSize.Height - (FButtons.Visible ? FButtons.Height : 0));
             };
             return grip;
         }

@@ -178,6 +178,11 @@ namespace Quest.Tuning.Oracle.Queue
 				THelpFile.AssignHelpTopic(hlpSQLAndPlan, ucExplainPlan_ToText, HelpTopics.TuningLab_TabPlan);
 				THelpFile.AssignHelpTopic(hlpSQLAndPlan, ucExplainPlan_ExistPlan, HelpTopics.TuningLab_TabPlan);
 
+				// This fallback runs before the scenario lookups below, so they too are sent the
+				// current schema when none was passed in.
+				if (string.IsNullOrWhiteSpace(FParsingSchema))
+					FParsingSchema = FHelper.CurrentSchema;
+
 				if (FIncomingScenarioListImageComboEdit != null)
 				{
 					for (int i = 0; i < FIncomingScenarioListImageComboEdit.Properties.Items.Count; i++)
@@ -211,11 +216,6 @@ namespace Quest.Tuning.Oracle.Queue
 					Handle_SQLUpdated(sqlTextEditorCtrl_FromText, ucExplainPlan_FromText, null, null);
 
 				TCommon.ResumeLayoutCascade(this);
-
-				// This fallback runs after the scenario lookups above, so those lookups sent the
-				// schema exactly as passed in.
-				if (string.IsNullOrWhiteSpace(FParsingSchema))
-					FParsingSchema = FHelper.CurrentSchema;
 
 				cmbProfileList.Focus();
 			}

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
+using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Xunit;
 using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
@@ -38,6 +41,35 @@ namespace Quest.Tuning.Oracle.Queue.Tests
                     Click(details, "btnAddToSQLTranslator_ItemClick");
                 }
                 Assert.Equal(rewrite.ScenarioName, shown);
+            }
+        }
+
+        [Fact]
+        public void AddSQLToTranslator_LooksUpTheOriginalInTheCurrentSchema()
+        {
+            using (Form form = new Form())
+            {
+                ucSQLLabMainMidUI main = NewLabSession(form, "select * from emp where deptno = 10");
+                ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
+                ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
+                TuningSession session = main.CurrentLabSession;
+                session.ParsingSchema = string.Empty;   // the session works in the default schema
+                TDBAccessHelper helper = new TDBAccessHelper(session.ConnectionProfile);
+                TGeneralProcInUI lab = Field<TGeneralProcInUI>(details, "FExecuteInUIToUserControl");
+                List<string> sent = new List<string>();
+                // opened as btnAddToSQLTranslator_ItemClick opens it, noting the schema each scenario lookup is sent
+                using (frmAddSQLToTranslator dialog = new frmAddSQLToTranslator(helper, helper.GetDatabasePrivilege(session.ConnectionProfile), session.SessionID,
+                    session.ConnectionProfile, session.ParsingSchema, session.OriginalScenario.ScenarioID, text.SelectedScenario.ScenarioID, text.icbSQLNavigator, (a, d) =>
+                    {
+                        if (Equals(((TCommandWithCallerID)a).ActionCommand, TLabUItoUIActions.Lab_GetScenario))
+                            sent.Add(((TuningSession)d).ParsingSchema);
+                        return lab(a, d);
+                    }))
+                {
+                    dialog.Show(form);
+                    WaitUntil(() => Field<Scenario>(dialog, "FOriginalScenario") != null);
+                    Assert.Equal(new[] { helper.CurrentSchema }, sent);
+                }
             }
         }
     }

@@ -372,7 +372,7 @@ namespace Quest.Tuning.Oracle.Queue
                     continue;
                 }
 
-                new ImageComboBoxItem(TUserAction_ToString.Text(tmpAction), (int)tmpAction, start);
+                repositoryItemComboBox_UserAction1.Items.Add(new ImageComboBoxItem(TUserAction_ToString.Text(tmpAction), (int)tmpAction, start));
             }
         }
 

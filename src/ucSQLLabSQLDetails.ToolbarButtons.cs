@@ -480,10 +480,10 @@ namespace Quest.Tuning.Oracle.Queue
 
         private void dockManager1_ToolWindowDragged(object sender, EventArgs e)
         {
-            // The event follows the user's drag of a tool window by its title bar, which gives that
-            // window the focus: the explorer is refreshed when it, or a window sharing its
-            // container, was dragged.
-            if (dockManager1.FocusedToolWindow == tlwScenarioExplorer ||
+            // The event follows the user's drag of a tool window by its title bar. The explorer is
+            // refreshed when it, or a window sharing its container, has the focus; the focused
+            // tool window is null when no tool window holds the focus.
+            if (dockManager1.FocusedToolWindow == tlwScenarioExplorer || dockManager1.FocusedToolWindow != null &&
                 ((TabbedMdiWindow)dockManager1.FocusedToolWindow).TabbedMdiContainer == ((TabbedMdiWindow)tlwScenarioExplorer).TabbedMdiContainer)
             {
                 ucScenarioMode.RefreshUI();

@@ -173,6 +173,11 @@ namespace Quest.Tuning.Oracle.Queue.Tests
 
                 Assert.Equal(wanted, sqlList.GetDataRow(RowOf(sqlList, "SQLID", 1))["SetSchema"]);
                 Assert.Equal(wanted, sqlList.GetRowCellDisplayText(RowOf(sqlList, "SQLID", 1), column));
+                // the SQL list read again (the batch, then the job) shows it too
+                tree.FocusedNode = tree.FindNodeByFieldValue("colNodeDisplayMember", batchName);
+                Settle();
+                sqlList = Field<GridView>(ShowSQLList(queue, tree, batchName), "gridViewSQList");
+                Assert.Equal(wanted, sqlList.GetDataRow(RowOf(sqlList, "SQLID", 1))["SetSchema"]);
                 main.Close();
             }
         }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Quest.Tuning.Common;
 using Quest.Tuning.Oracle.Common;
-using Quest.Tuning.Oracle.ConnectionPoolWrapper;
 using Xunit;
 using static Quest.Tuning.Oracle.Queue.Tests.UiTest;
 
@@ -51,25 +50,29 @@ namespace Quest.Tuning.Oracle.Queue.Tests
             {
                 ucSQLLabMainMidUI main = NewLabSession(form, "select * from emp where deptno = 10");
                 ucSQLLabSQLDetails details = Field<ucSQLLabSQLDetails>(main, "ucSQLDetails");
-                ucSQLLabTextEditor text = Field<ucSQLLabTextEditor>(details, "ucSQLTextScenario");
-                TuningSession session = main.CurrentLabSession;
-                session.ParsingSchema = string.Empty;   // the session works in the default schema
-                TDBAccessHelper helper = new TDBAccessHelper(session.ConnectionProfile);
+                main.CurrentLabSession.ParsingSchema = string.Empty;   // the session works in the default schema
+                // the lab's commands pass through, noting the schema each scenario lookup is sent
                 TGeneralProcInUI lab = Field<TGeneralProcInUI>(details, "FExecuteInUIToUserControl");
                 List<string> sent = new List<string>();
-                // opened as btnAddToSQLTranslator_ItemClick opens it, noting the schema each scenario lookup is sent
-                using (frmAddSQLToTranslator dialog = new frmAddSQLToTranslator(helper, helper.GetDatabasePrivilege(session.ConnectionProfile), session.SessionID,
-                    session.ConnectionProfile, session.ParsingSchema, session.OriginalScenario.ScenarioID, text.SelectedScenario.ScenarioID, text.icbSQLNavigator, (a, d) =>
-                    {
-                        if (Equals(((TCommandWithCallerID)a).ActionCommand, TLabUItoUIActions.Lab_GetScenario))
-                            sent.Add(((TuningSession)d).ParsingSchema);
-                        return lab(a, d);
-                    }))
+                details.FExecuteInUIToUserControl -= lab;
+                details.FExecuteInUIToUserControl += (a, d) =>
                 {
-                    dialog.Show(form);
-                    WaitUntil(() => Field<Scenario>(dialog, "FOriginalScenario") != null);
-                    Assert.Equal(new[] { helper.CurrentSchema }, sent);
+                    if (Equals(((TCommandWithCallerID)a).ActionCommand, TLabUItoUIActions.Lab_GetScenario))
+                        sent.Add(((TuningSession)d).ParsingSchema);
+                    return lab(a, d);
+                };
+                using (Timer answer = new Timer { Interval = 300 })
+                {
+                    // once the dialog has looked the original up, it is closed
+                    answer.Tick += (s, e) =>
+                    {
+                        frmAddSQLToTranslator dialog = Application.OpenForms.OfType<frmAddSQLToTranslator>().FirstOrDefault();
+                        if (dialog != null && Field<Scenario>(dialog, "FOriginalScenario") != null) dialog.Close();
+                    };
+                    answer.Start();
+                    Click(details, "btnAddToSQLTranslator_ItemClick");
                 }
+                Assert.Equal(new[] { "SCOTT" }, sent);
             }
         }
     }
